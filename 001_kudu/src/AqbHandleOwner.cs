@@ -1,0 +1,58 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Owns one CopyableFrameValue block, released on Dispose through Module1.a.
+/// </summary>
+internal class AqbHandleOwner : IDisposable
+{
+	private unsafe CopyableFrameValue* nativeFrame;
+
+	private void DisposeManaged()
+	{
+		this.ReleaseNative();
+	}
+
+	private unsafe void ReleaseNative()
+	{
+		CopyableFrameValue* ptr = this.nativeFrame;
+		void* ptr2;
+		// nativeFrame is not nulled afterwards, so disposing twice passes the same pointer to
+		// Module1.a again.
+		if (ptr != null)
+		{
+			ptr2 = Module1.a((void*)ptr, 1U);
+		}
+		else
+		{
+			ptr2 = null;
+		}
+	}
+
+	/// <summary>
+	/// Call only before Dispose, since nativeFrame still holds the pointer after it is freed.
+	/// </summary>
+	public static unsafe NativeAs6* ToAs6Pointer(AqbHandleOwner owner)
+	{
+		NativeAs6* result = Module1.dds(owner.nativeFrame);
+		return result;
+	}
+
+	protected virtual void Dispose44([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (!disposing)
+		{
+			this.ReleaseNative();
+		}
+		else
+		{
+			this.DisposeManaged();
+		}
+	}
+
+	public void Dispose()
+	{
+		this.Dispose44(true);
+		GC.SuppressFinalize(this);
+	}
+}

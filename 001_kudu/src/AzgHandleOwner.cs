@@ -1,0 +1,57 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Owns one CopyableSpanValue block, freed on Dispose through Module1.a.
+/// </summary>
+internal class AzgHandleOwner : IDisposable
+{
+	private unsafe CopyableSpanValue* nativeSpan;
+
+	private void DisposeManaged()
+	{
+		this.ReleaseNative();
+	}
+
+	private unsafe void ReleaseNative()
+	{
+		CopyableSpanValue* ptr = this.nativeSpan;
+		void* ptr2;
+		// nativeSpan is never cleared, so each further Dispose passes it to Module1.a again.
+		if (ptr != null)
+		{
+			ptr2 = Module1.a((void*)ptr, 1U);
+		}
+		else
+		{
+			ptr2 = null;
+		}
+	}
+
+	/// <summary>
+	/// Call only before Dispose, since nativeSpan still holds the pointer after it is freed.
+	/// </summary>
+	public static unsafe NativeAne* ToAneHandle(AzgHandleOwner owner)
+	{
+		NativeAne* result = Module1.b(owner.nativeSpan);
+		return result;
+	}
+
+	protected virtual void Dispose79([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (!disposing)
+		{
+			this.ReleaseNative();
+		}
+		else
+		{
+			this.DisposeManaged();
+		}
+	}
+
+	public void Dispose()
+	{
+		this.Dispose79(true);
+		GC.SuppressFinalize(this);
+	}
+}

@@ -1,0 +1,30 @@
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using Microsoft.VisualC;
+
+/// <summary>
+/// Size = 40 reserves 40 bytes matching the native object; copy only through CopyFrom.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 40)]
+[DebugInfoInPDB]
+[MiscellaneousBits(64)]
+[NativeCppClass]
+internal struct MemoryBlock
+{
+	[SpecialName]
+	public unsafe static void CopyFrom(MemoryBlock* target, MemoryBlock* source)
+	{
+		Module1.a(target, source);
+	}
+
+	/// <summary>
+	/// Call Destruct once per live block.
+	/// </summary>
+	[SpecialName]
+	public unsafe static void Destruct(MemoryBlock* target)
+	{
+		Module1.a(target);
+	}
+}

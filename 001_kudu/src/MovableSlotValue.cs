@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using Microsoft.VisualC;
+
+/// <summary>
+/// No StructLayout size and no Destroy; only CopyFrom is defined.
+/// </summary>
+[NativeCppClass]
+[MiscellaneousBits(64)]
+[DebugInfoInPDB]
+internal struct MovableSlotValue {
+	[SpecialName]
+	public static unsafe void CopyFrom(MovableSlotValue* target, MovableSlotValue* source) {
+		Module1.a(target, source);
+	}
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Runtime.InteropServices;
+
+class NativeConnectionHandle: IDisposable
+{
+    unsafe PageHandle* handle;
+
+
+    void CleanUp()
+    {
+        this.ReleaseNative();
+    }
+
+    /// <summary>
+    /// The pointer is not cleared after release, so Dispose should be called only once.
+    /// </summary>
+    unsafe void ReleaseNative()
+    {
+        PageHandle* tempPtr = handle;
+        if (tempPtr != null)
+            Module1.a(tempPtr, 1u);
+    }
+
+    public static unsafe NativeConnectionInfo* ToConnectionInfo(NativeConnectionHandle connection)
+    {
+        NativeConnectionInfo* info = Module1.b(connection.handle);
+        return info;
+    }
+
+    /// <summary>
+    /// The U1 marshalling makes the result cross the native boundary as a one-byte bool.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SameConnection(NativeConnectionHandle first, NativeConnectionHandle second)
+    {
+        bool same = Module1.dcc(first.handle, second.handle);
+        return same;
+    }
+
+    protected virtual void Dispose27([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing)
+            CleanUp();
+        else
+            ReleaseNative();
+    }
+
+    public void Dispose()
+    {
+        Dispose27(true);
+        GC.SuppressFinalize(this);
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+
+/// <summary>
+/// Owns one native object, reached through m_nativePtr and handed out by ToNativePointer.
+/// </summary>
+internal class NativeContactHandle : IDisposable
+{
+    private unsafe NativeCellThree* m_nativePtr;
+
+    private void DisposeManaged()
+    {
+        this.ReleaseNative();
+    }
+
+    /// <summary>
+    /// Unlike the other handles, this does not null the pointer, so a second call passes the same
+    /// pointer again.
+    /// </summary>
+    private unsafe void ReleaseNative()
+    {
+        NativeCellThree* ptr1;
+        void* ptr2;
+        ptr1 = this.m_nativePtr;
+        ptr2 = (ptr1 == null) ? null : ((void*)Module1.aq(ptr1, 1U));
+        return;
+    }
+
+    protected virtual void DisposeCore(bool flag)
+    {
+        if (flag)
+        {
+            DisposeManaged();
+            return;
+        }
+        ReleaseNative();
+    }
+
+    public void Dispose()
+    {
+        this.DisposeCore(true);
+        GC.SuppressFinalize(this);
+    }
+
+    /// <summary>
+    /// Throws NullReferenceException if handle is null; the pointer is read without a check.
+    /// </summary>
+    public static unsafe aht* ToNativePointer(NativeContactHandle handle)
+    {
+        aht* ptr1;
+        ptr1 = Module1.dbq(handle.m_nativePtr);
+        return ptr1;
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Runtime.InteropServices;
+
+
+internal class NativeContextHolder2 : IDisposable {
+    unsafe private NativeBuffer3* nativeObject;
+
+    private void DisposeManaged() {
+        ReleaseNative();
+    }
+
+    unsafe private void ReleaseNative() {
+        if (nativeObject != null) {
+            Module1.det(nativeObject);
+            NativeBuffer3* target = nativeObject;
+            if (target != null) {
+                Module1.a(target, 1u);
+            }
+            // Clearing the field here is what stops a repeated Dispose from passing the same
+            // pointer again.
+            nativeObject = null;
+        }
+    }
+
+    /// <summary>
+    /// Both branches end up in ReleaseNative.
+    /// </summary>
+    protected virtual void Dispose45([MarshalAs(UnmanagedType.U1)] bool disposing) {
+        if (disposing) {
+            DisposeManaged();
+        } else {
+            ReleaseNative();
+        }
+    }
+
+    public void Dispose() {
+        Dispose45(true);
+        GC.SuppressFinalize(this);
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+/// <summary>
+/// Owns one native buffer; both dispose paths free it the same way.
+/// </summary>
+internal class NativeContextOwner : IDisposable
+{
+	private unsafe NativeBufferValue* nativeBuffer;
+
+	protected virtual void Dispose29([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			this.ReleaseNative();
+			return;
+		}
+		this.FreeNative();
+	}
+
+	private unsafe void FreeNative()
+	{
+		NativeBufferValue* value = this.nativeBuffer;
+		if (value != null)
+		{
+			// Frees the buffer; the field is not cleared, so a second Dispose would pass the same
+			// pointer again.
+			Module1.a(value, 1u);
+		}
+	}
+
+	private void ReleaseNative()
+	{
+		this.FreeNative();
+	}
+
+	[SpecialName]
+	public unsafe static NativeContext* ToPointer(NativeContextOwner owner)
+	{
+		// The context pointer is derived from the owned buffer and is invalid once it is freed.
+		NativeContext* result = Module1.day(owner.nativeBuffer);
+		return result;
+	}
+
+	public void Dispose()
+	{
+		this.Dispose29(true);
+		GC.SuppressFinalize(this);
+	}
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Owns one native item and frees it through NativeModule on Dispose.
+/// </summary>
+internal class NativeHandle : IDisposable
+{
+    // Fields
+    private unsafe CopyableItemValue* nativeItem;
+
+    // Methods
+    private void Destructor()
+    {
+        this.Disposable();
+    }
+
+    private unsafe void Disposable()
+    {
+        // A null pointer means there is nothing to free, so the delete call is skipped.
+        if (nativeItem != null) NativeModule.DeleteObject(nativeItem, 1u);
+        return;
+    }
+
+    public static unsafe NativeItemData* ToNativePointer(NativeHandle handle)
+    {
+        return NativeModule.GetItemData(handle.nativeItem);
+    }
+
+    /// <summary>
+    /// Both branches end in Disposable, so the item is freed the same way whatever disposing is.
+    /// </summary>
+    protected virtual void Dispose9([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        if (!disposing)
+        {
+            Disposable();
+            return;
+        }
+        Destructor();
+    }
+
+    public void Dispose()
+    {
+        Dispose9(true);
+        GC.SuppressFinalize(this);
+    }
+}

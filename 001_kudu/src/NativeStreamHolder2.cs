@@ -1,0 +1,41 @@
+/// <summary>
+/// Holds a native stream cell pointer. Dispose passes it on without clearing the field, so repeated
+/// Dispose calls repeat the native call.
+/// </summary>
+internal class NativeStreamHolder2 : System.IDisposable {
+    private unsafe NativeCellNine* native;
+    private void DisposeManaged() {
+        this.ReleaseNative();
+    }
+    /// <summary>
+    /// This step is skipped when the pointer is null. The result of the native call is discarded.
+    /// </summary>
+    private unsafe void ReleaseNative() {
+        NativeCellNine* pointer = native;
+        void* result;
+        if (pointer != null) {
+            result = Module1.a(pointer, 1u);
+        } else {
+            result = null;
+        }
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    public static unsafe NativeStreamPointerA* AsStreamPointer(NativeStreamHolder2 holder) {
+        NativeStreamPointerA* result = Module1.dbv(holder.native);
+        return result;
+    }
+    /// <summary>
+    /// Both the disposing and non-disposing paths release the same pointer.
+    /// </summary>
+    protected virtual void DisposeCore([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
+        if (disposing) {
+            this.DisposeManaged();
+        } else {
+            this.ReleaseNative();
+        }
+    }
+    public void Dispose() {
+        this.DisposeCore(true);
+        System.GC.SuppressFinalize(this);
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+/// <summary>
+/// Owns one native reference; both dispose paths free it the same way.
+/// </summary>
+internal class NativeStreamOwner : IDisposable
+{
+	private unsafe NativeRefValue* nativeRef;
+
+	protected virtual void Dispose71([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			this.ReleaseNative();
+			return;
+		}
+		this.FreeNative();
+	}
+
+	private unsafe void FreeNative()
+	{
+		NativeRefValue* value = this.nativeRef;
+		if (value != null)
+		{
+			// Frees the reference; the field is not cleared, so a second Dispose would pass the
+			// same pointer again.
+			Module1.a(value, 1u);
+		}
+	}
+
+	private void ReleaseNative()
+	{
+		this.FreeNative();
+	}
+
+	[SpecialName]
+	public unsafe static NativeStream* ToPointer(NativeStreamOwner owner)
+	{
+		// The stream pointer depends on the owned reference and is invalid after Dispose.
+		NativeStream* result = Module1.b(owner.nativeRef);
+		return result;
+	}
+
+	public void Dispose()
+	{
+		this.Dispose71(true);
+		GC.SuppressFinalize(this);
+	}
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Owns one CopyablePairValue block, freed on Dispose through Module1.a.
+/// </summary>
+internal class PjHandleOwner : IDisposable
+{
+	private unsafe CopyablePairValue* nativePair;
+
+	private void DisposeManaged()
+	{
+		this.ReleaseNative();
+	}
+
+	private unsafe void ReleaseNative()
+	{
+		CopyablePairValue* ptr = this.nativePair;
+		void* ptr2;
+		// The field is never cleared, so repeated Dispose calls reach Module1.a with the same
+		// pointer.
+		if (ptr != null)
+		{
+			ptr2 = Module1.a((void*)ptr, 1U);
+		}
+		else
+		{
+			ptr2 = null;
+		}
+	}
+
+	/// <summary>
+	/// Call only before Dispose, since nativePair stays stored after it is freed.
+	/// </summary>
+	public static unsafe NativeXh* ToXhPointer(PjHandleOwner owner)
+	{
+		NativeXh* result = Module1.ddr(owner.nativePair);
+		return result;
+	}
+
+	protected virtual void Dispose70([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (!disposing)
+		{
+			this.ReleaseNative();
+		}
+		else
+		{
+			this.DisposeManaged();
+		}
+	}
+
+	public void Dispose()
+	{
+		this.Dispose70(true);
+		GC.SuppressFinalize(this);
+	}
+}

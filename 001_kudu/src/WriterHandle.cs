@@ -1,0 +1,62 @@
+using System;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+/// <summary>
+/// Owns one native SocketHandle. A pointer from ToNativePointer must not be used after this handle
+/// is disposed.
+/// </summary>
+internal class WriterHandle : IDisposable
+{
+	private unsafe SocketHandle* nativePtr;
+
+	private void DisposeManaged()
+	{
+		this.ReleaseNative();
+	}
+
+	private unsafe void ReleaseNative()
+	{
+		SocketHandle* ptr = this.nativePtr;
+		void* ptr2;
+		// A null pointer skips the release call, so disposing an empty handle does nothing native.
+		if (ptr != null)
+		{
+			ptr2 = Module1.a(ptr, 1u);
+		}
+		else
+		{
+			ptr2 = null;
+		}
+	}
+
+	[SpecialName]
+	public unsafe static WriterNative* ToNativePointer(WriterHandle handle)
+	{
+		WriterNative* result = Module1.dco(handle.nativePtr);
+		return result;
+	}
+
+	/// <summary>
+	/// Both branches reach ReleaseNative, so either path releases the same native object.
+	/// </summary>
+	protected virtual void DisposeCore([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			this.DisposeManaged();
+		}
+		else
+		{
+			this.ReleaseNative();
+		}
+	}
+
+	public void Dispose()
+	{
+		this.DisposeCore(true);
+		GC.SuppressFinalize(this);
+	}
+}

@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// AllIncomingConversationsStatusChangedDelegates
+	/// </summary>
+	public delegate void AllIncomingConversationsStatusChangedDelegate();
+}

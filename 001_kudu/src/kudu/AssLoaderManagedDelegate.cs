@@ -1,0 +1,9 @@
+using System.Reflection;
+
+namespace kudu
+{
+	/// <summary>
+	/// AssLoaderManagedDelegates
+	/// </summary>
+	public delegate Assembly AssLoaderManagedDelegate(string assname);
+}

@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// CallHistoryItemRemovedDelegates
+	/// </summary>
+	public delegate void CallHistoryItemRemovedDelegate();
+}

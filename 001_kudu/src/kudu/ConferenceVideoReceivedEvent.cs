@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// ConferenceVideoReceivedEventDelegates
+	/// </summary>
+	public delegate void ConferenceVideoReceivedEventDelegate();
+}

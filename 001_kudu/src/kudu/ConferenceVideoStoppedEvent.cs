@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// ConferenceVideoStoppedEventDelegates
+	/// </summary>
+	public delegate void ConferenceVideoStoppedEventDelegate();
+}

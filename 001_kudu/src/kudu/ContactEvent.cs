@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// ContactEventDelegates
+	/// </summary>
+	public delegate void ContactEventDelegate();
+}

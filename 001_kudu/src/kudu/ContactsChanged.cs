@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// ContactsChangedDelegates
+	/// </summary>
+	public delegate void ContactsChangedDelegate();
+}

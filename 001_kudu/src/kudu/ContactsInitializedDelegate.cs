@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// ContactsInitializedDelegates
+	/// </summary>
+	public delegate void ContactsInitializedDelegate();
+}

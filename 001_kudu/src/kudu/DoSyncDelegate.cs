@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// DoSyncDelegates
+	/// </summary>
+	public delegate void DoSyncDelegate();
+}

@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// GroupAddedDelegates
+	/// </summary>
+	public delegate void GroupAddedDelegate(ContactGroup p0);
+}

@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// GroupUpdatedDelegates
+	/// </summary>
+	public delegate void GroupUpdatedDelegate(ContactGroup p0);
+}

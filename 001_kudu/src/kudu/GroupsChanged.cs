@@ -1,0 +1,8 @@
+namespace kudu
+{
+	/// <summary>
+	/// GroupsChangedDelegates
+	/// </summary>
+	public delegate void GroupsChangedDelegate();
+
+}

@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// IncomingVideoCallAcceptedEventDelegates
+	/// </summary>
+	public delegate void IncomingVideoCallAcceptedEventDelegate();
+}

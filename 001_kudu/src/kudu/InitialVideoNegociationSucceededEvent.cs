@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// InitialVideoNegociationSucceededEventDelegates
+	/// </summary>
+	public delegate void InitialVideoNegociationSucceededEventDelegate();
+}

@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// RecordingStartedDelegates
+	/// </summary>
+	public delegate void RecordingStartedDelegate();
+}

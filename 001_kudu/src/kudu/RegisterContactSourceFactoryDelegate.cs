@@ -1,0 +1,8 @@
+namespace kudu
+{
+	/// <summary>
+	/// RegisterContactSourceFactoryDelegates
+	/// </summary>
+	public delegate void RegisterContactSourceFactoryDelegate();
+	
+}

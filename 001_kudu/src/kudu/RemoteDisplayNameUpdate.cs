@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// RemoteDisplayNameUpdateDelegates
+	/// </summary>
+	public delegate void RemoteDisplayNameUpdateDelegate();
+}

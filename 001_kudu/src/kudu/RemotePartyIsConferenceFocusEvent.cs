@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// RemotePartyIsConferenceFocusDelegates
+	/// </summary>
+	public delegate void RemotePartyIsConferenceFocusDelegate();
+}

@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// RemoteVideoReceivedEventDelegates
+	/// </summary>
+	public delegate void RemoteVideoReceivedEventDelegate();
+}

@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// RemoteVideoStoppedEventDelegates
+	/// </summary>
+	public delegate void RemoteVideoStoppedEventDelegate();
+}

@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// RemovedConversationDelegates
+	/// </summary>
+	public delegate void RemovedConversationDelegate(Conversation p0);
+}

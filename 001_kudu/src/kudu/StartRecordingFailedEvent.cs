@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// StartRecordingFailedDelegates
+	/// </summary>
+	public delegate void StartRecordingFailedDelegate();
+}

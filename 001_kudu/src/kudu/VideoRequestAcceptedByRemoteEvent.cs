@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// VideoRequestAcceptedByRemoteEventDelegates
+	/// </summary>
+	public delegate void VideoRequestAcceptedByRemoteEventDelegate();
+}

@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// VideoRequestFailedDelegates
+	/// </summary>
+	public delegate void VideoRequestFailedDelegate();
+}

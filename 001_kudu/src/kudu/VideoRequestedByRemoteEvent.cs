@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// VideoRequestedByRemoteEventDelegates
+	/// </summary>
+	public delegate void VideoRequestedByRemoteEventDelegate();
+}

@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// WaitingForInitialVideoNegociationResultEventDelegates
+	/// </summary>
+	public delegate void WaitingForInitialVideoNegociationResultEventDelegate();
+}

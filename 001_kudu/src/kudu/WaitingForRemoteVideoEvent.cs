@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// WaitingForRemoteVideoEventDelegates
+	/// </summary>
+	public delegate void WaitingForRemoteVideoEventDelegate();
+}

@@ -1,0 +1,7 @@
+namespace kudu
+{
+	/// <summary>
+	/// WorkgroupSubscriptionPendingDelegates
+	/// </summary>
+	public delegate void WorkgroupSubscriptionPendingDelegate();
+}

@@ -1,0 +1,179 @@
+using System;
+using Microsoft.Win32;
+using System.Collections.ObjectModel;
+using kudu;
+using System.Threading;
+
+namespace MeltaFen.ExternalContactFactories
+{
+	public class ContactFactoryCSV
+	{
+		private DbContactSource mContactSource = null;
+
+		/// <summary>
+		/// Looked up lazily on first use; the constructor's event wiring is that first use.
+		/// </summary>
+		private DbContactSource ContactSource
+		{
+			get
+			{
+				if (mContactSource == null)
+				{
+					mContactSource = StartupService.Instance.MyPhoneService.MyContactService.getContactSource(ContactService.ContactFactorySourceEnum.CSV);
+				}
+
+				return mContactSource;
+			}
+		}
+
+		bool mInitialized = false;
+
+		public ContactFactoryCSV()
+		{
+			ContactSource.DoExportSync += new DoExportSyncDelegate(ContactSource_DoExportSync);
+			ContactSource.DoImportSync += new DoImportSyncDelegate(ContactSource_DoImportSync);
+		}
+
+		public void Close()
+		{
+		}
+
+		private void ContactSource_DoSync()
+		{
+			ContactSource.SyncStarted(true);
+
+			ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.COMPLETED_SUCCESSFULLY, ContactSource.Contacts.Count);
+		}
+
+		private void ContactSource_DoImportSync(ImportContactsCommandArg.FormatEnum format, string src, string extraParam, bool forcePresenceSubscription, bool forceNoPresenceSubscription, bool eraseExistingContacts)
+		{
+			try
+			{
+				switch (format)
+				{
+					case ImportContactsCommandArg.FormatEnum.CSV:
+						break;
+
+					// Formats other than CSV are left unhandled and no completion is reported for
+					// them.
+					default:
+						return;
+				}
+
+				// The dispatcher is captured here, on the thread raising the event, so the worker
+				// thread can marshal completion back to it; reading CurrentDispatcher inside the
+				// worker would return a dispatcher for that worker thread instead.
+				System.Windows.Threading.Dispatcher dispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
+
+				ThreadStart threadStart =
+					new ThreadStart(
+						delegate
+						{
+							try
+							{
+								ContactSource.SyncStarted(true);
+								CSVReaderWriter csvReaderWriter = new CSVReaderWriter();
+								csvReaderWriter.DoRead(src);
+
+								// Forcing presence on wins over forcing it off when both flags are
+								// set; with neither set, each contact keeps the value read from
+								// the file.
+								foreach (DbContact dbContact in csvReaderWriter.Contacts)
+								{
+									if (forcePresenceSubscription)
+										dbContact.setBoolProperty(DbContact.BoolPropertyEnum.SUBSCRIBE_PRESENCE, true);
+									else if (forceNoPresenceSubscription)
+										dbContact.setBoolProperty(DbContact.BoolPropertyEnum.SUBSCRIBE_PRESENCE, false);
+								}
+
+								// Existing contacts are erased only after the file has been read,
+								// so a read failure jumps to the catch before anything is erased.
+								if (eraseExistingContacts)
+								{
+									Utilities.EraseExistingContacts(ContactSource);
+								}
+
+								// Invoke blocks the worker until SyncComplete has run on the
+								// captured dispatcher's thread, so the source reports completion
+								// on the thread that started the import.
+								dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal,
+									new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
+									DbContactSource.SyncStatusCodeEnum.IMPORT_SUCCESSFUL, csvReaderWriter.Contacts.Count);
+							}
+							catch (Exception exx)
+							{
+								dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal,
+									new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
+											DbContactSource.SyncStatusCodeEnum.IMPORT_FAILED, 0);
+							}
+						});
+
+				Thread thread = new Thread(threadStart);
+				thread.Start();
+			}
+			catch (Exception ex)
+			{
+				ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.IMPORT_FAILED, 0);
+			}
+		}
+
+		private void ContactSource_DoExportSync(ExportContactsCommandArg.FormatEnum format, string dest, string extraParam)
+		{
+			try
+			{
+				switch (format)
+				{
+					case ExportContactsCommandArg.FormatEnum.CSV:
+						break;
+
+					default:
+						return;
+				}
+
+				System.Windows.Threading.Dispatcher dispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
+
+				ThreadStart threadStart =
+					new ThreadStart(
+						delegate
+						{
+							try
+							{
+								// The collection is taken before SyncStarted, and its Count is
+								// what the success report gives.
+								ReadOnlyCollection<DbContact> contacts = ContactSource.Contacts;
+								ContactSource.SyncStarted(true);
+								CSVReaderWriter csvReaderWriter = new CSVReaderWriter();
+								foreach (DbContact dbContact in contacts)
+								{
+									csvReaderWriter.AddContact(dbContact);
+								}
+								csvReaderWriter.DoWrite(dest);
+
+								dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal,
+									new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
+									DbContactSource.SyncStatusCodeEnum.EXPORT_SUCCESSFUL, contacts.Count);
+							}
+							catch (Exception exx)
+							{
+								dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal,
+									new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
+									DbContactSource.SyncStatusCodeEnum.EXPORT_FAILED, ContactSource.Contacts.Count);
+							}
+						});
+
+				Thread thread = new Thread(threadStart);
+				thread.Start();
+			}
+			catch (Exception ex)
+			{
+				ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.EXPORT_FAILED, ContactSource.Contacts.Count);
+			}
+
+		}
+
+		private void SyncComplete(DbContactSource.SyncStatusCodeEnum status, int nContacts)
+		{
+			ContactSource.SyncComplete(status, nContacts);
+		}
+	}
+}

@@ -1,0 +1,136 @@
+using System;
+using System.Collections.ObjectModel;
+using kudu;
+using KuduSearch;
+using MeltaFen.Search;
+
+namespace MeltaFen.ExternalContactFactories
+{
+    public class ContactFactoryVCard
+    {
+        private DbContactSource mContactSource;
+        private bool mInitialized;
+
+        /// <summary>
+        /// Created on first use and cached. The constructor relies on this to subscribe both
+        /// handlers to the same source instance.
+        /// </summary>
+        private DbContactSource ContactSource
+        {
+            get
+            {
+                if (mContactSource == null)
+                    mContactSource = StartupService.Instance.MyPhoneService.MyContactService.getContactSource(kudu.ContactService.ContactFactorySourceEnum.CFSrcVCard);
+                return mContactSource;
+            }
+        }
+
+        public ContactFactoryVCard()
+        {
+            ContactSource.DoExportSync += ContactSource_DoExportSync;
+            ContactSource.DoImportSync += ContactSource_DoImportSync;              
+        }
+              
+        public void Close()
+        {
+        }
+
+        private void ContactSource_DoSync()
+        {
+            ContactSource.SyncStarted(true);
+            ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.SYNC_COMPLETE_SUCCESS, ContactSource.Contacts.Count);
+        }
+
+        private void ContactSource_DoImportSync(ImportContactsCommandArg.FormatEnum format, string src, string extraParam, bool forcePresenceSubscription, bool forceNoPresenceSubscription, bool eraseExistingContacts)
+        {
+            try
+            {
+                // Other formats are ignored without any start or completion report, leaving them
+                // to other factories.
+                if (format != ImportContactsCommandArg.FormatEnum.CONTACTS_VCARD) return;
+                // Captured here, on the thread that raised the event, so the worker can post
+                // completion back to it; read inside the worker it would belong to the new thread
+                // instead.
+                var dispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
+                var t = new System.Threading.Thread(delegate()
+                {
+                    try
+                    {
+                        ContactSource.SyncStarted(true);
+                        VCardReaderWriter rw = new VCardReaderWriter();
+                        rw.DoRead(src);
+                        foreach (DbContact c in rw.Contacts)
+                        {
+                            // When both flags are set, forcing subscription on wins.
+                            if (forcePresenceSubscription)
+                                c.setBoolProperty(DbContact.BoolPropertyEnum.BOOL_PRESENCE_SUBSCRIPTION, true);
+                            else if (forceNoPresenceSubscription)
+                                c.setBoolProperty(DbContact.BoolPropertyEnum.BOOL_PRESENCE_SUBSCRIPTION, false);
+                        }
+                        if (eraseExistingContacts)
+                        {
+                            Utilities.EraseExistingContacts(ContactSource);
+                        }
+                        // Erasing runs only after the file has been parsed, so a read failure
+                        // leaves the existing contacts in place. The count reported is the number
+                        // parsed, not the number in the source afterwards.
+                        dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_SUCCESS, rw.Contacts.Count);
+                    }
+                    catch (Exception) { dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILURE, 0); }
+                });
+                t.Start();
+            }
+            catch (Exception)
+            {
+                // This handler catches only failures while setting up or starting the worker.
+                // Errors inside the worker are reported through the dispatcher instead.
+                ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILURE, 0);
+            }
+        }
+
+        private void ContactSource_DoExportSync(ExportContactsCommandArg.FormatEnum format, string dest, string extraParam)
+        {
+            try
+            {
+                // Other formats are ignored without any start or completion report.
+                if (format != kudu.ExportContactsCommandArg.FormatEnum.CONTACTS_VCARD) return;
+
+                var dispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
+                var t = new System.Threading.Thread(delegate()
+                {
+                    try
+                    {
+                        // The contact list is read once and reused for both the write and the
+                        // reported count, so the number sent back matches what was exported.
+                        ReadOnlyCollection<DbContact> contacts = ContactSource.Contacts;
+                        ContactSource.SyncStarted(true);
+                        VCardReaderWriter rw = new VCardReaderWriter();
+                        foreach (DbContact c in contacts)
+                        {
+                            rw.AddContact(c);
+                        }
+
+                        rw.DoWrite(dest);
+                        dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_SUCCESS, contacts.Count);
+                    }
+                    catch (Exception) { dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILURE, ContactSource.Contacts.Count); }
+                });
+                t.Start();
+          
+            }
+            catch (Exception)
+            {
+                ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILURE, ContactSource.Contacts.Count);
+            }
+        }
+
+        /// <summary>
+        /// Completion is marshalled through this method so that ContactSource.SyncComplete always
+        /// runs on the caller's dispatcher thread.
+        /// </summary>
+        private void SyncComplete(DbContactSource.SyncStatusCodeEnum status, int nContacts)
+        {
+            ContactSource.SyncComplete(status, nContacts);
+        }
+    }
+}

@@ -1,0 +1,80 @@
+namespace Client.contacts
+{
+	using kudu;
+	using kudu.viewModel;
+	using System;
+	using System.Collections.Generic;
+	using System.Collections.ObjectModel;
+	using System.Reflection;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.ExceptionServices;
+	using System.Runtime.InteropServices;
+	using System.Windows;
+	
+	
+	/// <summary>
+	/// Names the indexer as the type's default member.
+	/// </summary>
+	[DefaultMember("Item")]
+	public class MessageItemCollection : ObservableCollection<MessageItemModel>, IDisposable
+	{
+		
+		private unsafe hfw* mCol;
+		
+		private unsafe std.NativeMessageItemChangeHandler* mChangeHandler;
+		
+		private HashSet<IntPtr> mLocalUpdates;
+		
+		private readonly FinalizeHelper mFinalizeHelper;
+		
+		private void OnDispose()
+		{
+			this.OnFinalize();
+		}
+		
+		private unsafe void OnFinalize()
+		{
+			this.mFinalizeHelper.PostFinalize193(mChangeHandler);
+		}
+		
+		/// <summary>
+		/// Clear() is handed to the native collection through dags. base.ClearItems is not called,
+		/// so this method raises no Reset notification itself.
+		/// </summary>
+		protected override unsafe void ClearItems()
+		{
+			Module1.dags(mCol);
+			// Keeps this object alive until dags has returned, because mCol is only a raw pointer.
+			GC.KeepAlive(this);
+		}
+		
+		/// <summary>
+		/// The finally block disposes mFinalizeHelper even when OnFinalize throws.
+		/// </summary>
+		[HandleProcessCorruptedStateExceptions()]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if ((A_0 == true))
+			{
+				try
+				{
+					this.OnDispose();
+				}
+				finally
+				{
+					this.mFinalizeHelper.Dispose();
+				}
+			}
+			else
+			{
+				this.OnFinalize();
+			}
+		}
+		
+		public void Dispose()
+		{
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,55 @@
+using msclr;
+using System;
+using System.Runtime.InteropServices;
+
+namespace Client.contacts
+{
+    /// <summary>
+    /// Pairs a native locator pointer with its presence data; only the native pointer is released
+    /// on dispose.
+    /// </summary>
+    public class PresenceLocator : IPresenceLocator, System.IDisposable
+    {
+        private PresenceData mPresenceData;
+        private unsafe std.LocatorSharedPtr* mNativePtr;
+        private readonly kudu.FinalizeHelper mFinalizeHelper;
+
+        private void OnDispose()
+        {
+            OnFinalize();
+        }
+
+        private unsafe void OnFinalize()
+        {
+            // The presence data field is not disposed here, so its owner must release it
+            // separately.
+            mFinalizeHelper.PostFinalize016(mNativePtr);
+        }
+
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                try
+                {
+                    OnDispose();
+                }
+                finally
+                {
+                    mFinalizeHelper.Dispose();
+                }
+            }
+            else
+            {
+                OnFinalize();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using NativeInterop;
+
+namespace kudu
+{
+    /// <summary>
+    /// Holds no members at present.
+    /// </summary>
+    public class EntityPresenceHelper
+    {
+  
+
+
+    }
+
+
+
+}

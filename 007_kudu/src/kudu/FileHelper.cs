@@ -1,0 +1,10 @@
+namespace kudu
+{
+    /// <summary>
+    /// Holds no members at present.
+    /// </summary>
+    public class FileHelper
+    {
+
+    }
+}

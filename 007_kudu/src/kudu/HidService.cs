@@ -1,0 +1,398 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace kudu
+{
+    /// <summary>
+    /// Turns native headset callbacks (hook changes, disconnect, dial, key press, control
+    /// selection, redial, backspace) into public events. Each event keeps its own native
+    /// registration.
+    /// </summary>
+    public class HidService : PropertyImplementation
+    {
+        /// <summary>
+        /// Carries two values that are passed unchanged to HidControlSelectedEvent.
+        /// </summary>
+        internal delegate void EventHandler_t6(uint value0, uint value1);
+
+        internal delegate void EventHandler_t2();
+
+        internal delegate void EventHandler_t3();
+
+        internal delegate void EventHandler_t7();
+
+        /// <summary>
+        /// The key arrives as a 16-bit value, marshalled as U2 so the native and managed character
+        /// sizes match.
+        /// </summary>
+        internal delegate void EventHandler_t5([MarshalAs(UnmanagedType.U2)] char value0);
+
+        internal delegate void EventHandler_t8();
+
+        internal delegate void EventHandler_t4();
+
+        internal delegate void EventHandler_t1();
+
+        /// <summary>
+        /// Subscriber lists for the public events, kept apart from the callback delegates held for
+        /// native code below.
+        /// </summary>
+        private HidOnHookEventDelegate eventHandler_HidOnHookEvent;
+        private HidOffHookEventDelegate eventHandler_HidOffHookEvent;
+        private HidDisconnectCallEventDelegate eventHandler_HidDisconnectCallEvent;
+        private HidDialEventDelegate eventHandler_HidDialEvent;
+        private HidKeyEnteredEventDelegate eventHandler_HidKeyEnteredEvent;
+        private HidControlSelectedDelegate eventHandler_HidControlSelectedEvent;
+        private HidRedialDelegate eventHandler_HidRedialEvent;
+        private HidBackspaceDelegate eventHandler_HidBackspaceEvent;
+
+        /// <summary>
+        /// Each callback delegate sits next to its native registration pointer. Both must live
+        /// until Cleanup deregisters the pointer, or native code would call a collected delegate.
+        /// </summary>
+        private HidService.EventHandler_t1 eventHandler_t1;
+        private unsafe SurUIHidServiceOnHook* unmanagedPointerHidOnHookEvent;
+        private HidService.EventHandler_t2 eventHandler_t2;
+        private unsafe SurUIHidServiceOffHook* unmanagedPointerHidOffHookEvent;
+        private HidService.EventHandler_t3 eventHandler_t3;
+        private unsafe SurUIHidServiceDisconnectCall* unmanagedPointerHidDisconnectCallEvent;
+        private HidService.EventHandler_t4 eventHandler_t4;
+        private unsafe SurUIHidServiceDial* unmanagedPointerHidDialEvent;
+        private HidService.EventHandler_t5 eventHandler_t5;
+        private unsafe SurUIHidServiceKeyPress* unmanagedPointerHidKeyPressEvent;
+        private HidService.EventHandler_t6 eventHandler_t6;
+        private unsafe SurUIHidServiceControlSelected* unmanagedPointerHidControlSelectedEvent;
+        private HidService.EventHandler_t7 eventHandler_t7;
+        private unsafe SurUIHidServiceRedial* unmanagedPointerHidRedialEvent;
+        private HidService.EventHandler_t8 eventHandler_t8;
+        private unsafe SurUIHidServiceBackspace* unmanagedPointerHidBackspaceEvent;
+
+        private readonly FinalizeHelper mFinalizeHelper;
+        private readonly NativeHidService mNative;
+
+        /// <summary>
+        /// The control and indicator collections are not released in Dispose here.
+        /// </summary>
+        private HidControls _hidControls;
+
+        private HidIndicators _hidIndicators;
+
+        /// <summary>
+        /// Deregisters all eight callbacks; a new event needs a line here, or its callback would
+        /// outlive the wrapper.
+        /// </summary>
+        private unsafe void Cleanup()
+        {
+            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidOnHookEvent);
+            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidOffHookEvent);
+            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidDisconnectCallEvent);
+            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidDialEvent);
+            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidKeyPressEvent);
+            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidControlSelectedEvent);
+            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidRedialEvent);
+            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidBackspaceEvent);
+        }
+
+        public event HidOnHookEventDelegate HidOnHookEvent
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                // Synchronized on the instance, so subscriptions from several threads don't
+                // overwrite each other.
+                this.eventHandler_HidOnHookEvent = (HidOnHookEventDelegate)Delegate.Combine(this.eventHandler_HidOnHookEvent, (Delegate)value);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.eventHandler_HidOnHookEvent = (HidOnHookEventDelegate)Delegate.Remove(this.eventHandler_HidOnHookEvent, (Delegate)value);
+            }
+        }
+
+        [SpecialName]
+        protected void raise_HidOnHookEvent()
+        {
+            // Reads the field once into a local, so a handler removed on another thread between
+            // the check and the call cannot cause a null dereference.
+            HidOnHookEventDelegate hidOnHookEventDelegate = null;
+            hidOnHookEventDelegate = eventHandler_HidOnHookEvent;
+            if (hidOnHookEventDelegate != null)
+            {
+                hidOnHookEventDelegate.Invoke();
+            }
+        }
+
+        public event HidOffHookEventDelegate HidOffHookEvent
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                this.eventHandler_HidOffHookEvent = (HidOffHookEventDelegate)Delegate.Combine(this.eventHandler_HidOffHookEvent, (Delegate)value);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.eventHandler_HidOffHookEvent = (HidOffHookEventDelegate)Delegate.Remove(this.eventHandler_HidOffHookEvent, (Delegate)value);
+            }
+        }
+
+        [SpecialName]
+        protected void raise_HidOffHookEvent()
+        {
+            HidOffHookEventDelegate hidOffHookEventDelegate = null;
+            hidOffHookEventDelegate = eventHandler_HidOffHookEvent;
+            if (hidOffHookEventDelegate != null)
+            {
+                hidOffHookEventDelegate.Invoke();
+            }
+        }
+
+        public event HidDisconnectCallEventDelegate HidDisconnectCallEvent
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                this.eventHandler_HidDisconnectCallEvent = (HidDisconnectCallEventDelegate)Delegate.Combine(this.eventHandler_HidDisconnectCallEvent, (Delegate)value);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.eventHandler_HidDisconnectCallEvent = (HidDisconnectCallEventDelegate)Delegate.Remove(this.eventHandler_HidDisconnectCallEvent, (Delegate)value);
+            }
+        }
+
+        [SpecialName]
+        protected void raise_HidDisconnectCallEvent()
+        {
+            HidDisconnectCallEventDelegate hidDisconnectCallEventDelegate = null;
+            hidDisconnectCallEventDelegate = eventHandler_HidDisconnectCallEvent;
+            if (hidDisconnectCallEventDelegate != null)
+            {
+                hidDisconnectCallEventDelegate.Invoke();
+            }
+        }
+
+        public event HidDialEventDelegate HidDialEvent
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                eventHandler_HidDialEvent = (HidDialEventDelegate)Delegate.Combine(this.eventHandler_HidDialEvent, (Delegate)value);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                eventHandler_HidDialEvent = (HidDialEventDelegate)Delegate.Remove(this.eventHandler_HidDialEvent, (Delegate)value);
+            }
+        }
+
+        [SpecialName]
+        protected void raise_HidDialEvent()
+        {
+            HidDialEventDelegate hidDialEventDelegate = null;
+            hidDialEventDelegate = eventHandler_HidDialEvent;
+            if (hidDialEventDelegate != null)
+            {
+                hidDialEventDelegate.Invoke();
+            }
+        }
+
+        public event HidKeyEnteredEventDelegate HidKeyEnteredEvent
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                this.eventHandler_HidKeyEnteredEvent = (HidKeyEnteredEventDelegate)Delegate.Combine(this.eventHandler_HidKeyEnteredEvent, (Delegate)value);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.eventHandler_HidKeyEnteredEvent = (HidKeyEnteredEventDelegate)Delegate.Remove(this.eventHandler_HidKeyEnteredEvent, (Delegate)value);
+            }
+        }
+
+        [SpecialName]
+        protected void raise_HidKeyEnteredEvent([MarshalAs(UnmanagedType.U2)] char value0)
+        {
+            HidKeyEnteredEventDelegate hidKeyEnteredEventDelegate = null;
+            hidKeyEnteredEventDelegate = eventHandler_HidKeyEnteredEvent;
+            if (hidKeyEnteredEventDelegate != null)
+            {
+                hidKeyEnteredEventDelegate.Invoke(value0);
+            }
+        }
+
+        public event HidControlSelectedDelegate HidControlSelectedEvent
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                eventHandler_HidControlSelectedEvent = (HidControlSelectedDelegate)Delegate.Combine(this.eventHandler_HidControlSelectedEvent, (Delegate)value);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                eventHandler_HidControlSelectedEvent = (HidControlSelectedDelegate)Delegate.Remove(this.eventHandler_HidControlSelectedEvent, (Delegate)value);
+            }
+        }
+
+        [SpecialName]
+        protected void raise_HidControlSelectedEvent(uint value0, uint value1)
+        {
+            HidControlSelectedDelegate hidControlSelectedDelegate = null;
+            hidControlSelectedDelegate = eventHandler_HidControlSelectedEvent;
+            if (hidControlSelectedDelegate != null)
+            {
+                hidControlSelectedDelegate.Invoke(value0, value1);
+            }
+        }
+
+        public event HidRedialDelegate HidRedialEvent
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                this.eventHandler_HidRedialEvent = (HidRedialDelegate)Delegate.Combine(this.eventHandler_HidRedialEvent, (Delegate)value);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.eventHandler_HidRedialEvent = (HidRedialDelegate)Delegate.Remove(this.eventHandler_HidRedialEvent, (Delegate)value);
+            }
+        }
+
+        [SpecialName]
+        protected void raise_HidRedialEvent()
+        {
+            HidRedialDelegate hidRedialEventDelegate = null;
+            hidRedialEventDelegate = eventHandler_HidRedialEvent;
+            if (hidRedialEventDelegate != null)
+            {
+                hidRedialEventDelegate.Invoke();
+            }
+        }
+
+        public event HidBackspaceDelegate HidBackspaceEvent
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                this.eventHandler_HidBackspaceEvent = (HidBackspaceDelegate)Delegate.Combine(this.eventHandler_HidBackspaceEvent, (Delegate)value);
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.eventHandler_HidBackspaceEvent = (HidBackspaceDelegate)Delegate.Remove(this.eventHandler_HidBackspaceEvent, (Delegate)value);
+            }
+        }
+
+        [SpecialName]
+        protected void raise_HidBackspaceEvent()
+        {
+            HidBackspaceDelegate hidBackspaceEventDelegate = null;
+            hidBackspaceEventDelegate = eventHandler_HidBackspaceEvent;
+            if (hidBackspaceEventDelegate != null)
+            {
+                hidBackspaceEventDelegate.Invoke();
+            }
+        }
+
+        /// <summary>
+        /// The On methods only forward to the matching raise method; unlike the other wrappers, no
+        /// property notifications are sent.
+        /// </summary>
+        private void OnHidOnHookEvent()
+        {
+            raise_HidOnHookEvent();
+        }
+
+        private void OnHidOffHookEvent()
+        {
+            raise_HidOffHookEvent();
+        }
+
+        private void OnHidDisconnectCallEvent()
+        {
+            raise_HidDisconnectCallEvent();
+        }
+
+        private void OnHidDialEvent()
+        {
+            raise_HidDialEvent();
+        }
+
+        /// <summary>
+        /// The key value is passed on unchanged, with no check or mapping.
+        /// </summary>
+        private void OnHidKeyEnteredEvent([MarshalAs(UnmanagedType.U2)] char value0)
+        {
+            raise_HidKeyEnteredEvent(value0);
+        }
+
+        /// <summary>
+        /// Both values are passed through in the same order.
+        /// </summary>
+        private void OnHidControlSelectedEvent(uint value0, uint value1)
+        {
+            raise_HidControlSelectedEvent(value0, value1);
+        }
+
+        private void OnHidRedialEvent()
+        {
+            raise_HidRedialEvent();
+        }
+
+        private void OnHidBackspaceEvent()
+        {
+            raise_HidBackspaceEvent();
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            // Callbacks are deregistered first, then the base class, the native object and the
+            // helper. Each step sits in a finally block, so an exception cannot skip a later
+            // release.
+            if (disposing)
+            {
+                try
+                {
+                    Cleanup();
+                }
+                finally
+                {
+                    try
+                    {
+                        base.Dispose(disposing);
+                    }
+                    finally
+                    {
+                        try
+                        {
+                            mNative.Dispose();
+                        }
+                        finally
+                        {
+                            mFinalizeHelper.Dispose();
+                        }
+                    }
+                }
+            }
+            else
+            {
+                // From the finalizer, only callbacks are deregistered and the base class is
+                // notified, since other managed objects may already be gone.
+                try
+                {
+                    Cleanup();
+                }
+                finally
+                {
+                    base.Dispose(disposing);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,239 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Runtime.InteropServices;
+using draretix.contacts;
+
+namespace kudu
+{
+  /// <summary>
+  /// Describes a chat to open. Each constructor fixes whether it is a group chat and sets the
+  /// defaults for the fields it does not take.
+  /// </summary>
+  public class NewImSessionCommandArg {
+    // Methods
+    #region Methods
+
+    // Methods
+    #region Constructors
+
+    public NewImSessionCommandArg(Account acct, string roomID, JoinData jd) {
+      // Group room join: always goes over XMPP, never SMS, with a single target, the room id.
+      this.targets = new System.Collections.ObjectModel.Collection<string>();
+      this.inviteMessage = "";
+      this.name = "";
+      this.isSms = false;
+      this.viaXmpp = true;
+      this.isGroupChat = true;
+      this.roomJoinData = jd;
+      this.chatAccount = acct;
+      this.connectIm = false;
+      this.targets.Add(roomID);
+    }
+    /// <summary>
+    /// One-to-one chat with an initial message. SMS and XMPP follow from type; type SIP leaves both
+    /// false.
+    /// </summary>
+    public NewImSessionCommandArg(string target, NewImSessionCommandArg.Type type, SendImMsgCommandArg sendImCommandArgs) {
+      this.targets = new System.Collections.ObjectModel.Collection<string>();
+      this.inviteMessage = "";
+      this.name = "";
+      // The int flags reduce to type == SMS and type == XMPP; one value sets at most one of them.
+      int xmppFlag, smsFlag;
+      if (type == NewImSessionCommandArg.Type.SMS) {
+        smsFlag = 1;
+      }
+      else {
+        smsFlag = 0;
+      }
+      this.isSms = smsFlag != 0;
+      if (type == NewImSessionCommandArg.Type.XMPP) {
+        xmppFlag = 1;
+      }
+      else {
+        xmppFlag = 0;
+      }
+      this.viaXmpp = xmppFlag != 0;
+      this.isGroupChat = false;
+      this.sendImCommandArgs = sendImCommandArgs;
+      this.connectIm = false;
+      this.targets.Add(target);
+    }
+    /// <summary>
+    /// Group invite to many targets. The caller's collection is stored, not copied, so later
+    /// changes to it show through Targets.
+    /// </summary>
+    public NewImSessionCommandArg(Collection<string> targets, string inviteMessage) {
+      this.targets = targets;
+      this.inviteMessage = inviteMessage;
+      this.name = "";
+      this.isSms = false;
+      this.viaXmpp = true;
+      this.isGroupChat = true;
+      this.connectIm = false;
+    }
+    /// <summary>
+    /// One-to-one chat with a display name and a contact entity; name is stored as given, so it may
+    /// be null.
+    /// </summary>
+    public NewImSessionCommandArg(string target, string name, NewImSessionCommandArg.Type type, draretix.contacts.Entity ent, [MarshalAs(UnmanagedType.U1)] bool connectIm) {
+      this.targets = new System.Collections.ObjectModel.Collection<string>();
+      this.inviteMessage = "";
+      this.name = name;
+      int xmppFlag, smsFlag;
+      if (type == NewImSessionCommandArg.Type.SMS) {
+        smsFlag = 1;
+      }
+      else {
+        smsFlag = 0;
+      }
+      this.isSms = smsFlag != 0;
+      if (type == NewImSessionCommandArg.Type.XMPP) {
+        xmppFlag = 1;
+      }
+      else {
+        xmppFlag = 0;
+      }
+      this.viaXmpp = xmppFlag != 0;
+      this.isGroupChat = false;
+      this.myEntity = ent;
+      this.connectIm = connectIm;
+      this.targets.Add(target);
+    }
+    /// <summary>
+    /// Same as the overload with a name, but name is left empty.
+    /// </summary>
+    public NewImSessionCommandArg(string target, NewImSessionCommandArg.Type type, draretix.contacts.Entity ent, [MarshalAs(UnmanagedType.U1)] bool connectIm) {
+      this.targets = new System.Collections.ObjectModel.Collection<string>();
+      this.inviteMessage = "";
+      this.name = "";
+      int xmppFlag, smsFlag;
+      if (type == NewImSessionCommandArg.Type.SMS) {
+        smsFlag = 1;
+      }
+      else {
+        smsFlag = 0;
+      }
+      this.isSms = smsFlag != 0;
+      if (type == NewImSessionCommandArg.Type.XMPP) {
+        xmppFlag = 1;
+      }
+      else {
+        xmppFlag = 0;
+      }
+      this.viaXmpp = xmppFlag != 0;
+      this.isGroupChat = false;
+      this.myEntity = ent;
+      this.connectIm = connectIm;
+      this.targets.Add(target);
+    }
+    #endregion
+
+    #endregion
+
+    // Nested Types
+    #region Nested Types
+
+    public enum Type {
+      /// <summary>
+      /// Values differ from Account.AccountProtocolEnum, where XMPP is 1, so the two enums cannot
+      /// be cast into each other.
+      /// </summary>
+      XMPP = 2,
+      SMS = 1,
+      SIP = 0,
+    }
+    #endregion
+
+    // Fields
+    private Collection<string> targets;
+    private string inviteMessage;
+    private string name;
+    private bool isSms;
+    private bool viaXmpp;
+    private bool isGroupChat;
+    private SendImMsgCommandArg sendImCommandArgs;
+    private JoinData roomJoinData;
+    private Account chatAccount;
+    private draretix.contacts.Entity myEntity;
+    private bool connectIm;
+
+    // Properties
+
+    public Collection<string> Targets {
+      get {
+        var result = this.targets;
+        return result;
+      }
+    }
+
+    public string InviteMessage {
+      get {
+        var result = this.inviteMessage;
+        return result;
+      }
+    }
+
+    public string Name {
+      get {
+        var result = this.name;
+        return result;
+      }
+    }
+
+    public bool IsSms {
+      [return: MarshalAs(UnmanagedType.U1)] get {
+        var result = this.isSms;
+        return result;
+      }
+    }
+
+    public bool ViaXmpp {
+      [return: MarshalAs(UnmanagedType.U1)] get {
+        var result = this.viaXmpp;
+        return result;
+      }
+    }
+
+    public bool IsGroupChat {
+      [return: MarshalAs(UnmanagedType.U1)] get {
+        var result = this.isGroupChat;
+        return result;
+      }
+    }
+
+    public bool IsConnectIm {
+      [return: MarshalAs(UnmanagedType.U1)] get {
+        var result = this.connectIm;
+        return result;
+      }
+    }
+
+    public SendImMsgCommandArg SendImCommandArgs {
+      get {
+        var result = this.sendImCommandArgs;
+        return result;
+      }
+    }
+
+    public JoinData RoomJoinData {
+      get {
+        var result = this.roomJoinData;
+        return result;
+      }
+    }
+
+    public Account ChatAccount {
+      get {
+        var result = this.chatAccount;
+        return result;
+      }
+    }
+
+    public draretix.contacts.Entity MyEntity {
+      get {
+        var result = this.myEntity;
+        return result;
+      }
+    }
+  }
+}

@@ -1,0 +1,616 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+using cpsi.contacts;
+using pc.util;
+namespace kudu
+{
+    public partial class PhoneService : PropertyImplementation
+    {
+        /// <summary>
+        /// The fields are public with no validation; any of them may be null or zero.
+        /// </summary>
+        public class WebResource
+        {
+            public string Url;
+            public string Name;
+            public bool ForConnect;
+        }
+        public class CameraResolution
+        {
+            public uint Width;
+            public uint Height;
+            public double MaxFrameRate;
+        }
+        public class ProductSupportInfo
+        {
+            public string Email;
+        }
+        public delegate void MediaDevicesChangedDelegate();
+        public delegate void ContactMigrationCompleteDelegate();
+        public event MediaDevicesChangedDelegate MediaDevicesChanged;
+        /// <summary>
+        /// The handler is copied to a local first so a subscriber removed on another thread between
+        /// the check and the call cannot cause a null call.
+        /// </summary>
+        protected void raise_MediaDevicesChanged()
+        {
+            MediaDevicesChangedDelegate handler = null;
+            handler = this.MediaDevicesChanged;
+            if (handler != null)
+            {
+                handler();
+            }
+        }
+        public event ContactMigrationCompleteDelegate ContactMigrationComplete;
+        protected void raise_ContactMigrationComplete()
+        {
+            ContactMigrationCompleteDelegate handler = null;
+            handler = this.ContactMigrationComplete;
+            if (handler != null)
+            {
+                handler();
+            }
+        }
+        /// <summary>
+        /// Native bools are marshalled as one byte; changing the marshalling would misread the
+        /// values passed in.
+        /// </summary>
+        internal delegate void SpeakerEnabledCallback([MarshalAs(UnmanagedType.U1)] bool enabled);
+        internal delegate void SpeakerMutedCallback([MarshalAs(UnmanagedType.U1)] bool muted);
+        internal delegate void SpeakerVolumeCallback(int volume);
+        internal delegate void MicVolumeCallback(int volume);
+        internal delegate void OutputLevelCallback(int level);
+        internal delegate void InputLevelCallback(int level);
+        internal delegate void UserNameCallback();
+        internal delegate void StartedCallback();
+        internal delegate void MicMutedCallback([MarshalAs(UnmanagedType.U1)] bool muted);
+        private unsafe cev* nativePhone;
+        private ConversationService conversationService;
+        private DialPlanService dialPlanService;
+        private DTMFService dtmfService;
+        private AccountService accountService;
+        private Preferences preferences;
+        private CallHistoryService callHistoryService;
+        private PresenceService presenceService;
+        private ToastService toastService;
+        private PhoneStatusService phoneStatusService;
+        private IMService imService;
+        private AutoUpdateService autoUpdateService;
+        private DiagnosticService diagnosticService;
+        private TonePlayer tonePlayer;
+        private HidService hidService;
+        private WorkgroupService workgroupService;
+        private DirectoryService directoryService;
+        private FileTransferService fileTransferService;
+        private LocalVideoService localVideoService;
+        private RemoteVideoService remoteVideoService;
+        private ApiMessageService apiMessageService;
+        private IMArchiveService imArchiveService;
+        private PBXFeaturesService pbxFeaturesService;
+        private DeskphoneService deskphoneService;
+        private PrivacyService privacyService;
+        private ConnectService connectService;
+        private NotificationService notificationService;
+        private SpeedDialBLFService speedDialBLFService;
+        private SpaceContactManager spaceContactManager;
+        private MUCListService mucListService;
+        /// <summary>
+        /// Each managed callback is held in a field for as long as its native wrapper exists, so
+        /// the garbage collector cannot free a delegate that native code still calls.
+        /// </summary>
+        private PhoneService.SpeakerEnabledCallback speakerEnabledCallback;
+        private unsafe fg1* speakerEnabledNative;
+        private PhoneService.MicMutedCallback micMutedCallback;
+        private unsafe cjx* micMutedNative;
+        private PhoneService.SpeakerMutedCallback speakerMutedCallback;
+        private unsafe chj* speakerMutedNative;
+        private PhoneService.SpeakerVolumeCallback speakerVolumeCallback;
+        private unsafe d6c* speakerVolumeNative;
+        private PhoneService.MicVolumeCallback micVolumeCallback;
+        private unsafe fe5* micVolumeNative;
+        private PhoneService.OutputLevelCallback outputLevelCallback;
+        private unsafe del* outputLevelNative;
+        private PhoneService.InputLevelCallback inputLevelCallback;
+        private unsafe cz6* inputLevelNative;
+        private PhoneService.UserNameCallback userNameCallback;
+        private unsafe cfc* userNameNative;
+        private PhoneService.MediaDevicesChangedDelegate mediaDevicesChangedCallback;
+        private unsafe c3i* mediaDevicesChangedNative;
+        private PhoneService.ContactMigrationCompleteDelegate contactMigrationCompleteCallback;
+        private unsafe dji* contactMigrationCompleteNative;
+        private PhoneService.StartedCallback startedCallback;
+        private unsafe e4b* startedNative;
+        private readonly FinalizeHelper finalizeHelper;
+        /// <summary>
+        /// The view-state hook is cleared first so contact entities stop calling back into this
+        /// service while it is being torn down.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        private void Cleanup()
+        {
+            cpsi.contacts.Entity.SetViewState(null);
+            IDisposable contactManager = this.spaceContactManager;
+            if (contactManager != null)
+            {
+                contactManager.Dispose();
+            }
+            this.ReleaseNative();
+        }
+        /// <summary>
+        /// Native callback wrappers are released before the services are disposed so no callback
+        /// arrives into a service already disposed. The started and contact-migration wrappers are
+        /// not released here.
+        /// </summary>
+        private unsafe void ReleaseNative()
+        {
+            this.finalizeHelper.jmu(this.speakerEnabledNative);
+            this.finalizeHelper.jmv(this.micMutedNative);
+            this.finalizeHelper.jmw(this.speakerMutedNative);
+            this.finalizeHelper.jmx(this.speakerVolumeNative);
+            this.finalizeHelper.jmy(this.micVolumeNative);
+            this.finalizeHelper.jmz(this.outputLevelNative);
+            this.finalizeHelper.jna(this.inputLevelNative);
+            this.finalizeHelper.jnb(this.userNameNative);
+            this.finalizeHelper.jnc(this.mediaDevicesChangedNative);
+            this.DisposeServices();
+        }
+        /// <summary>
+        /// Cleanup, then base notification teardown, then the finalize helper; each step runs even
+        /// if the one before throws.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    this.Cleanup();
+                }
+                finally
+                {
+                    try
+                    {
+                        base.Dispose(true);
+                    }
+                    finally
+                    {
+                        ((IDisposable)this.finalizeHelper).Dispose();
+                    }
+                }
+            }
+            else
+            {
+                // On the finalizer path the base still gets its false call even if native release
+                // throws.
+                try
+                {
+                    this.ReleaseNative();
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+            }
+        }
+        public ConversationService MyConversationService
+        {
+            get
+            {
+                ConversationService result = this.conversationService;
+                return result;
+            }
+        }
+        public CallHistoryService MyCallHistoryService
+        {
+            get
+            {
+                CallHistoryService result = this.callHistoryService;
+                return result;
+            }
+        }
+        public DialPlanService MyDialPlanService
+        {
+            get
+            {
+                DialPlanService result = this.dialPlanService;
+                return result;
+            }
+        }
+        public DTMFService MyDTMFService
+        {
+            get
+            {
+                DTMFService result = this.dtmfService;
+                return result;
+            }
+        }
+        public AccountService MyAccountService
+        {
+            get
+            {
+                AccountService result = this.accountService;
+                return result;
+            }
+        }
+        public Preferences MyPreferences
+        {
+            get
+            {
+                Preferences result = this.preferences;
+                return result;
+            }
+        }
+        public PresenceService MyPresenceService
+        {
+            get
+            {
+                PresenceService result = this.presenceService;
+                return result;
+            }
+        }
+        public ToastService MyToastService
+        {
+            get
+            {
+                ToastService result = this.toastService;
+                return result;
+            }
+        }
+        public PhoneStatusService MyPhoneStatusService
+        {
+            get
+            {
+                PhoneStatusService result = this.phoneStatusService;
+                return result;
+            }
+        }
+        public IMService MyIMService
+        {
+            get
+            {
+                IMService result = this.imService;
+                return result;
+            }
+        }
+        public AutoUpdateService MyAutoUpdateService
+        {
+            get
+            {
+                AutoUpdateService result = this.autoUpdateService;
+                return result;
+            }
+        }
+        public DiagnosticService MyDiagnosticService
+        {
+            get
+            {
+                DiagnosticService result = this.diagnosticService;
+                return result;
+            }
+        }
+        public TonePlayer MyTonePlayer
+        {
+            get
+            {
+                TonePlayer result = this.tonePlayer;
+                return result;
+            }
+        }
+        public HidService MyHidService
+        {
+            get
+            {
+                HidService result = this.hidService;
+                return result;
+            }
+        }
+        public WorkgroupService MyWorkgroupService
+        {
+            get
+            {
+                WorkgroupService result = this.workgroupService;
+                return result;
+            }
+        }
+        public DirectoryService MyDirectoryService
+        {
+            get
+            {
+                DirectoryService result = this.directoryService;
+                return result;
+            }
+        }
+        public FileTransferService MyFileTransferService
+        {
+            get
+            {
+                FileTransferService result = this.fileTransferService;
+                return result;
+            }
+        }
+        public LocalVideoService MyLocalVideoService
+        {
+            get
+            {
+                LocalVideoService result = this.localVideoService;
+                return result;
+            }
+        }
+        public RemoteVideoService MyRemoteVideoService
+        {
+            get
+            {
+                RemoteVideoService result = this.remoteVideoService;
+                return result;
+            }
+        }
+        public ApiMessageService MyApiMessageService
+        {
+            get
+            {
+                ApiMessageService result = this.apiMessageService;
+                return result;
+            }
+        }
+        public IMArchiveService MyIMArchiveService
+        {
+            get
+            {
+                IMArchiveService result = this.imArchiveService;
+                return result;
+            }
+        }
+        public PBXFeaturesService MyPBXFeaturesService
+        {
+            get
+            {
+                PBXFeaturesService result = this.pbxFeaturesService;
+                return result;
+            }
+        }
+        public DeskphoneService MyDeskphoneService
+        {
+            get
+            {
+                DeskphoneService result = this.deskphoneService;
+                return result;
+            }
+        }
+        public PrivacyService MyPrivacyService
+        {
+            get
+            {
+                PrivacyService result = this.privacyService;
+                return result;
+            }
+        }
+        public ConnectService MyConnectService
+        {
+            get
+            {
+                ConnectService result = this.connectService;
+                return result;
+            }
+        }
+        public NotificationService MyNotificationService
+        {
+            get
+            {
+                NotificationService result = this.notificationService;
+                return result;
+            }
+        }
+        public SpeedDialBLFService MySpeedDialBLFService
+        {
+            get
+            {
+                SpeedDialBLFService result = this.speedDialBLFService;
+                return result;
+            }
+        }
+        public SpaceContactManager MySpaceContactManager
+        {
+            get
+            {
+                SpaceContactManager result = this.spaceContactManager;
+                return result;
+            }
+        }
+        public MUCListService MyMUCListService
+        {
+            get
+            {
+                MUCListService result = this.mucListService;
+                return result;
+            }
+        }
+        /// <summary>
+        /// Written only by the native output-level callback; reads between callbacks return the
+        /// last reported value, zero before the first.
+        /// </summary>
+        private int outputSpeakerLevel;
+        public int OutputSpeakerLevel
+        {
+            get
+            {
+                int result = this.outputSpeakerLevel;
+                return result;
+            }
+        }
+        private int inputMicrophoneLevel;
+        public int InputMicrophoneLevel
+        {
+            get
+            {
+                int result = this.inputMicrophoneLevel;
+                return result;
+            }
+        }
+        private void DisposeService(AutoUpdateService service)
+        {
+            if (service != null)
+            {
+                ((IDisposable)service).Dispose();
+            }
+        }
+        private void DisposeService(WorkgroupService service)
+        {
+            if (service != null)
+            {
+                ((IDisposable)service).Dispose();
+            }
+        }
+        private void DisposeService(DirectoryService service)
+        {
+            if (service != null)
+            {
+                ((IDisposable)service).Dispose();
+            }
+        }
+        private void DisposeService(FileTransferService service)
+        {
+            if (service != null)
+            {
+                ((IDisposable)service).Dispose();
+            }
+        }
+        private void DisposeService(IMArchiveService service)
+        {
+            if (service != null)
+            {
+                ((IDisposable)service).Dispose();
+            }
+        }
+        private void DisposeService(PrivacyService service)
+        {
+            if (service != null)
+            {
+                ((IDisposable)service).Dispose();
+            }
+        }
+        private void DisposeService(ConnectService service)
+        {
+            if (service != null)
+            {
+                ((IDisposable)service).Dispose();
+            }
+        }
+        /// <summary>
+        /// Resolves an entity's view state through TreeItemViewState.
+        /// </summary>
+        private object GetViewState(Entity entity)
+        {
+            object viewState = TreeItemViewState.Get(entity);
+            return viewState;
+        }
+        private void OnSpeakerEnabledChanged([MarshalAs(UnmanagedType.U1)] bool enabled)
+        {
+            NotifyPropertyChanged("IsSpeakerEnabled");
+        }
+        private void OnMicMutedChanged([MarshalAs(UnmanagedType.U1)] bool muted)
+        {
+            NotifyPropertyChanged("IsMicMuted");
+        }
+        private void OnSpeakerMutedChanged([MarshalAs(UnmanagedType.U1)] bool muted)
+        {
+            NotifyPropertyChanged("IsSpeakerMuted");
+        }
+        /// <summary>
+        /// The volume value is ignored; the notification names the query property so bindings
+        /// re-query the native volume.
+        /// </summary>
+        private void OnSpeakerVolumeChanged(int volume)
+        {
+            NotifyPropertyChanged("QuerySpeakerVolume");
+        }
+        private void OnMicVolumeChanged(int volume)
+        {
+            NotifyPropertyChanged("QueryMicVolume");
+        }
+        /// <summary>
+        /// The field is updated before notifying so listeners reading the property see the new
+        /// level.
+        /// </summary>
+        private void OnOutputSpeakerLevelChanged(int level)
+        {
+            this.outputSpeakerLevel = level;
+            NotifyPropertyChanged("OutputSpeakerLevel");
+        }
+        private void OnInputMicrophoneLevelChanged(int level)
+        {
+            this.inputMicrophoneLevel = level;
+            NotifyPropertyChanged("InputMicrophoneLevel");
+        }
+        private void OnUserNameChanged()
+        {
+            NotifyPropertyChanged("UserName");
+        }
+        private void OnMediaDevicesChanged()
+        {
+            raise_MediaDevicesChanged();
+        }
+        private void OnContactMigrationComplete()
+        {
+            raise_ContactMigrationComplete();
+        }
+        /// <summary>
+        /// Runs once the native phone has started; the account service is initialised only after
+        /// the preceding setup call.
+        /// </summary>
+        private void OnStarted()
+        {
+            this.f();
+            this.MyAccountService.Init();
+        }
+        /// <summary>
+        /// Null services are skipped so disposal works even when start-up left some services unset.
+        /// </summary>
+        private static void DisposeIfPresent(IDisposable service)
+        {
+            if (service != null)
+            {
+                service.Dispose();
+            }
+        }
+        /// <summary>
+        /// Services are disposed in a fixed order, each null-checked; an exception from one stops
+        /// the remaining ones from being disposed.
+        /// </summary>
+        private void DisposeServices()
+        {
+            DisposeIfPresent(this.conversationService);
+            DisposeIfPresent(this.dialPlanService);
+            DisposeIfPresent(this.dtmfService);
+            DisposeIfPresent(this.accountService);
+            DisposeIfPresent(this.preferences);
+            DisposeIfPresent(this.callHistoryService);
+            DisposeIfPresent(this.presenceService);
+            DisposeIfPresent(this.toastService);
+            DisposeIfPresent(this.phoneStatusService);
+            DisposeIfPresent(this.imService);
+            this.DisposeService(this.autoUpdateService);
+            DisposeIfPresent(this.diagnosticService);
+            DisposeIfPresent(this.tonePlayer);
+            DisposeIfPresent(this.hidService);
+            this.DisposeService(this.workgroupService);
+            this.DisposeService(this.directoryService);
+            this.DisposeService(this.fileTransferService);
+            DisposeIfPresent(this.localVideoService);
+            DisposeIfPresent(this.remoteVideoService);
+            DisposeIfPresent(this.apiMessageService);
+            this.DisposeService(this.imArchiveService);
+            DisposeIfPresent(this.pbxFeaturesService);
+            DisposeIfPresent(this.deskphoneService);
+            this.DisposeService(this.privacyService);
+            this.DisposeService(this.connectService);
+            DisposeIfPresent(this.notificationService);
+            DisposeIfPresent(this.speedDialBLFService);
+            // The contact manager may already have been disposed by Cleanup before this runs, so
+            // its Dispose must tolerate a second call.
+            DisposeIfPresent(this.spaceContactManager);
+            DisposeIfPresent(this.mucListService);
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System.Runtime.InteropServices;
+
+namespace kudu
+{
+    /// <summary>
+    /// Owns one native shared pointer to a tag and releases it through the finalize helper.
+    /// </summary>
+    internal class TagHandle : System.IDisposable
+    {
+        private unsafe std.TagSharedPtr* mSharedPtr;
+        private readonly FinalizeHelper mFinalizeHelper;
+
+        private void OnDispose()
+        {
+            OnFinalize();
+        }
+
+        private unsafe void OnFinalize()
+        {
+            mFinalizeHelper.PostFinalize008(mSharedPtr);
+        }
+
+        [System.Runtime.CompilerServices.SpecialName]
+        public static unsafe draretix.Tag* op_MemberSelection(TagHandle e)
+        {
+            var _result = Module1.cxqa((std.TagBase*)e.mSharedPtr);
+            return _result;
+        }
+
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                try
+                {
+                    OnDispose();
+                }
+                finally
+                {
+                    mFinalizeHelper.Dispose();
+                }
+            }
+            else
+            {
+                OnFinalize();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}

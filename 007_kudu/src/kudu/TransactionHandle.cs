@@ -1,0 +1,55 @@
+using System.Runtime.InteropServices;
+
+namespace kudu
+{
+    /// <summary>
+    /// Owns one native shared pointer to a transaction and releases it through the finalize helper.
+    /// </summary>
+    internal class TransactionHandle : System.IDisposable
+    {
+        private unsafe std.TransactionSharedPtr* mSharedPtr;
+        private readonly FinalizeHelper mFinalizeHelper;
+
+        private void OnDispose()
+        {
+            OnFinalize();
+        }
+
+        private unsafe void OnFinalize()
+        {
+            mFinalizeHelper.PostFinalize003(mSharedPtr);
+        }
+
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                try
+                {
+                    OnDispose();
+                }
+                finally
+                {
+                    mFinalizeHelper.Dispose();
+                }
+            }
+            else
+            {
+                OnFinalize();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+        [System.Runtime.CompilerServices.SpecialName]
+        public static unsafe draretix.Transaction* op_MemberSelection(TransactionHandle e)
+        {
+            var _result = Module1.cxxm((std.TransactionBase*)e.mSharedPtr);
+            return _result;
+        }
+    }
+}

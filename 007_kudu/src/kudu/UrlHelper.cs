@@ -1,0 +1,9 @@
+namespace kudu
+{
+    /// <summary>
+    /// Declares no members, so it holds no state of its own.
+    /// </summary>
+    public class UrlHelper
+    {
+    }
+}

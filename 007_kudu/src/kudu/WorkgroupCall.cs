@@ -1,0 +1,95 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+namespace kudu
+{
+    /// <summary>
+    /// One call on a workgroup endpoint, exposing its state through property change notifications.
+    /// </summary>
+    public class WorkgroupCall : PropertyImplementation
+    {
+        /// <summary>
+        /// Idle is zero, so a default-initialised value reads as Idle rather than Invalid.
+        /// </summary>
+        public enum CallStatusEnum
+        {
+            Ringing = 1,
+            Invalid = 4,
+            Established = 3,
+            Dialing = 2,
+            Idle = 0
+        }
+        public enum CallTypeEnum
+        {
+            None = 0,
+            Outgoing = 2,
+            Incoming = 1
+        }
+        private readonly a0s nativeCall;
+        /// <summary>
+        /// Base notification teardown runs before the native call is disposed, and the native call
+        /// is disposed even if that throws.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    this.Cleanup();
+                }
+                finally
+                {
+                    try
+                    {
+                        base.Dispose(true);
+                    }
+                    finally
+                    {
+                        ((IDisposable)this.nativeCall).Dispose();
+                    }
+                }
+            }
+            else
+            {
+                try
+                {
+                    this.ReleaseNative();
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+            }
+        }
+        private void Cleanup()
+        {
+        }
+        private void ReleaseNative()
+        {
+        }
+        private Address endpointAddress;
+        public Address EndpointAddr
+        {
+            get
+            {
+                Address result = this.endpointAddress;
+                return result;
+            }
+        }
+        /// <summary>
+        /// Raises every call property at once so bindings refresh after any native change,
+        /// whichever field actually changed.
+        /// </summary>
+        internal void RaiseCallChanged()
+        {
+            NotifyPropertyChanged("IsPending");
+            NotifyPropertyChanged("CallStatus");
+            NotifyPropertyChanged("CallType");
+            NotifyPropertyChanged("RemoteName");
+            NotifyPropertyChanged("RemoteAddress");
+            NotifyPropertyChanged("EndpointAddr");
+        }
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Collections.ObjectModel;
+using System.Runtime.ExceptionServices;
+namespace kudu
+{
+    public partial class WorkgroupEndpoint : PropertyImplementation, IEquatable<WorkgroupEndpoint>
+    {
+        public enum SubscriptionStatusEnum
+        {
+            Terminated = 4,
+            Active = 3,
+            Pending = 2,
+            Offline = 1,
+            NotSubscribed = 0
+        }
+        /// <summary>
+        /// The endpoint owns its native object and disposes it only on the explicit path.
+        /// </summary>
+        private readonly brk nativeEndpoint;
+        /// <summary>
+        /// The base is torn down before the native endpoint is disposed; finally blocks keep both
+        /// steps running if one fails.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    this.Cleanup();
+                }
+                finally
+                {
+                    try
+                    {
+                        base.Dispose(true);
+                    }
+                    finally
+                    {
+                        ((IDisposable)this.nativeEndpoint).Dispose();
+                    }
+                }
+            }
+            else
+            {
+                try
+                {
+                    this.ReleaseNative();
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+            }
+        }
+        private void Cleanup()
+        {
+        }
+        private void ReleaseNative()
+        {
+        }
+        /// <summary>
+        /// Only the read-only wrapper is exposed; changes made to the inner list still reach
+        /// observers through it.
+        /// </summary>
+        private ObservableCollection<WorkgroupCall> calls;
+        private ReadOnlyObservableCollection<WorkgroupCall> readOnlyCalls;
+        public virtual ReadOnlyObservableCollection<WorkgroupCall> Calls
+        {
+            get
+            {
+                ReadOnlyObservableCollection<WorkgroupCall> result = this.readOnlyCalls;
+                return result;
+            }
+        }
+        private Address address;
+        public Address Addr
+        {
+            get
+            {
+                Address result = this.address;
+                return result;
+            }
+        }
+        /// <summary>
+        /// The state refresh runs before the notification so listeners read the updated
+        /// subscription status.
+        /// </summary>
+        internal void RaiseSubscriptionChanged()
+        {
+            this.d();
+            NotifyPropertyChanged("SubscriptionStatus");
+        }
+    }
+}

@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace kudu.viewModel
+{
+    /// <summary>
+    /// Class holds the basic data of the auto update dialog
+    /// </summary>
+    public abstract class AbstractWindowServiceAutoUpdateDialog : IDisposable
+    {
+        #region fields
+
+        /// <summary>
+        /// Holds a singleton instance of this class
+        /// </summary>
+        protected static AbstractWindowServiceAutoUpdateDialog mInstance;
+
+        /// <summary>
+        /// Holds a pointer to the native WindowServiceAutoUpdateDialog event handler implementation
+        /// </summary>
+        protected static unsafe std.NativeAutoUpdateDialogEventHandler* mNativeWindowServiceEventHandler;
+
+        /// <summary>
+        /// Paired with the static native handler below: Dispose_unmanaged posts that handler
+        /// through this helper.
+        /// </summary>
+        protected readonly FinalizeHelper mFinalizeHelper;
+
+        #endregion fields
+
+        #region properties/events
+
+        #region ShowRequested
+
+        /// <summary>
+        /// Every show, hide and flash notification carries the model the window is about.
+        /// </summary>
+        public delegate void ShowWindowDelegate(AutoUpdateDialogModel model);
+
+        protected ShowWindowDelegate mShowRequested;
+
+        /// <summary>
+        /// The window is supposed to be shown
+        /// </summary>
+        public virtual event ShowWindowDelegate ShowRequested
+        {
+            // Delegate.Combine with a null list returns the new handler, so the first subscription
+            // needs no special case.
+            add
+            {
+                mShowRequested = (ShowWindowDelegate)Delegate.Combine(mShowRequested, value);
+            }
+            // Removing a handler that was never added leaves the list unchanged; removing the last
+            // one sets the field to null, so anything raising the event must check for null.
+            remove
+            {
+                mShowRequested = (ShowWindowDelegate)Delegate.Remove(mShowRequested, value);
+            }
+        }
+
+        #endregion ShowRequested
+
+        #region HideRequested
+
+        public delegate void HideWindowDelegate(AutoUpdateDialogModel model);
+        protected HideWindowDelegate mHideRequested;
+
+        /// <summary>
+        /// The window is supposed to be hidden
+        /// </summary>
+        public virtual event HideWindowDelegate HideRequested
+        {
+            add
+            {
+                mHideRequested = (HideWindowDelegate)Delegate.Combine(mHideRequested, value);
+            }
+            remove
+            {
+                mHideRequested = (HideWindowDelegate)Delegate.Remove(mHideRequested, value);
+            }
+        }
+
+        #endregion HideRequested
+
+        #region FlashRequested
+
+        public delegate void FlashWindowDelegate(AutoUpdateDialogModel model);
+        protected FlashWindowDelegate mFlashRequested;
+
+        /// <summary>
+        /// Something changed, the window is suposed to be flashing
+        /// </summary>
+        public virtual event FlashWindowDelegate FlashRequested
+        {
+            add
+            {
+                mFlashRequested = (FlashWindowDelegate)Delegate.Combine(mFlashRequested, value);
+            }
+            remove
+            {
+                mFlashRequested = (FlashWindowDelegate)Delegate.Remove(mFlashRequested, value);
+            }
+        }
+
+        #endregion FlashRequested
+
+        #endregion properties/events
+
+        #region IDisposables
+
+        #region Dispose
+
+        /// <summary>
+        /// This attribute lets corrupted-state exceptions from native calls reach this method, so
+        /// the finally below still disposes the helper.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            // The managed path runs managed cleanup, then always disposes the helper. The
+            // finalizer path only hands the native handler back.
+            if (disposing)
+            {
+                try
+                {
+                    this.Dispose_managed();
+                }
+                finally
+                {
+                    this.mFinalizeHelper.Dispose();
+                }
+            }
+            else
+            {
+                this.Dispose_unmanaged();
+            }
+        }
+
+        #endregion Dispose
+
+        /// <summary>
+        /// The native handler is released here, so the finalizer is suppressed to stop it running
+        /// the unmanaged path a second time.
+        /// </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        #endregion IDisposables
+
+        #region CS Methods
+
+        #region Dispose_managed/unmanaged
+
+        void Dispose_managed()
+        {
+            Dispose_unmanaged();
+        }
+
+        unsafe void Dispose_unmanaged()
+        {
+            // The handler pointer is static, so disposing any instance posts the one handler that
+            // all instances share.
+            this.mFinalizeHelper.PostFinalize093(mNativeWindowServiceEventHandler);
+        }
+
+        #endregion Dispose_managed/unmanaged
+
+        #endregion CS Methods
+    }
+
+    public class WindowServiceAutoUpdateDialog : AbstractWindowServiceAutoUpdateDialog
+    {
+        #region Ctor/Dtor
+
+        public WindowServiceAutoUpdateDialog()
+        {
+        }
+
+        #endregion Ctor/Dtor
+    }
+}

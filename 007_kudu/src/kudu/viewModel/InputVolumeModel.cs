@@ -1,0 +1,78 @@
+using System;
+using System.Windows.Forms;
+using Client.contacts;
+using kudu.viewModel;
+
+namespace kudu.viewModel
+    {
+    /// <summary>
+    /// Provide a native connection back to the WPF window representing <see cref="InputVolumeModel"/>.
+    /// </summary>
+    public class InputVolumeModel : AbstractModel, IInputVolumeViewContract
+        {
+            /// <summary>
+            /// Pointer to our unmanaged counterpart.
+            /// </summary>
+            private readonly NativeInputVolumeHandle mNativePtr;
+            /// <summary>
+            /// Do the finalization of our direct resources.
+            /// </summary>
+            private void ReleaseAll()
+            {
+                ReleaseNative();
+            }
+            
+            /// <summary>
+            /// Do additional finalization of our direct resources.
+            /// </summary>
+            private void ReleaseNative()
+                {
+                }
+    
+            /// <summary>
+            /// Dispose of the things we must.
+            /// </summary>
+            /// <param name="disposing">
+            /// True if invoked from <see cref="IDisposable.Dispose"/>, false if invoked from finalizer.
+            /// </param>
+            [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+            protected override void Dispose(bool disposing)
+            {
+                // The sequence is own release, then the base, then the native handle last; each
+                // step guards the next with finally.
+                if (disposing)
+                {
+                        try
+                        {
+                            ReleaseAll();
+                        }
+                        finally
+                        {
+                            try
+                            {
+                                base.Dispose(true);
+                            }
+                            finally
+                            {
+                                // The handle is disposed last and only when disposing, so the base
+                                // can still reach native state during its own dispose.
+                                this.mNativePtr.Dispose();
+                            }
+                        }
+                    }
+                    else
+                    {
+                        // From a finalizer only local state and the base are released, never the
+                        // handle.
+                        try
+                        {
+                            ReleaseNative();
+                        }
+                        finally
+                        {
+                            base.Dispose(false);
+                        }
+                    }
+                }
+            }
+        }

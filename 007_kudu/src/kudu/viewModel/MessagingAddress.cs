@@ -1,0 +1,126 @@
+namespace kudu.viewModel
+{
+	using System;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.ExceptionServices;
+	using System.Runtime.InteropServices;
+	
+	
+	/// <summary>
+	/// Immutable after construction: no member changes the fields.
+	/// </summary>
+	public class MessagingAddress
+	{
+		
+		private string mAddress;
+		
+		private bool mIsJid = false;
+		
+		private bool mIsSfb = false;
+		
+		/// <summary>
+		/// The flags are stored as given. Nothing rejects both being true, or a null or empty
+		/// address.
+		/// </summary>
+		public MessagingAddress(string a, [MarshalAs(UnmanagedType.U1)] bool jid, [MarshalAs(UnmanagedType.U1)] bool sfb)
+		{
+			this.mAddress = a;
+			this.mIsJid = jid;
+			this.mIsSfb = sfb;
+		}
+		
+		public string Address
+		{
+			get
+			{
+				string ret = this.mAddress;
+				return ret;
+			}
+		}
+		
+		public bool IsJid
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				bool ret = this.mIsJid;
+				return ret;
+			}
+		}
+		
+		public bool IsSfb
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				bool ret = this.mIsSfb;
+				return ret;
+			}
+		}
+	}
+	
+	public partial class MessagingHelper
+	{
+		
+		public static void ShowMessages()
+		{
+			Module1.damu();
+		}
+		
+		/// <summary>
+		/// The shorter overloads pass an empty string as the last argument of the longer overload.
+		/// </summary>
+		public static void CreateImConversation(System.Collections.ObjectModel.Collection<MessagingAddress> address)
+		{
+			MessagingHelper.CreateImConversation(address, "");
+		}
+		
+		public static void CreateImConversation(string address, [MarshalAs(UnmanagedType.U1)] bool isJid, [MarshalAs(UnmanagedType.U1)] bool isSfb)
+		{
+			MessagingHelper.CreateImConversation(address, isJid, isSfb, "");
+		}
+		
+		public static void CreateSmsConversation(System.Collections.ObjectModel.Collection<string> addresses)
+		{
+			MessagingHelper.CreateSmsConversation(addresses, "");
+		}
+		
+		public static void CreateSmsConversation(string address)
+		{
+			MessagingHelper.CreateSmsConversation(address, "");
+		}
+		
+		/// <summary>
+		/// The cast unboxes, so the boxed value must be exactly a long. A boxed int 5 throws
+		/// InvalidCastException, and null throws NullReferenceException.
+		/// </summary>
+		public static void TrySelectConversation(System.ValueType conversationId)
+		{
+			Module1.damm(((long)(conversationId)));
+		}
+		
+		/// <summary>
+		/// U1 marshals the result as a one-byte bool.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public static bool IsImAvailable()
+		{
+			bool ret = Module1.damg();
+			return ret;
+		}
+		
+		[return: MarshalAs(UnmanagedType.U1)]
+		public static bool IsSmsAvailable()
+		{
+			bool ret = Module1.damf();
+			return ret;
+		}
+		
+		[return: MarshalAs(UnmanagedType.U1)]
+		public static bool IsGroupChatAvailable()
+		{
+			bool ret = Module1.dame();
+			return ret;
+		}
+	}
+}

@@ -1,0 +1,53 @@
+namespace kudu.viewModel {
+    using System.Collections.ObjectModel;
+    using System.Runtime.ExceptionServices;
+    using System.Runtime.InteropServices;
+
+    using fai = cpsi.contacts.fai;
+
+    public class VccsSchedulingWindowModel : AbstractWindowModel, fai {
+        private readonly faj mNativePtr;
+
+        /**
+         * 参会者列表
+         */
+        private ObservableCollection<VccsSchedulingParticipantModel> mParticipants;
+
+        private void DisposeManaged() {
+            DisposeUnmanaged();
+        }
+
+        private void DisposeUnmanaged() {
+        }
+
+        [HandleProcessCorruptedStateExceptions,]
+
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            // The finalizer path skips mNativePtr, so the native window object is freed only
+            // through explicit disposal.
+            if (disposing) {
+                try {
+                    DisposeManaged();
+                }
+                finally {
+                    try {
+                        base.Dispose(true);
+                    }
+                    finally {
+                        // Native object is freed last, after window cleanup in base.Dispose(true),
+                        // even if that cleanup throws.
+                        this.mNativePtr.Dispose();
+                    }
+                }
+            }
+            else {
+                try {
+                    DisposeUnmanaged();
+                }
+                finally {
+                    base.Dispose(false);
+                }
+            }
+        }
+    }
+}

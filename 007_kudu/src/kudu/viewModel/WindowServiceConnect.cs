@@ -1,0 +1,11 @@
+namespace kudu.viewModel
+{
+    /// <remarks />
+    public class WindowServiceConnect : ifw
+    {
+        /// <remarks />
+        public WindowServiceConnect()
+        {
+        }
+    }
+}

@@ -1,0 +1,138 @@
+namespace kudu.viewModel
+{
+	using System;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.ExceptionServices;
+	using System.Runtime.InteropServices;
+	
+	
+	/// <summary>
+	/// Has no state of its own. All behaviour comes from WindowServiceBase.
+	/// </summary>
+	public class WindowServiceMainWindowModel : WindowServiceBase
+	{
+		
+		public WindowServiceMainWindowModel()
+		{
+		}
+	}
+	
+	/// <summary>
+	/// Raises show, hide and flash requests for a MainWindowModel.
+	/// </summary>
+	public abstract class WindowServiceBase : IDisposable
+	{
+		
+		public delegate void ShowWindowDelegate(MainWindowModel A_0);
+		
+		public delegate void HideWindowDelegate(MainWindowModel A_0);
+		
+		public delegate void FlashWindowDelegate(MainWindowModel A_0);
+		
+		/// <summary>
+		/// Static, so one value is shared by every subclass instance.
+		/// </summary>
+		protected static WindowServiceBase mInstance;
+		
+		protected readonly FinalizeHelper mFinalizeHelper;
+		
+		protected ShowWindowDelegate mShowRequested;
+		
+		protected HideWindowDelegate mHideRequested;
+		
+		protected FlashWindowDelegate mFlashRequested;
+		
+		/// <summary>
+		/// Static, so every instance's OnFinalize hands this same handler to its mFinalizeHelper.
+		/// </summary>
+		protected static unsafe std.NativeWindowServiceEventHandler2* mNativeWindowServiceEventHandler;
+		
+		/// <summary>
+		/// These accessors take no lock. Subscribe and unsubscribe from a single thread.
+		/// </summary>
+		public virtual event ShowWindowDelegate ShowRequested
+		{
+			add
+			{
+				this.mShowRequested = ((WindowServiceBase.ShowWindowDelegate)(global::System.Delegate.Combine(this.mShowRequested, value)));
+			}
+			remove
+			{
+				this.mShowRequested = ((WindowServiceBase.ShowWindowDelegate)(global::System.Delegate.Remove(this.mShowRequested, value)));
+			}
+		}
+		
+		public virtual event HideWindowDelegate HideRequested
+		{
+			add
+			{
+				this.mHideRequested = ((WindowServiceBase.HideWindowDelegate)(global::System.Delegate.Combine(this.mHideRequested, value)));
+			}
+			remove
+			{
+				this.mHideRequested = ((WindowServiceBase.HideWindowDelegate)(global::System.Delegate.Remove(this.mHideRequested, value)));
+			}
+		}
+		
+		public virtual event FlashWindowDelegate FlashRequested
+		{
+			add
+			{
+				this.mFlashRequested = ((WindowServiceBase.FlashWindowDelegate)(global::System.Delegate.Combine(this.mFlashRequested, value)));
+			}
+			remove
+			{
+				this.mFlashRequested = ((WindowServiceBase.FlashWindowDelegate)(global::System.Delegate.Remove(this.mFlashRequested, value)));
+			}
+		}
+		
+		private void OnDispose()
+		{
+			this.OnFinalize();
+		}
+		
+		private unsafe void OnFinalize()
+		{
+			this.mFinalizeHelper.PostFinalize188(WindowServiceBase.mNativeWindowServiceEventHandler);
+		}
+		
+		/// <summary>
+		/// On the disposing path, mFinalizeHelper is disposed in finally, so it is released even if
+		/// OnFinalize throws. The finalizer path only runs OnFinalize.
+		/// </summary>
+		[HandleProcessCorruptedStateExceptions()]
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if ((A_0 == true))
+			{
+				try
+				{
+					this.OnDispose();
+				}
+				finally
+				{
+					this.mFinalizeHelper.Dispose();
+				}
+			}
+			else
+			{
+				this.OnFinalize();
+			}
+		}
+		
+		/// <summary>
+		/// Dispose(true) has already done the cleanup. Suppressing finalization keeps
+		/// Dispose(false) from running OnFinalize a second time.
+		/// </summary>
+		public void Dispose()
+		{
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+		
+		[CompilerGenerated()]
+		static WindowServiceBase()
+		{
+		}
+	}
+}
