@@ -15,7 +15,7 @@ namespace kudu
         {
             var handler = NewConversation;
             if (handler != null)
-                handler(A_0, A_1, A_2, A_3);
+                handler(A_0, A_1);
         }
         public event NewConferenceFocusConversationDelegate NewConferenceFocusConversation;
         protected void raise_NewConferenceFocusConversation(Conversation A_0, [MarshalAs(UnmanagedType.U1)] bool A_1)

@@ -66,10 +66,12 @@ namespace kudu
     /// native side must match this.
     /// </summary>
     public delegate void StopProviderRequestedDelegate([MarshalAs(UnmanagedType.U1)] Boolean forceRemoveContacts);
+#if false // the two-argument NewConversationDelegate of 001_kudu is built
     /// <summary>
     /// Carries three separate flags; their order must match the native signature exactly.
     /// </summary>
     public delegate void NewConversationDelegate(Conversation newConversationModel, [MarshalAs(UnmanagedType.U1)] bool isUserConversationRequest, [MarshalAs(UnmanagedType.U1)] bool sendMessageFirst, [MarshalAs(UnmanagedType.U1)] bool isConversationShown);
+#endif
     public delegate void NewConversationAllowedDelegate([MarshalAs(UnmanagedType.U1)] bool newConversationAllowed);
     public delegate void ParticipantAddedDelegate(Participant participant);
     public delegate void ParticipantRemovedDelegate(Participant participant);
