@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Owns one native key and frees it through NativeModule on Dispose.
+/// Owns one native key and frees it through Module1 on Dispose.
 /// </summary>
 internal class NativeContext4 : IDisposable
 {
@@ -18,12 +18,12 @@ internal class NativeContext4 : IDisposable
     private unsafe void Disposable()
     {
         // Skips the delete when the pointer is null.
-        if (nativeKey != null) NativeModule.DeleteObject(nativeKey, 1u);
+        if (nativeKey != null) Module1.a(nativeKey, 1u);
     }
 
     public static unsafe NativeKeyData* ToNativePointer(NativeContext4 context)
     {
-        return NativeModule.GetKeyData(context.nativeKey);
+        return Module1.b(context.nativeKey);
     }
 
     /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Owns one native node and frees it through NativeModule on Dispose.
+/// Owns one native node and frees it through Module1 on Dispose.
 /// </summary>
 internal class NativeCursor2 : IDisposable
 {
@@ -18,12 +18,12 @@ internal class NativeCursor2 : IDisposable
     private unsafe void Disposable()
     {
         // Skips the delete when the pointer is null.
-        if (nativeNode != null) NativeModule.DeleteObject(nativeNode, 1u);
+        if (nativeNode != null) Module1.a(nativeNode, 1u);
     }
 
     public static unsafe NativeNodeData* ToNativePointer(NativeCursor2 cursor)
     {
-        return NativeModule.GetNodeData(cursor.nativeNode);
+        return Module1.b(cursor.nativeNode);
     }
 
     /// <summary>

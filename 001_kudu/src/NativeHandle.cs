@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Owns one native item and frees it through NativeModule on Dispose.
+/// Owns one native item and frees it through Module1 on Dispose.
 /// </summary>
 internal class NativeHandle : IDisposable
 {
@@ -18,13 +18,13 @@ internal class NativeHandle : IDisposable
     private unsafe void Disposable()
     {
         // A null pointer means there is nothing to free, so the delete call is skipped.
-        if (nativeItem != null) NativeModule.DeleteObject(nativeItem, 1u);
+        if (nativeItem != null) Module1.a(nativeItem, 1u);
         return;
     }
 
     public static unsafe NativeItemData* ToNativePointer(NativeHandle handle)
     {
-        return NativeModule.GetItemData(handle.nativeItem);
+        return Module1.b(handle.nativeItem);
     }
 
     /// <summary>

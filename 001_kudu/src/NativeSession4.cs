@@ -19,9 +19,9 @@ internal class NativeSession4 : IDisposable
         {
             // The buffer is closed before its object is deleted, so the close never runs on freed
             // memory.
-            NativeModule.CloseBuffer(nativeBuffer);
+            Module1.det(nativeBuffer);
             buffer = nativeBuffer;
-            if (buffer != null) NativeModule.DeleteObject(buffer, 1u);
+            if (buffer != null) Module1.a(buffer, 1u);
             // Clearing the pointer makes a second Dispose find null and do nothing.
             nativeBuffer = null;
         }

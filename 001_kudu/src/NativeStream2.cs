@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Owns one native link and frees it through NativeModule on Dispose.
+/// Owns one native link and frees it through Module1 on Dispose.
 /// </summary>
 internal class NativeStream2 : IDisposable
 {
@@ -18,7 +18,7 @@ internal class NativeStream2 : IDisposable
     private unsafe void Disposable()
     {
         // Skips the delete when the pointer is null.
-        if (nativeLink != null) NativeModule.DeleteObject(nativeLink, 1u);
+        if (nativeLink != null) Module1.a(nativeLink, 1u);
     }
 
     /// <summary>
@@ -43,6 +43,6 @@ internal class NativeStream2 : IDisposable
 
     public static unsafe NativeLinkData* ToNativePointer(NativeStream2 stream)
     {
-        return NativeModule.GetLinkData(stream.nativeLink);
+        return Module1.b(stream.nativeLink);
     }
 }

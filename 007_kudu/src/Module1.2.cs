@@ -38,21 +38,21 @@ internal partial class Module1
         Client.contacts.frk cont = null;
         // The Target can be null once the listener is gone, hence the null-conditional call below;
         // the other Raise*CollectionChanged methods use the same pattern.
-        cont = (Client.contacts.frk)bwwy((msclr.vk*)((byte*)A_0 + 4)).Target;
+        cont = (Client.contacts.frk)GetGcRootHandle((msclr.GcRoot*)((byte*)A_0 + 4)).Target;
         cont?.onCollectionChanged(itms);
     }
 
     internal static unsafe void RaiseFtbCollectionChanged(Client.contacts.ftb* A_0, draretix.fry* collection, std.fsa* itms)
     {
         Client.contacts.fro cont = null;
-        cont = (Client.contacts.fro)bwwy((msclr.vk*)((byte*)A_0 + 4)).Target;
+        cont = (Client.contacts.fro)GetGcRootHandle((msclr.GcRoot*)((byte*)A_0 + 4)).Target;
         cont?.onCollectionChanged(itms);
     }
 
     internal static unsafe void RaiseFtdCollectionChanged(Client.contacts.ftd* A_0, draretix.fsb* collection, std.fsd* itms)
     {
         Client.contacts.frp cont = null;
-        cont = (Client.contacts.frp)bwwy((msclr.vk*)((byte*)A_0 + 4)).Target;
+        cont = (Client.contacts.frp)GetGcRootHandle((msclr.GcRoot*)((byte*)A_0 + 4)).Target;
         cont?.onCollectionChanged(itms);
     }
 
@@ -438,7 +438,7 @@ internal partial class Module1
     internal static unsafe void RaiseFylCollectionChanged(Client.contacts.fyl* A_0, draretix.fxv* collection, std.fxx* itms)
     {
         Client.contacts.fxp cont = null;
-        cont = (Client.contacts.fxp)bwwy((msclr.vk*)((byte*)A_0 + 4)).Target;
+        cont = (Client.contacts.fxp)GetGcRootHandle((msclr.GcRoot*)((byte*)A_0 + 4)).Target;
         cont?.onCollectionChanged(itms);
     }
 
@@ -671,7 +671,7 @@ internal partial class Module1
     internal static unsafe void RaiseGcpCollectionChanged(Client.contacts.gcp* A_0, draretix.gbr* collection, std.gbt* itms)
     {
         Client.contacts.gbi cont = null;
-        cont = (Client.contacts.gbi)bwwy((msclr.vk*)((byte*)A_0 + 4)).Target;
+        cont = (Client.contacts.gbi)GetGcRootHandle((msclr.GcRoot*)((byte*)A_0 + 4)).Target;
         cont?.onCollectionChanged(itms);
     }
 
@@ -971,7 +971,7 @@ internal partial class Module1
     internal static unsafe void RaiseGiiCollectionChanged(Client.contacts.gii* A_0, draretix.ggs* collection, std.ggu* itms)
     {
         Client.contacts.gfq cont = null;
-        cont = (Client.contacts.gfq)bwwy((msclr.vk*)((byte*)A_0 + 4)).Target;
+        cont = (Client.contacts.gfq)GetGcRootHandle((msclr.GcRoot*)((byte*)A_0 + 4)).Target;
         cont?.onCollectionChanged(itms);
     }
 

@@ -383,7 +383,7 @@ internal partial class Module1
 		// The managed delegate is reached through the handle stored 8 bytes into the native
 		// object. Its Target may be null, for example before a handler is attached, so the call is
 		// guarded.
-		handler = (kudu.PresenceService.OnPresenceAvailabilityChangedDelegate)bwwy((msclr.vk*)((byte*)obj + 8)).Target;
+		handler = (kudu.PresenceService.OnPresenceAvailabilityChangedDelegate)GetGcRootHandle((msclr.GcRoot*)((byte*)obj + 8)).Target;
 		// With no handler the event is dropped, and the native caller sees no difference.
 		if (handler != null)
 		{
@@ -815,7 +815,7 @@ internal partial class Module1
 		kudu.PrimaryFieldHelper.OnPrimaryChangedDelegate handler;
 		// Same handle-at-byte-8 layout as RaisePresenceAvailabilityChanged; a null Target means
 		// the primary field change is dropped.
-		handler = (kudu.PrimaryFieldHelper.OnPrimaryChangedDelegate)bwwy((msclr.vk*)((byte*)obj + 8)).Target;
+		handler = (kudu.PrimaryFieldHelper.OnPrimaryChangedDelegate)GetGcRootHandle((msclr.GcRoot*)((byte*)obj + 8)).Target;
 		if (handler != null)
 		{
 			handler.Invoke(primaryType);
@@ -1080,7 +1080,7 @@ internal partial class Module1
 		kudu.SettingsService service;
 		// The handle to the managed service sits at byte 12 of this handler object, not at byte 8
 		// as in the other raise methods. Keep this offset in step with that object's layout.
-		service = (kudu.SettingsService)bwwy((msclr.vk*)((byte*)obj + 12)).Target;
+		service = (kudu.SettingsService)GetGcRootHandle((msclr.GcRoot*)((byte*)obj + 12)).Target;
 		// Target is null once the handle no longer refers to a live service. In that case the
 		// change is dropped without error.
 		if (service != null)
@@ -1185,7 +1185,7 @@ internal partial class Module1
 		kudu.SFBProviderWrapper.SetContactIsFavoriteRequestedDelegate handler;
 		// Every provider request below reads its delegate from the handle at byte 8 and silently
 		// does nothing when no handler is set.
-		handler = (kudu.SFBProviderWrapper.SetContactIsFavoriteRequestedDelegate)bwwy((msclr.vk*)((byte*)obj + 8)).Target;
+		handler = (kudu.SFBProviderWrapper.SetContactIsFavoriteRequestedDelegate)GetGcRootHandle((msclr.GcRoot*)((byte*)obj + 8)).Target;
 		if (handler != null)
 		{
 			// The native string pointer is passed through unchanged, so the handler receives the
@@ -1197,7 +1197,7 @@ internal partial class Module1
 	internal unsafe static void RaiseSetContactPreferredEndpointRequested(kudu.kby* obj, NativeString* contact, NativeString* endpoint)
 	{
 		kudu.SFBProviderWrapper.SetContactPreferredEndpointRequestedDelegate handler;
-		handler = (kudu.SFBProviderWrapper.SetContactPreferredEndpointRequestedDelegate)bwwy((msclr.vk*)((byte*)obj + 8)).Target;
+		handler = (kudu.SFBProviderWrapper.SetContactPreferredEndpointRequestedDelegate)GetGcRootHandle((msclr.GcRoot*)((byte*)obj + 8)).Target;
 		if (handler != null)
 		{
 			handler.Invoke(contact, endpoint);
@@ -1207,7 +1207,7 @@ internal partial class Module1
 	internal unsafe static void RaiseSetContactAlertEnabledRequested(kudu.kbx* obj, NativeString* contact, [MarshalAs(UnmanagedType.U1)] bool enabled)
 	{
 		kudu.SFBProviderWrapper.SetContactAlertEnabledRequestedDelegate handler;
-		handler = (kudu.SFBProviderWrapper.SetContactAlertEnabledRequestedDelegate)bwwy((msclr.vk*)((byte*)obj + 8)).Target;
+		handler = (kudu.SFBProviderWrapper.SetContactAlertEnabledRequestedDelegate)GetGcRootHandle((msclr.GcRoot*)((byte*)obj + 8)).Target;
 		if (handler != null)
 		{
 			handler.Invoke(contact, enabled);
@@ -1217,7 +1217,7 @@ internal partial class Module1
 	internal unsafe static void RaiseRemoveParticipantRequested(kudu.kbv* obj, uint chatSessionId, NativeString* participant)
 	{
 		kudu.SFBProviderWrapper.RemoveParticipantFromChatSessionRequestedDelegate handler;
-		handler = (kudu.SFBProviderWrapper.RemoveParticipantFromChatSessionRequestedDelegate)bwwy((msclr.vk*)((byte*)obj + 8)).Target;
+		handler = (kudu.SFBProviderWrapper.RemoveParticipantFromChatSessionRequestedDelegate)GetGcRootHandle((msclr.GcRoot*)((byte*)obj + 8)).Target;
 		if (handler != null)
 		{
 			handler.Invoke(chatSessionId, participant);
@@ -1227,7 +1227,7 @@ internal partial class Module1
 	internal unsafe static void RaiseAddParticipantRequested(kudu.kbu* obj, uint chatSessionId, NativeString* participant)
 	{
 		kudu.SFBProviderWrapper.AddParticipantToChatSessionRequestedDelegate handler;
-		handler = (kudu.SFBProviderWrapper.AddParticipantToChatSessionRequestedDelegate)bwwy((msclr.vk*)((byte*)obj + 8)).Target;
+		handler = (kudu.SFBProviderWrapper.AddParticipantToChatSessionRequestedDelegate)GetGcRootHandle((msclr.GcRoot*)((byte*)obj + 8)).Target;
 		if (handler != null)
 		{
 			handler.Invoke(chatSessionId, participant);
@@ -1237,7 +1237,7 @@ internal partial class Module1
 	internal unsafe static void RaiseSetIsComposingRequested(kudu.kbw* obj, uint chatSessionId, [MarshalAs(UnmanagedType.U1)] bool isComposing)
 	{
 		kudu.SFBProviderWrapper.SetIsComposingDelegate handler;
-		handler = (kudu.SFBProviderWrapper.SetIsComposingDelegate)bwwy((msclr.vk*)((byte*)obj + 8)).Target;
+		handler = (kudu.SFBProviderWrapper.SetIsComposingDelegate)GetGcRootHandle((msclr.GcRoot*)((byte*)obj + 8)).Target;
 		if (handler != null)
 		{
 			handler.Invoke(chatSessionId, isComposing);
@@ -1247,7 +1247,7 @@ internal partial class Module1
 	internal unsafe static void RaiseSendMessageRequested(kudu.kbt* obj, uint chatSessionId, NativeString* content, NativeString* contentType)
 	{
 		kudu.SFBProviderWrapper.SendMessageDelegate handler;
-		handler = (kudu.SFBProviderWrapper.SendMessageDelegate)bwwy((msclr.vk*)((byte*)obj + 8)).Target;
+		handler = (kudu.SFBProviderWrapper.SendMessageDelegate)GetGcRootHandle((msclr.GcRoot*)((byte*)obj + 8)).Target;
 		if (handler != null)
 		{
 			// Both content and contentType go through as native pointers in the order the native

@@ -21,7 +21,7 @@ unsafe partial class Module1
         
         // The cast assumes the handle was created for this exact delegate type; a handle holding
         // another delegate type throws InvalidCastException here, inside a native callback.
-        handler = (SFBProviderWrapper.EndChatSessionDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.EndChatSessionDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         // The handler is read once into a local, so the null check and the Invoke see the same
         // delegate even if the handle is retargeted in between.
         if (handler != null)
@@ -38,7 +38,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.MoveContactToGroupRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.MoveContactToGroupRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.MoveContactToGroupRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(contact, oldGroupId, newGroupId);
@@ -49,7 +49,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.RemoveSelectedContactFromGroupRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.RemoveSelectedContactFromGroupRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.RemoveSelectedContactFromGroupRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(contact, group);
@@ -60,7 +60,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.AddSelectedContactToGroupRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.AddSelectedContactToGroupRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.AddSelectedContactToGroupRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(contact, group);
@@ -71,7 +71,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.SetContactPrivacyRelationshipRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.SetContactPrivacyRelationshipRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.SetContactPrivacyRelationshipRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(contact, relationship);
@@ -86,7 +86,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.AddGroupRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.AddGroupRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.AddGroupRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(groupId, groupName);
@@ -97,7 +97,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.DeleteGroupRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.DeleteGroupRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.DeleteGroupRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(group);
@@ -108,7 +108,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.RenameGroupRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.RenameGroupRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.RenameGroupRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(groupId, newName);
@@ -119,7 +119,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.DeleteContactRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.DeleteContactRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.DeleteContactRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(groupId, contact);
@@ -130,7 +130,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.RefreshContactPresenceRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.RefreshContactPresenceRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.RefreshContactPresenceRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(contact);
@@ -141,7 +141,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.SearchContactsRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.SearchContactsRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.SearchContactsRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(query);
@@ -152,7 +152,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.PublishLocationRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.PublishLocationRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.PublishLocationRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(location);
@@ -163,7 +163,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.PublishPersonalNoteRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.PublishPersonalNoteRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.PublishPersonalNoteRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(note);
@@ -178,7 +178,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.PublishSelfPresenceRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.PublishSelfPresenceRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.PublishSelfPresenceRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(status, statusText);
@@ -193,7 +193,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.StopProviderRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.StopProviderRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.StopProviderRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(flag);
@@ -208,7 +208,7 @@ unsafe partial class Module1
     {
         SFBProviderWrapper.StartProviderRequestedDelegate handler;
         
-        handler = (SFBProviderWrapper.StartProviderRequestedDelegate) bwwy((vk*) ((nint) holder + 8)).Target;
+        handler = (SFBProviderWrapper.StartProviderRequestedDelegate) GetGcRootHandle((GcRoot*) ((nint) holder + 8)).Target;
         if (handler != null)
         {
             handler.Invoke(first, second, third);

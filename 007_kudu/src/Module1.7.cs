@@ -1246,7 +1246,7 @@ internal partial class Module1
 		kudu.ConversationService.IncomingReferDelegate incomingReferDelegate = null;
 		// The handle is cast straight to the handler type. Any other delegate stored at offset 8
 		// throws InvalidCastException here, inside a native callback.
-		incomingReferDelegate = (kudu.ConversationService.IncomingReferDelegate)bwwy((msclr.vk*)((IntPtr)self + 8)).Target;
+		incomingReferDelegate = (kudu.ConversationService.IncomingReferDelegate)GetGcRootHandle((msclr.GcRoot*)((IntPtr)self + 8)).Target;
 		if (incomingReferDelegate != null)
 		{
 			incomingReferDelegate.Invoke(value);
@@ -1260,7 +1260,7 @@ internal partial class Module1
 	internal static unsafe void cukv(kudu.kav* self)
 	{
 		kudu.ConversationService.AllIncomingConvStatusChangedDelegate allIncomingConvStatusChangedDelegate = null;
-		allIncomingConvStatusChangedDelegate = (kudu.ConversationService.AllIncomingConvStatusChangedDelegate)bwwy((msclr.vk*)((IntPtr)self + 8)).Target;
+		allIncomingConvStatusChangedDelegate = (kudu.ConversationService.AllIncomingConvStatusChangedDelegate)GetGcRootHandle((msclr.GcRoot*)((IntPtr)self + 8)).Target;
 		if (allIncomingConvStatusChangedDelegate != null)
 		{
 			allIncomingConvStatusChangedDelegate.Invoke();
@@ -1274,7 +1274,7 @@ internal partial class Module1
 	internal static unsafe void cuky(kudu.kas* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool allowed)
 	{
 		kudu.ConversationService.NewConversationAllowedDelegate newConversationAllowedDelegate = null;
-		newConversationAllowedDelegate = (kudu.ConversationService.NewConversationAllowedDelegate)bwwy((msclr.vk*)((IntPtr)self + 8)).Target;
+		newConversationAllowedDelegate = (kudu.ConversationService.NewConversationAllowedDelegate)GetGcRootHandle((msclr.GcRoot*)((IntPtr)self + 8)).Target;
 		if (newConversationAllowedDelegate != null)
 		{
 			newConversationAllowedDelegate.Invoke(allowed);
@@ -1288,7 +1288,7 @@ internal partial class Module1
 	internal static unsafe void cukz(kudu.kar* self)
 	{
 		kudu.ConversationService.PropertyChangeDelegate propertyChangeDelegate = null;
-		propertyChangeDelegate = (kudu.ConversationService.PropertyChangeDelegate)bwwy((msclr.vk*)((IntPtr)self + 8)).Target;
+		propertyChangeDelegate = (kudu.ConversationService.PropertyChangeDelegate)GetGcRootHandle((msclr.GcRoot*)((IntPtr)self + 8)).Target;
 		if (propertyChangeDelegate != null)
 		{
 			propertyChangeDelegate.Invoke();

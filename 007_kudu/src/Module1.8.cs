@@ -789,7 +789,7 @@ internal partial class Module1
         kudu.FeaturesService.OnFeaturesChangedDelegate onFeaturesChangedDelegate;
         // The cast throws if the handle's target is some other type. A null target passes the cast
         // and is caught by the check below.
-        onFeaturesChangedDelegate = (kudu.FeaturesService.OnFeaturesChangedDelegate)bwwy(unchecked((msclr.vk*)checked(unchecked((nint)self) + unchecked((nint)8u)))).Target;
+        onFeaturesChangedDelegate = (kudu.FeaturesService.OnFeaturesChangedDelegate)GetGcRootHandle(unchecked((msclr.GcRoot*)checked(unchecked((nint)self) + unchecked((nint)8u)))).Target;
         // An empty target means no handler is registered, so nothing is raised.
         if ((MulticastDelegate)onFeaturesChangedDelegate != (MulticastDelegate)null)
         {

@@ -312,7 +312,7 @@ internal partial class Module1
         kudu.viewModel.ApplicationModel.OnSilentLoginFailedDelegate kudu_viewModel_ApplicationModel_OnSilentLoginFailedDelegate = null;
         // The cast fails with an exception if the handle refers to an object of another delegate
         // type.
-        kudu_viewModel_ApplicationModel_OnSilentLoginFailedDelegate = (kudu.viewModel.ApplicationModel.OnSilentLoginFailedDelegate)bwwy((msclr.vk*)(((nint)self) + 8)).Target;
+        kudu_viewModel_ApplicationModel_OnSilentLoginFailedDelegate = (kudu.viewModel.ApplicationModel.OnSilentLoginFailedDelegate)GetGcRootHandle((msclr.GcRoot*)(((nint)self) + 8)).Target;
         if ((Delegate)kudu_viewModel_ApplicationModel_OnSilentLoginFailedDelegate != (Delegate)null)
         {
             // The handler runs on the calling native thread. Any exception it throws propagates
@@ -328,7 +328,7 @@ internal partial class Module1
     internal static unsafe void RaiseResetSettingsRequested(kudu.eyt* self)
     {
         kudu.viewModel.ApplicationModel.OnResetSettingsRequestedDelegate kudu_viewModel_ApplicationModel_OnResetSettingsRequestedDelegate = null;
-        kudu_viewModel_ApplicationModel_OnResetSettingsRequestedDelegate = (kudu.viewModel.ApplicationModel.OnResetSettingsRequestedDelegate)bwwy((msclr.vk*)(((nint)self) + 8)).Target;
+        kudu_viewModel_ApplicationModel_OnResetSettingsRequestedDelegate = (kudu.viewModel.ApplicationModel.OnResetSettingsRequestedDelegate)GetGcRootHandle((msclr.GcRoot*)(((nint)self) + 8)).Target;
         if ((Delegate)kudu_viewModel_ApplicationModel_OnResetSettingsRequestedDelegate != (Delegate)null)
         {
             kudu_viewModel_ApplicationModel_OnResetSettingsRequestedDelegate.Invoke();
@@ -342,7 +342,7 @@ internal partial class Module1
     internal static unsafe void RaiseOfficeIntegrationStateChanged(kudu.eys* self, [MarshalAs(UnmanagedType.U1)] bool enabled)
     {
         kudu.viewModel.ApplicationModel.OnOfficeIntegrationStateDelegate kudu_viewModel_ApplicationModel_OnOfficeIntegrationStateDelegate = null;
-        kudu_viewModel_ApplicationModel_OnOfficeIntegrationStateDelegate = (kudu.viewModel.ApplicationModel.OnOfficeIntegrationStateDelegate)bwwy((msclr.vk*)(((nint)self) + 8)).Target;
+        kudu_viewModel_ApplicationModel_OnOfficeIntegrationStateDelegate = (kudu.viewModel.ApplicationModel.OnOfficeIntegrationStateDelegate)GetGcRootHandle((msclr.GcRoot*)(((nint)self) + 8)).Target;
         if ((Delegate)kudu_viewModel_ApplicationModel_OnOfficeIntegrationStateDelegate != (Delegate)null)
         {
             kudu_viewModel_ApplicationModel_OnOfficeIntegrationStateDelegate.Invoke(enabled);
@@ -355,7 +355,7 @@ internal partial class Module1
     internal static unsafe void RaisePreExit(kudu.eyr* self)
     {
         kudu.viewModel.ApplicationModel.OnPreExitDelegate kudu_viewModel_ApplicationModel_OnPreExitDelegate = null;
-        kudu_viewModel_ApplicationModel_OnPreExitDelegate = (kudu.viewModel.ApplicationModel.OnPreExitDelegate)bwwy((msclr.vk*)(((nint)self) + 8)).Target;
+        kudu_viewModel_ApplicationModel_OnPreExitDelegate = (kudu.viewModel.ApplicationModel.OnPreExitDelegate)GetGcRootHandle((msclr.GcRoot*)(((nint)self) + 8)).Target;
         if ((Delegate)kudu_viewModel_ApplicationModel_OnPreExitDelegate != (Delegate)null)
         {
             kudu_viewModel_ApplicationModel_OnPreExitDelegate.Invoke();
@@ -369,7 +369,7 @@ internal partial class Module1
     internal static unsafe void RaiseExitRequested(kudu.eyq* self)
     {
         kudu.viewModel.ApplicationModel.OnExitRequestedDelegate kudu_viewModel_ApplicationModel_OnExitRequestedDelegate = null;
-        kudu_viewModel_ApplicationModel_OnExitRequestedDelegate = (kudu.viewModel.ApplicationModel.OnExitRequestedDelegate)bwwy((msclr.vk*)(((nint)self) + 8)).Target;
+        kudu_viewModel_ApplicationModel_OnExitRequestedDelegate = (kudu.viewModel.ApplicationModel.OnExitRequestedDelegate)GetGcRootHandle((msclr.GcRoot*)(((nint)self) + 8)).Target;
         if ((Delegate)kudu_viewModel_ApplicationModel_OnExitRequestedDelegate != (Delegate)null)
         {
             kudu_viewModel_ApplicationModel_OnExitRequestedDelegate.Invoke();
@@ -383,7 +383,7 @@ internal partial class Module1
     internal static unsafe void RaisePropertyChanged(kudu.eyp* self, NativeString* propertyName)
     {
         kudu.viewModel.ApplicationModel.OnPropertyChangedDelegate kudu_viewModel_ApplicationModel_OnPropertyChangedDelegate = null;
-        kudu_viewModel_ApplicationModel_OnPropertyChangedDelegate = (kudu.viewModel.ApplicationModel.OnPropertyChangedDelegate)bwwy((msclr.vk*)(((nint)self) + 8)).Target;
+        kudu_viewModel_ApplicationModel_OnPropertyChangedDelegate = (kudu.viewModel.ApplicationModel.OnPropertyChangedDelegate)GetGcRootHandle((msclr.GcRoot*)(((nint)self) + 8)).Target;
         if ((Delegate)kudu_viewModel_ApplicationModel_OnPropertyChangedDelegate != (Delegate)null)
         {
             kudu_viewModel_ApplicationModel_OnPropertyChangedDelegate.Invoke(propertyName);
@@ -588,7 +588,7 @@ internal partial class Module1
     internal static unsafe void RaiseRunInstallerAndExit(kudu.feq* self)
     {
         kudu.viewModel.AutoUpdateModel.OnRunInstallerAndExitDelegate kudu_viewModel_AutoUpdateModel_OnRunInstallerAndExitDelegate = null;
-        kudu_viewModel_AutoUpdateModel_OnRunInstallerAndExitDelegate = (kudu.viewModel.AutoUpdateModel.OnRunInstallerAndExitDelegate)bwwy((msclr.vk*)(((nint)self) + 8)).Target;
+        kudu_viewModel_AutoUpdateModel_OnRunInstallerAndExitDelegate = (kudu.viewModel.AutoUpdateModel.OnRunInstallerAndExitDelegate)GetGcRootHandle((msclr.GcRoot*)(((nint)self) + 8)).Target;
         if ((Delegate)kudu_viewModel_AutoUpdateModel_OnRunInstallerAndExitDelegate != (Delegate)null)
         {
             kudu_viewModel_AutoUpdateModel_OnRunInstallerAndExitDelegate.Invoke();
@@ -732,7 +732,7 @@ internal partial class Module1
     internal static unsafe void RaiseContactsCollectionChanged(Client.contacts.fgn* self, draretix.ffz* collection, std.fgb* itms)
     {
         Client.contacts.ffu draretix_contacts_ffu = null;
-        draretix_contacts_ffu = (Client.contacts.ffu)bwwy((msclr.vk*)(((nint)self) + 4)).Target;
+        draretix_contacts_ffu = (Client.contacts.ffu)GetGcRootHandle((msclr.GcRoot*)(((nint)self) + 4)).Target;
         if (draretix_contacts_ffu != null)
         {
             draretix_contacts_ffu.onCollectionChanged(itms);
@@ -1008,7 +1008,7 @@ internal partial class Module1
     internal static unsafe void RaiseCopyToClipboard(kudu.fkg* self, NativeString* text)
     {
         kudu.viewModel.CallHistoryModel.OnCopyToClipboardDelegate kudu_viewModel_CallHistoryModel_OnCopyToClipboardDelegate = null;
-        kudu_viewModel_CallHistoryModel_OnCopyToClipboardDelegate = (kudu.viewModel.CallHistoryModel.OnCopyToClipboardDelegate)bwwy((msclr.vk*)(((nint)self) + 8)).Target;
+        kudu_viewModel_CallHistoryModel_OnCopyToClipboardDelegate = (kudu.viewModel.CallHistoryModel.OnCopyToClipboardDelegate)GetGcRootHandle((msclr.GcRoot*)(((nint)self) + 8)).Target;
         if ((Delegate)kudu_viewModel_CallHistoryModel_OnCopyToClipboardDelegate != (Delegate)null)
         {
             kudu_viewModel_CallHistoryModel_OnCopyToClipboardDelegate.Invoke(text);
@@ -1035,7 +1035,7 @@ internal partial class Module1
     internal static unsafe void RaiseContactsListCollectionChanged(Client.contacts.fls* self, draretix.fkd* collection, std.fkf* itms)
     {
         Client.contacts.fjv draretix_contacts_fjv = null;
-        draretix_contacts_fjv = (Client.contacts.fjv)bwwy((msclr.vk*)(((nint)self) + 4)).Target;
+        draretix_contacts_fjv = (Client.contacts.fjv)GetGcRootHandle((msclr.GcRoot*)(((nint)self) + 4)).Target;
         if (draretix_contacts_fjv != null)
         {
             draretix_contacts_fjv.onCollectionChanged(itms);
@@ -1045,7 +1045,7 @@ internal partial class Module1
     internal static unsafe void RaiseContactsOtherCollectionChanged(Client.contacts.flu* self, draretix.fkh* collection, std.fkj* itms)
     {
         Client.contacts.fjy draretix_contacts_fjy = null;
-        draretix_contacts_fjy = (Client.contacts.fjy)bwwy((msclr.vk*)(((nint)self) + 4)).Target;
+        draretix_contacts_fjy = (Client.contacts.fjy)GetGcRootHandle((msclr.GcRoot*)(((nint)self) + 4)).Target;
         if (draretix_contacts_fjy != null)
         {
             draretix_contacts_fjy.onCollectionChanged(itms);

@@ -277,14 +277,14 @@ internal partial class Module1
 		czsb((std.erb*) (checked ((nint)obj + 4)));
 	}
 
-	internal unsafe static void	cdxj(cpsi.contacts.gmm* obj, cpsi.eng* collection, std.eph* itms)
+	internal unsafe static void	cdxj(Client.contacts.gmm* obj, cpsi.eng* collection, std.eph* itms)
 	{
-		cpsi.contacts.gmh _chandler = null;
+		Client.contacts.gmh _chandler = null;
 		// The managed handler is read through the handle stored at byte offset 4. Target is null
 		// once no handler is attached any more, and then the change notice is dropped without
 		// error. The explicit cast throws InvalidCastException if Target holds an object of
 		// another type.
-		_chandler = (cpsi.contacts.gmh)bwwy((msclr.vk*) (checked ((nint)obj + 4))).Target;
+		_chandler = (Client.contacts.gmh)GetGcRootHandle((msclr.GcRoot*) (checked ((nint)obj + 4))).Target;
 		if (_chandler != null)
 		{
 			// Only a live handler is called. itms is passed on unchanged, and collection is not
@@ -508,12 +508,12 @@ internal partial class Module1
 		czvr((std.goi*) (checked ((nint)obj + 4)));
 	}
 
-	internal unsafe static void	cede(cpsi.contacts.gpf* obj, cpsi.goj* collection, std.gol* itms)
+	internal unsafe static void	cede(Client.contacts.gpf* obj, cpsi.goj* collection, std.gol* itms)
 	{
-		cpsi.contacts.goe _chandler = null;
+		Client.contacts.goe _chandler = null;
 		// Same rule as the other change relay: a null Target drops the notice, and a Target of the
 		// wrong type makes the cast throw.
-		_chandler = (cpsi.contacts.goe)bwwy((msclr.vk*) (checked ((nint)obj + 4))).Target;
+		_chandler = (Client.contacts.goe)GetGcRootHandle((msclr.GcRoot*) (checked ((nint)obj + 4))).Target;
 		if (_chandler != null)
 		{
 			// itms goes to the handler as received. Any null check on it is left to the handler.

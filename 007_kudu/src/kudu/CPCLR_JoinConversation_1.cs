@@ -1,3 +1,4 @@
+#if false // JoinConversation of 001_kudu (GeneratedMessagingServiceConversation.2.cs) is built
 namespace kudu {
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
@@ -40,12 +41,13 @@ namespace kudu {
         }
     }
 }
+#endif
 namespace kudu.viewModel {
     using System.Collections.ObjectModel;
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
 
-    using cwz = cpsi.contacts.cwz;
+    using cwz = Client.contacts.cwz;
 
     /// <summary>
     /// Wraps a native object through mNativePtr and owns it; it is freed only when this model is

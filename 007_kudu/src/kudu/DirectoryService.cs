@@ -20,12 +20,12 @@ namespace kudu
         /// 目录搜索返回内容委托
         /// </summary>
         /// <param name="dirs">目录对象信息</param>
-        public delegate void SearchCompleteDelegate(cpsi.contacts.Entity dirs);
+        public delegate void SearchCompleteDelegate(Client.contacts.Entity dirs);
         /// <summary>
         /// 目录更新添加请求委托
         /// </summary>
         /// <param name="dirs">目录对象信息</param>
-        public delegate void AddOrUpdateCompleteDelegate(cpsi.contacts.Entity dirs);
+        public delegate void AddOrUpdateCompleteDelegate(Client.contacts.Entity dirs);
 
         /// <summary>
         /// 搜索引擎类型枚举
@@ -94,7 +94,7 @@ namespace kudu
             }
         }
 
-        protected void raise_SearchComplete(cpsi.contacts.Entity value0)
+        protected void raise_SearchComplete(Client.contacts.Entity value0)
         {
             SearchCompleteDelegate handler = null;
             handler = SearchComplete;
@@ -104,7 +104,7 @@ namespace kudu
             }
         }
 
-        protected void raise_AddOrUpdateComplete(cpsi.contacts.Entity value0)
+        protected void raise_AddOrUpdateComplete(Client.contacts.Entity value0)
         {
             AddOrUpdateCompleteDelegate handler = null;
             handler = AddOrUpdateComplete;

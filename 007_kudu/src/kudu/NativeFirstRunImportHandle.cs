@@ -51,7 +51,7 @@ namespace kudu
         {
             // The storage pointer is cast to the model storage type that the native accessor
             // expects; both describe the same native object.
-            model.IFirstRunImportWindowModel* result = NativeModule.GetFirstRunImportModel((std.NativeFirstRunImportModelStorage*)e.mSharedPtr);
+            model.IFirstRunImportWindowModel* result = Module1.GetFirstRunImportModel((std.NativeFirstRunImportModelStorage*)e.mSharedPtr);
             return result;
         }
         #region Protected Methods

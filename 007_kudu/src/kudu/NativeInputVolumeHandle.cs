@@ -50,7 +50,7 @@ namespace kudu
         {
             // The cast reinterprets the same native pointer as the model storage type the accessor
             // expects.
-            model.IInputVolumeModel* result = NativeModule.GetInputVolumeModel((std.NativeInputVolumeModelStorage*)e.mSharedPtr);
+            model.IInputVolumeModel* result = Module1.GetInputVolumeModel((std.NativeInputVolumeModelStorage*)e.mSharedPtr);
             return result;
         }
         #region Protected Methods

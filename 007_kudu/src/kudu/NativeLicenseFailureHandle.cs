@@ -48,7 +48,7 @@ namespace kudu
         public static unsafe model.ILicenseFailureWindowModel* op_MemberSelection(NativeLicenseFailureHandle e)
         {
             // The same pointer is reinterpreted as the model storage type the accessor expects.
-            model.ILicenseFailureWindowModel* result = NativeModule.GetLicenseFailureWindowModel((std.NativeLicenseFailureModelStorage*)e.mSharedPtr);
+            model.ILicenseFailureWindowModel* result = Module1.GetLicenseFailureWindowModel((std.NativeLicenseFailureModelStorage*)e.mSharedPtr);
             return result;
         }
         #region Protected Methods

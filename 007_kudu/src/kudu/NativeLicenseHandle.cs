@@ -48,7 +48,7 @@ namespace kudu
         public static unsafe model.ILicenseViewModel* op_MemberSelection(NativeLicenseHandle e)
         {
             // The same pointer is viewed as the view-model storage that the accessor takes.
-            model.ILicenseViewModel* result = NativeModule.GetLicenseViewModel((std.NativeLicenseViewModelStorage*)e.mSharedPtr);
+            model.ILicenseViewModel* result = Module1.GetLicenseViewModel((std.NativeLicenseViewModelStorage*)e.mSharedPtr);
             return result;
         }
         #region Protected Methods

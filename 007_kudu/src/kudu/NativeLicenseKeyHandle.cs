@@ -48,7 +48,7 @@ namespace kudu
         public static unsafe model.ILicenseKeyModel* op_MemberSelection(NativeLicenseKeyHandle e)
         {
             // The same native pointer is viewed as the view-model storage the accessor takes.
-            model.ILicenseKeyModel* result = NativeModule.GetLicenseKeyModel((std.NativeLicenseKeyViewModelStorage*)e.mSharedPtr);
+            model.ILicenseKeyModel* result = Module1.GetLicenseKeyModel((std.NativeLicenseKeyViewModelStorage*)e.mSharedPtr);
             return result;
         }
         #region Protected Methods

@@ -48,7 +48,7 @@ namespace kudu
         public static unsafe model.ILoggingHelperResultWindow* op_MemberSelection(NativeLoggingHelperResultHandle e)
         {
             // The same pointer is reinterpreted as the model storage the accessor expects.
-            model.ILoggingHelperResultWindow* result = NativeModule.GetLoggingHelperResultWindow((std.NativeLoggingHelperModelStorage*)e.mSharedPtr);
+            model.ILoggingHelperResultWindow* result = Module1.GetLoggingHelperResultWindow((std.NativeLoggingHelperModelStorage*)e.mSharedPtr);
             return result;
         }
         #region Protected Methods

@@ -49,7 +49,7 @@ namespace kudu
         {
             // The same pointer is reinterpreted as the login view-model storage the accessor
             // expects.
-            model.ILoginWindowModel* result = NativeModule.GetLoginWindowModel((std.NativeLoginViewModelStorage*)e.mSharedPtr);
+            model.ILoginWindowModel* result = Module1.GetLoginWindowModel((std.NativeLoginViewModelStorage*)e.mSharedPtr);
             return result;
         }
         #region Protected Methods

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Runtime.InteropServices;
-using draretix.contacts;
+using Client.contacts;
 
 namespace kudu
 {
@@ -75,7 +75,7 @@ namespace kudu
     /// One-to-one chat with a display name and a contact entity; name is stored as given, so it may
     /// be null.
     /// </summary>
-    public NewImSessionCommandArg(string target, string name, NewImSessionCommandArg.Type type, draretix.contacts.Entity ent, [MarshalAs(UnmanagedType.U1)] bool connectIm) {
+    public NewImSessionCommandArg(string target, string name, NewImSessionCommandArg.Type type, Client.contacts.Entity ent, [MarshalAs(UnmanagedType.U1)] bool connectIm) {
       this.targets = new System.Collections.ObjectModel.Collection<string>();
       this.inviteMessage = "";
       this.name = name;
@@ -102,7 +102,7 @@ namespace kudu
     /// <summary>
     /// Same as the overload with a name, but name is left empty.
     /// </summary>
-    public NewImSessionCommandArg(string target, NewImSessionCommandArg.Type type, draretix.contacts.Entity ent, [MarshalAs(UnmanagedType.U1)] bool connectIm) {
+    public NewImSessionCommandArg(string target, NewImSessionCommandArg.Type type, Client.contacts.Entity ent, [MarshalAs(UnmanagedType.U1)] bool connectIm) {
       this.targets = new System.Collections.ObjectModel.Collection<string>();
       this.inviteMessage = "";
       this.name = "";
@@ -154,7 +154,7 @@ namespace kudu
     private SendImMsgCommandArg sendImCommandArgs;
     private JoinData roomJoinData;
     private Account chatAccount;
-    private draretix.contacts.Entity myEntity;
+    private Client.contacts.Entity myEntity;
     private bool connectIm;
 
     // Properties
@@ -229,7 +229,7 @@ namespace kudu
       }
     }
 
-    public draretix.contacts.Entity MyEntity {
+    public Client.contacts.Entity MyEntity {
       get {
         var result = this.myEntity;
         return result;

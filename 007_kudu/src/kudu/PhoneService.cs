@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
-using cpsi.contacts;
+using Client.contacts;
 using pc.util;
 namespace kudu
 {
@@ -129,7 +129,7 @@ namespace kudu
         [HandleProcessCorruptedStateExceptions]
         private void Cleanup()
         {
-            cpsi.contacts.Entity.SetViewState(null);
+            Client.contacts.Entity.SetViewState(null);
             IDisposable contactManager = this.spaceContactManager;
             if (contactManager != null)
             {

@@ -66,7 +66,7 @@ namespace kudu
         /// Both values are kept by reference. The entity and the guid list are not copied or
         /// validated.
         /// </summary>
-        private cpsi.contacts.Entity _group;
+        private Client.contacts.Entity _group;
         private Collection<string> _guids;
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace kudu
         /// </summary>
         /// <param name="group">要更新或添加的目录对象</param>
         /// <param name="guids">选中目录对象的guids</param>
-        public DirectoryAddOrUpdateCommandArg(cpsi.contacts.Entity group, Collection<string> guids)
+        public DirectoryAddOrUpdateCommandArg(Client.contacts.Entity group, Collection<string> guids)
         {
             _group = group;
             _guids = guids;
@@ -83,7 +83,7 @@ namespace kudu
         /// <summary>
         /// 要更新或添加的目录对象
         /// </summary>
-        public cpsi.contacts.Entity Group => _group;
+        public Client.contacts.Entity Group => _group;
 
         /// <summary>
         /// 选中目录对象的guids

@@ -19,7 +19,7 @@ namespace std
         {
             // The pointer must come from the matching native allocation and must not be used again
             // after this call.
-            NativeModule.DestroyFindContactStorage(storage);
+            Module1.DestroyFindContactStorage(storage);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace std
         {
             // After this call the storage memory is gone, and the pointer must be treated as
             // dangling.
-            NativeModule.DestroyFirstRunImportStorage(storage);
+            Module1.DestroyFirstRunImportStorage(storage);
         }
     }
 }

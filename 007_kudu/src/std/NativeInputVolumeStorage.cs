@@ -21,7 +21,7 @@ namespace std
         static public unsafe void ReleaseStorage(NativeInputVolumeStorage* storage)
         {
             // The pointer must not be used after this call; the native module frees its memory.
-            NativeModule.DestroyInputVolumeStorage(storage);
+            Module1.DestroyInputVolumeStorage(storage);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace std
         static public unsafe void ReleaseStorage(NativeLicenseFailureStorage* storage)
         {
             // The storage memory is freed here, so the pointer must not be reused.
-            NativeModule.DestroyLicenseFailureStorage(storage);
+            Module1.DestroyLicenseFailureStorage(storage);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace std
         static public unsafe void ReleaseStorage(NativeLicenseStorage* storage)
         {
             // The pointer must come from the native allocation and is invalid after this call.
-            NativeModule.DestroyLicenseStorage(storage);
+            Module1.DestroyLicenseStorage(storage);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace std
         static public unsafe void ReleaseStorage(NativeLoggingHelperResultStorage* storage)
         {
             // The storage is freed here, and the pointer must not be used afterwards.
-            NativeModule.DestroyLoggingHelperResultStorage(storage);
+            Module1.DestroyLoggingHelperResultStorage(storage);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace std
 		[SpecialName()]
 		public static unsafe void Delete(NativeObjectDeleter* A_0)
 		{
-			kudu.Module1.daef(A_0);
+			Module1.daef(A_0);
 		}
 	}
 }

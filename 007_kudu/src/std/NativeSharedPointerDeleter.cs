@@ -15,7 +15,7 @@ namespace std
 		[SpecialName()]
 		public static unsafe void Delete(NativeSharedPointerDeleter* A_0)
 		{
-			kudu.Module1.dafb(A_0);
+			Module1.dafb(A_0);
 		}
 	}
 }

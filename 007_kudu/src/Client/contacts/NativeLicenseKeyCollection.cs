@@ -64,7 +64,7 @@ namespace Client.contacts
         {
             // Clearing goes straight to the native collection; the base ClearItems is not called
             // here.
-            NativeModule.ClearCollection(mCol);
+            Module1.ClearCollection(mCol);
             // KeepAlive stops the GC from finalizing this object, and so releasing the handler,
             // while the native clear is still using mCol.
             GC.KeepAlive(this);

@@ -3,8 +3,8 @@ namespace kudu.viewModel {
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
 
-    using exl = cpsi.contacts.exl;
-    using exo = cpsi.contacts.exo;
+    using exl = Client.contacts.exl;
+    using exo = Client.contacts.exo;
 
     public class VccsSchedulingParticipantModel : AbstractModel, exl {
         private readonly exm mNativePtr;

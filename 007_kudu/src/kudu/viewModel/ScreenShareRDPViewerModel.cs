@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using draretix;
-using draretix.contacts;
+using Client.contacts;
 
 namespace kudu.viewModel
 {

@@ -3,7 +3,7 @@ namespace kudu.viewModel {
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
 
-    using fai = cpsi.contacts.fai;
+    using fai = Client.contacts.fai;
 
     public class VccsSchedulingWindowModel : AbstractWindowModel, fai {
         private readonly faj mNativePtr;

@@ -1,6 +1,6 @@
 using System;
 using model;
-using draretix.contacts;
+using Client.contacts;
 
 namespace kudu.viewModel
 {
