@@ -32,8 +32,8 @@ namespace kudu
     /// check, so the helper must be set for every instance.
     /// </summary>
     private unsafe void CleanupNative() {
-      this.finalizeHelper.jhr(this.statusCallbackThunk);
-      this.finalizeHelper.jhs(this.accountCallbackThunk);
+      this.finalizeHelper.PostFinalize334(this.statusCallbackThunk);
+      this.finalizeHelper.PostFinalize335(this.accountCallbackThunk);
     }
     #endregion
 

@@ -55,7 +55,7 @@ namespace kudu
 		
 		private unsafe void ReleaseNative()
 		{
-			this.finalizeHelper.iwa(this.nativeState);
+			this.finalizeHelper.PostFinalize325(this.nativeState);
 		}
 		
 		[HandleProcessCorruptedStateExceptions]

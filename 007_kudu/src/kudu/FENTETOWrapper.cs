@@ -54,12 +54,12 @@ namespace kudu
         {
             // Each adapter is released through its own helper method because the adapter pointers
             // have different native types. Release them here before finalizeHelper is disposed.
-            finalizeHelper.jht(notifyAdapterA);
-            finalizeHelper.jhu(notifyAdapterB);
-            finalizeHelper.jhv(accountAdapterA);
-            finalizeHelper.jhv(accountAdapterB);
-            finalizeHelper.jhw(accountStatusAdapter);
-            finalizeHelper.jhx(notifyAdapterC);
+            finalizeHelper.PostFinalize336(notifyAdapterA);
+            finalizeHelper.PostFinalize337(notifyAdapterB);
+            finalizeHelper.PostFinalize338(accountAdapterA);
+            finalizeHelper.PostFinalize338(accountAdapterB);
+            finalizeHelper.PostFinalize339(accountStatusAdapter);
+            finalizeHelper.PostFinalize340(notifyAdapterC);
         }
 
         public event AccountStatusChangedDelegate AccountStatusChanged
@@ -235,13 +235,13 @@ namespace kudu
         }
         private unsafe void FirstPhaseDestruct()
         {
-            finalizeHelper.jia(updateAdapterA);
-            finalizeHelper.jib(updateAdapterB);
-            finalizeHelper.jic(notifyAdapterA);
-            finalizeHelper.jie(notifyAdapterB);
-            finalizeHelper.jif(notifyAdapterC);
-            finalizeHelper.jig(updateAdapterC);
-            finalizeHelper.jih(updateAdapterD);
+            finalizeHelper.PostFinalize341(updateAdapterA);
+            finalizeHelper.PostFinalize342(updateAdapterB);
+            finalizeHelper.PostFinalize343(notifyAdapterA);
+            finalizeHelper.PostFinalize344(notifyAdapterB);
+            finalizeHelper.PostFinalize345(notifyAdapterC);
+            finalizeHelper.PostFinalize346(updateAdapterC);
+            finalizeHelper.PostFinalize347(updateAdapterD);
         }
 
         public event UpdatesAvailableToDownloadDelegate UpdatesAvailableToDownload
@@ -716,7 +716,7 @@ namespace kudu
 
         private unsafe void FirstPhaseDestruct()
         {
-            finalizeHelper.jol(availabilityAdapter);
+            finalizeHelper.PostFinalize370(availabilityAdapter);
         }
 
         public event AvailabilityChangedDelegate AvailabilityChanged
@@ -875,8 +875,8 @@ namespace kudu
         private unsafe void FirstPhaseDestruct()
         {
             // Both transfer adapters must be released before finalizeHelper itself is disposed.
-            finalizeHelper.jku(transferAdapterA);
-            finalizeHelper.jkv(transferAdapterB);
+            finalizeHelper.PostFinalize348(transferAdapterA);
+            finalizeHelper.PostFinalize349(transferAdapterB);
         }
 
         /// <summary>
@@ -1036,9 +1036,9 @@ namespace kudu
         {
             // Both item adapters have the same native type, so the same helper method releases
             // each of them. The contact adapter is released last.
-            finalizeHelper.joz(itemAdapterA);
-            finalizeHelper.joz(itemAdapterB);
-            finalizeHelper.jpa(contactAdapter);
+            finalizeHelper.PostFinalize373(itemAdapterA);
+            finalizeHelper.PostFinalize373(itemAdapterB);
+            finalizeHelper.PostFinalize374(contactAdapter);
         }
 
         /// <summary>

@@ -261,17 +261,17 @@ namespace kudu
     /// may be absent for some sessions.
     /// </summary>
     private unsafe void CleanupNative() {
-      this.finalizeHelper.jlu(this.messageReceivedThunk);
-      this.finalizeHelper.jlv(this.remoteNotSupportHtmlThunk);
-      this.finalizeHelper.jlw(this.sendMessageFailureThunk);
-      this.finalizeHelper.jlx(this.participantAddedThunk);
-      this.finalizeHelper.jly(this.participantRemovedThunk);
-      this.finalizeHelper.jlz(this.participantPresenceThunk);
-      this.finalizeHelper.jma(this.chatStatusThunk);
-      this.finalizeHelper.jmb(this.passwordReqThunk);
+      this.finalizeHelper.PostFinalize350(this.messageReceivedThunk);
+      this.finalizeHelper.PostFinalize351(this.remoteNotSupportHtmlThunk);
+      this.finalizeHelper.PostFinalize352(this.sendMessageFailureThunk);
+      this.finalizeHelper.PostFinalize353(this.participantAddedThunk);
+      this.finalizeHelper.PostFinalize354(this.participantRemovedThunk);
+      this.finalizeHelper.PostFinalize355(this.participantPresenceThunk);
+      this.finalizeHelper.PostFinalize356(this.chatStatusThunk);
+      this.finalizeHelper.PostFinalize357(this.passwordReqThunk);
       // The null check guards the release for a session that never registered a history callback.
       if (this.historyThunk != null) {
-        this.finalizeHelper.jmc(this.historyThunk);
+        this.finalizeHelper.PostFinalize358(this.historyThunk);
       }
     }
     #endregion

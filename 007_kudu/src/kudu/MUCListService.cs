@@ -73,9 +73,9 @@ namespace kudu
         /// <remarks />
         unsafe private void OnFinalize()
         {
-            this.finalizeHelper.jhb(this.itemsReturnedThunk);
-            this.finalizeHelper.jhc(this.queryCompleteThunk);
-            this.finalizeHelper.jhd(this.queryCancelledThunk);
+            this.finalizeHelper.PostFinalize328(this.itemsReturnedThunk);
+            this.finalizeHelper.PostFinalize329(this.queryCompleteThunk);
+            this.finalizeHelper.PostFinalize330(this.queryCancelledThunk);
         }
 
         /// <remarks />

@@ -74,7 +74,7 @@ namespace kudu
         }
         private unsafe void ReleaseNative()
         {
-            this.finalizeHelper.jmr(this.nativeHandler);
+            this.finalizeHelper.PostFinalize359(this.nativeHandler);
         }
     }
 }

@@ -144,15 +144,15 @@ namespace kudu
         /// </summary>
         private unsafe void ReleaseNative()
         {
-            this.finalizeHelper.jmu(this.speakerEnabledNative);
-            this.finalizeHelper.jmv(this.micMutedNative);
-            this.finalizeHelper.jmw(this.speakerMutedNative);
-            this.finalizeHelper.jmx(this.speakerVolumeNative);
-            this.finalizeHelper.jmy(this.micVolumeNative);
-            this.finalizeHelper.jmz(this.outputLevelNative);
-            this.finalizeHelper.jna(this.inputLevelNative);
-            this.finalizeHelper.jnb(this.userNameNative);
-            this.finalizeHelper.jnc(this.mediaDevicesChangedNative);
+            this.finalizeHelper.PostFinalize360(this.speakerEnabledNative);
+            this.finalizeHelper.PostFinalize361(this.micMutedNative);
+            this.finalizeHelper.PostFinalize362(this.speakerMutedNative);
+            this.finalizeHelper.PostFinalize363(this.speakerVolumeNative);
+            this.finalizeHelper.PostFinalize364(this.micVolumeNative);
+            this.finalizeHelper.PostFinalize365(this.outputLevelNative);
+            this.finalizeHelper.PostFinalize366(this.inputLevelNative);
+            this.finalizeHelper.PostFinalize367(this.userNameNative);
+            this.finalizeHelper.PostFinalize368(this.mediaDevicesChangedNative);
             this.DisposeServices();
         }
         /// <summary>

@@ -88,7 +88,7 @@ namespace kudu
         }
         private unsafe void ReleaseNative()
         {
-            this.finalizeHelper.jns(this.nativeStatusHandler);
+            this.finalizeHelper.PostFinalize369(this.nativeStatusHandler);
         }
         /// <summary>
         /// The status argument is ignored; listeners re-read the Status property after the

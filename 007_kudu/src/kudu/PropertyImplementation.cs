@@ -72,17 +72,17 @@ namespace kudu {
         private void ReleaseNative() {
             // Only eleven connections are released here; mCurrentVideoUpdatedConn is never handed
             // to the helper in this method.
-            mFinalizeHelper.ReleaseRemoteVideoStoppedConnection(mRemoteVideoStoppedConn);
-            mFinalizeHelper.ReleaseWaitingForRemoteVideoConnection(mWaitingForRemoteVideoConn);
-            mFinalizeHelper.ReleaseRemoteVideoReceivedConnection(mRemoteVideoReceivedConn);
-            mFinalizeHelper.ReleaseRemoteDisplayNameUpdateConnection(mRemoteDisplayNameUpdateConn);
-            mFinalizeHelper.ReleaseWaitingForInitialVideoNegociationResultConnection(mWaitingForInitialVideoNegociationResultConn);
-            mFinalizeHelper.ReleaseInitialVideoNegociationSucceededConnection(mInitialVideoNegociationSucceededConn);
-            mFinalizeHelper.ReleaseVideoRequestAcceptedByRemoteConnection(mVideoRequestAcceptedByRemoteConn);
-            mFinalizeHelper.ReleaseVideoRequestFailedConnection(mVideoRequestFailedConn);
-            mFinalizeHelper.ReleaseVideoDroppedByRemoteConnection(mVideoDroppedByRemoteConn);
-            mFinalizeHelper.ReleaseVideoRequestedByRemoteConnection(mVideoRequestedByRemoteConn);
-            mFinalizeHelper.ReleaseIncomingVideoCallAcceptedConnection(mIncomingVideoCallAcceptedConn);
+            mFinalizeHelper.PostFinalize375(mRemoteVideoStoppedConn);
+            mFinalizeHelper.PostFinalize376(mWaitingForRemoteVideoConn);
+            mFinalizeHelper.PostFinalize377(mRemoteVideoReceivedConn);
+            mFinalizeHelper.PostFinalize378(mRemoteDisplayNameUpdateConn);
+            mFinalizeHelper.PostFinalize379(mWaitingForInitialVideoNegociationResultConn);
+            mFinalizeHelper.PostFinalize380(mInitialVideoNegociationSucceededConn);
+            mFinalizeHelper.PostFinalize381(mVideoRequestAcceptedByRemoteConn);
+            mFinalizeHelper.PostFinalize382(mVideoRequestFailedConn);
+            mFinalizeHelper.PostFinalize383(mVideoDroppedByRemoteConn);
+            mFinalizeHelper.PostFinalize384(mVideoRequestedByRemoteConn);
+            mFinalizeHelper.PostFinalize385(mIncomingVideoCallAcceptedConn);
         }
 
 		/// <summary>
@@ -465,8 +465,8 @@ internal delegate void CurrentVideoUpdatedDelegate();
         /// other managed objects.
         /// </summary>
         private void ReleaseNative() {
-            mFinalizeHelper.ReleaseSendingMyVideoConnection(mSendingMyVideoConn);
-            mFinalizeHelper.ReleaseStateChangedConnection(mStateChangedConn);
+            mFinalizeHelper.PostFinalize386(mSendingMyVideoConn);
+            mFinalizeHelper.PostFinalize387(mStateChangedConn);
         }
 
 		internal delegate void ResolutionChangedDelegate(int width, int height);

@@ -40,7 +40,7 @@ namespace kudu
     /// </summary>
     private unsafe void CleanupNative() {
       if (this.finalizeHelper != null) {
-        this.finalizeHelper.jom(this.changedCallbackThunk);
+        this.finalizeHelper.PostFinalize371(this.changedCallbackThunk);
       }
     }
     /// <summary>

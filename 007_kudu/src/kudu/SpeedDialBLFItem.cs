@@ -44,8 +44,8 @@ namespace kudu
         /// <remarks />
         unsafe private void OnFinalize()
         {
-            this.finalizeHelper.jhm(this.itemCallbackThunk);
-            this.finalizeHelper.jhn(this.statusChangedThunk);
+            this.finalizeHelper.PostFinalize331(this.itemCallbackThunk);
+            this.finalizeHelper.PostFinalize332(this.statusChangedThunk);
         }
 
         /// <remarks />

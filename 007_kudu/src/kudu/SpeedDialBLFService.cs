@@ -28,7 +28,7 @@ namespace kudu
         /// <remarks />
         unsafe private void OnFinalize()
         {
-            this.finalizeHelper.jho(this.nativeCallbackThunk);
+            this.finalizeHelper.PostFinalize333(this.nativeCallbackThunk);
         }
 
         /// <remarks />

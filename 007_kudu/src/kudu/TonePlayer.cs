@@ -87,7 +87,7 @@ namespace kudu
         }
         private unsafe void ReleaseNative()
         {
-            this.finalizeHelper.joq(this.nativeToneHandler);
+            this.finalizeHelper.PostFinalize372(this.nativeToneHandler);
         }
         /// <summary>
         /// Forwards the raw tone number; it is not checked against AlertToneTypeEnum, so listeners

@@ -24,8 +24,8 @@ namespace kudu.viewModel
         /// <remarks />
         unsafe private void ReleaseCallbacks()
         {
-            this.finalizeHelper.jgl(this.firstCallbackThunk);
-            this.finalizeHelper.jgm(this.secondCallbackThunk);
+            this.finalizeHelper.PostFinalize326(this.firstCallbackThunk);
+            this.finalizeHelper.PostFinalize327(this.secondCallbackThunk);
         }
 
         /// <remarks />
