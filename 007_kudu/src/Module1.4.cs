@@ -1124,7 +1124,7 @@ internal partial class Module1
 		cynv((std.bip*)((byte*)obj + 4));
 	}
 
-	internal unsafe static void* DestroyBufferL(global::NativeSettingsEventHandler* obj, uint flags)
+	internal unsafe static void* DestroyBufferL(std.NativeSettingsEventHandler* obj, uint flags)
 	{
 		dbup(obj);
 		if ((flags & 1u) != 0)
