@@ -1,4 +1,3 @@
-using kudu.Settings;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;

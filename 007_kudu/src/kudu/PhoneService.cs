@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using Client.contacts;
-using pc.util;
 namespace kudu
 {
     public partial class PhoneService : PropertyImplementation

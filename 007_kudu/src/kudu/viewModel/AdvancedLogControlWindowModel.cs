@@ -2,11 +2,6 @@ using System;
 using System.Linq;
 using System.Timers;
 using System.Windows.Threading;
-using BusinessLogicLayer;
-using Interfaces.Controller;
-using kudu.PL.PLInternal;
-using commands = kudu.components.commands;
-using kudu.View;
 using System.Windows;
 using System.Runtime.InteropServices;
 namespace kudu.viewModel {

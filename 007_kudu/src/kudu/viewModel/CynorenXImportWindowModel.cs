@@ -1,10 +1,6 @@
 using System;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using kudu.manager;
-using kudu.model;
-using kudu.utility;
-using kudu.winform;
 using System.Xml.Serialization;
 
 namespace kudu.viewModel

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Controls;
-using Interfaces.Controller;
-using BusinessLogicLayer;
 namespace kudu.viewModel {
   /// <summary>
   /// Adds no members; all behaviour comes from ServiceAdvancedLogControlWindowModel.

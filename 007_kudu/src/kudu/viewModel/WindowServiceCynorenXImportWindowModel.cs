@@ -1,6 +1,3 @@
-using kudu.model;
-using kudu.utility;
-using kudu.winform;
 using System.Windows.Forms;
 
 namespace kudu.viewModel
