@@ -1,0 +1,105 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace kudu
+{
+    /// <summary>
+    /// A remote party's request to see the user's presence, received on one of the user's
+    /// accounts.
+    /// </summary>
+    public class PresenceRequest : PropertyImplementation, IEquatable<PresenceRequest>
+    {
+        private Account mAccount;
+        private string mAddress;
+        private string mAddressToDisplay;
+        private string mDisplayName;
+        private BasicCommand mAcceptCommand;
+
+        public Account MyAccount
+        {
+            get
+            {
+                return mAccount;
+            }
+        }
+
+        public string Address
+        {
+            get
+            {
+                return mAddress;
+            }
+        }
+
+        public string AddressToDisplay
+        {
+            get
+            {
+                return mAddressToDisplay;
+            }
+        }
+
+        public string DisplayName
+        {
+            get
+            {
+                return mDisplayName;
+            }
+        }
+
+        public BasicCommand AcceptCommand
+        {
+            get
+            {
+                return mAcceptCommand;
+            }
+        }
+
+        /// <summary>
+        /// Two requests are the same when they come from the same address to the same account.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public virtual bool Equals(PresenceRequest other)
+        {
+            if (other == null)
+            {
+                return false;
+            }
+            return string.Equals(mAddress, other.mAddress, StringComparison.OrdinalIgnoreCase) && Equals(mAccount, other.mAccount);
+        }
+
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as PresenceRequest);
+        }
+
+        public override int GetHashCode()
+        {
+            return mAddress == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(mAddress);
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    if (mAcceptCommand != null)
+                    {
+                        mAcceptCommand.Dispose();
+                    }
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+    }
+}

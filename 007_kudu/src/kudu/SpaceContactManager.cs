@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace kudu
+{
+    /// <summary>
+    /// Looks up the contacts of the user's spaces; PhoneService owns and disposes it.
+    /// </summary>
+    public class SpaceContactManager : IDisposable
+    {
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
