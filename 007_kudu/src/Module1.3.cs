@@ -767,7 +767,7 @@ internal partial class Module1
     internal static unsafe draretix.MessageConversationList.Entry* MoveConstructMessageConversationEntry(draretix.MessageConversationList.Entry* target, draretix.MessageConversationList.Entry* source)
     {
         *(int*) target = *(int*) source;
-        ConstructMessageConversation((std.NativeMessageConversation*) ((byte*) target + 4), (std.NativeMessageConversation*) ((byte*) source + 4));
+        MoveConstructMessageConversation((std.NativeMessageConversation*) ((byte*) target + 4), (std.NativeMessageConversation*) ((byte*) source + 4));
         return target;
     }
 

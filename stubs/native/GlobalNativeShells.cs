@@ -47,6 +47,7 @@ internal struct NativeItemData { }
 internal struct NativeJoTarget { }
 internal struct NativeKeyData { }
 internal struct NativeLinkData { }
+internal struct NativeLoader { }
 internal struct NativeM { }
 internal struct NativeMeter { }
 internal struct NativeNode { }
