@@ -174,7 +174,7 @@ unsafe partial class Module1
     /// The status enum value is forwarded without range checks, so values outside
     /// PresenceInfo.Status reach the handler as they are.
     /// </summary>
-    internal static void RaisePublishSelfPresence(PublishSelfPresenceHolder* holder, PresenceInfo.Status status, NativeString* statusText)
+    internal static void RaisePublishSelfPresence(PublishSelfPresenceHolder* holder, NativeInterop.PresenceInfo.Status status, NativeString* statusText)
     {
         SFBProviderWrapper.PublishSelfPresenceRequestedDelegate handler;
         
