@@ -1,6 +1,6 @@
 // Stands in for the native half of the bridge: names under which some bridge files reach native
 // types that are defined once under another name (the 40-byte value shells in 001_kudu/src, the
-// std shared pointers and strings of the native runtime).
+// std shared pointers and strings of the native runtime, the native interop namespace).
 global using NativeBuffer3 = NativeBuffer2;
 global using NativeQueue3 = NativeQueue;
 global using CallHistoryItemSharedPtr = std.CallHistoryItemSharedPtr;
