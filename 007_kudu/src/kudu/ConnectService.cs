@@ -108,9 +108,9 @@ namespace kudu
         /// </summary>
         private unsafe void FreeUnmanaged()
         {
-            _finalizer.Connect_UnpinIsSignedUpCallback(_IsSignedUpCallbackHandle);
-            _finalizer.Connect_UnpinIsConnectedCallback(_IsConnectedCallbackHandle);
-            _finalizer.WebToken_UnpinCallbackHandle(_WebTokenChangedCallbackHandle);
+            _finalizer.PostFinalize400(_IsSignedUpCallbackHandle);
+            _finalizer.PostFinalize401(_IsConnectedCallbackHandle);
+            _finalizer.PostFinalize402(_WebTokenChangedCallbackHandle);
         }
 
         /// <summary>

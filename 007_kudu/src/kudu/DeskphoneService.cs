@@ -129,9 +129,9 @@ namespace kudu
         /// </summary>
         private unsafe void ReleaseUnmanaged()
         {
-            this.__lifetimeScope.jjn(this.statusManagerInstance);
-            this.__lifetimeScope.jjo(this.buddyServiceInstance);
-            this.__lifetimeScope.jjp(this.userAvailabilityServiceInstance);
+            this.__lifetimeScope.PostFinalize388(this.statusManagerInstance);
+            this.__lifetimeScope.PostFinalize389(this.buddyServiceInstance);
+            this.__lifetimeScope.PostFinalize390(this.userAvailabilityServiceInstance);
         }
 
         [HandleProcessCorruptedStateExceptions()]

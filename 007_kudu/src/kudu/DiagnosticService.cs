@@ -381,14 +381,14 @@ namespace kudu
         /// </summary>
         private unsafe void ReleaseUnmanaged()
         {
-            this.__lifetimeScope.jjr(this.logUploadingServiceInstance);
-            this.__lifetimeScope.jjs(this.networkDiagnosticServiceInstance);
-            this.__lifetimeScope.jjt(this.apiServiceInstance);
-            this.__lifetimeScope.jju(this.videoServiceInstance);
-            this.__lifetimeScope.jjv(this.logCaptureServiceInstance);
-            this.__lifetimeScope.jjw(this.audioServiceInstance);
-            this.__lifetimeScope.jjx(this.callServiceInstance);
-            this.__lifetimeScope.jjy(this.accountServiceInstance);
+            this.__lifetimeScope.PostFinalize391(this.logUploadingServiceInstance);
+            this.__lifetimeScope.PostFinalize392(this.networkDiagnosticServiceInstance);
+            this.__lifetimeScope.PostFinalize393(this.apiServiceInstance);
+            this.__lifetimeScope.PostFinalize394(this.videoServiceInstance);
+            this.__lifetimeScope.PostFinalize395(this.logCaptureServiceInstance);
+            this.__lifetimeScope.PostFinalize396(this.audioServiceInstance);
+            this.__lifetimeScope.PostFinalize397(this.callServiceInstance);
+            this.__lifetimeScope.PostFinalize398(this.accountServiceInstance);
         }
 
         [HandleProcessCorruptedStateExceptions()]

@@ -71,7 +71,7 @@ namespace kudu
 
         private unsafe void ReleaseUnmanaged()
         {
-            this.__lifetimeScope.jka(this.telephonyServiceInstance);
+            this.__lifetimeScope.PostFinalize399(this.telephonyServiceInstance);
         }
 
         [HandleProcessCorruptedStateExceptions()]

@@ -165,9 +165,9 @@ namespace kudu
         /// </summary>
         private unsafe void FreeUnmanaged()
         {
-            _finalizer.DirService_UnpinQueryCompleteCallback(_queryCompleteCallbackHandle);
-            _finalizer.DirService_UnpinSearchCompleteCallback(_searchCompleteCallbackHandle);
-            _finalizer.DirService_UnpinAddOrUpdateCompleteCallback(_addOrUpdateCompleteCallbackHandle);
+            _finalizer.PostFinalize403(_queryCompleteCallbackHandle);
+            _finalizer.PostFinalize404(_searchCompleteCallbackHandle);
+            _finalizer.PostFinalize405(_addOrUpdateCompleteCallbackHandle);
         }
 
         #region IDisposable Members

@@ -105,8 +105,8 @@ namespace kudu
         /// </summary>
         private unsafe void FreeUnmanaged()
         {
-            _finalizer.E911Provisioning_UnpinAddressListCallback(_addressListCallbackHandle);
-            _finalizer.E911Provisioning_UnpinStatusCallback(_statusCallbackHandle);
+            _finalizer.PostFinalize406(_addressListCallbackHandle);
+            _finalizer.PostFinalize407(_statusCallbackHandle);
         }
 
         #region IDisposable Members

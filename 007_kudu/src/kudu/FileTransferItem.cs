@@ -51,10 +51,10 @@ namespace kudu
         /// </summary>
         private unsafe void Cleanup()
         {
-            selfHelper.DeregisterEventHandler(unmanagedPointer);
-            selfHelper.DeregisterEventHandler(unmanagedDLUPointer0);
-            selfHelper.DeregisterEventHandler(unmanagedULUPointer);
-            selfHelper.DeregisterEventHandler(unmanagedDLUPointer1);
+            selfHelper.PostFinalize408(unmanagedPointer);
+            selfHelper.PostFinalize409(unmanagedDLUPointer0);
+            selfHelper.PostFinalize410(unmanagedULUPointer);
+            selfHelper.PostFinalize411(unmanagedDLUPointer1);
         }
 
         public event ProgressUpdatedDelegate ProgressUpdated

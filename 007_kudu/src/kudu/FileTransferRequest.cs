@@ -53,8 +53,8 @@ namespace kudu
         /// </summary>
         private unsafe void Cleanup()
         {
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointer);
-            mFinalizeHelper.DeregisterEventHandler(unmanagedStateChangedPointer);
+            mFinalizeHelper.PostFinalize412(unmanagedPointer);
+            mFinalizeHelper.PostFinalize413(unmanagedStateChangedPointer);
         }
 
         public event TotalProgressUpdatedDelegate TotalProgressUpdated

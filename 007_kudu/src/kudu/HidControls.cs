@@ -41,10 +41,10 @@ namespace kudu
         /// </summary>
         private unsafe void Cleanup()
         {
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerRemoved);
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerUpdated);
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerUpdate);
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerAdded);
+            mFinalizeHelper.PostFinalize414(unmanagedPointerRemoved);
+            mFinalizeHelper.PostFinalize415(unmanagedPointerUpdated);
+            mFinalizeHelper.PostFinalize416(unmanagedPointerUpdate);
+            mFinalizeHelper.PostFinalize417(unmanagedPointerAdded);
         }
 
         /// <summary>

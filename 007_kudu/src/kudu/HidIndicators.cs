@@ -43,10 +43,10 @@ namespace kudu
         /// </summary>
         private unsafe void Cleanup()
         {
-            FinalizeHelper.DeregisterEventHandler(unmanagedPointerRemoved);
-            FinalizeHelper.DeregisterEventHandler(unmanagedPointerUpdated);
-            FinalizeHelper.DeregisterEventHandler(unmanagedPointerUpdate);
-            FinalizeHelper.DeregisterEventHandler(unmanagedPointerAdded);
+            FinalizeHelper.PostFinalize418(unmanagedPointerRemoved);
+            FinalizeHelper.PostFinalize419(unmanagedPointerUpdated);
+            FinalizeHelper.PostFinalize420(unmanagedPointerUpdate);
+            FinalizeHelper.PostFinalize421(unmanagedPointerAdded);
         }
 
         /// <summary>

@@ -85,14 +85,14 @@ namespace kudu
         /// </summary>
         private unsafe void Cleanup()
         {
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidOnHookEvent);
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidOffHookEvent);
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidDisconnectCallEvent);
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidDialEvent);
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidKeyPressEvent);
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidControlSelectedEvent);
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidRedialEvent);
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointerHidBackspaceEvent);
+            mFinalizeHelper.PostFinalize422(unmanagedPointerHidOnHookEvent);
+            mFinalizeHelper.PostFinalize423(unmanagedPointerHidOffHookEvent);
+            mFinalizeHelper.PostFinalize424(unmanagedPointerHidDisconnectCallEvent);
+            mFinalizeHelper.PostFinalize425(unmanagedPointerHidDialEvent);
+            mFinalizeHelper.PostFinalize426(unmanagedPointerHidKeyPressEvent);
+            mFinalizeHelper.PostFinalize427(unmanagedPointerHidControlSelectedEvent);
+            mFinalizeHelper.PostFinalize428(unmanagedPointerHidRedialEvent);
+            mFinalizeHelper.PostFinalize429(unmanagedPointerHidBackspaceEvent);
         }
 
         public event HidOnHookEventDelegate HidOnHookEvent

@@ -33,7 +33,7 @@ namespace kudu
 
         private unsafe void Cleanup()
         {
-            eventCallerFinalizeHelper.DeregisterEventHandler(unmanagedPointer);
+            eventCallerFinalizeHelper.PostFinalize430(unmanagedPointer);
         }
 
         public event IMChatState.RemoteChatStateUpdateDelegate RemoteChatStateUpdate

@@ -119,7 +119,7 @@ namespace kudu
         /// </summary>
         private unsafe void FreeUnmanaged()
         {
-            _finalizer.IMService_UnpinCallbackHandle(_IMAddedCallbackHandle);
+            _finalizer.PostFinalize431(_IMAddedCallbackHandle);
         }
 
         #region IDisposable Members

@@ -33,7 +33,7 @@ namespace kudu
 
         private unsafe void Cleanup()
         {
-            finalizeHelper.DeregisterEventHandler(unmanagedPointer);
+            finalizeHelper.PostFinalize432(unmanagedPointer);
         }
 
         public event NotificationService.NewNotificationDelegate NewNotification

@@ -21,7 +21,7 @@ namespace kudu
         /// </summary>
         private unsafe void Cleanup()
         {
-            mFinalizeHelper.DeregisterEventHandler(unmanagedPointer);
+            mFinalizeHelper.PostFinalize433(unmanagedPointer);
         }
 
         [HandleProcessCorruptedStateExceptions]

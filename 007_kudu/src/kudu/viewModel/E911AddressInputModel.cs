@@ -56,7 +56,7 @@ namespace kudu.viewModel
         /// </summary>
         private unsafe void FreeUnmanaged()
         {
-            _finalizer.E911AddressInputModel_Free(_value);
+            _finalizer.PostFinalize434(_value);
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -67,7 +67,7 @@ namespace kudu.viewModel
         /// </summary>
         private unsafe void FreeUnmanaged()
         {
-            _finalizer.E911ProvisioningModel_Free(_value);
+            _finalizer.PostFinalize435(_value);
         }
 
         [HandleProcessCorruptedStateExceptions]
