@@ -958,7 +958,7 @@ namespace kudu
 		/// <summary>
 		/// Pairs is with FinalizeNative398.
 		/// </summary>
-		public unsafe void PostFinalize398(is* unmanagedPointer)
+		public unsafe void PostFinalize398(@is* unmanagedPointer)
 		{
 			SendOrPostCallback callback = new SendOrPostCallback(FinalizeNative398);
 			if (mSync != null)

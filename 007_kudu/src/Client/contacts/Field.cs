@@ -59,7 +59,7 @@ namespace Client.contacts
                 }
         }
 
-        public unsafe Field.TypeBoolIndexer Type
+        public unsafe Field.TypeBoolIndexer type
         {
             get {
                     // Built from the same native field as is_default; only the wrapper type
