@@ -1953,5 +1953,353 @@ namespace kudu
 		{
 			DeleteNative(state);
 		}
+		/// <summary>Releases the c9s queued by PostFinalize388.</summary>
+		private void FinalizeNative388(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the pw queued by PostFinalize389.</summary>
+		private void FinalizeNative389(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the e4r queued by PostFinalize390.</summary>
+		private void FinalizeNative390(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the cg3 queued by PostFinalize391.</summary>
+		private void FinalizeNative391(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the a4c queued by PostFinalize392.</summary>
+		private void FinalizeNative392(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the dyu queued by PostFinalize393.</summary>
+		private void FinalizeNative393(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the c5j queued by PostFinalize394.</summary>
+		private void FinalizeNative394(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the e8 queued by PostFinalize395.</summary>
+		private void FinalizeNative395(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the fcm queued by PostFinalize396.</summary>
+		private void FinalizeNative396(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the a0j queued by PostFinalize397.</summary>
+		private void FinalizeNative397(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the @is queued by PostFinalize398.</summary>
+		private void FinalizeNative398(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the b3s queued by PostFinalize399.</summary>
+		private void FinalizeNative399(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the IntPtr handle)
+		{
+			SendOrPostCallback callback = new SendOrPostCallback(FinalizeNative400);
+			if (mSync != null)
+			{
+				SynchronizationContext sync = mSync;
+				sync.Post(callback, handle);
+			}
+		}
+		/// <summary>
+		/// Pairs a callback pin handle with FinalizeNative401.
+		/// </summary>
+		public void PostFinalize401(IntPtr handle)
+		{
+			SendOrPostCallback callback = new SendOrPostCallback(FinalizeNative401);
+			if (mSync != null)
+			{
+				SynchronizationContext sync = mSync;
+				sync.Post(callback, handle);
+			}
+		}
+		/// <summary>
+		/// Pairs a callback pin handle with FinalizeNative402.
+		/// </summary>
+		public void PostFinalize402(IntPtr handle)
+		{
+			SendOrPostCallback callback = new SendOrPostCallback(FinalizeNative402);
+			if (mSync != null)
+			{
+				SynchronizationContext sync = mSync;
+				sync.Post(callback, handle);
+			}
+		}
+		/// <summary>
+		/// Pairs a callback pin handle with FinalizeNative403.
+		/// </summary>
+		public void PostFinalize403(IntPtr handle)
+		{
+			SendOrPostCallback callback = new SendOrPostCallback(FinalizeNative403);
+			if (mSync != null)
+			{
+				SynchronizationContext sync = mSync;
+				sync.Post(callback, handle);
+			}
+		}
+		/// <summary>
+		/// Pairs a callback pin handle with FinalizeNative404.
+		/// </summary>
+		public void PostFinalize404(IntPtr handle)
+		{
+			SendOrPostCallback callback = new SendOrPostCallback(FinalizeNative404);
+			if (mSync != null)
+			{
+				SynchronizationContext sync = mSync;
+				sync.Post(callback, handle);
+			}
+		}
+		/// <summary>
+		/// Pairs a callback pin handle with FinalizeNative405.
+		/// </summary>
+		public void PostFinalize405(IntPtr handle)
+		{
+			SendOrPostCallback callback = new SendOrPostCallback(FinalizeNative405);
+			if (mSync != null)
+			{
+				SynchronizationContext sync = mSync;
+				sync.Post(callback, handle);
+			}
+		}
+		/// <summary>
+		/// Pairs a callback pin handle with FinalizeNative406.
+		/// </summary>
+		public void PostFinalize406(IntPtr handle)
+		{
+			SendOrPostCallback callback = new SendOrPostCallback(FinalizeNative406);
+			if (mSync != null)
+			{
+				SynchronizationContext sync = mSync;
+				sync.Post(callback, handle);
+			}
+		}
+		/// <summary>
+		/// Pairs a callback pin handle with FinalizeNative407.
+		/// </summary>
+		public void PostFinalize407(IntPtr handle)
+		{
+			SendOrPostCallback callback = new SendOrPostCallback(FinalizeNative407);
+			if (mSync != null)
+			{
+				SynchronizationContext sync = mSync;
+				sync.Post(callback, handle);
+			}
+		}
+		/// <summary>
+		/// Pairs SurFileTransferItem with FinalizeNative408.
+		/// </summary>
+		public unsafe void PostFinalize408(SurFileTransferItem queued by PostFinalize400.</summary>
+		private void FinalizeNative400(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the native object queued by PostFinalize401.</summary>
+		private void FinalizeNative401(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the native object queued by PostFinalize402.</summary>
+		private void FinalizeNative402(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the native object queued by PostFinalize403.</summary>
+		private void FinalizeNative403(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the native object queued by PostFinalize404.</summary>
+		private void FinalizeNative404(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the native object queued by PostFinalize405.</summary>
+		private void FinalizeNative405(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the native object queued by PostFinalize406.</summary>
+		private void FinalizeNative406(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the native object queued by PostFinalize407.</summary>
+		private void FinalizeNative407(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the native object queued by PostFinalize408.</summary>
+		private void FinalizeNative408(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIFileTransferItem queued by PostFinalize409.</summary>
+		private void FinalizeNative409(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIFileTransferItemUL queued by PostFinalize410.</summary>
+		private void FinalizeNative410(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIFileTransferItemDL queued by PostFinalize411.</summary>
+		private void FinalizeNative411(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIFileTransferRequest queued by PostFinalize412.</summary>
+		private void FinalizeNative412(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIFileTransferRequestState queued by PostFinalize413.</summary>
+		private void FinalizeNative413(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurHidControlsRemoved queued by PostFinalize414.</summary>
+		private void FinalizeNative414(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurHidControlsUpdated queued by PostFinalize415.</summary>
+		private void FinalizeNative415(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurHidControlsUpdate queued by PostFinalize416.</summary>
+		private void FinalizeNative416(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurHidControlsAdded queued by PostFinalize417.</summary>
+		private void FinalizeNative417(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurHidIndicatorsRemoved queued by PostFinalize418.</summary>
+		private void FinalizeNative418(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurHidIndicatorsUpdated queued by PostFinalize419.</summary>
+		private void FinalizeNative419(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurHidIndicatorsUpdate queued by PostFinalize420.</summary>
+		private void FinalizeNative420(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurHidIndicatorsAdded queued by PostFinalize421.</summary>
+		private void FinalizeNative421(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIHidServiceOnHook queued by PostFinalize422.</summary>
+		private void FinalizeNative422(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIHidServiceOffHook queued by PostFinalize423.</summary>
+		private void FinalizeNative423(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIHidServiceDisconnectCall queued by PostFinalize424.</summary>
+		private void FinalizeNative424(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIHidServiceDial queued by PostFinalize425.</summary>
+		private void FinalizeNative425(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIHidServiceKeyPress queued by PostFinalize426.</summary>
+		private void FinalizeNative426(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIHidServiceControlSelected queued by PostFinalize427.</summary>
+		private void FinalizeNative427(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIHidServiceRedial queued by PostFinalize428.</summary>
+		private void FinalizeNative428(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIHidServiceBackspace queued by PostFinalize429.</summary>
+		private void FinalizeNative429(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIIMChatState queued by PostFinalize430.</summary>
+		private void FinalizeNative430(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the IntPtr handle)
+		{
+			SendOrPostCallback callback = new SendOrPostCallback(FinalizeNative431);
+			if (mSync != null)
+			{
+				SynchronizationContext sync = mSync;
+				sync.Post(callback, handle);
+			}
+		}
+		/// <summary>
+		/// Pairs SurUINotificationService with FinalizeNative432.
+		/// </summary>
+		public unsafe void PostFinalize432(SurUINotificationService queued by PostFinalize431.</summary>
+		private void FinalizeNative431(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the native object queued by PostFinalize432.</summary>
+		private void FinalizeNative432(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the SurUIPBXFeatureItem queued by PostFinalize433.</summary>
+		private void FinalizeNative433(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the E911AddressInputModelT queued by PostFinalize434.</summary>
+		private void FinalizeNative434(object state)
+		{
+			DeleteNative(state);
+		}
+		/// <summary>Releases the E911ViewModelProvisioningT queued by PostFinalize435.</summary>
+		private void FinalizeNative435(object state)
+		{
+			DeleteNative(state);
+		}
 	}
 }
