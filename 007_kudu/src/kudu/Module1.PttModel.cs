@@ -113,7 +113,7 @@ namespace kudu
   /// </summary>
   public class PttCallCommand : Command<PttCallCommandArg>
   {
-    private readonly NativeCommandHandle mNativePtr;
+    private readonly CommandHandle mNativePtr;
     private DelegateHolder mDelegateHolder;
 
     private void DisposeManaged()
@@ -181,7 +181,7 @@ namespace kudu
   /// </summary>
   public class StringArgCommand : Command<string>
   {
-    private readonly NativeCommandHandle mNativePtr;
+    private readonly CommandHandle mNativePtr;
     private DelegateHolder mDelegateHolder;
 
     private void DisposeManaged()
@@ -248,7 +248,7 @@ namespace kudu
   /// </summary>
   public class IntArgCommand : Command<int>
   {
-    private readonly NativeCommandHandle mNativePtr;
+    private readonly CommandHandle mNativePtr;
     private DelegateHolder mDelegateHolder;
 
     private void DisposeManaged()
