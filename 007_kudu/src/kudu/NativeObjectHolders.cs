@@ -1,0 +1,356 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace kudu
+{
+    /// <summary>
+    /// Owns one native object for the managed class that holds it in a field; disposing the
+    /// holder, or finalizing it, runs the object's deleting destructor once.
+    /// </summary>
+    internal abstract class NativeObjectHolder : IDisposable
+    {
+        private unsafe void* mNative;
+
+        ~NativeObjectHolder()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// The pointer is cleared before the native call, so a second Dispose does nothing.
+        /// </summary>
+        private unsafe void ReleaseNative()
+        {
+            void* native = mNative;
+            mNative = null;
+            if (native != null)
+            {
+                Module1.a(native, 1u);
+            }
+        }
+
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            ReleaseNative();
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+
+    // The holders the bridge's classes keep their native object in, one per native type.
+    internal sealed class a0s : NativeObjectHolder
+    {
+    }
+
+    internal sealed class a7h : NativeObjectHolder
+    {
+    }
+
+    internal sealed class a7o : NativeObjectHolder
+    {
+    }
+
+    internal sealed class aaa : NativeObjectHolder
+    {
+    }
+
+    internal sealed class ae6 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class aga : NativeObjectHolder
+    {
+    }
+
+    internal sealed class aho : NativeObjectHolder
+    {
+    }
+
+    internal sealed class ak7 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class an8 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class aps : NativeObjectHolder
+    {
+    }
+
+    internal sealed class av : NativeObjectHolder
+    {
+    }
+
+    internal sealed class aw8 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class b6q : NativeObjectHolder
+    {
+    }
+
+    internal sealed class bet : NativeObjectHolder
+    {
+    }
+
+    internal sealed class bk0 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class bkt : NativeObjectHolder
+    {
+    }
+
+    internal sealed class BoolEventListener : NativeObjectHolder
+    {
+    }
+
+    internal sealed class brk : NativeObjectHolder
+    {
+    }
+
+    internal sealed class brw : NativeObjectHolder
+    {
+    }
+
+    internal sealed class c0s : NativeObjectHolder
+    {
+    }
+
+    internal sealed class c6m : NativeObjectHolder
+    {
+    }
+
+    internal sealed class cf2 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class CfgNativePtr : NativeObjectHolder
+    {
+    }
+
+    internal sealed class cjo : NativeObjectHolder
+    {
+    }
+
+    internal sealed class cn5 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class ConversationServiceHandle : NativeObjectHolder
+    {
+    }
+
+    internal sealed class cos : NativeObjectHolder
+    {
+    }
+
+    internal sealed class cqu : NativeObjectHolder
+    {
+    }
+
+    internal sealed class cs7 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class csq : NativeObjectHolder
+    {
+    }
+
+    internal sealed class cxa : NativeObjectHolder
+    {
+    }
+
+    internal sealed class d09 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class d6f : NativeObjectHolder
+    {
+    }
+
+    internal sealed class d88 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class d8u : NativeObjectHolder
+    {
+    }
+
+    internal sealed class dag : NativeObjectHolder
+    {
+    }
+
+    internal sealed class dd2 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class dhl : NativeObjectHolder
+    {
+    }
+
+    internal sealed class dia : NativeObjectHolder
+    {
+    }
+
+    internal sealed class dok : NativeObjectHolder
+    {
+    }
+
+    internal sealed class drq : NativeObjectHolder
+    {
+    }
+
+    internal sealed class dv3 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class e5k : NativeObjectHolder
+    {
+    }
+
+    internal sealed class E911ProvisioningHandle : NativeObjectHolder
+    {
+    }
+
+    internal sealed class e9o : NativeObjectHolder
+    {
+    }
+
+    internal sealed class ejb : NativeObjectHolder
+    {
+    }
+
+    internal sealed class eke : NativeObjectHolder
+    {
+    }
+
+    internal sealed class elz : NativeObjectHolder
+    {
+    }
+
+    internal sealed class em3 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class eor : NativeObjectHolder
+    {
+    }
+
+    internal sealed class et : NativeObjectHolder
+    {
+    }
+
+    internal sealed class exm : NativeObjectHolder
+    {
+    }
+
+    internal sealed class exp : NativeObjectHolder
+    {
+    }
+
+    internal sealed class f9 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class faj : NativeObjectHolder
+    {
+    }
+
+    internal sealed class fe6 : NativeObjectHolder
+    {
+    }
+
+    internal sealed class mj : NativeObjectHolder
+    {
+    }
+
+    internal sealed class NativeFileTransferItem : NativeObjectHolder
+    {
+    }
+
+    internal sealed class NativeFileTransferRequest : NativeObjectHolder
+    {
+    }
+
+    internal sealed class NativeFindContactHandle : NativeObjectHolder
+    {
+    }
+
+    internal sealed class NativeHidControl : NativeObjectHolder
+    {
+    }
+
+    internal sealed class NativeHidControls : NativeObjectHolder
+    {
+    }
+
+    internal sealed class NativeHidIndicator : NativeObjectHolder
+    {
+    }
+
+    internal sealed class NativeHidIndicators : NativeObjectHolder
+    {
+    }
+
+    internal sealed class NativeHidService : NativeObjectHolder
+    {
+    }
+
+    internal sealed class NativeIMChatState : NativeObjectHolder
+    {
+    }
+
+    internal sealed class NativeNotification : NativeObjectHolder
+    {
+    }
+
+    internal sealed class NativeNotificationService : NativeObjectHolder
+    {
+    }
+
+    internal sealed class NativePBXFeatureItem : NativeObjectHolder
+    {
+    }
+
+    internal sealed class ProfileCntxPositionImpl : NativeObjectHolder
+    {
+    }
+
+    internal sealed class RDPServiceNativePtr : NativeObjectHolder
+    {
+    }
+
+    internal sealed class ScreenShareNativeHolder : NativeObjectHolder
+    {
+    }
+
+    internal sealed class ScreenShareRDPViewerNativePtr : NativeObjectHolder
+    {
+    }
+
+    internal sealed class UnmanagedHandle : NativeObjectHolder
+    {
+    }
+
+    internal sealed class UserSettings : NativeObjectHolder
+    {
+    }
+
+    internal sealed class ViewportProvider : NativeObjectHolder
+    {
+    }
+
+    internal sealed class WeakPropertyManager : NativeObjectHolder
+    {
+    }
+
+    internal sealed class zt : NativeObjectHolder
+    {
+    }
+}
