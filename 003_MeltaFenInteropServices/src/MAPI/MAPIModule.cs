@@ -109,11 +109,24 @@ namespace MeltaFen.InteropServices.MAPI
 
 		/// <summary>
 		/// Reads the names of the profiles from the profile table of the profile administration
-		/// object.
+		/// object. A module not yet initialized is initialized for the call only.
 		/// </summary>
-		public unsafe IEnumerable<string> GetProfiles()
+		public IEnumerable<string> GetProfiles()
 		{
 			this.RequireNotDisposed();
+			bool initialize = !this.initialized;
+			if (initialize)
+				this.Initialize(0, 0);
+			try { return this.ReadProfiles(); }
+			finally
+			{
+				if (initialize)
+					this.Uninitialize();
+			}
+		}
+
+		private unsafe List<string> ReadProfiles()
+		{
 			IntPtr ptr;
 			int hresult = this.pAdminProfiles(0, &ptr);
 			if (hresult < 0)
