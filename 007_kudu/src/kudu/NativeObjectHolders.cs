@@ -5,7 +5,7 @@ namespace kudu
 {
     /// <summary>
     /// Owns one native object for the managed class that holds it in a field; disposing the
-    /// holder, or finalizing it, runs the object's deleting destructor once.
+    /// holder, or finalizing it, frees the object once.
     /// </summary>
     internal abstract class NativeObjectHolder : IDisposable
     {
@@ -25,8 +25,22 @@ namespace kudu
             mNative = null;
             if (native != null)
             {
-                Module1.a(native, 1u);
+                Module1.delete(native, 0u);
             }
+        }
+
+        /// <summary>
+        /// Two holders stand for the same native object when they hold the same address; a
+        /// released holder holds none and matches no other.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        internal static unsafe bool SameNative(NativeObjectHolder a, NativeObjectHolder b)
+        {
+            if (a == null || b == null || a.mNative == null)
+            {
+                return false;
+            }
+            return a.mNative == b.mNative;
         }
 
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
