@@ -147,6 +147,9 @@ namespace Client.contacts
                     var _return_value = mViewState;
                     return _return_value;
                 }
+            set {
+                    mViewState = value;
+                }
         }
 
         /// <summary>

@@ -71,14 +71,14 @@ namespace Client.contacts
                 }
         }
 
-        /// <summary>
-        /// Read-only here; view state is assigned only from outside this property.
-        /// </summary>
         public virtual unsafe object ViewState
         {
             get {
                     var _return_value = mViewState;
                     return _return_value;
+                }
+            set {
+                    mViewState = value;
                 }
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
