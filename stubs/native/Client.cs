@@ -4,10 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace Client.contacts
 {
-    internal struct cwz { }
-    internal struct exl { }
-    internal struct exo { }
-    internal struct fai { }
     internal struct fgn { }
     internal struct fls { }
     internal struct flu { }

@@ -6,6 +6,7 @@ namespace boost
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct ewd { }
+    internal struct function_base { }
     internal struct gox { }
     internal struct gpd { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -45,6 +46,13 @@ namespace boost
     internal struct kro { }
     internal struct krp { }
     internal struct krq { }
+    internal struct krr { }
+    internal struct krs { }
+    internal struct krt { }
+    internal struct kru { }
+    internal struct krv { }
+    internal struct krw { }
+    internal struct krx { }
     internal struct lvg { }
     internal struct lvh { }
     internal struct lvl { }
@@ -211,8 +219,6 @@ namespace boost.detail
     internal struct myz { }
     internal struct mza { }
     internal struct mzb { }
-    internal struct shared_count { }
-    internal struct sp_counted_base { }
 }
 
 namespace boost.signals2

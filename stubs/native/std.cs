@@ -5,17 +5,28 @@ using System.Runtime.InteropServices;
 namespace std
 {
     internal struct _Container_base0 { }
+    internal struct AutoCompleteNative { }
     public struct AutoCompleteSharedPtr { }
     public struct axh { }
     public struct aze { }
     public struct bbb { }
+    internal struct bbs { }
     public struct bih { }
     public struct bii { }
+    internal struct BindStorageA { }
+    internal struct BindStorageB { }
+    internal struct BindStorageC { }
+    internal struct BindStorageD { }
+    internal struct bip { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct biq { }
+    internal struct biv { }
+    internal struct bsr { }
     public struct but { }
+    internal struct CallHistoryItemNative { }
     public struct CallHistoryItemSharedPtr { }
     public struct CallHistoryRecordChangeHandler { }
+    internal struct CallHistoryRecordNative { }
     public struct CallHistoryRecordSharedPtr { }
     public struct ccb { }
     public struct ccc { }
@@ -57,6 +68,7 @@ namespace std
     internal struct emg { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct emm { }
+    internal struct EntityBase { }
     public struct EntityChangedHandle { }
     public struct EntityCollectionHandle { }
     public struct EntitySharedPtr { }
@@ -69,6 +81,8 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct euk { }
     internal struct eur { }
+    internal struct evb { }
+    internal struct evj { }
     internal struct evy { }
     internal struct evz { }
     internal struct ewa { }
@@ -84,10 +98,17 @@ namespace std
     internal struct fab { }
     internal struct fae { }
     internal struct fat { }
+    internal struct fbw { }
+    internal struct fby { }
+    internal struct fca { }
+    internal struct fcc { }
+    internal struct fce { }
+    internal struct fcg { }
     internal struct fcq { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct fep { }
     internal struct fes { }
+    internal struct few { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct ffh { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -107,14 +128,19 @@ namespace std
     internal struct fgh { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct fgm { }
+    internal struct fgo { }
     internal struct fgp { }
     internal struct fgt { }
+    internal struct fgu { }
     internal struct fgv { }
     internal struct fhi { }
     internal struct fhj { }
     internal struct fhk { }
     internal struct fhn { }
+    internal struct fhp { }
+    internal struct fhu { }
     internal struct fhz { }
+    internal struct FieldBase { }
     public struct FieldChangedHandle { }
     public struct FieldCollectionHandle { }
     public struct FieldSharedPtr { }
@@ -125,9 +151,11 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 48)]
     internal struct fir { }
     internal struct fis { }
+    internal struct fit { }
     internal struct fiu { }
     internal struct fiv { }
     internal struct fiw { }
+    internal struct fix { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct fjz { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -147,10 +175,14 @@ namespace std
     internal struct flr { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct flt { }
+    internal struct flv { }
+    internal struct flw { }
     internal struct fmb { }
     internal struct fmf { }
     internal struct fmj { }
+    internal struct fmk { }
     internal struct fml { }
+    internal struct fmm { }
     internal struct fmn { }
     internal struct fmo { }
     internal struct fnw { }
@@ -161,6 +193,11 @@ namespace std
     internal struct fob { }
     internal struct foo { }
     internal struct foq { }
+    internal struct fot { }
+    internal struct fou { }
+    internal struct fpf { }
+    internal struct fpj { }
+    internal struct fpm { }
     internal struct fpx { }
     internal struct fpy { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -188,10 +225,14 @@ namespace std
     internal struct fta { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct ftc { }
+    internal struct fte { }
+    internal struct ftf { }
     internal struct ftg { }
     internal struct ftk { }
     internal struct fto { }
+    internal struct ftp { }
     internal struct ftq { }
+    internal struct ftr { }
     internal struct fts { }
     internal struct ftt { }
     internal struct fus { }
@@ -206,6 +247,10 @@ namespace std
     internal struct fvh { }
     internal struct fvj { }
     internal struct fvl { }
+    internal struct fvn { }
+    internal struct fvo { }
+    internal struct fvw { }
+    internal struct fvz { }
     internal struct fwh { }
     internal struct fwi { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -225,8 +270,10 @@ namespace std
     internal struct fyf { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct fyk { }
+    internal struct fym { }
     internal struct fyn { }
     internal struct fyr { }
+    internal struct fys { }
     internal struct fyt { }
     internal struct fzg { }
     internal struct fzh { }
@@ -234,6 +281,8 @@ namespace std
     internal struct fzj { }
     internal struct fzq { }
     internal struct fzs { }
+    internal struct fzu { }
+    internal struct fzz { }
     internal struct gae { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct gbk { }
@@ -258,8 +307,10 @@ namespace std
     internal struct gcg { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct gco { }
+    internal struct gcq { }
     internal struct gcr { }
     internal struct gcv { }
+    internal struct gcw { }
     internal struct gcx { }
     internal struct gdk { }
     internal struct gdl { }
@@ -267,6 +318,8 @@ namespace std
     internal struct gdn { }
     internal struct gdz { }
     internal struct geb { }
+    internal struct ged { }
+    internal struct gei { }
     internal struct gen { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct gft { }
@@ -286,13 +339,18 @@ namespace std
     internal struct ghr { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct gih { }
+    internal struct gij { }
     internal struct gik { }
     internal struct gip { }
+    internal struct giq { }
     internal struct gir { }
     internal struct gjf { }
     internal struct gjg { }
     internal struct gjh { }
     internal struct gjt { }
+    internal struct gjv { }
+    internal struct gka { }
+    internal struct gkd { }
     internal struct gkj { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct gmi { }
@@ -300,10 +358,14 @@ namespace std
     public struct gmj { }
     internal struct gmk { }
     internal struct gml { }
+    internal struct gmn { }
     internal struct gmo { }
+    internal struct gmp { }
     internal struct gmt { }
     internal struct gmu { }
     internal struct gng { }
+    internal struct gni { }
+    internal struct gnm { }
     internal struct gnp { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct gnx { }
@@ -320,26 +382,35 @@ namespace std
     internal struct gov { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct gpe { }
+    internal struct gpg { }
     internal struct gph { }
     internal struct gpn { }
+    internal struct gpo { }
     internal struct gpp { }
     internal struct gqc { }
     internal struct gqd { }
+    internal struct gqe { }
+    internal struct gqg { }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct gqh { }
     internal struct gqi { }
     internal struct gqj { }
     internal struct gqk { }
     internal struct gqm { }
+    internal struct gqo { }
     internal struct gqp { }
     internal struct gqq { }
     internal struct gqs { }
     internal struct gre { }
     internal struct grf { }
     internal struct grg { }
+    internal struct gri { }
     internal struct grt { }
     internal struct grx { }
+    internal struct gry { }
     internal struct gsb { }
+    internal struct gsp { }
+    internal struct gsv { }
     internal struct gtb { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct guk { }
@@ -376,6 +447,7 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct gwa { }
     internal struct gwb { }
+    internal struct gwc { }
     internal struct gwi { }
     internal struct gwj { }
     internal struct gwn { }
@@ -496,11 +568,17 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct jvu { }
     internal struct jvv { }
+    internal struct jvw { }
     internal struct jvx { }
+    internal struct jvy { }
     internal struct jwb { }
     internal struct jwc { }
     internal struct jwd { }
     internal struct jwe { }
+    internal struct jwh { }
+    internal struct jwi { }
+    internal struct jyn { }
+    internal struct jyp { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct kcc { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -514,6 +592,10 @@ namespace std
     internal struct kgo { }
     internal struct kgp { }
     internal struct kgq { }
+    internal struct kgr { }
+    internal struct kgs { }
+    internal struct kgv { }
+    internal struct kgw { }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct kgx { }
     internal struct kgy { }
@@ -526,33 +608,45 @@ namespace std
     internal struct khf { }
     internal struct khg { }
     internal struct khi { }
+    internal struct khl { }
     internal struct khm { }
+    internal struct khn { }
     internal struct kho { }
     internal struct khp { }
     internal struct khq { }
     internal struct kht { }
     internal struct khu { }
+    internal struct kij { }
+    internal struct kil { }
     internal struct kiw { }
     internal struct kix { }
     public struct kj { }
     internal struct kjc { }
     internal struct kjd { }
+    internal struct kjy { }
+    internal struct kka { }
+    internal struct kkh { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct kmr { }
     internal struct kmv { }
     internal struct kne { }
     internal struct knf { }
+    internal struct kng { }
+    internal struct kni { }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct knj { }
     internal struct knk { }
     internal struct knl { }
     internal struct knm { }
     internal struct kno { }
+    internal struct knq { }
     internal struct knr { }
     internal struct kns { }
     internal struct knu { }
+    internal struct koc { }
     internal struct kok { }
     internal struct kon { }
+    internal struct koy { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct kpu { }
     internal struct kpv { }
@@ -560,17 +654,22 @@ namespace std
     internal struct kqb { }
     internal struct kqd { }
     public struct LastCallsIconChangeHandler { }
+    internal struct LastCallsIconNative { }
     public struct LastCallsIconSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct LicenseHandler { }
     internal struct LicenseKeyChangeSet { }
+    internal struct LicenseKeyEntryConstIterator { }
     internal struct LicenseKeyEntryIterator { }
+    internal struct LicenseKeyModelConstIterator { }
     internal struct LicenseKeyModelIterator { }
+    internal struct LicenseMapConstIterator { }
     internal struct LicenseMapContainer { }
     internal struct LicenseMapIterator { }
     internal struct LicenseMapNode { }
     internal struct LicenseRefCountA { }
     internal struct LicenseRefCountB { }
+    internal struct LicenseRefCountBaseC { }
     internal struct LicenseRefCountC { }
     internal struct LicenseSharedPtrA { }
     internal struct LicenseSharedPtrB { }
@@ -582,6 +681,7 @@ namespace std
     internal struct LoginBinding { }
     internal struct LoginBindingArgs { }
     internal struct LoginBindingBase { }
+    internal struct LoginBindingStorage { }
     internal struct LoginBindingTarget { }
     internal struct LoginRefCount { }
     internal struct LoginSharedPtr { }
@@ -590,6 +690,10 @@ namespace std
     public struct lui { }
     internal struct lxb { }
     internal struct lxd { }
+    internal struct lxq { }
+    internal struct lxr { }
+    internal struct lxu { }
+    internal struct lxv { }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct lye { }
     internal struct lyf { }
@@ -606,10 +710,18 @@ namespace std
     internal struct lyp { }
     internal struct lyq { }
     internal struct lyr { }
+    internal struct lys { }
+    internal struct lyt { }
+    internal struct lyu { }
+    internal struct lyv { }
     internal struct lza { }
     internal struct lzc { }
     internal struct lzd { }
     internal struct lzf { }
+    internal struct lzg { }
+    internal struct lzh { }
+    internal struct lzi { }
+    internal struct lzj { }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct lzk { }
     internal struct lzl { }
@@ -626,7 +738,9 @@ namespace std
     internal struct lzt { }
     internal struct lzu { }
     internal struct lzv { }
+    internal struct lzy { }
     internal struct lzz { }
+    internal struct maa { }
     internal struct mab { }
     internal struct mac { }
     internal struct mae { }
@@ -642,9 +756,13 @@ namespace std
     internal struct map { }
     internal struct maw { }
     internal struct max { }
+    internal struct may { }
     internal struct maz { }
+    internal struct mba { }
     internal struct mbb { }
+    internal struct mbc { }
     internal struct mbd { }
+    internal struct mbe { }
     internal struct mbf { }
     internal struct mbg { }
     internal struct mbh { }
@@ -654,7 +772,15 @@ namespace std
     internal struct mbr { }
     internal struct mbs { }
     internal struct mbt { }
+    internal struct mdn { }
+    internal struct mdp { }
+    internal struct mdr { }
+    internal struct mdt { }
+    internal struct mdv { }
+    internal struct mdx { }
     internal struct MessageConversationChangeSet { }
+    internal struct MessageConversationConstIterator { }
+    internal struct MessageConversationEntryConstIterator { }
     internal struct MessageConversationEntryIterator { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct MessageConversationHolder { }
@@ -663,8 +789,13 @@ namespace std
     internal struct MessageConversationListener { }
     internal struct MessageDeleterRefCountA { }
     internal struct MessageDeleterRefCountB { }
+    internal struct MessageDeleterRefCountBaseA { }
+    internal struct MessageDeleterRefCountBaseB { }
+    internal struct MessageDeleterRefCountBaseC { }
     internal struct MessageDeleterRefCountC { }
     internal struct MessageItemChangeSet { }
+    internal struct MessageItemConstIterator { }
+    internal struct MessageItemEntryConstIterator { }
     internal struct MessageItemEntryIterator { }
     internal struct MessageItemIterator { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -673,6 +804,9 @@ namespace std
     internal struct MessageMapA { }
     internal struct MessageMapB { }
     internal struct MessageMapC { }
+    internal struct MessageMapConstIteratorA { }
+    internal struct MessageMapConstIteratorB { }
+    internal struct MessageMapConstIteratorC { }
     internal struct MessageMapIteratorA { }
     internal struct MessageMapIteratorB { }
     internal struct MessageMapIteratorC { }
@@ -680,6 +814,8 @@ namespace std
     internal struct MessageMapNodeB { }
     internal struct MessageMapNodeC { }
     internal struct MessageRecipientChangeSet { }
+    internal struct MessageRecipientConstIterator { }
+    internal struct MessageRecipientEntryConstIterator { }
     internal struct MessageRecipientEntryIterator { }
     internal struct MessageRecipientIterator { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -708,10 +844,27 @@ namespace std
     internal struct mfq { }
     internal struct mfr { }
     internal struct mfs { }
+    internal struct mig { }
+    internal struct mii { }
+    internal struct mik { }
+    internal struct mim { }
+    internal struct mio { }
+    internal struct miq { }
+    internal struct mis { }
+    internal struct miu { }
+    internal struct miw { }
+    internal struct miy { }
+    internal struct mja { }
+    internal struct mjc { }
+    internal struct mje { }
+    internal struct mjg { }
+    internal struct mji { }
+    internal struct mjk { }
     internal struct ModelRefCount { }
     internal struct ModelSharedPtrA { }
     internal struct ModelSharedPtrB { }
     internal struct ModelSharedPtrC { }
+    internal struct ModelStorageConstIterator { }
     internal struct ModelStorageIterator { }
     internal struct msm { }
     internal struct msn { }
@@ -719,6 +872,12 @@ namespace std
     internal struct msp { }
     internal struct msq { }
     internal struct msr { }
+    internal struct mss { }
+    internal struct mst { }
+    internal struct msu { }
+    internal struct msy { }
+    internal struct msz { }
+    internal struct mta { }
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct mtb { }
     internal struct mtc { }
@@ -737,8 +896,11 @@ namespace std
     internal struct mtp { }
     internal struct mtq { }
     internal struct mts { }
+    internal struct mtw { }
     internal struct mtx { }
+    internal struct mty { }
     internal struct mtz { }
+    internal struct mua { }
     internal struct mub { }
     internal struct muc { }
     internal struct mud { }
@@ -746,24 +908,36 @@ namespace std
     internal struct mui { }
     internal struct muj { }
     internal struct muk { }
+    internal struct mvh { }
+    internal struct mvj { }
+    internal struct mvl { }
     internal struct mvz { }
     internal struct mwa { }
     internal struct mwb { }
     internal struct mwi { }
     internal struct mwj { }
     internal struct mwk { }
+    internal struct mxq { }
+    internal struct mxs { }
+    internal struct mxu { }
+    internal struct mxw { }
+    internal struct mxy { }
+    internal struct mya { }
     public struct NativeAutoUpdateDialogEventHandler { }
     public struct NativeCallableBase { }
-    internal struct NativeCharString { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct NativeConversation { }
     public struct NativeFileEventHandler { }
+    internal struct NativeFirstRunImportModelStorage { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct NativeHelperStorage { }
+    internal struct NativeInputVolumeModelStorage { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct NativeLicenseChangeHandler { }
+    internal struct NativeLicenseFailureModelStorage { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct NativeLicenseKeyModelStorage { }
+    internal struct NativeLicenseKeyViewModelStorage { }
     internal struct NativeLicenseViewModelStorage { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct NativeLicenseWindowServiceHandler { }
@@ -858,6 +1032,9 @@ namespace std
     public struct NativeOutlookAccountEventHandler { }
     public struct NativeOutlookAccountHandle { }
     public struct NativeOutlookAccountSectionHandle { }
+    internal struct NativeOutlookAccountSectionTarget { }
+    internal struct NativeOutlookAccountTarget { }
+    internal struct NativeOutlookProvider { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct NativeOutlookProviderObject { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -867,15 +1044,22 @@ namespace std
     public struct NativeSipAccountEventHandler { }
     public struct NativeSipAccountHandle { }
     public struct NativeSipAccountSectionHandle { }
+    internal struct NativeSipAccountSectionTarget { }
+    internal struct NativeSipAccountTarget { }
     public struct NativeSipAdvancedSectionHandle { }
+    internal struct NativeSipAdvancedSectionTarget { }
     public struct NativeSipPresenceSectionHandle { }
+    internal struct NativeSipPresenceSectionTarget { }
     public struct NativeSipTopologySectionHandle { }
+    internal struct NativeSipTopologySectionTarget { }
     public struct NativeSipTransportSectionHandle { }
+    internal struct NativeSipTransportSectionTarget { }
     public struct NativeSipVoicemailSectionHandle { }
-    internal struct NativeString { }
+    internal struct NativeSipVoicemailSectionTarget { }
     internal struct NativeToast { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct NativeToastObject { }
+    internal struct NativeVideoService { }
     public struct NativeVideoServiceEventHandler { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct NativeVideoServiceObject { }
@@ -896,6 +1080,7 @@ namespace std
     internal struct ncf { }
     internal struct nch { }
     internal struct ncj { }
+    internal struct ncp { }
     internal struct nep { }
     internal struct neq { }
     internal struct ner { }
@@ -904,6 +1089,14 @@ namespace std
     internal struct neu { }
     internal struct nev { }
     internal struct nex { }
+    internal struct ney { }
+    internal struct nez { }
+    internal struct nfa { }
+    internal struct nfb { }
+    internal struct nfg { }
+    internal struct nfh { }
+    internal struct nfi { }
+    internal struct nfj { }
     internal struct nfk { }
     internal struct nfl { }
     internal struct nfm { }
@@ -924,9 +1117,13 @@ namespace std
     internal struct nge { }
     internal struct ngf { }
     internal struct ngh { }
+    internal struct ngm { }
     internal struct ngn { }
+    internal struct ngo { }
     internal struct ngp { }
+    internal struct ngq { }
     internal struct ngr { }
+    internal struct ngs { }
     internal struct ngt { }
     internal struct ngu { }
     internal struct ngv { }
@@ -936,6 +1133,10 @@ namespace std
     internal struct nhd { }
     internal struct nhe { }
     internal struct nhf { }
+    internal struct nig { }
+    internal struct nii { }
+    internal struct nik { }
+    internal struct nim { }
     internal struct njd { }
     internal struct nje { }
     internal struct njf { }
@@ -944,22 +1145,39 @@ namespace std
     internal struct njq { }
     internal struct njr { }
     internal struct njs { }
+    internal struct nlf { }
+    internal struct nlh { }
+    internal struct nlj { }
+    internal struct nll { }
+    internal struct nln { }
+    internal struct npd { }
     public struct oae { }
+    internal struct oal { }
+    internal struct ObjectBase { }
     public struct PresenceChangedHandle { }
     public struct PresenceSharedPtr { }
     public struct PttChannelChangeHandler { }
+    internal struct PttChannelNative { }
     public struct PttChannelSharedPtr { }
+    internal struct PttChannelsNative { }
     public struct PttChannelsSharedPtr { }
+    internal struct PttModelNative { }
     public struct PttModelSharedPtr { }
     public struct RDPServicePtr { }
     public struct RecordingItemChangeHandler { }
+    internal struct RecordingItemNative { }
     public struct RecordingItemSharedPtr { }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     public struct SharedObject { }
+    internal struct SharedObjectBase { }
     public struct SpaceItemChangeHandler { }
+    internal struct SpaceItemNative { }
     public struct SpaceItemSharedPtr { }
+    internal struct StorageBase { }
     public struct StorageSharedPtr { }
+    internal struct TagBase { }
     public struct TagSharedPtr { }
+    internal struct TransactionBase { }
     public struct TransactionSharedPtr { }
     internal struct wstring { }
     public struct xy { }
