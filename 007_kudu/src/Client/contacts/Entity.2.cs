@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace Client.contacts
+{
+    public partial class Entity
+    {
+        private TypeEnum mType;
+
+        /// <summary>
+        /// Whether the entity is a contact (physical or logical) or a group.
+        /// </summary>
+        public TypeEnum Type
+        {
+            get
+            {
+                return mType;
+            }
+        }
+
+        public ObservableCollection<Field> Fields
+        {
+            get
+            {
+                return mFields;
+            }
+        }
+
+        /// <summary>
+        /// The entity's fields of one name, in their order; an empty list when it has none.
+        /// </summary>
+        public IList<Field> GetFieldsByName(string name)
+        {
+            IList<Field> fields;
+            if (FieldDictionary.TryGetValue(name, out fields))
+            {
+                return fields;
+            }
+            return new List<Field>();
+        }
+    }
+}
