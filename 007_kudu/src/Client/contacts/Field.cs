@@ -10,7 +10,7 @@ namespace Client.contacts
     /// Bindable contact field that owns a native field pointer, a native change subscription and a
     /// tag list, and exposes an opaque view-state slot.
     /// </summary>
-    public class Field : System.ComponentModel.INotifyPropertyChanged, IField, kudu.IHasViewState, System.IDisposable
+    public partial class Field : System.ComponentModel.INotifyPropertyChanged, IField, kudu.IHasViewState, System.IDisposable
     {
         private unsafe std.FieldSharedPtr* mNativePtr;
         private System.ComponentModel.PropertyChangedEventHandler mPropChanged;
