@@ -6,6 +6,18 @@ namespace Client.contacts
     public partial class Entity
     {
         private TypeEnum mType;
+        private string mId;
+
+        /// <summary>
+        /// The entity's id in the contact store.
+        /// </summary>
+        public string Id
+        {
+            get
+            {
+                return mId;
+            }
+        }
 
         /// <summary>
         /// Whether the entity is a contact (physical or logical) or a group.
