@@ -2,10 +2,10 @@
 // the bridge names only by their short native names and uses through pointers.
 using System.Runtime.InteropServices;
 
-internal struct a0j { }
+public struct a0j { }
 internal struct a0m { }
 internal struct a3q { }
-internal struct a4c { }
+public struct a4c { }
 public struct a4p { }
 public struct a7a { }
 public struct a8n { }
@@ -28,7 +28,7 @@ public struct axo { }
 public struct axt { }
 internal struct axz { }
 public struct b29 { }
-internal struct b3s { }
+public struct b3s { }
 internal struct b8i { }
 public struct bba { }
 internal struct beb { }
@@ -52,8 +52,8 @@ internal struct bxs { }
 public struct bzz { }
 internal struct c0e { }
 public struct c3i { }
-internal struct c5j { }
-internal struct c9s { }
+public struct c5j { }
+public struct c9s { }
 public struct c9w { }
 internal struct cb1 { }
 public struct cbj { }
@@ -66,7 +66,7 @@ public struct cca { }
 public struct ce4 { }
 internal struct cev { }
 public struct cfc { }
-internal struct cg3 { }
+public struct cg3 { }
 public struct cgj { }
 public struct chj { }
 public struct cjx { }
@@ -113,16 +113,16 @@ internal struct dqm
     internal enum g { a }
 }
 internal struct dsd { }
-internal struct dyu { }
+public struct dyu { }
 internal struct e0 { }
 public struct e1p { }
 internal struct e1y { }
 internal struct e2y { }
 internal struct e4b { }
-internal struct e4r { }
+public struct e4r { }
 internal struct e52 { }
 public struct e6j { }
-internal struct e8 { }
+public struct e8 { }
 internal struct eet { }
 internal struct em0 { }
 internal struct epa { }
@@ -131,7 +131,7 @@ internal struct eqo { }
 public struct ewy { }
 public struct ex1 { }
 public struct fay { }
-internal struct fcm { }
+public struct fcm { }
 public struct fe5 { }
 public struct fg1 { }
 internal struct fga { }
@@ -143,7 +143,7 @@ internal struct hft { }
 internal struct hfw { }
 public struct hj { }
 internal struct hn { }
-internal struct @is { }
+public struct @is { }
 internal struct jl { }
 internal struct krr { }
 internal struct krs { }
@@ -208,6 +208,13 @@ internal struct kuf { }
 internal struct kug { }
 internal struct kuh { }
 internal struct kui { }
+internal struct kuj { }
+internal struct kuk { }
+internal struct kul { }
+internal struct kum { }
+internal struct kun { }
+internal struct kuo { }
+internal struct kup { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct kuq { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -222,6 +229,13 @@ internal struct kuu { }
 internal struct kuv { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct kuw { }
+internal struct kux { }
+internal struct kuy { }
+internal struct kuz { }
+internal struct kva { }
+internal struct kvb { }
+internal struct kvc { }
+internal struct kvd { }
 internal struct kve { }
 internal struct kvf { }
 internal struct kvg { }
@@ -257,12 +271,19 @@ internal struct kwo { }
 internal struct kwq { }
 internal struct kwr { }
 internal struct kwt { }
+internal struct kxb { }
 internal struct kxc { }
+internal struct kxd { }
 internal struct kxe { }
+internal struct kxf { }
 internal struct kxg { }
+internal struct kxh { }
 internal struct kxi { }
+internal struct kxj { }
 internal struct kxk { }
+internal struct kxl { }
 internal struct kxm { }
+internal struct kxn { }
 internal struct kxo { }
 internal struct kxp { }
 internal struct kxq { }
@@ -278,6 +299,13 @@ internal struct kyg { }
 internal struct kyh { }
 internal struct kyi { }
 internal struct kyj { }
+internal struct las { }
+internal struct lau { }
+internal struct law { }
+internal struct lay { }
+internal struct lba { }
+internal struct lbc { }
+internal struct lbe { }
 internal struct lce { }
 internal struct lcf { }
 internal struct lcg { }
@@ -293,29 +321,53 @@ internal struct ldd { }
 internal struct lde { }
 internal struct ldf { }
 internal struct lgj { }
+internal struct lgk { }
 internal struct lgl { }
+internal struct lgm { }
 internal struct lgn { }
+internal struct lgo { }
 internal struct lgp { }
+internal struct lgq { }
 internal struct lgr { }
+internal struct lgs { }
 internal struct lgt { }
+internal struct lgu { }
 internal struct lgv { }
+internal struct lgw { }
 internal struct lgx { }
+internal struct lgy { }
 internal struct lgz { }
+internal struct lha { }
 internal struct lhb { }
+internal struct lhc { }
 internal struct lhd { }
+internal struct lhe { }
 internal struct lhf { }
+internal struct lhg { }
 internal struct lhh { }
+internal struct lhi { }
 internal struct lhj { }
+internal struct lhk { }
 internal struct lhl { }
+internal struct lhm { }
 internal struct lhn { }
+internal struct lho { }
 internal struct lhp { }
+internal struct lhq { }
 internal struct lhr { }
+internal struct lht { }
 internal struct lhu { }
+internal struct lhv { }
 internal struct lhw { }
+internal struct lhx { }
 internal struct lhy { }
+internal struct lhz { }
 internal struct lia { }
+internal struct lib { }
 internal struct lic { }
+internal struct lid { }
 internal struct lie { }
+internal struct lif { }
 public struct lts { }
 internal struct mu { }
 internal struct my { }
@@ -324,7 +376,7 @@ internal struct nul { }
 internal struct num { }
 internal struct nun { }
 public struct ot { }
-internal struct pw { }
+public struct pw { }
 public struct r2 { }
 public struct rw { }
 public struct u8 { }
