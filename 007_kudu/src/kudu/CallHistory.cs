@@ -37,6 +37,14 @@ namespace kudu
     }
 
     /// <summary>
+    /// Copies the native shared pointer this handle owns into the caller's storage.
+    /// </summary>
+    internal unsafe std.CallHistoryRecordSharedPtr* GetNativeRef(std.CallHistoryRecordSharedPtr* storage)
+    {
+        return Module1.CopySharedPtr(storage, mSharedPtr);
+    }
+
+    /// <summary>
     /// Only the explicit path disposes the helper. The finalizer path just posts the release.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
@@ -108,6 +116,14 @@ namespace kudu
       public virtual ObservableCollection<RecordingItem> RecordingItems
       {
         set { }
+      }
+
+      /// <summary>
+      /// Copies the native shared pointer behind this object into the caller's storage.
+      /// </summary>
+      public virtual unsafe std.CallHistoryRecordSharedPtr* GetNativeRef(std.CallHistoryRecordSharedPtr* storage)
+      {
+          return mNativePtr.GetNativeRef(storage);
       }
 
       /// <summary>

@@ -40,6 +40,14 @@ namespace kudu
     }
 
     /// <summary>
+    /// Copies the native shared pointer this handle owns into the caller's storage.
+    /// </summary>
+    internal unsafe std.LastCallsIconSharedPtr* GetNativeRef(std.LastCallsIconSharedPtr* storage)
+    {
+        return Module1.CopySharedPtr(storage, mSharedPtr);
+    }
+
+    /// <summary>
     /// The helper is disposed only when disposing explicitly. The finalizer path only posts the
     /// release.
     /// </summary>
@@ -103,6 +111,14 @@ namespace kudu
     }
 
     /// <summary>
+    /// Copies the native shared pointer this handle owns into the caller's storage.
+    /// </summary>
+    internal unsafe std.CallHistoryItemSharedPtr* GetNativeRef(std.CallHistoryItemSharedPtr* storage)
+    {
+        return Module1.CopySharedPtr(storage, mSharedPtr);
+    }
+
+    /// <summary>
     /// Helper disposal happens only on the explicit path. A finalizer must not touch managed
     /// members.
     /// </summary>
@@ -150,6 +166,14 @@ namespace kudu
 
       private void ReleaseNative()
       {
+      }
+
+      /// <summary>
+      /// Copies the native shared pointer behind this object into the caller's storage.
+      /// </summary>
+      public virtual unsafe std.LastCallsIconSharedPtr* GetNativeRef(std.LastCallsIconSharedPtr* storage)
+      {
+          return mNativePtr.GetNativeRef(storage);
       }
 
       /// <summary>
@@ -239,6 +263,14 @@ namespace kudu
       public virtual ObservableCollection<CallHistoryRecord> CallHistoryRecordItems
       {
         set { }
+      }
+
+      /// <summary>
+      /// Copies the native shared pointer behind this object into the caller's storage.
+      /// </summary>
+      public virtual unsafe std.CallHistoryItemSharedPtr* GetNativeRef(std.CallHistoryItemSharedPtr* storage)
+      {
+          return mNativePtr.GetNativeRef(storage);
       }
 
       /// <summary>

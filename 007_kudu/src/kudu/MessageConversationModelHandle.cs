@@ -39,6 +39,14 @@ namespace kudu
 		}
 		
 		/// <summary>
+		/// Copies the native shared pointer this handle owns into the caller's storage.
+		/// </summary>
+		internal unsafe std.NativeMessageConversation* GetNativeRef(std.NativeMessageConversation* storage)
+		{
+			return Module1.CopySharedPtr(storage, mSharedPtr);
+		}
+
+		/// <summary>
 		/// The finally block disposes mFinalizeHelper even when OnFinalize throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions()]

@@ -33,6 +33,14 @@ namespace kudu
         }
 
         /// <summary>
+        /// Copies the native shared pointer this handle owns into the caller's storage.
+        /// </summary>
+        internal unsafe std.AutoCompleteSharedPtr* GetNativeRef(std.AutoCompleteSharedPtr* storage)
+        {
+            return Module1.CopySharedPtr(storage, mSharedPtr);
+        }
+
+        /// <summary>
         /// Lets corrupted-state exceptions raised by native release code reach this method's
         /// try/finally instead of bypassing it.
         /// </summary>

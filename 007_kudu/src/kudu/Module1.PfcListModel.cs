@@ -40,6 +40,14 @@ namespace kudu
     }
 
     /// <summary>
+    /// Copies the native shared pointer this handle owns into the caller's storage.
+    /// </summary>
+    internal unsafe std.PttChannelSharedPtr* GetNativeRef(std.PttChannelSharedPtr* storage)
+    {
+        return Module1.CopySharedPtr(storage, mSharedPtr);
+    }
+
+    /// <summary>
     /// The helper is disposed only when disposing explicitly. During finalization only the release
     /// is posted.
     /// </summary>
@@ -103,6 +111,14 @@ namespace kudu
       return Module1.cyol((std.PttChannelsNative*)e.mSharedPtr);
     }
 
+    /// <summary>
+    /// Copies the native shared pointer this handle owns into the caller's storage.
+    /// </summary>
+    internal unsafe std.PttChannelsSharedPtr* GetNativeRef(std.PttChannelsSharedPtr* storage)
+    {
+        return Module1.CopySharedPtr(storage, mSharedPtr);
+    }
+
     [HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose(bool disposing)
     {
@@ -149,6 +165,14 @@ namespace kudu.viewModel
 
     private void ReleaseNative()
     {
+    }
+
+    /// <summary>
+    /// Copies the native shared pointer behind this object into the caller's storage.
+    /// </summary>
+    public virtual unsafe std.PttChannelSharedPtr* GetNativeRef(std.PttChannelSharedPtr* storage)
+    {
+        return mNativePtr.GetNativeRef(storage);
     }
 
     /// <summary>
@@ -207,6 +231,14 @@ namespace kudu.viewModel
 
     private void ReleaseNative()
     {
+    }
+
+    /// <summary>
+    /// Copies the native shared pointer behind this object into the caller's storage.
+    /// </summary>
+    public virtual unsafe std.PttChannelsSharedPtr* GetNativeRef(std.PttChannelsSharedPtr* storage)
+    {
+        return mNativePtr.GetNativeRef(storage);
     }
 
     /// <summary>

@@ -29,6 +29,14 @@ namespace kudu
     }
 
     /// <summary>
+    /// Copies the native shared pointer this handle owns into the caller's storage.
+    /// </summary>
+    internal unsafe std.RecordingItemSharedPtr* GetNativeRef(std.RecordingItemSharedPtr* storage)
+    {
+        return Module1.CopySharedPtr(storage, mSharedPtr);
+    }
+
+    /// <summary>
     /// Corrupted-state exceptions from native release still let the finally run. The helper is
     /// disposed only when disposing explicitly.
     /// </summary>

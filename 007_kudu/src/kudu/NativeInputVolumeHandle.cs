@@ -55,6 +55,14 @@ namespace kudu
         }
         #region Protected Methods
         /// <summary>
+        /// Copies the native shared pointer this handle owns into the caller's storage.
+        /// </summary>
+        internal unsafe std.NativeInputVolumeStorage* GetNativeRef(std.NativeInputVolumeStorage* storage)
+        {
+            return Module1.CopySharedPtr(storage, mSharedPtr);
+        }
+
+        /// <summary>
         /// Dispose this <see cref="NativeInputVolumeHandle"/>.
         /// </summary>
         /// <param name="dispose">

@@ -53,6 +53,14 @@ namespace kudu
         }
         #region Protected Methods
         /// <summary>
+        /// Copies the native shared pointer this handle owns into the caller's storage.
+        /// </summary>
+        internal unsafe std.NativeLicenseKeyModelStorage* GetNativeRef(std.NativeLicenseKeyModelStorage* storage)
+        {
+            return Module1.CopySharedPtr(storage, mSharedPtr);
+        }
+
+        /// <summary>
         /// Dispose this <see cref="NativeLicenseKeyHandle"/>.
         /// </summary>
         /// <param name="dispose">

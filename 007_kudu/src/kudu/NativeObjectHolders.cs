@@ -292,10 +292,6 @@ namespace kudu
     {
     }
 
-    internal sealed class NativeFindContactHandle : NativeObjectHolder
-    {
-    }
-
     internal sealed class NativeHidControl : NativeObjectHolder
     {
     }

@@ -39,6 +39,14 @@ namespace kudu
     }
 
     /// <summary>
+    /// Copies the native shared pointer this handle owns into the caller's storage.
+    /// </summary>
+    internal unsafe std.SpaceItemSharedPtr* GetNativeRef(std.SpaceItemSharedPtr* storage)
+    {
+        return Module1.CopySharedPtr(storage, mSharedPtr);
+    }
+
+    /// <summary>
     /// The helper is disposed only on the explicit path. A finalizer must not touch managed objects
     /// that may already be collected.
     /// </summary>
@@ -104,6 +112,14 @@ namespace kudu.viewModel
         public CallableAddress MySpaceItem { get; }
 
         public virtual bool IsSelected { get; set; }
+
+        /// <summary>
+        /// Copies the native shared pointer behind this object into the caller's storage.
+        /// </summary>
+        public virtual unsafe std.SpaceItemSharedPtr* GetNativeRef(std.SpaceItemSharedPtr* storage)
+        {
+            return mNativePtr.GetNativeRef(storage);
+        }
 
         /// <summary>
         /// Disposes the native handle last, after the base teardown, and does so in a finally so it

@@ -27,6 +27,14 @@ namespace kudu
             return _result;
         }
 
+        /// <summary>
+        /// Copies the native shared pointer this handle owns into the caller's storage.
+        /// </summary>
+        internal unsafe std.TagSharedPtr* GetNativeRef(std.TagSharedPtr* storage)
+        {
+            return Module1.CopySharedPtr(storage, mSharedPtr);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {

@@ -20,6 +20,14 @@ namespace kudu
             mFinalizeHelper.PostFinalize003(mSharedPtr);
         }
 
+        /// <summary>
+        /// Copies the native shared pointer this handle owns into the caller's storage.
+        /// </summary>
+        internal unsafe std.TransactionSharedPtr* GetNativeRef(std.TransactionSharedPtr* storage)
+        {
+            return Module1.CopySharedPtr(storage, mSharedPtr);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {

@@ -16,6 +16,14 @@ namespace kudu
         readonly FinalizeHelper mFinalizeHelper;
 
         /// <summary>
+        /// Copies the native shared pointer this handle owns into the caller's storage.
+        /// </summary>
+        internal unsafe std.NativeOutlookAccountSectionHandle* GetNativeRef(std.NativeOutlookAccountSectionHandle* storage)
+        {
+            return Module1.CopySharedPtr(storage, mSharedPtr);
+        }
+
+        /// <summary>
         /// The flag is marshalled as one byte. The finally disposes the helper even if releasing
         /// the handle throws.
         /// </summary>
@@ -89,6 +97,14 @@ namespace kudu.viewModel
 
         void Dispose_unmanaged()
         {
+        }
+
+        /// <summary>
+        /// Copies the native shared pointer behind this object into the caller's storage.
+        /// </summary>
+        public virtual unsafe std.NativeOutlookAccountSectionHandle* GetNativeRef(std.NativeOutlookAccountSectionHandle* storage)
+        {
+            return mNativePtr.GetNativeRef(storage);
         }
 
         /// <summary>

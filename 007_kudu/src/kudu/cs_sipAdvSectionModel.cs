@@ -16,6 +16,14 @@ namespace kudu
         readonly FinalizeHelper mFinalizeHelper;
 
         /// <summary>
+        /// Copies the native shared pointer this handle owns into the caller's storage.
+        /// </summary>
+        internal unsafe std.NativeSipAdvancedSectionHandle* GetNativeRef(std.NativeSipAdvancedSectionHandle* storage)
+        {
+            return Module1.CopySharedPtr(storage, mSharedPtr);
+        }
+
+        /// <summary>
         /// The flag is marshalled as one byte. The finally disposes the helper even if releasing
         /// the handle throws.
         /// </summary>
@@ -102,6 +110,14 @@ namespace kudu.viewModel
         {
         }
 
+
+        /// <summary>
+        /// Copies the native shared pointer behind this object into the caller's storage.
+        /// </summary>
+        public virtual unsafe std.NativeSipAdvancedSectionHandle* GetNativeRef(std.NativeSipAdvancedSectionHandle* storage)
+        {
+            return mNativePtr.GetNativeRef(storage);
+        }
 
         /// <summary>
         /// The native pointer is disposed after the base class so the native section stays alive

@@ -16,6 +16,14 @@ namespace kudu
         readonly FinalizeHelper mFinalizeHelper;
 
         /// <summary>
+        /// Copies the native shared pointer this handle owns into the caller's storage.
+        /// </summary>
+        internal unsafe std.NativeSipAccountSectionHandle* GetNativeRef(std.NativeSipAccountSectionHandle* storage)
+        {
+            return Module1.CopySharedPtr(storage, mSharedPtr);
+        }
+
+        /// <summary>
         /// The U1 marshalling passes the flag as a single byte. The finally makes sure the helper
         /// is disposed even if releasing the handle throws.
         /// </summary>
@@ -93,6 +101,14 @@ namespace kudu.viewModel
 
         void Dispose_unmanaged()
         {
+        }
+
+        /// <summary>
+        /// Copies the native shared pointer behind this object into the caller's storage.
+        /// </summary>
+        public virtual unsafe std.NativeSipAccountSectionHandle* GetNativeRef(std.NativeSipAccountSectionHandle* storage)
+        {
+            return mNativePtr.GetNativeRef(storage);
         }
 
         /// <summary>

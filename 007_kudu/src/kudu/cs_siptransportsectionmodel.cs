@@ -16,6 +16,14 @@ namespace kudu
         readonly FinalizeHelper mFinalizeHelper;
 
         /// <summary>
+        /// Copies the native shared pointer this handle owns into the caller's storage.
+        /// </summary>
+        internal unsafe std.NativeSipTransportSectionHandle* GetNativeRef(std.NativeSipTransportSectionHandle* storage)
+        {
+            return Module1.CopySharedPtr(storage, mSharedPtr);
+        }
+
+        /// <summary>
         /// The flag is marshalled as one byte. The finally disposes the helper even if releasing
         /// the handle throws.
         /// </summary>
@@ -113,6 +121,14 @@ namespace kudu.viewModel
 
         void Dispose_unmanaged()
         {
+        }
+
+        /// <summary>
+        /// Copies the native shared pointer behind this object into the caller's storage.
+        /// </summary>
+        public virtual unsafe std.NativeSipTransportSectionHandle* GetNativeRef(std.NativeSipTransportSectionHandle* storage)
+        {
+            return mNativePtr.GetNativeRef(storage);
         }
 
         /// <summary>

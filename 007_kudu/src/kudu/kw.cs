@@ -32,6 +32,14 @@ namespace kudu
             return displayModel;
         }
 
+        /// <summary>
+        /// Copies the native shared pointer this handle owns into the caller's storage.
+        /// </summary>
+        internal unsafe std.ScreenShareNativeValue* GetNativeRef(std.ScreenShareNativeValue* storage)
+        {
+            return Module1.CopySharedPtr(storage, mSharedPtr);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
@@ -76,6 +84,14 @@ namespace kudu.viewModel
 
         private void DisposeNative()
         {
+        }
+
+        /// <summary>
+        /// Copies the native shared pointer behind this object into the caller's storage.
+        /// </summary>
+        public virtual unsafe std.ScreenShareNativeValue* GetNativeRef(std.ScreenShareNativeValue* storage)
+        {
+            return mNativePtr.GetNativeRef(storage);
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]

@@ -161,6 +161,14 @@ namespace Client.contacts
             var _return_value = mNativePtr;
             return _return_value;
         }
+        /// <summary>
+        /// Copies the native shared pointer behind this object into the caller's storage.
+        /// </summary>
+        public virtual unsafe std.EntitySharedPtr* GetNativeRef(std.EntitySharedPtr* storage)
+        {
+            return Module1.CopySharedPtr(storage, mNativePtr);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {

@@ -81,6 +81,14 @@ namespace Client.contacts
                     mViewState = value;
                 }
         }
+        /// <summary>
+        /// Copies the native shared pointer behind this object into the caller's storage.
+        /// </summary>
+        public virtual unsafe std.FieldSharedPtr* GetNativeRef(std.FieldSharedPtr* storage)
+        {
+            return Module1.CopySharedPtr(storage, mNativePtr);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {

@@ -188,7 +188,7 @@ namespace Client.contacts
     }
     internal interface INativeRefProvider37
     { 
-        unsafe std.NativeObject37* GetNativeRef(std.NativeObject37* p0); 
+        unsafe std.ScreenShareNativeValue* GetNativeRef(std.ScreenShareNativeValue* p0); 
     }
     internal interface INativeRefProvider38
     { 

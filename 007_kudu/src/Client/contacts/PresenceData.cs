@@ -44,6 +44,14 @@ namespace Client.contacts
                 mPropChanged = (System.ComponentModel.PropertyChangedEventHandler)Delegate.Remove(mPropChanged, value);
             }
         }
+        /// <summary>
+        /// Copies the native shared pointer behind this object into the caller's storage.
+        /// </summary>
+        public virtual unsafe std.PresenceSharedPtr* GetNativeRef(std.PresenceSharedPtr* storage)
+        {
+            return Module1.CopySharedPtr(storage, mNativePtr);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {

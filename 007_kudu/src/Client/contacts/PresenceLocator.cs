@@ -26,6 +26,14 @@ namespace Client.contacts
             mFinalizeHelper.PostFinalize016(mNativePtr);
         }
 
+        /// <summary>
+        /// Copies the native shared pointer behind this object into the caller's storage.
+        /// </summary>
+        public virtual unsafe std.LocatorSharedPtr* GetNativeRef(std.LocatorSharedPtr* storage)
+        {
+            return Module1.CopySharedPtr(storage, mNativePtr);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {

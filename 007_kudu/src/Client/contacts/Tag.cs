@@ -25,6 +25,14 @@ namespace Client.contacts
         private void init()
         {
         }
+        /// <summary>
+        /// Copies the native shared pointer behind this object into the caller's storage.
+        /// </summary>
+        public virtual unsafe std.TagSharedPtr* GetNativeRef(std.TagSharedPtr* storage)
+        {
+            return mNativePtr.GetNativeRef(storage);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {

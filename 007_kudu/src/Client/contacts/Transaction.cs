@@ -24,6 +24,14 @@ namespace Client.contacts
         private void init()
         {
         }
+        /// <summary>
+        /// Copies the native shared pointer behind this object into the caller's storage.
+        /// </summary>
+        public virtual unsafe std.TransactionSharedPtr* GetNativeRef(std.TransactionSharedPtr* storage)
+        {
+            return mNativePtr.GetNativeRef(storage);
+        }
+
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {

@@ -137,6 +137,14 @@ namespace kudu.viewModel
 		}
 		
 		/// <summary>
+		/// Copies the native shared pointer behind this object into the caller's storage.
+		/// </summary>
+		public virtual unsafe std.NativeMessageConversation* GetNativeRef(std.NativeMessageConversation* storage)
+		{
+			return mNativePtr.GetNativeRef(storage);
+		}
+
+		/// <summary>
 		/// The native handle is disposed last, in a nested finally, so it is released even if
 		/// OnDispose or the base class throws.
 		/// </summary>

@@ -29,6 +29,14 @@ namespace kudu.viewModel
 		}
 		
 		/// <summary>
+		/// Copies the native shared pointer behind this object into the caller's storage.
+		/// </summary>
+		public virtual unsafe std.NativeMessageRecipientSelection* GetNativeRef(std.NativeMessageRecipientSelection* storage)
+		{
+			return mNativePtr.GetNativeRef(storage);
+		}
+
+		/// <summary>
 		/// The native handle is disposed last, in a nested finally, so it is released even if
 		/// OnDispose or the base class throws. The finalizer path does not touch it.
 		/// </summary>

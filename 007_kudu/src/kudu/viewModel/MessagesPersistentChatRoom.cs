@@ -40,6 +40,14 @@ namespace kudu.viewModel
 		}
 		
 		/// <summary>
+		/// Copies the native shared pointer behind this object into the caller's storage.
+		/// </summary>
+		public virtual unsafe std.NativeMessagesPersistentChatRoom* GetNativeRef(std.NativeMessagesPersistentChatRoom* storage)
+		{
+			return mNativePtr.GetNativeRef(storage);
+		}
+
+		/// <summary>
 		/// The native handle is disposed last, in a nested finally, so it is released even if an
 		/// earlier step throws. The finalizer path does not touch it, because other managed objects
 		/// may already be finalized.

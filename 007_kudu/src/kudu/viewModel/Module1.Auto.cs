@@ -21,6 +21,14 @@ namespace kudu.viewModel
         }
 
         /// <summary>
+        /// Copies the native shared pointer behind this object into the caller's storage.
+        /// </summary>
+        public virtual unsafe std.AutoCompleteSharedPtr* GetNativeRef(std.AutoCompleteSharedPtr* storage)
+        {
+            return mNativePtr.GetNativeRef(storage);
+        }
+
+        /// <summary>
         /// Order is managed cleanup, then the base teardown, then the native handle. The base can
         /// still reach the native object while it tears down.
         /// </summary>

@@ -24,6 +24,14 @@ namespace kudu.viewModel
     }
 
     /// <summary>
+    /// Copies the native shared pointer behind this object into the caller's storage.
+    /// </summary>
+    public virtual unsafe std.RecordingItemSharedPtr* GetNativeRef(std.RecordingItemSharedPtr* storage)
+    {
+        return mNativePtr.GetNativeRef(storage);
+    }
+
+    /// <summary>
     /// Teardown order is managed state, then the base, then the native handle. Each later step sits
     /// in a finally so it still runs if an earlier one throws.
     /// </summary>

@@ -30,6 +30,14 @@ namespace kudu.viewModel
                 }
     
             /// <summary>
+            /// Copies the native shared pointer behind this object into the caller's storage.
+            /// </summary>
+            public virtual unsafe std.NativeLoggingHelperResultStorage* GetNativeRef(std.NativeLoggingHelperResultStorage* storage)
+            {
+                return mNativePtr.GetNativeRef(storage);
+            }
+
+            /// <summary>
             /// Dispose of the things we must.
             /// </summary>
             /// <param name="disposing">
