@@ -1,5 +1,9 @@
 // Stands in for the native half of the bridge: the shared-pointer copy constructor through which
-// the bridge's classes hand their native object out (GetNativeRef) into storage the caller owns.
+// the bridge's classes hand their native object out (GetNativeRef) into storage the caller owns,
+// and the engine calls behind the bridge's commands, toasts, refer results, voice mail and
+// workgroup subscriptions. The engine's state is kept in memory, by native object.
+using System;
+using System.Collections.Generic;
 using System.Threading;
 
 internal partial class Module1
@@ -28,5 +32,99 @@ internal partial class Module1
             Interlocked.Increment(ref to->_Rep->_Uses);
         }
         return storage;
+    }
+
+    /// <summary>
+    /// How often each contact-layer command ran, by command.
+    /// </summary>
+    private static readonly Dictionary<IntPtr, int> commandRuns = new Dictionary<IntPtr, int>();
+
+    /// <summary>
+    /// A command the engine holds can run; the stand-in engine disables none.
+    /// </summary>
+    internal static unsafe bool CanExecuteCommand(draretix.Command* command)
+    {
+        return command != null;
+    }
+
+    internal static unsafe void ExecuteCommand(draretix.Command* command)
+    {
+        lock (commandRuns)
+        {
+            int runs;
+            commandRuns.TryGetValue((IntPtr)command, out runs);
+            commandRuns[(IntPtr)command] = runs + 1;
+        }
+    }
+
+    /// <summary>
+    /// The presence toasts the engine shows, and whether each tells of a contact coming online.
+    /// </summary>
+    private static readonly Dictionary<IntPtr, bool> presenceToastsOnline = new Dictionary<IntPtr, bool>();
+
+    internal static unsafe bool IsOnlinePresenceToast(NativeInterop.PresenceToast* toast)
+    {
+        lock (presenceToastsOnline)
+        {
+            bool online;
+            return presenceToastsOnline.TryGetValue((IntPtr)toast, out online) && online;
+        }
+    }
+
+    /// <summary>
+    /// Removes every toast the notification layer shows.
+    /// </summary>
+    internal static unsafe void ClearToasts(winrtnotifications.ToastManager* manager)
+    {
+        lock (presenceToastsOnline)
+        {
+            presenceToastsOnline.Clear();
+        }
+    }
+
+    /// <summary>
+    /// The SIP response code of a refer that succeeded: the first field of the result.
+    /// </summary>
+    internal static unsafe int a(e2y* info)
+    {
+        return *(int*)info;
+    }
+
+    /// <summary>
+    /// The SIP response code of a refer that failed: the first field of the result.
+    /// </summary>
+    internal static unsafe int a(beb* info)
+    {
+        return *(int*)info;
+    }
+
+    /// <summary>
+    /// The number of new voice mails the engine holds for each account, by account.
+    /// </summary>
+    private static readonly Dictionary<IntPtr, int> newVoiceMails = new Dictionary<IntPtr, int>();
+
+    internal static unsafe bool HasNewVoiceMails(void* account)
+    {
+        lock (newVoiceMails)
+        {
+            int count;
+            return newVoiceMails.TryGetValue((IntPtr)account, out count) && count > 0;
+        }
+    }
+
+    /// <summary>
+    /// The subscription state of each workgroup endpoint, by endpoint; an endpoint the engine
+    /// never subscribed to has state 0.
+    /// </summary>
+    private static readonly Dictionary<IntPtr, int> endpointSubscriptions = new Dictionary<IntPtr, int>();
+
+    internal static unsafe int GetSubscriptionStatus(void* endpoint)
+    {
+        lock (endpointSubscriptions)
+        {
+            int status;
+            endpointSubscriptions.TryGetValue((IntPtr)endpoint, out status);
+            return status;
+        }
     }
 }

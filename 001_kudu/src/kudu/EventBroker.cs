@@ -47,6 +47,19 @@ namespace kudu
             }
         }
 
+        /// <summary>
+        /// An argument of another type, or none, leaves the command disabled.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        bool ICommand.CanExecute(object parameter_)
+        {
+            if (parameter_ is CmdArgType parm_)
+            {
+                return CanExecute(parm_);
+            }
+            return false;
+        }
+
         [return: MarshalAs(UnmanagedType.U1)]
         virtual public Boolean CanExecute(CmdArgType parameter_)
         {

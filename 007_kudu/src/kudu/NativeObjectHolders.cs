@@ -11,6 +11,17 @@ namespace kudu
     {
         private unsafe void* mNative;
 
+        /// <summary>
+        /// The native object held, or null once released.
+        /// </summary>
+        internal unsafe void* Native
+        {
+            get
+            {
+                return mNative;
+            }
+        }
+
         ~NativeObjectHolder()
         {
             Dispose(false);

@@ -69,12 +69,12 @@ namespace kudu
         private void ReleaseNative()
         {
         }
-        private Address endpointAddress;
-        public Address EndpointAddr
+        private CallableAddress endpointAddress;
+        public CallableAddress EndpointAddr
         {
             get
             {
-                Address result = this.endpointAddress;
+                CallableAddress result = this.endpointAddress;
                 return result;
             }
         }

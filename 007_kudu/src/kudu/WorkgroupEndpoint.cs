@@ -75,12 +75,12 @@ namespace kudu
                 return result;
             }
         }
-        private Address address;
-        public Address Addr
+        private CallableAddress address;
+        public CallableAddress Addr
         {
             get
             {
-                Address result = this.address;
+                CallableAddress result = this.address;
                 return result;
             }
         }

@@ -29,6 +29,29 @@ namespace Client.contacts
         }
 
         /// <summary>
+        /// Whether the native command can run now.
+        /// </summary>
+        [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+        public virtual unsafe bool CanExecute()
+        {
+            var _return_value = Module1.CanExecuteCommand(kudu.CommandHandle.op_MemberSelection(mNativePtr));
+            return _return_value;
+        }
+
+        /// <summary>
+        /// The parameter is ignored: the native command carries what it acts on.
+        /// </summary>
+        void System.Windows.Input.ICommand.Execute(object obj)
+        {
+            Execute();
+        }
+
+        public virtual unsafe void Execute()
+        {
+            Module1.ExecuteCommand(kudu.CommandHandle.op_MemberSelection(mNativePtr));
+        }
+
+        /// <summary>
         /// Both accessors drop the handler, so subscribers never receive CanExecuteChanged from
         /// this class.
         /// </summary>

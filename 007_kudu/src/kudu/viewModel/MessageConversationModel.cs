@@ -20,6 +20,20 @@ namespace kudu.viewModel
 		
 		private ObservableCollection<MessageRecipientModel> mRecipients;
 		
+		private BasicCommand mSendMessageCommand;
+		
+		private bool mIsEnabled;
+		
+		private string mOutgoingMessage;
+		
+		private string mPlainTextOutgoingMessage;
+		
+		private bool mHasUnreadMessages;
+		
+		private int mUnreadMessageCount;
+		
+		private MessageItemModel mSelectedMessage;
+		
 		private void OnDispose()
 		{
 			this.OnFinalize();
@@ -31,45 +45,109 @@ namespace kudu.viewModel
 		
 		public virtual BasicCommand SendMessageCommand
 		{
+			get
+			{
+				return this.mSendMessageCommand;
+			}
 			set
 			{
+				this.mSendMessageCommand = value;
+				NotifyPropertyChanged("SendMessageCommand");
 			}
 		}
 		
 		public virtual ObservableCollection<MessageItemModel> Messages
 		{
+			get
+			{
+				return this.mMessages;
+			}
 			set
 			{
+				this.mMessages = value;
+				NotifyPropertyChanged("Messages");
 			}
 		}
 		
 		public virtual bool IsEnabled
 		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				return this.mIsEnabled;
+			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
+				this.mIsEnabled = value;
+				NotifyPropertyChanged("IsEnabled");
+			}
+		}
+		
+		public virtual string OutgoingMessage
+		{
+			get
+			{
+				return this.mOutgoingMessage;
+			}
+			set
+			{
+				this.mOutgoingMessage = value;
+				NotifyPropertyChanged("OutgoingMessage");
+			}
+		}
+		
+		public virtual string PlainTextOutgoingMessage
+		{
+			get
+			{
+				return this.mPlainTextOutgoingMessage;
+			}
+			set
+			{
+				this.mPlainTextOutgoingMessage = value;
+				NotifyPropertyChanged("PlainTextOutgoingMessage");
 			}
 		}
 		
 		public virtual bool HasUnreadMessages
 		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				return this.mHasUnreadMessages;
+			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
+				this.mHasUnreadMessages = value;
+				NotifyPropertyChanged("HasUnreadMessages");
 			}
 		}
 		
 		public virtual int UnreadMessageCount
 		{
+			get
+			{
+				return this.mUnreadMessageCount;
+			}
 			set
 			{
+				this.mUnreadMessageCount = value;
+				NotifyPropertyChanged("UnreadMessageCount");
 			}
 		}
 		
 		public virtual MessageItemModel SelectedMessage
 		{
+			get
+			{
+				return this.mSelectedMessage;
+			}
 			set
 			{
+				this.mSelectedMessage = value;
+				NotifyPropertyChanged("SelectedMessage");
 			}
 		}
 		
