@@ -1,7 +1,7 @@
 // Stands in for the native half of the bridge: the shared-pointer copy constructor through which
 // the bridge's classes hand their native object out (GetNativeRef) into storage the caller owns,
-// and the engine calls behind the bridge's commands, toasts, refer results, voice mail and
-// workgroup subscriptions. The engine's state is kept in memory, by native object.
+// and the engine calls behind the bridge's commands, toasts, refer results, voice mail, workgroup
+// subscriptions and new messaging conversations. The engine's state is kept in memory.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -126,5 +126,37 @@ internal partial class Module1
             endpointSubscriptions.TryGetValue((IntPtr)endpoint, out status);
             return status;
         }
+    }
+
+    /// <summary>
+    /// A conversation the engine's messaging layer started: SMS or IM, its recipients and the
+    /// text it opened with.
+    /// </summary>
+    private sealed class MessagingConversation
+    {
+        internal bool Sms;
+        internal kudu.viewModel.MessagingAddress[] Recipients;
+        internal string FirstMessage;
+    }
+
+    private static readonly Dictionary<long, MessagingConversation> messagingConversations = new Dictionary<long, MessagingConversation>();
+    private static long lastMessagingConversation;
+
+    /// <summary>
+    /// Starts a conversation and returns its id.
+    /// </summary>
+    internal static long CreateMessagingConversation(bool sms, ICollection<kudu.viewModel.MessagingAddress> recipients, string message)
+    {
+        MessagingConversation conversation = new MessagingConversation();
+        conversation.Sms = sms;
+        conversation.Recipients = new kudu.viewModel.MessagingAddress[recipients.Count];
+        recipients.CopyTo(conversation.Recipients, 0);
+        conversation.FirstMessage = message;
+        long id = Interlocked.Increment(ref lastMessagingConversation);
+        lock (messagingConversations)
+        {
+            messagingConversations.Add(id, conversation);
+        }
+        return id;
     }
 }

@@ -38,6 +38,14 @@ namespace Client.contacts
 		}
 		
 		/// <summary>
+		/// The native list reports a change: views bound to this list are told to read it again.
+		/// </summary>
+		internal unsafe void onCollectionChanged(std.MessageItemChangeSet* itms)
+		{
+			OnCollectionChanged(new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Reset));
+		}
+
+		/// <summary>
 		/// Clear() is handed to the native collection through dags. base.ClearItems is not called,
 		/// so this method raises no Reset notification itself.
 		/// </summary>

@@ -38,6 +38,14 @@ namespace Client.contacts
 		}
 		
 		/// <summary>
+		/// The native list reports a change: views bound to this list are told to read it again.
+		/// </summary>
+		internal unsafe void onCollectionChanged(std.MessageRecipientChangeSet* itms)
+		{
+			OnCollectionChanged(new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Reset));
+		}
+
+		/// <summary>
 		/// Clear() arrives here and is handed to the native collection through dagy.
 		/// base.ClearItems is not called, so this method raises no Reset notification itself.
 		/// </summary>

@@ -58,6 +58,14 @@ namespace Client.contacts
         }
         #region Protected Methods
         /// <summary>
+        /// The native list reports a change: views bound to this list are told to read it again.
+        /// </summary>
+        internal unsafe void onCollectionChanged(std.LicenseKeyChangeSet* itms)
+        {
+            OnCollectionChanged(new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Reset));
+        }
+
+        /// <summary>
         /// Clears the items of the native collection.
         /// </summary>
         protected override unsafe void ClearItems()

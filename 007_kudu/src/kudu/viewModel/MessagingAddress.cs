@@ -91,6 +91,40 @@ namespace kudu.viewModel
 		}
 		
 		/// <summary>
+		/// Starts a conversation with the recipients, message as its first text, and shows it.
+		/// </summary>
+		public static void CreateImConversation(System.Collections.ObjectModel.Collection<MessagingAddress> address, string message)
+		{
+			long conversationId = Module1.CreateMessagingConversation(false, address, message);
+			Module1.damm(conversationId);
+		}
+		
+		public static void CreateImConversation(string address, [MarshalAs(UnmanagedType.U1)] bool isJid, [MarshalAs(UnmanagedType.U1)] bool isSfb, string message)
+		{
+			System.Collections.ObjectModel.Collection<MessagingAddress> recipients = new System.Collections.ObjectModel.Collection<MessagingAddress>();
+			recipients.Add(new MessagingAddress(address, isJid, isSfb));
+			MessagingHelper.CreateImConversation(recipients, message);
+		}
+		
+		public static void CreateSmsConversation(System.Collections.ObjectModel.Collection<string> addresses, string message)
+		{
+			System.Collections.ObjectModel.Collection<MessagingAddress> recipients = new System.Collections.ObjectModel.Collection<MessagingAddress>();
+			foreach (string address in addresses)
+			{
+				recipients.Add(new MessagingAddress(address, false, false));
+			}
+			long conversationId = Module1.CreateMessagingConversation(true, recipients, message);
+			Module1.damm(conversationId);
+		}
+		
+		public static void CreateSmsConversation(string address, string message)
+		{
+			System.Collections.ObjectModel.Collection<string> addresses = new System.Collections.ObjectModel.Collection<string>();
+			addresses.Add(address);
+			MessagingHelper.CreateSmsConversation(addresses, message);
+		}
+		
+		/// <summary>
 		/// The cast unboxes, so the boxed value must be exactly a long. A boxed int 5 throws
 		/// InvalidCastException, and null throws NullReferenceException.
 		/// </summary>
