@@ -1,9 +1,11 @@
 // Stands in for the native half of the bridge: the shared-pointer copy constructor through which
 // the bridge's classes hand their native object out (GetNativeRef) into storage the caller owns,
 // and the engine calls behind the bridge's commands, toasts, refer results, voice mail, workgroup
-// subscriptions and new messaging conversations. The engine's state is kept in memory.
+// subscriptions, new messaging conversations and callable addresses. The engine's state is kept
+// in memory.
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Threading;
 
 internal partial class Module1
@@ -158,5 +160,47 @@ internal partial class Module1
             messagingConversations.Add(id, conversation);
         }
         return id;
+    }
+
+    /// <summary>
+    /// A callable address the engine made: what the bridge gave for it.
+    /// </summary>
+    private sealed class CallableTarget
+    {
+        internal string DisplayName;
+        internal string Address;
+        internal int AddressType;
+        internal bool P3;
+        internal int ContactId;
+    }
+
+    /// <summary>
+    /// The engine's callable addresses, by the number that stands for each; the number is the
+    /// address's native object as the shared pointer holds it.
+    /// </summary>
+    private static readonly Dictionary<IntPtr, CallableTarget> callableTargets = new Dictionary<IntPtr, CallableTarget>();
+    private static long lastCallableTarget;
+
+    /// <summary>
+    /// Makes a callable address and returns a shared pointer to it, in memory from
+    /// Marshal.AllocHGlobal that the pointer's deleting destructor frees.
+    /// </summary>
+    internal static unsafe std.NativeCallableBase* CreateCallableAddress(string displayName, string address, int addressType, bool p3, int contactId)
+    {
+        CallableTarget target = new CallableTarget();
+        target.DisplayName = displayName;
+        target.Address = address;
+        target.AddressType = addressType;
+        target.P3 = p3;
+        target.ContactId = contactId;
+        IntPtr id = new IntPtr(Interlocked.Increment(ref lastCallableTarget));
+        lock (callableTargets)
+        {
+            callableTargets.Add(id, target);
+        }
+        SharedPtrWords* sharedPtr = (SharedPtrWords*)Marshal.AllocHGlobal(sizeof(SharedPtrWords));
+        sharedPtr->_Ptr = (void*)id;
+        sharedPtr->_Rep = null;
+        return (std.NativeCallableBase*)sharedPtr;
     }
 }

@@ -13,6 +13,14 @@ namespace kudu
     /// </summary>
     internal class CallableAddressHandle : IDisposable
     {
+        /// <summary>
+        /// Takes ownership of the shared reference.
+        /// </summary>
+        internal unsafe CallableAddressHandle(NativeCallableBase* sharedPtr)
+        {
+            mSharedPtr = sharedPtr;
+            mFinalizeHelper = new FinalizeHelper();
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)
@@ -77,6 +85,10 @@ namespace kudu
     /// </summary>
     public class CallableAddress : IDisposable
     {
+        internal unsafe CallableAddress(NativeCallableBase* sharedPtr)
+        {
+            mNativePtr = new CallableAddressHandle(sharedPtr);
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]bool disposing)

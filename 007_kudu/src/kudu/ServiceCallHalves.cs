@@ -97,6 +97,20 @@ namespace kudu
         }
     }
 
+    public partial class ConversationService
+    {
+        /// <summary>
+        /// A callable address the engine places calls to: the name to show, the address, its
+        /// kind and the contact it belongs to.
+        /// </summary>
+        public unsafe CallableAddress CreateCallableAddress(string displayName, string address, kudu.AddressTypeEnum addressType, [MarshalAs(UnmanagedType.U1)] bool p3, int contactId)
+        {
+            std.NativeCallableBase* sharedPtr = Module1.CreateCallableAddress(displayName, address, (int)addressType, p3, contactId);
+            CallableAddress callableAddress = new CallableAddress(sharedPtr);
+            return callableAddress;
+        }
+    }
+
     public partial class ToastManager
     {
         /// <summary>
