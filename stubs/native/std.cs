@@ -999,7 +999,6 @@ namespace std
     internal struct NativeObject34 { }
     internal struct NativeObject35 { }
     internal struct NativeObject36 { }
-    internal struct NativeObject37 { }
     internal struct NativeObject38 { }
     internal struct NativeObject39 { }
     internal struct NativeObject40 { }
