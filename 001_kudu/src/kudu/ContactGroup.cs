@@ -14,6 +14,16 @@ namespace kudu
         private static string ungroupedName = "Ungrouped Contacts";
 
         /// <summary>
+        /// A new group holds no contacts; name is the group's name in the contact store.
+        /// </summary>
+        internal ContactGroup(string name)
+        {
+            this.name = name;
+            this.contacts = new ObservableCollection<Contact>();
+            this.readOnlyContacts = new ReadOnlyObservableCollection<Contact>(this.contacts);
+        }
+
+        /// <summary>
         /// Moves an existing contact to the end of the list and returns whether it was selected, or
         /// false when it is absent.
         /// </summary>

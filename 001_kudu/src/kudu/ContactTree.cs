@@ -41,6 +41,14 @@ namespace kudu
 		private bool m_collapseOnNextUpdate;
 		private ContactGroup m_currentGroup;
 
+		internal ContactTree()
+		{
+			m_groups = new ObservableCollection<ContactGroup>();
+			m_readOnlyGroups = new ReadOnlyObservableCollection<ContactGroup>(m_groups);
+			m_customizedGroupsCaption = new Collection<String>();
+			m_expandedGroups = new Collection<String>();
+		}
+
 		private void DisposeManaged()
 		{
 		}

@@ -129,6 +129,13 @@ namespace kudu
         /// </summary>
         private Dictionary<string, Contact> _favorites;
 
+        internal FavoritesService()
+        {
+            _favoritesContainer = new ObservableCollection<IFavoriteItem>();
+            _rFavorites = new ReadOnlyObservableCollection<IFavoriteItem>(_favoritesContainer);
+            _favorites = new Dictionary<string, Contact>();
+        }
+
         private void removeEventFilter()
         {
         }

@@ -26,6 +26,12 @@ namespace kudu
 		private PointerDisposeHandler m_onPointerDispose;
 		private readonly NativeComHandle m_onPointerDisposeHolder;
 
+		internal FlatContacts()
+		{
+			m_contactList = new ContactCollection();
+			GetReadOnlyCollection();
+		}
+
 		private void DisposeManaged()
 		{
 		}
