@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 
 using Microsoft.Office.Uc;
-using draretix.contacts;
+using Client.contacts;
 using kudu;
 
 namespace IMClient
@@ -112,17 +112,17 @@ namespace IMClient
             {
                 var biVal = new BIValue( "AUDIO" );
                 biValues.Add( new Tuple<string, BIValue>( "type", biVal ) );
-                Phone.Instance.MyBIEventsService.postEvent( "OICAL", biValues );
+                StartupService.Instance.MyPhoneService.MyBIEventsService.postEvent( "OICAL", biValues );
             }
             else if ( _conversationModes == AutomationModalities.uiaConversationModeVideo )
             {
                 var biVal = new BIValue( "VIDEO" );
                 biValues.Add( new Tuple<string, BIValue>( "type", biVal ) );
-                Phone.Instance.MyBIEventsService.postEvent( "OICAL", biValues );
+                StartupService.Instance.MyPhoneService.MyBIEventsService.postEvent( "OICAL", biValues );
             }
             else if ( _conversationModes == AutomationModalities.uiaConversationModeInstantMessage )
             {
-                Phone.Instance.MyBIEventsService.postEvent( "OITXT", biValues );
+                StartupService.Instance.MyPhoneService.MyBIEventsService.postEvent( "OITXT", biValues );
             }
             // Invoke blocks this COM call until the lambda has finished on the UI thread, so the
             // window is returned only after the call or IM was started or skipped.
@@ -218,10 +218,10 @@ namespace IMClient
                     Log.WriteLog( "Looking up " + contactQuery );
                     // A null result leaves cont2 and displayName null, so call mode dials
                     // protocolTarget unchanged.
-                    Entity cont = Phone.Instance.MySpaceContactManager.lookupBestMatch( contactQuery );
+                    Entity cont = StartupService.Instance.MyPhoneService.MySpaceContactManager.lookupBestMatch( contactQuery );
                     Entity cont2 = null;
 
-                    if ( cont != null && cont.Type == Entity.TypeEnum.Physical )
+                    if ( cont != null && cont.Type == Entity.TypeEnum.Type_PhysicalContact )
                     {
                         Log.WriteLog("Getting physical contact");
                         // A physical contact with no sub-entities yields no cont2.
@@ -256,7 +256,7 @@ namespace IMClient
                             }
                         }
                     }
-                    else if ( cont != null && cont.Type == Entity.TypeEnum.Organizational )
+                    else if ( cont != null && cont.Type == Entity.TypeEnum.Type_LogicalContact )
                     {
                         cont2 = cont;
                     }

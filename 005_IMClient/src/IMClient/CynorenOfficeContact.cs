@@ -1,7 +1,8 @@
-using cpsi.contacts;
+using Client.contacts;
 using kudu;
 using kudu.viewModel;
 using Microsoft.Office.Uc;
+using Contact = Microsoft.Office.Uc.Contact;
 using System;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -49,10 +50,9 @@ namespace IMClient
 
       // The user's own presence is followed only when the presence feature is available. The
       // current status is pushed once right away.
-      if (Phone.Instance.MyFeaturesService.IsFeatureAvailable("presence_available"))
+      if (StartupService.Instance.MyFeaturesService.IsFeatureAvailable("presence_available"))
       {
-        var viewModelLocatorInstance = ViewModelLocator.Instance;
-        viewModelLocatorInstance.MySelfPresenceModel.PropertyChanged += MySelfPresenceModel_PropertyChanged;
+        StartupService.Instance.MyPhoneService.MyPresenceService.SelfPresence.PropertyChanged += MySelfPresenceModel_PropertyChanged;
         HandleSelfPresenceChanged();
       }
     }
@@ -60,13 +60,13 @@ namespace IMClient
     ~CynorenOfficeContact()
     {
       // Handlers are detached only when the presence feature is available.
-      if (Phone.Instance.MyFeaturesService.IsFeatureAvailable("presence_available"))
+      if (StartupService.Instance.MyFeaturesService.IsFeatureAvailable("presence_available"))
       {
         if (mEntity != null)
         {
           mEntity.PropertyChanged -= Entity_PropertyChanged;
         }
-        Phone.Instance.MyPresenceService.EntityPresenceUpdated -= Entity_PresenceUpdated;
+        StartupService.Instance.MyPhoneService.MyPresenceService.EntityPresenceUpdated -= Entity_PresenceUpdated;
       }
     }
 
@@ -83,7 +83,7 @@ namespace IMClient
     {
       // Presence updates for an endpoint are mapped to its first parent entity, so they match the
       // contact entity held by this object.
-      if (entity.Type == cpsi.contacts.Entity.TypeEnum.contactEndpoint && entity.ParentEntities.Count > 0)
+      if (entity.Type == Client.contacts.Entity.TypeEnum.Type_LogicalContact && entity.ParentEntities.Count > 0)
       {
         entity = (Entity)entity.ParentEntities[0];
       }
@@ -91,6 +91,7 @@ namespace IMClient
       // Updates for other entities are ignored. The comparison is by reference.
       if (entity == mEntity)
       {
+        mPresence = to;
         HandlePresenceChanged();
       }
     }
@@ -101,8 +102,7 @@ namespace IMClient
 
     private void HandleSelfPresenceChanged()
     {
-      var viewModelLocatorInstance = ViewModelLocator.Instance;
-      PresenceInfo.StatusEnum presenceStatus = viewModelLocatorInstance.MySelfPresenceModel.PresenceStatus;
+      PresenceInfo.StatusEnum presenceStatus = StartupService.Instance.MyPhoneService.MyPresenceService.SelfPresence.Status;
 
       // Only these four presence fields are reported as changed for a change in the user's own
       // presence.
@@ -195,9 +195,9 @@ namespace IMClient
         this.RaiseOnContactInformationChanged(new CynorenOfficeContactInfoChangedEventData(updatedFields));
       }
 
-      if (Phone.Instance.MyFeaturesService.IsFeatureAvailable("presence_available"))
+      if (StartupService.Instance.MyFeaturesService.IsFeatureAvailable("presence_available"))
       {
-        Phone.Instance.MyPresenceService.EntityPresenceUpdated += Entity_PresenceUpdated;
+        StartupService.Instance.MyPhoneService.MyPresenceService.EntityPresenceUpdated += Entity_PresenceUpdated;
         // Presence is first handled one second after the entity is set, on the WPF dispatcher
         // thread, because HandlePresenceChanged is invoked through Application.Current.Dispatcher.
         Task.Delay(1000).ContinueWith(_ => Application.Current.Dispatcher.Invoke(() => HandlePresenceChanged()));

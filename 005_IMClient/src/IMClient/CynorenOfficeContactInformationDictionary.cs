@@ -127,13 +127,13 @@ namespace IMClient
         /// field seen ends up first. Lists are deduplicated against what is already in them, so the
         /// same lists can be passed for several entities.
         /// </summary>
-        private void GetAddressInfoFromEntity(cpsi.contacts.Entity ent, 
+        private void GetAddressInfoFromEntity(Client.contacts.Entity ent, 
             System.Collections.Generic.List<string> emails, 
             System.Collections.Generic.List<string> ims, 
             System.Collections.Generic.List<string> presences, 
             List<CynorenOfficeContactEndpoint> phones)
         {
-            foreach (cpsi.contacts.Field fld in ent.Fields)
+            foreach (Client.contacts.Field fld in ent.Fields)
             {
                 if (fld.name == kudu.ContactFieldNames.DisplayName)
                     mDisplayName = fld.value;
@@ -169,11 +169,11 @@ namespace IMClient
 
                 // A field is checked against each entity type independently, so one field can land
                 // in several lists.
-                if (fld.type[(int)cpsi.contacts.EntityTypes.PHONE])
+                if (fld.type[(int)Client.contacts.EntityTypes.PHONE])
                 {
                     // default to first location, then places based on defaultness
                     int newLocation = phones.Count;
-                    if (fld.is_default[(int)cpsi.contacts.EntityTypes.PHONE])
+                    if (fld.is_default[(int)Client.contacts.EntityTypes.PHONE])
                     {
                         newLocation = 0;
                     }
@@ -236,11 +236,11 @@ namespace IMClient
                     }
                 }
 
-                if (fld.type[(int)cpsi.contacts.EntityTypes.IM])
+                if (fld.type[(int)Client.contacts.EntityTypes.IM])
                 {
                     // default to first location, then places based on defaultness
                     int newLocation = ims.Count;
-                    if (fld.is_default[(int)cpsi.contacts.EntityTypes.IM])
+                    if (fld.is_default[(int)Client.contacts.EntityTypes.IM])
                     {
                         newLocation = 0;
                     }
@@ -269,10 +269,10 @@ namespace IMClient
                     }
                 }
 
-                if (fld.type[(int)cpsi.contacts.EntityTypes.PRESENCE])
+                if (fld.type[(int)Client.contacts.EntityTypes.PRESENCE])
                 {
                     int newLocation = presences.Count;
-                    if (fld.is_default[(int)cpsi.contacts.EntityTypes.PRESENCE])
+                    if (fld.is_default[(int)Client.contacts.EntityTypes.PRESENCE])
                     {
                         newLocation = 0;
                     }
@@ -295,6 +295,32 @@ namespace IMClient
         }
 
         /// <summary>
+        /// Rebuilds the address lists from the entity and the entities it gathers, the entity's
+        /// own fields first.
+        /// </summary>
+        public void UpdateContactInfo(Client.contacts.Entity entity)
+        {
+            List<string> emails = new List<string>();
+            List<string> ims = new List<string>();
+            List<string> presences = new List<string>();
+            List<CynorenOfficeContactEndpoint> phones = new List<CynorenOfficeContactEndpoint>();
+
+            GetAddressInfoFromEntity(entity, emails, ims, presences, phones);
+            if (entity.Entities != null)
+            {
+                foreach (Client.contacts.Entity child in entity.Entities)
+                {
+                    GetAddressInfoFromEntity(child, emails, ims, presences, phones);
+                }
+            }
+
+            mEmails = emails.ToArray();
+            mIMAddresses = ims.ToArray();
+            mPresenceAddresses = presences.ToArray();
+            mPhoneNumbers = phones.ToArray();
+        }
+
+        /// <summary>
         /// Maps our own status to Office availability and publishes a fixed five-key snapshot
         /// through SetKeys/SetValues. After this call, Keys and Values return that snapshot instead
         /// of the full generated set.
@@ -305,7 +331,7 @@ namespace IMClient
             // previous value.
             mAvailability = ContactAvailability.ucAvailabilityNone;
 
-            mCustomActivity = kudu.viewModel.ViewModelLocator.Instance.MySelfPresenceModel.PresenceMessage;
+            mCustomActivity = kudu.StartupService.Instance.MyPhoneService.MyPresenceService.SelfPresence.Message;
             CynorenOfficeLocaleString locString = new CynorenOfficeLocaleString(mCustomActivity);
             mCustomPresence = new ILocaleString[1];
             // Custom presence is always a one-element array wrapping the message, even when the
@@ -314,28 +340,19 @@ namespace IMClient
 
             switch (presence)
             {
-                case kudu.PresenceInfo.StatusEnum.AVAILABLE:
+                case kudu.PresenceInfo.StatusEnum.STATUS_PRESENCE_AVAILABLE:
                     mAvailability = ContactAvailability.ucAvailabilityFree;
                     break;
-                case kudu.PresenceInfo.StatusEnum.BUSY:
+                case kudu.PresenceInfo.StatusEnum.STATUS_PRESENCE_BUSY:
                     mAvailability = ContactAvailability.ucAvailabilityBusy;
                     break;
-                case kudu.PresenceInfo.StatusEnum.AWAY:
+                case kudu.PresenceInfo.StatusEnum.STATUS_PRESENCE_AWAY:
                     mAvailability = ContactAvailability.ucAvailabilityAway;
                     break;
-                case kudu.PresenceInfo.StatusEnum.AVAILABLE_IDLE:
-                    mAvailability = ContactAvailability.ucAvailabilityFreeIdle;
-                    break;
-                case kudu.PresenceInfo.StatusEnum.BUSY_IDLE:
+                case kudu.PresenceInfo.StatusEnum.STATUS_PRESENCE_DND:
                     mAvailability = ContactAvailability.ucAvailabilityDoNotDisturb;
                     break;
-                case kudu.PresenceInfo.StatusEnum.DO_NOT_DISTURB:
-                    mAvailability = ContactAvailability.ucAvailabilityDoNotDisturb;
-                    break;
-                case kudu.PresenceInfo.StatusEnum.RING_SILENT:
-                    mAvailability = ContactAvailability.ucAvailabilityDoNotDisturb;
-                    break;
-                case kudu.PresenceInfo.StatusEnum.OFFLINE:
+                case kudu.PresenceInfo.StatusEnum.STATUS_PRESENCE_OFFLINE:
                     mAvailability = ContactAvailability.ucAvailabilityOffline;
                     break;
             }
@@ -366,7 +383,7 @@ namespace IMClient
         /// Instead it recomputes capability details so their availability fields follow the new
         /// state.
         /// </summary>
-        public void UpdatePresenceInfo(cpsi.contacts.PresenceData.StatusEnum presence, string customPresence = "")
+        public void UpdatePresenceInfo(Client.contacts.PresenceData.StatusEnum presence, string customPresence = "")
         {
             mAvailability = ContactAvailability.ucAvailabilityNone;
 
@@ -377,28 +394,22 @@ namespace IMClient
 
             switch (presence)
             {
-                case cpsi.contacts.PresenceData.StatusEnum.AVAILABLE:
+                case Client.contacts.PresenceData.StatusEnum.Available:
                     mAvailability = ContactAvailability.ucAvailabilityFree;
                     break;
-                case cpsi.contacts.PresenceData.StatusEnum.BUSY:
+                case Client.contacts.PresenceData.StatusEnum.Busy:
                     mAvailability = ContactAvailability.ucAvailabilityBusy;
                     break;
-                case cpsi.contacts.PresenceData.StatusEnum.AWAY:
+                case Client.contacts.PresenceData.StatusEnum.Away:
                     mAvailability = ContactAvailability.ucAvailabilityAway;
                     break;
-                case cpsi.contacts.PresenceData.StatusEnum.AVAILABLE_IDLE:
+                case Client.contacts.PresenceData.StatusEnum.Idle:
                     mAvailability = ContactAvailability.ucAvailabilityFreeIdle;
                     break;
-                case cpsi.contacts.PresenceData.StatusEnum.BUSY_IDLE:
+                case Client.contacts.PresenceData.StatusEnum.DoNotDisturb:
                     mAvailability = ContactAvailability.ucAvailabilityDoNotDisturb;
                     break;
-                case cpsi.contacts.PresenceData.StatusEnum.DO_NOT_DISTURB:
-                    mAvailability = ContactAvailability.ucAvailabilityDoNotDisturb;
-                    break;
-                case cpsi.contacts.PresenceData.StatusEnum.RING_SILENT:
-                    mAvailability = ContactAvailability.ucAvailabilityDoNotDisturb;
-                    break;
-                case cpsi.contacts.PresenceData.StatusEnum.OFFLINE:
+                case Client.contacts.PresenceData.StatusEnum.Offline:
                     mAvailability = ContactAvailability.ucAvailabilityOffline;
                     break;
             }
@@ -433,7 +444,7 @@ namespace IMClient
         }
 
         // index method goes first
-        public object this[ContactInformationType _key]
+        public dynamic this[ContactInformationType _key]
         {
             get
             {

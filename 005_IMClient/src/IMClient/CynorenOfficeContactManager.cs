@@ -161,7 +161,7 @@ namespace IMClient
             System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
             {
                 // The search uses the raw address, including any prefix, not the normalised key.
-                cpsi.contacts.Entity entity = kudu.Phone.Instance.MySpaceContactManager.lookupBestMatch(_contactUri);
+                Client.contacts.Entity entity = kudu.StartupService.Instance.MyPhoneService.MySpaceContactManager.lookupBestMatch(_contactUri);
                 if (entity != null)
                 {
                     // Only when the entity has no wrapper yet does the placeholder become the
@@ -247,7 +247,7 @@ namespace IMClient
                 }
                 else
                 {
-                    cpsi.contacts.Entity entity = kudu.Phone.Instance.MySpaceContactManager.lookupBestMatch(_lookupString);
+                    Client.contacts.Entity entity = kudu.StartupService.Instance.MyPhoneService.MySpaceContactManager.lookupBestMatch(_lookupString);
                     if (entity != null)
                     {
                         // Reuses the existing wrapper for an entity so a caller never sees two

@@ -7,7 +7,7 @@ using System.Windows;
 using Microsoft.Office.Uc;
 using kudu;
 using kudu.viewModel;
-using draretix.contacts;
+using Client.contacts;
 
 namespace IMClient
 {
@@ -17,7 +17,7 @@ namespace IMClient
     /// </summary>
     [ComVisible(true)]
     [ComSourceInterfaces(typeof(_ILyncClientEvents))]
-    public class CynorenOfficeImClient : ILyncClient, IClient, _ILyncClientEvents, Client, Client2, IClient2, LyncClient, _ILyncClientEvents_Event
+    public class CynorenOfficeImClient : ILyncClient, IClient, _ILyncClientEvents, Microsoft.Office.Uc.Client, Client2, IClient2, LyncClient, _ILyncClientEvents_Event
     {
         public CynorenOfficeImClient()
         {
@@ -26,9 +26,9 @@ namespace IMClient
             // state so State is right before the first event.
             System.Windows.Application.Current.Dispatcher.Invoke( new Action( () =>
             {
-                Phone.Instance.MyConversationService.PropertyChanged += MyConversationService_PropertyChanged;
-                ViewModelLocator.Instance.MyApplicationModel.OfficeIntegrationStateEvent += MyApplicationModel_OfficeIntegrationStateEvent;
-                MyApplicationModel_OfficeIntegrationStateEvent(ViewModelLocator.Instance.MyApplicationModel.OfficeIntegrationState);
+                StartupService.Instance.MyPhoneService.MyConversationService.PropertyChanged += MyConversationService_PropertyChanged;
+                Loader.Instance.MyApplicationModel.OfficeIntegrationStateEvent += MyApplicationModel_OfficeIntegrationStateEvent;
+                MyApplicationModel_OfficeIntegrationStateEvent(Loader.Instance.MyApplicationModel.OfficeIntegrationState);
             } ) );
         }
 
@@ -39,8 +39,8 @@ namespace IMClient
 
         ~CynorenOfficeImClient()
         {
-            Phone.Instance.MyConversationService.PropertyChanged -= MyConversationService_PropertyChanged;
-            ViewModelLocator.Instance.MyApplicationModel.OfficeIntegrationStateEvent -= MyApplicationModel_OfficeIntegrationStateEvent;
+            StartupService.Instance.MyPhoneService.MyConversationService.PropertyChanged -= MyConversationService_PropertyChanged;
+            Loader.Instance.MyApplicationModel.OfficeIntegrationStateEvent -= MyApplicationModel_OfficeIntegrationStateEvent;
         }
 
         /// <summary>
@@ -48,12 +48,12 @@ namespace IMClient
         /// </summary>
         private void MyConversationService_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            mCanCall = Phone.Instance.MyFeaturesService.IsFeatureAvailable( "callingEnabled" )
-                       && Phone.Instance.MyAccountHelper.HasEnabledCallAccount;                                          
-            mCanIM   = Phone.Instance.MyFeaturesService.IsFeatureAvailable( "instant_messaging_available" )
-                       && ( Phone.Instance.MyAccountHelper.HasEnabledSipAccountWithPresence || Phone.Instance.MyAccountHelper.HasEnabledXmppAccounts );
-            mCanPresence = Phone.Instance.MyFeaturesService.IsFeatureAvailable( "presence_available" )
-                           && ( Phone.Instance.MyPresenceService.SipPresenceEnabled || Phone.Instance.MyPresenceService.XmppPresenceEnabled );
+            mCanCall = StartupService.Instance.MyFeaturesService.IsFeatureAvailable( "callingEnabled" )
+                       && StartupService.Instance.MyPhoneService.MyAccountHelper.HasEnabledCallAccount;                                          
+            mCanIM   = StartupService.Instance.MyFeaturesService.IsFeatureAvailable( "instant_messaging_available" )
+                       && ( StartupService.Instance.MyPhoneService.MyAccountHelper.HasEnabledSipAccountWithPresence || StartupService.Instance.MyPhoneService.MyAccountHelper.HasEnabledXmppAccounts );
+            mCanPresence = StartupService.Instance.MyFeaturesService.IsFeatureAvailable( "presence_available" )
+                           && ( StartupService.Instance.MyPhoneService.MyPresenceService.SipPresenceEnabled || StartupService.Instance.MyPhoneService.MyPresenceService.XmppPresenceEnabled );
             Log.WriteLog( "CynorenOfficeClient updated capabilities: call " + mCanCall + " IM " + mCanIM + " presence " + mCanPresence  );
         }
 
@@ -340,7 +340,7 @@ namespace IMClient
         /// These explicit members throw. Sinks receive events through the public event fields
         /// exposed via ComSourceInterfaces.
         /// </summary>
-        void _ILyncClientEvents.OnStateChanged(Client _eventSource, ClientStateChangedEventData _eventData)
+        void _ILyncClientEvents.OnStateChanged(Microsoft.Office.Uc.Client _eventSource, ClientStateChangedEventData _eventData)
         {
             throw new System.NotImplementedException();
         }

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Uc;
 using System.Windows;
-using CPCLR;
 using kudu;
 using System.Collections.Generic;
 using kudu.viewModel;
@@ -137,7 +136,7 @@ namespace IMClient
                 List<Tuple<String, BIValue>> lParams = new List<Tuple<string, BIValue>>();
                 lParams.Add(type);
                 // Posts a usage event recording which Outlook version connected.
-                Phone.Instance.MyBIEventsService.postEvent("OIOLV", lParams, "", "");
+                StartupService.Instance.MyPhoneService.MyBIEventsService.postEvent("OIOLV", lParams, "", "");
 
                 BIValue p2p = new BIValue("");   //Value not used
                 Tuple<String, BIValue> p2pParams = Tuple.Create("", p2p);
@@ -145,7 +144,7 @@ namespace IMClient
                 lParams.Add(type);
                 // The OICON event is posted with lParams2, which stays empty; the version tuple is
                 // added a second time to lParams instead.
-                Phone.Instance.MyBIEventsService.postEvent("OICON", lParams2, "", "");
+                StartupService.Instance.MyPhoneService.MyBIEventsService.postEvent("OICON", lParams2, "", "");
 
                 switch (iface)
                 {
@@ -169,8 +168,8 @@ namespace IMClient
             Log.WriteLog("IMClient::IMClient()");
             // Integration starts as soon as COM creates the object, and is stopped by the pre-exit
             // handler.
-            mAi = Phone.Instance.MyApiService.StartIntegration("IMClient");
-            ViewModelLocator.Instance.MyApplicationModel.PreExitEvent += MyApplicationModel_PreExitEvent;
+            mAi = StartupService.Instance.MyPhoneService.MyApiService.StartIntegration("IMClient");
+            Loader.Instance.MyApplicationModel.PreExitEvent += MyApplicationModel_PreExitEvent;
         }
         ~IMClient()
         {
@@ -182,9 +181,9 @@ namespace IMClient
             Log.WriteLog("IMClient::MyApplicationModel_PreExitEvent()");
             // Cleared first so GetInterface rejects requests while integration is being torn down.
             mAi = null;
-            Phone.Instance.MyApiService.StopIntegration("IMClient");
+            StartupService.Instance.MyPhoneService.MyApiService.StopIntegration("IMClient");
             // Unsubscribing keeps the handler from running twice and lets this object be released.
-            ViewModelLocator.Instance.MyApplicationModel.PreExitEvent -= MyApplicationModel_PreExitEvent;
+            Loader.Instance.MyApplicationModel.PreExitEvent -= MyApplicationModel_PreExitEvent;
             // Office is told of the shutdown only after integration has stopped.
             RaiseOnShuttingDownEvent();
         }
@@ -216,7 +215,7 @@ namespace IMClient
     {
         public static void WriteLog(string message)
         {
-            ViewModelLocator.Instance.MyApplicationModel.WriteLogMessage(message);
+            Loader.Instance.MyApplicationModel.WriteLogMessage(message);
         }
     }
 

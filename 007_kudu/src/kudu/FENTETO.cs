@@ -229,7 +229,7 @@ namespace kudu
         System.Collections.Queue mTimerQueue;
         System.Collections.Queue mConversationToRemoveQueue;
     }
-    public class FeaturesService : IDisposable
+    public partial class FeaturesService : IDisposable
     {
         public delegate void FeaturesChangedDelegate();
         public event FeaturesChangedDelegate FeaturesChanged;

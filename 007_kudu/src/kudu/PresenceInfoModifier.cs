@@ -6,7 +6,7 @@ using System.Resources;
 
 namespace kudu
 {
-    public class PresenceInfoModifier : PropertyImplementation
+    public partial class PresenceInfoModifier : PropertyImplementation
     {
         private readonly ak7 nativeModifier;
 

@@ -6,7 +6,7 @@ namespace kudu
     /// <summary>
     /// Looks up the contacts of the user's spaces; PhoneService owns and disposes it.
     /// </summary>
-    public class SpaceContactManager : IDisposable
+    public partial class SpaceContactManager : IDisposable
     {
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

@@ -118,7 +118,7 @@ namespace Client.contacts
         /// <summary>
         /// Holds a borrowed native pointer without releasing it; its owning Field must outlive it.
         /// </summary>
-        public class IsDefaultBoolIndexer
+        public partial class IsDefaultBoolIndexer
         {
             private unsafe draretix.Field* mNative;
 
@@ -128,7 +128,7 @@ namespace Client.contacts
             }
         }
 
-        public class TypeBoolIndexer
+        public partial class TypeBoolIndexer
         {
             private unsafe draretix.Field* mNative;
 

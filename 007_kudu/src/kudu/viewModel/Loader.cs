@@ -3,7 +3,7 @@ using System;
 namespace kudu.viewModel
 {
     /// <remarks />
-    public class Loader : IDisposable
+    public partial class Loader : IDisposable
     {
         /// <remarks />
         private static kudu.viewModel.Loader instance;

@@ -41,7 +41,7 @@ namespace kudu.viewModel
     /// The application as a whole: silent login, settings reset, Office integration and exit, as
     /// the native application model reports them.
     /// </summary>
-    public class ApplicationModel : AbstractModel
+    public partial class ApplicationModel : AbstractModel
     {
         internal unsafe delegate void OnSilentLoginFailedDelegate(int code, NativeString* message);
         internal delegate void OnResetSettingsRequestedDelegate();

@@ -21,7 +21,9 @@ namespace Microsoft.Office.Uc
         ucCapabilityCalendar = 0x80,
         ucCapabilityRemoteCallControl = 0x100,
         ucCapabilityBreakthrough = 0x200,
-        ucCapabilityApplicationSharing = 0x400
+        ucCapabilityApplicationSharing = 0x400,
+        ucCapabilityCorporateTelephonySystem = 0x800,
+        ucCapabilityTeluriSchemeInitiateCall = 0x1000
     }
 
     /// <summary>

@@ -1,0 +1,45 @@
+namespace kudu
+{
+    public partial class PhoneService
+    {
+        private readonly BIEventsService biEventsService = new BIEventsService();
+        private readonly ApiService apiService = new ApiService();
+        private readonly AccountHelper accountHelper = new AccountHelper();
+
+        /// <summary>
+        /// Posts the program's usage events.
+        /// </summary>
+        public BIEventsService MyBIEventsService
+        {
+            get
+            {
+                BIEventsService result = this.biEventsService;
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Hands out the integrations through which other programs drive the phone.
+        /// </summary>
+        public ApiService MyApiService
+        {
+            get
+            {
+                ApiService result = this.apiService;
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Answers which kinds of enabled accounts the phone has.
+        /// </summary>
+        public AccountHelper MyAccountHelper
+        {
+            get
+            {
+                AccountHelper result = this.accountHelper;
+                return result;
+            }
+        }
+    }
+}
