@@ -84,12 +84,12 @@ namespace IMClient.Tests
         public void OfficeGetsTheValuesItAsksForInItsOrder()
         {
             var contact = new CynorenOfficeContact(new CynorenOfficeContactManager(), "sip:ann@example.com");
-            var asked = new[] { ContactInformationType.ucPresenceSourceNetwork, ContactInformationType.ucPresenceAvailability, ContactInformationType.ucPresenceSourceNetwork };
+            var asked = new[] { ContactInformationType.ucPresenceContactType, ContactInformationType.ucPresenceAvailability, ContactInformationType.ucPresenceContactType };
 
             var batch = (CynorenOfficeContactInformationDictionary)contact.BatchGetContactInformation(asked);
 
             Assert.Equal(asked, batch.Keys);
-            Assert.Equal(new[] { "ucSourceNetworkUnknown", "ucAvailabilityNone", "ucSourceNetworkUnknown" }, batch.Values.Select(v => v.ToString()));
+            Assert.Equal(new object[] { ContactType.ucContactPresentityPerson, ContactAvailability.ucAvailabilityNone, ContactType.ucContactPresentityPerson }, batch.Values);
         }
 
         // The interop's event delegates are embedded types (UCMA16.cs), so Office's side of the
