@@ -186,9 +186,9 @@ namespace MeltaFen.ExternalContactFactories
 
             DbContact contact = new DbContact();
             mContacts.Add(contact);
-            contact.setStringProperty(DbContact.StringPropertyEnum.DisplayName, GetMapValue(csvMap, KEYS_DISPLAY_NAME));
-            contact.setStringProperty(DbContact.StringPropertyEnum.GivenName, GetMapValue(csvMap, KEYS_GIVEN_NAME));
-            contact.setStringProperty(DbContact.StringPropertyEnum.Surname, GetMapValue(csvMap, KEYS_GIVEN_SURNAME));
+            contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_SORT_KEY, GetMapValue(csvMap, KEYS_DISPLAY_NAME));
+            contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_FIRST_NAME, GetMapValue(csvMap, KEYS_GIVEN_NAME));
+            contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_LAST_NAME, GetMapValue(csvMap, KEYS_GIVEN_SURNAME));
 
             // Groups may be separated by the delimiter constant (commas inside a quoted value) or
             // by semicolons. Empty entries are dropped, so an empty column gives no groups.
@@ -198,40 +198,40 @@ namespace MeltaFen.ExternalContactFactories
             // The comparison is case-insensitive, and any value other than "true" reads as false.
             // DoWrite writes "TRUE", which reads back as true.
             bool presSubscription = GetMapValue(csvMap, KEYS_PRES_SUBSCRIPTION).ToLower() == "true";
-            contact.setBoolProperty(DbContact.BoolPropertyEnum.PresenceSubscription, presSubscription);
-            contact.setStringProperty(DbContact.StringPropertyEnum.AvatarUrl, GetMapValue(csvMap, KEYS_AVATAR_URL));
+            contact.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED, presSubscription);
+            contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_PICTURE, GetMapValue(csvMap, KEYS_AVATAR_URL));
 
             // Addresses are added by kind in the fixed order below. Within a kind they keep slot
             // order, and empty slots are skipped.
             List<DbContactAddress> addresses = new List<DbContactAddress>();
 
             string[][] emailKeys = new string[][] { KEYS_EMAIL_ADDRESS, KEYS_EMAIL_ADDRESS2, KEYS_EMAIL_ADDRESS3, KEYS_EMAIL_ADDRESS4, KEYS_EMAIL_ADDRESS5, KEYS_EMAIL_ADDRESS6 };
-            CreateDbContactAddress(csvMap, addresses, emailKeys, DbContactAddress.CommunicationTypeEnum.Other, DbContactAddress.AddressTypeEnum.Email);
+            CreateDbContactAddress(csvMap, addresses, emailKeys, DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_EMAIL);
 
             string[][] sipKeys = new string[][] { KEYS_SIP_ADDRESS, KEYS_SIP_ADDRESS2, KEYS_SIP_ADDRESS3, KEYS_SIP_ADDRESS4, KEYS_SIP_ADDRESS5, KEYS_SIP_ADDRESS6 };
-            CreateDbContactAddress(csvMap, addresses, sipKeys, DbContactAddress.CommunicationTypeEnum.Phone, DbContactAddress.AddressTypeEnum.Sip);
+            CreateDbContactAddress(csvMap, addresses, sipKeys, DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_SIP);
 
             string[][] homeKeys = new string[][] { KEYS_HOME_NUMBER, KEYS_HOME_NUMBER2, KEYS_HOME_NUMBER3, KEYS_HOME_NUMBER4, KEYS_HOME_NUMBER5, KEYS_HOME_NUMBER6 };
-            CreateDbContactAddress(csvMap, addresses, homeKeys, DbContactAddress.CommunicationTypeEnum.Phone, DbContactAddress.AddressTypeEnum.Home);
+            CreateDbContactAddress(csvMap, addresses, homeKeys, DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_HOME);
 
             string[][] businessKeys = new string[][] { KEYS_BUSINESS_NUMBER, KEYS_BUSINESS_NUMBER2, KEYS_BUSINESS_NUMBER3, KEYS_BUSINESS_NUMBER4, KEYS_BUSINESS_NUMBER5, KEYS_BUSINESS_NUMBER6 };
-            CreateDbContactAddress(csvMap, addresses, businessKeys, DbContactAddress.CommunicationTypeEnum.Phone, DbContactAddress.AddressTypeEnum.Business);
+            CreateDbContactAddress(csvMap, addresses, businessKeys, DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_WORK);
 
             string[][] mobileKeys = new string[][] { KEYS_MOBILE_NUMBER, KEYS_MOBILE_NUMBER2, KEYS_MOBILE_NUMBER3, KEYS_MOBILE_NUMBER4, KEYS_MOBILE_NUMBER5, KEYS_MOBILE_NUMBER6 };
-            CreateDbContactAddress(csvMap, addresses, mobileKeys, DbContactAddress.CommunicationTypeEnum.Phone, DbContactAddress.AddressTypeEnum.Mobile);
+            CreateDbContactAddress(csvMap, addresses, mobileKeys, DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_MOBILE);
 
             string[][] faxKeys = new string[][] { KEYS_FAX_NUMBER, KEYS_FAX_NUMBER2, KEYS_FAX_NUMBER3, KEYS_FAX_NUMBER4, KEYS_FAX_NUMBER5, KEYS_FAX_NUMBER6 };
-            CreateDbContactAddress(csvMap, addresses, faxKeys, DbContactAddress.CommunicationTypeEnum.Other, DbContactAddress.AddressTypeEnum.Fax);
+            CreateDbContactAddress(csvMap, addresses, faxKeys, DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_FAX);
 
             string[][] webKeys = new string[][] { KEYS_WEB_PAGE, KEYS_WEB_PAGE2, KEYS_WEB_PAGE3 };
-            CreateDbContactAddress(csvMap, addresses, webKeys, DbContactAddress.CommunicationTypeEnum.Other, DbContactAddress.AddressTypeEnum.Web);
+            CreateDbContactAddress(csvMap, addresses, webKeys, DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_URL);
 
             string[][] xmppKeys = new string[][] { KEYS_XMPP_ADDRESS, KEYS_XMPP_ADDRESS2, KEYS_XMPP_ADDRESS3, KEYS_XMPP_ADDRESS4, KEYS_XMPP_ADDRESS5, KEYS_XMPP_ADDRESS6 };
-            CreateDbContactAddress(csvMap, addresses, xmppKeys, DbContactAddress.CommunicationTypeEnum.Im, DbContactAddress.AddressTypeEnum.Xmpp);
+            CreateDbContactAddress(csvMap, addresses, xmppKeys, DbContactAddress.CommunicationTypeEnum.TYPE_IM, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_XMPP);
 
             string[][] otherKeys = new string[][] { KEYS_OTHER_ADDRESS, KEYS_OTHER_ADDRESS2, KEYS_OTHER_ADDRESS3, KEYS_OTHER_ADDRESS4, KEYS_OTHER_ADDRESS5, KEYS_OTHER_ADDRESS6 };
             // Columns that map to "other" are stored with the Phone communication type.
-            CreateDbContactAddress(csvMap, addresses, otherKeys, DbContactAddress.CommunicationTypeEnum.Phone, DbContactAddress.AddressTypeEnum.Other);
+            CreateDbContactAddress(csvMap, addresses, otherKeys, DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER);
 
             contact.Addresses = new ReadOnlyCollection<DbContactAddress>(addresses);
 
@@ -252,48 +252,48 @@ namespace MeltaFen.ExternalContactFactories
         /// </summary>
         private void ConvertAddressAndCommType(string defaultAddressType, string defaultAddressComm, out DbContactAddress.AddressTypeEnum addressType, out DbContactAddress.CommunicationTypeEnum addressComm)
         {
-            addressType = DbContactAddress.AddressTypeEnum.Other;
-            addressComm = DbContactAddress.CommunicationTypeEnum.Other;
+            addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER;
+            addressComm = DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL;
 
             switch (defaultAddressType)
             {
                 // Each type implies a communication type. The second switch may replace it.
                 case "sip":
-                    addressType = DbContactAddress.AddressTypeEnum.Sip;
-                    addressComm = DbContactAddress.CommunicationTypeEnum.Phone;
+                    addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_SIP;
+                    addressComm = DbContactAddress.CommunicationTypeEnum.TYPE_PHONE;
                     break;
                 case "xmpp":
-                    addressType = DbContactAddress.AddressTypeEnum.Xmpp;
-                    addressComm = DbContactAddress.CommunicationTypeEnum.Phone;
+                    addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_XMPP;
+                    addressComm = DbContactAddress.CommunicationTypeEnum.TYPE_PHONE;
                     break;
                 case "home":
-                    addressType = DbContactAddress.AddressTypeEnum.Home;
-                    addressComm = DbContactAddress.CommunicationTypeEnum.Phone;
+                    addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_HOME;
+                    addressComm = DbContactAddress.CommunicationTypeEnum.TYPE_PHONE;
                     break;
                 case "business":
-                    addressType = DbContactAddress.AddressTypeEnum.Business;
-                    addressComm = DbContactAddress.CommunicationTypeEnum.Phone;
+                    addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_WORK;
+                    addressComm = DbContactAddress.CommunicationTypeEnum.TYPE_PHONE;
                     break;
                 case "mobile":
-                    addressType = DbContactAddress.AddressTypeEnum.Mobile;
-                    addressComm = DbContactAddress.CommunicationTypeEnum.Phone;
+                    addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_MOBILE;
+                    addressComm = DbContactAddress.CommunicationTypeEnum.TYPE_PHONE;
                     break;
                 case "email":
-                    addressType = DbContactAddress.AddressTypeEnum.Email;
-                    addressComm = DbContactAddress.CommunicationTypeEnum.Other;
+                    addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_EMAIL;
+                    addressComm = DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL;
                     break;
                 case "web":
-                    addressType = DbContactAddress.AddressTypeEnum.Web;
-                    addressComm = DbContactAddress.CommunicationTypeEnum.Other;
+                    addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_URL;
+                    addressComm = DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL;
                     break;
                 case "fax":
-                    addressType = DbContactAddress.AddressTypeEnum.Fax;
-                    addressComm = DbContactAddress.CommunicationTypeEnum.Other;
+                    addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_FAX;
+                    addressComm = DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL;
                     break;
                 // This case only restates the defaults set above.
                 case "other":
-                    addressType = DbContactAddress.AddressTypeEnum.Other;
-                    addressComm = DbContactAddress.CommunicationTypeEnum.Other;
+                    addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER;
+                    addressComm = DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL;
                     break;
             }
 
@@ -303,10 +303,10 @@ namespace MeltaFen.ExternalContactFactories
             switch (defaultAddressComm)
             {
                 case "phone":
-                    addressComm = DbContactAddress.CommunicationTypeEnum.Phone;
+                    addressComm = DbContactAddress.CommunicationTypeEnum.TYPE_PHONE;
                     break;
                 case "im":
-                    addressComm = DbContactAddress.CommunicationTypeEnum.Im;
+                    addressComm = DbContactAddress.CommunicationTypeEnum.TYPE_IM;
                     break;
             }
         }
@@ -335,11 +335,11 @@ namespace MeltaFen.ExternalContactFactories
         private Dictionary<string, string> ExtractDbContactInfo(DbContact contact)
         {
             Dictionary<string, string> csvMap = new Dictionary<string, string>();
-            csvMap[HEADER_EYEBEAM_1_5_DISPLAY_NAME] = contact.getStringProperty(DbContact.StringPropertyEnum.DisplayName);
-            csvMap[HEADER_EYEBEAM_1_5_GIVEN_NAME] = contact.getStringProperty(DbContact.StringPropertyEnum.GivenName);
-            csvMap[HEADER_EYEBEAM_1_5_SURNAME] = contact.getStringProperty(DbContact.StringPropertyEnum.Surname);
+            csvMap[HEADER_EYEBEAM_1_5_DISPLAY_NAME] = contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_SORT_KEY);
+            csvMap[HEADER_EYEBEAM_1_5_GIVEN_NAME] = contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_FIRST_NAME);
+            csvMap[HEADER_EYEBEAM_1_5_SURNAME] = contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_LAST_NAME);
 
-            List<DbContactAddress> emails = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.Email);
+            List<DbContactAddress> emails = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_EMAIL);
             // Missing slots become empty strings, so every contact yields the same set of keys.
             csvMap[HEADER_EYEBEAM_1_5_EMAIL_ADDRESS] = getAddressByIndex(emails, 0);
             csvMap[HEADER_EYEBEAM_1_5_EMAIL_ADDRESS2] = getAddressByIndex(emails, 1);
@@ -348,7 +348,7 @@ namespace MeltaFen.ExternalContactFactories
             csvMap[HEADER_EYEBEAM_1_5_EMAIL_ADDRESS5] = getAddressByIndex(emails, 4);
             csvMap[HEADER_EYEBEAM_1_5_EMAIL_ADDRESS6] = getAddressByIndex(emails, 5);
 
-            List<DbContactAddress> sipAddresses = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.Sip);
+            List<DbContactAddress> sipAddresses = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_SIP);
             csvMap[HEADER_EYEBEAM_1_5_SIP_ADDRESS] = getAddressByIndex(sipAddresses, 0);
             csvMap[HEADER_EYEBEAM_1_5_SIP_ADDRESS2] = getAddressByIndex(sipAddresses, 1);
             csvMap[HEADER_EYEBEAM_1_5_SIP_ADDRESS3] = getAddressByIndex(sipAddresses, 2);
@@ -356,7 +356,7 @@ namespace MeltaFen.ExternalContactFactories
             csvMap[HEADER_EYEBEAM_1_5_SIP_ADDRESS5] = getAddressByIndex(sipAddresses, 4);
             csvMap[HEADER_EYEBEAM_1_5_SIP_ADDRESS6] = getAddressByIndex(sipAddresses, 5);
 
-            List<DbContactAddress> homeNumbers = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.Home);
+            List<DbContactAddress> homeNumbers = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_HOME);
             csvMap[HEADER_EYEBEAM_1_5_HOME_NUMBER] = getAddressByIndex(homeNumbers, 0);
             csvMap[HEADER_EYEBEAM_1_5_HOME_NUMBER2] = getAddressByIndex(homeNumbers, 1);
             csvMap[HEADER_EYEBEAM_1_5_HOME_NUMBER3] = getAddressByIndex(homeNumbers, 2);
@@ -364,7 +364,7 @@ namespace MeltaFen.ExternalContactFactories
             csvMap[HEADER_EYEBEAM_1_5_HOME_NUMBER5] = getAddressByIndex(homeNumbers, 4);
             csvMap[HEADER_EYEBEAM_1_5_HOME_NUMBER6] = getAddressByIndex(homeNumbers, 5);
 
-            List<DbContactAddress> businessNumbers = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.Business);
+            List<DbContactAddress> businessNumbers = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_WORK);
             csvMap[HEADER_EYEBEAM_1_5_BUSINESS_NUMBER] = getAddressByIndex(businessNumbers, 0);
             csvMap[HEADER_EYEBEAM_1_5_BUSINESS_NUMBER2] = getAddressByIndex(businessNumbers, 1);
             csvMap[HEADER_EYEBEAM_1_5_BUSINESS_NUMBER3] = getAddressByIndex(businessNumbers, 2);
@@ -372,7 +372,7 @@ namespace MeltaFen.ExternalContactFactories
             csvMap[HEADER_EYEBEAM_1_5_BUSINESS_NUMBER5] = getAddressByIndex(businessNumbers, 4);
             csvMap[HEADER_EYEBEAM_1_5_BUSINESS_NUMBER6] = getAddressByIndex(businessNumbers, 5);
 
-            List<DbContactAddress> mobileNumbers = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.Mobile);
+            List<DbContactAddress> mobileNumbers = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_MOBILE);
             csvMap[HEADER_EYEBEAM_1_5_MOBILE_NUMBER] = getAddressByIndex(mobileNumbers, 0);
             csvMap[HEADER_EYEBEAM_1_5_MOBILE_NUMBER2] = getAddressByIndex(mobileNumbers, 1);
             csvMap[HEADER_EYEBEAM_1_5_MOBILE_NUMBER3] = getAddressByIndex(mobileNumbers, 2);
@@ -380,7 +380,7 @@ namespace MeltaFen.ExternalContactFactories
             csvMap[HEADER_EYEBEAM_1_5_MOBILE_NUMBER5] = getAddressByIndex(mobileNumbers, 4);
             csvMap[HEADER_EYEBEAM_1_5_MOBILE_NUMBER6] = getAddressByIndex(mobileNumbers, 5);
 
-            List<DbContactAddress> faxNumbers = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.Fax);
+            List<DbContactAddress> faxNumbers = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_FAX);
             csvMap[HEADER_EYEBEAM_1_5_FAX_NUMBER] = getAddressByIndex(faxNumbers, 0);
             csvMap[HEADER_EYEBEAM_1_5_FAX_NUMBER2] = getAddressByIndex(faxNumbers, 1);
             csvMap[HEADER_EYEBEAM_1_5_FAX_NUMBER3] = getAddressByIndex(faxNumbers, 2);
@@ -408,16 +408,16 @@ namespace MeltaFen.ExternalContactFactories
             // Communication types other than Phone and Im are written as "other".
             csvMap[HEADER_FRONTIER_DEFAULT_ADDRESS_COMM] = ConvertCommType(contact.DefaultAddress.CommunicationType);
 
-            bool presSubscription = contact.getBoolProperty(DbContact.BoolPropertyEnum.PresenceSubscription);
+            bool presSubscription = contact.getBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED);
             csvMap[HEADER_EYEBEAM_1_5_PRES_SUBSCRIPTION] = presSubscription ? "TRUE" : "FALSE";
-            csvMap[HEADER_FRONTIER_AVATAR_URL] = contact.getStringProperty(DbContact.StringPropertyEnum.AvatarUrl);
+            csvMap[HEADER_FRONTIER_AVATAR_URL] = contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_PICTURE);
 
-            List<DbContactAddress> webPages = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.Web);
+            List<DbContactAddress> webPages = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_URL);
             csvMap[HEADER_FRONTIER_WEB_PAGE] = getAddressByIndex(webPages, 0);
             csvMap[HEADER_FRONTIER_WEB_PAGE2] = getAddressByIndex(webPages, 1);
             csvMap[HEADER_FRONTIER_WEB_PAGE3] = getAddressByIndex(webPages, 2);
 
-            List<DbContactAddress> xmppAddresses = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.Xmpp);
+            List<DbContactAddress> xmppAddresses = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_XMPP);
             csvMap[HEADER_FRONTIER_XMPP_ADDRESS] = getAddressByIndex(xmppAddresses, 0);
             csvMap[HEADER_FRONTIER_XMPP_ADDRESS2] = getAddressByIndex(xmppAddresses, 1);
             csvMap[HEADER_FRONTIER_XMPP_ADDRESS3] = getAddressByIndex(xmppAddresses, 2);
@@ -425,7 +425,7 @@ namespace MeltaFen.ExternalContactFactories
             csvMap[HEADER_FRONTIER_XMPP_ADDRESS5] = getAddressByIndex(xmppAddresses, 4);
             csvMap[HEADER_FRONTIER_XMPP_ADDRESS6] = getAddressByIndex(xmppAddresses, 5);
 
-            List<DbContactAddress> otherAddresses = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.Other);
+            List<DbContactAddress> otherAddresses = getAddressesByType(contact.Addresses, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER);
             csvMap[HEADER_FRONTIER_OTHER_ADDRESS] = getAddressByIndex(otherAddresses, 0);
             csvMap[HEADER_FRONTIER_OTHER_ADDRESS2] = getAddressByIndex(otherAddresses, 1);
             csvMap[HEADER_FRONTIER_OTHER_ADDRESS3] = getAddressByIndex(otherAddresses, 2);
@@ -444,10 +444,10 @@ namespace MeltaFen.ExternalContactFactories
             string result = "other";
             switch (communicationType)
             {
-                case DbContactAddress.CommunicationTypeEnum.Phone:
+                case DbContactAddress.CommunicationTypeEnum.TYPE_PHONE:
                     result = "phone";
                     break;
-                case DbContactAddress.CommunicationTypeEnum.Im:
+                case DbContactAddress.CommunicationTypeEnum.TYPE_IM:
                     result = "im";
                     break;
             }
@@ -463,31 +463,31 @@ namespace MeltaFen.ExternalContactFactories
             string result = "other";
             switch (addyType)
             {
-                case DbContactAddress.AddressTypeEnum.Sip:
+                case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_SIP:
                     result = "sip";
                     break;
-                case DbContactAddress.AddressTypeEnum.Xmpp:
+                case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_XMPP:
                     result = "xmpp";
                     break;
-                case DbContactAddress.AddressTypeEnum.Home:
+                case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_HOME:
                     result = "home";
                     break;
-                case DbContactAddress.AddressTypeEnum.Business:
+                case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_WORK:
                     result = "business";
                     break;
-                case DbContactAddress.AddressTypeEnum.Mobile:
+                case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_MOBILE:
                     result = "mobile";
                     break;
-                case DbContactAddress.AddressTypeEnum.Email:
+                case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_EMAIL:
                     result = "email";
                     break;
-                case DbContactAddress.AddressTypeEnum.Web:
+                case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_URL:
                     result = "web";
                     break;
-                case DbContactAddress.AddressTypeEnum.Fax:
+                case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_FAX:
                     result = "fax";
                     break;
-                case DbContactAddress.AddressTypeEnum.Other:
+                case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER:
                     result = "other";
                     break;
             }

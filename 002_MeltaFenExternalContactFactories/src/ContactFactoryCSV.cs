@@ -42,7 +42,7 @@ namespace MeltaFen.ExternalContactFactories
 		{
 			ContactSource.SyncStarted(true);
 
-			ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.COMPLETED_SUCCESSFULLY, ContactSource.Contacts.Count);
+			ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.SHELL_NOTIFY_SYNC_UPLOAD_FINISHED, ContactSource.Contacts.Count);
 		}
 
 		private void ContactSource_DoImportSync(ImportContactsCommandArg.FormatEnum format, string src, string extraParam, bool forcePresenceSubscription, bool forceNoPresenceSubscription, bool eraseExistingContacts)
@@ -81,9 +81,9 @@ namespace MeltaFen.ExternalContactFactories
 								foreach (DbContact dbContact in csvReaderWriter.Contacts)
 								{
 									if (forcePresenceSubscription)
-										dbContact.setBoolProperty(DbContact.BoolPropertyEnum.SUBSCRIBE_PRESENCE, true);
+										dbContact.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED, true);
 									else if (forceNoPresenceSubscription)
-										dbContact.setBoolProperty(DbContact.BoolPropertyEnum.SUBSCRIBE_PRESENCE, false);
+										dbContact.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED, false);
 								}
 
 								// Existing contacts are erased only after the file has been read,
@@ -98,13 +98,13 @@ namespace MeltaFen.ExternalContactFactories
 								// on the thread that started the import.
 								dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal,
 									new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
-									DbContactSource.SyncStatusCodeEnum.IMPORT_SUCCESSFUL, csvReaderWriter.Contacts.Count);
+									DbContactSource.SyncStatusCodeEnum.SYNC_OPERATION_COMPLETED_SUCCESSFULLY, csvReaderWriter.Contacts.Count);
 							}
 							catch (Exception exx)
 							{
 								dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal,
 									new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
-											DbContactSource.SyncStatusCodeEnum.IMPORT_FAILED, 0);
+											DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILED, 0);
 							}
 						});
 
@@ -113,7 +113,7 @@ namespace MeltaFen.ExternalContactFactories
 			}
 			catch (Exception ex)
 			{
-				ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.IMPORT_FAILED, 0);
+				ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILED, 0);
 			}
 		}
 
@@ -123,7 +123,7 @@ namespace MeltaFen.ExternalContactFactories
 			{
 				switch (format)
 				{
-					case ExportContactsCommandArg.FormatEnum.CSV:
+					case ExportContactsCommandArg.FormatEnum.Csv:
 						break;
 
 					default:
@@ -151,13 +151,13 @@ namespace MeltaFen.ExternalContactFactories
 
 								dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal,
 									new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
-									DbContactSource.SyncStatusCodeEnum.EXPORT_SUCCESSFUL, contacts.Count);
+									DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_COMPLETED, contacts.Count);
 							}
 							catch (Exception exx)
 							{
 								dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal,
 									new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
-									DbContactSource.SyncStatusCodeEnum.EXPORT_FAILED, ContactSource.Contacts.Count);
+									DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILED, ContactSource.Contacts.Count);
 							}
 						});
 
@@ -166,7 +166,7 @@ namespace MeltaFen.ExternalContactFactories
 			}
 			catch (Exception ex)
 			{
-				ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.EXPORT_FAILED, ContactSource.Contacts.Count);
+				ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILED, ContactSource.Contacts.Count);
 			}
 
 		}

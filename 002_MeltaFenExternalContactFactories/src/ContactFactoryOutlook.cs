@@ -70,7 +70,7 @@ namespace MeltaFen.ExternalContactFactories
             {
                 if (mContactSource == null)
                 {
-                    mContactSource = StartupService.Instance.MyPhoneService.MyContactService.getContactSource(ContactService.ContactFactorySourceEnum.CONTACTFACTORY_OUTLOOK);
+                    mContactSource = StartupService.Instance.MyPhoneService.MyContactService.getContactSource(ContactService.ContactFactorySourceEnum.Outlook);
                 }
                 return mContactSource;
             }
@@ -242,7 +242,7 @@ namespace MeltaFen.ExternalContactFactories
         {
             try
             {
-                if (format != ImportContactsCommandArg.FormatEnum.PHONE_CONTACTS_OUTLOOK)
+                if (format != ImportContactsCommandArg.FormatEnum.OUTLOOK)
                 {
                     // This function only handles Outlook-format import sources,
                     // if we didn't ask for or otherwise know about,
@@ -312,7 +312,7 @@ namespace MeltaFen.ExternalContactFactories
         {
             try
             {
-                if (format != ExportContactsCommandArg.FormatEnum.PHONE_CONTACTS_OUTLOOK)
+                if (format != ExportContactsCommandArg.FormatEnum.Outlook)
                 {
                     // This function only handles Outlook-format import destinations,
                     // if we didn't ask for or otherwise know about, whatever
@@ -392,99 +392,99 @@ namespace MeltaFen.ExternalContactFactories
 
             if (contactItem.IMAddress != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.IMAddress), DbContactAddress.CommunicationTypeEnum.TYPE_IM, DbContactAddress.AddressTypeEnum.ADDRESS_PRIMARY));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.IMAddress), DbContactAddress.CommunicationTypeEnum.TYPE_IM, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_XMPP));
             }
             if (contactItem.BusinessTelephoneNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.BusinessTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_WORK));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.BusinessTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_WORK));
             }
             if (contactItem.Business2TelephoneNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.Business2TelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_WORK));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.Business2TelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_WORK));
             }
             if (contactItem.CompanyMainTelephoneNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.CompanyMainTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_WORK));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.CompanyMainTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_WORK));
             }
             if (contactItem.AssistantTelephoneNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.AssistantTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_WORK));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.AssistantTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_WORK));
             }
             if (contactItem.Email1Address != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.Email1Address), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_IM));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.Email1Address), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_EMAIL));
             }
             if (contactItem.Email2Address != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.Email2Address), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_IM));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.Email2Address), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_EMAIL));
             }
             if (contactItem.Email3Address != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.Email3Address), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_IM));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.Email3Address), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_EMAIL));
             }
             if (contactItem.HomeFaxNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.HomeFaxNumber), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.PLACE_HOME));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.HomeFaxNumber), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_FAX));
             }
             if (contactItem.BusinessFaxNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.BusinessFaxNumber), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.PLACE_HOME));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.BusinessFaxNumber), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_FAX));
             }
             if (contactItem.OtherFaxNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.OtherFaxNumber), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.PLACE_HOME));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.OtherFaxNumber), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_FAX));
             }
             if (contactItem.HomeTelephoneNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.HomeTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_HOME_EXT));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.HomeTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_HOME));
             }
             if (contactItem.Home2TelephoneNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.Home2TelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_HOME_EXT));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.Home2TelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_HOME));
             }
             if (contactItem.MobileTelephoneNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.MobileTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_CELL));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.MobileTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_MOBILE));
             }
             if (contactItem.PagerNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.PagerNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_CELL));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.PagerNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_MOBILE));
             }
             if (contactItem.CarTelephoneNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.CarTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_CELL));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.CarTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_MOBILE));
             }
             if (contactItem.RadioTelephoneNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.RadioTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_CELL));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.RadioTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_MOBILE));
             }
             if (contactItem.OtherTelephoneNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.OtherTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_MAIN));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.OtherTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER));
             }
             if (contactItem.PrimaryTelephoneNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.PrimaryTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_MAIN));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.PrimaryTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER));
             }
             if (contactItem.CallbackTelephoneNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.CallbackTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_MAIN));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.CallbackTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER));
             }
             if (contactItem.ISDNNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.ISDNNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_MAIN));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.ISDNNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER));
             }
             if (contactItem.TelexNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.TelexNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_MAIN));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.TelexNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER));
             }
             if (contactItem.TTYTDDTelephoneNumber != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.TTYTDDTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_MAIN));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.TTYTDDTelephoneNumber), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER));
             }
             if (contactItem.WebPage != null)
             {
-                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.WebPage), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_WEB));
+                dbAddresses.Add(new DbContactAddress(RemoveSpaces(contactItem.WebPage), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_URL));
             }
 
             string softphoneFieldValue = Utilities.GetSoftphoneField(contactItem, softphoneField);
@@ -496,7 +496,7 @@ namespace MeltaFen.ExternalContactFactories
                 {
                     if (dbContactAddress.Address.Equals(softphoneFieldValue))
                     {
-                        dbContactAddress.AddressType = DbContactAddress.AddressTypeEnum.PLACE_SOFTPHONE;
+                        dbContactAddress.AddressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_SIP;
                         dbContactAddress.CommunicationType = DbContactAddress.CommunicationTypeEnum.TYPE_PHONE;
                         break;
                     }
@@ -605,16 +605,16 @@ namespace MeltaFen.ExternalContactFactories
                 string addy = dbAddress.Address;
                 switch (dbAddress.AddressType)
                 {
-                    case DbContactAddress.AddressTypeEnum.PLACE_SOFTPHONE: 
+                    case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_SIP: 
                      {
                       Utilities.PopulateSoftphoneField(addy, contact, softphoneField);
                     }
                     break;
-                    case DbContactAddress.AddressTypeEnum.ADDRESS_PRIMARY:
+                    case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_XMPP:
                         {
                             contact.IMAddress = addy;
                         } break;
-                    case DbContactAddress.AddressTypeEnum.PLACE_WORK:
+                    case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_WORK:
                         {
                             if (contact.BusinessTelephoneNumber == null)
                                 contact.BusinessTelephoneNumber = addy;
@@ -625,7 +625,7 @@ namespace MeltaFen.ExternalContactFactories
                             else if (contact.AssistantTelephoneNumber == null)
                                 contact.AssistantTelephoneNumber = addy;
                         } break;
-                    case DbContactAddress.AddressTypeEnum.ADDRESS_IM:
+                    case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_EMAIL:
                         {
                             if (contact.Email1Address == null)
                                 contact.Email1Address = addy;
@@ -634,7 +634,7 @@ namespace MeltaFen.ExternalContactFactories
                             else if (contact.Email3Address == null)
                                 contact.Email3Address = addy;
                         } break;
-                    case DbContactAddress.AddressTypeEnum.PLACE_HOME:
+                    case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_FAX:
                         {
                             if (contact.HomeFaxNumber == null)
                                 contact.HomeFaxNumber = addy;
@@ -643,14 +643,14 @@ namespace MeltaFen.ExternalContactFactories
                             else if (contact.OtherFaxNumber == null)
                                 contact.OtherFaxNumber = addy;
                         } break;
-                    case DbContactAddress.AddressTypeEnum.PLACE_HOME_EXT:
+                    case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_HOME:
                         {
                             if (contact.HomeTelephoneNumber == null)
                                 contact.HomeTelephoneNumber = addy;
                             else if (contact.Home2TelephoneNumber == null)
                                 contact.Home2TelephoneNumber = addy;
                         } break;
-                    case DbContactAddress.AddressTypeEnum.PLACE_CELL:
+                    case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_MOBILE:
                         {
                             if (contact.MobileTelephoneNumber == null)
                                 contact.MobileTelephoneNumber = addy;
@@ -661,7 +661,7 @@ namespace MeltaFen.ExternalContactFactories
                             else if (contact.RadioTelephoneNumber == null)
                                 contact.RadioTelephoneNumber = addy;
                         } break;
-                    case DbContactAddress.AddressTypeEnum.PLACE_MAIN:
+                    case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER:
                         {
                             if (contact.OtherTelephoneNumber == null)
                                 contact.OtherTelephoneNumber = addy;
@@ -676,7 +676,7 @@ namespace MeltaFen.ExternalContactFactories
                             else if (contact.TTYTDDTelephoneNumber == null)
                                 contact.TTYTDDTelephoneNumber = addy;
                         } break;
-                    case DbContactAddress.AddressTypeEnum.ADDRESS_WEB:
+                    case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_URL:
                         {
                             if (contact.WebPage == null)
                                 contact.WebPage = addy;
@@ -829,67 +829,67 @@ namespace MeltaFen.ExternalContactFactories
                 // becomes a PLACE_SOFTPHONE phone address instead.
                 if (field.Origin.Equals(SoftphoneFieldEnumVal))
                 {
-                    addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_SOFTPHONE));
+                    addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_SIP));
                 }
                 else
                 {
                     switch (field.Origin)
                     {
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_FIRST_NAME:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.FirstName:
                             {
                             contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_FIRST_NAME, field.OriginalValue);
                             } break;
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_LAST_NAME:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.LastName:
                             {
                             contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_LAST_NAME, field.OriginalValue);
                             } break;
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_FULL_NAME:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.DisplayName:
                             {
                             contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_SORT_KEY, field.OriginalValue);
                             } break;
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_BUSINESS_PHONE:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_BUSINESS_PHONE_2:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_COMPANY_PHONE:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_ASSISTANT_PHONE:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.BusinessPhone:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Business2Phone:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.CompanyPhone:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.AssistantPhone:
                         {
-                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_WORK));
+                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_WORK));
                         } break;
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_MOBILE_PHONE:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_PAGER:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_CAR_PHONE:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_RADIO_PHONE:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.MobilePhone:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.PagerPhone:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.CarPhone:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.RadioPhone:
                         {
-                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_CELL));
+                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_MOBILE));
                         } break;
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_HOME_PHONE:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_HOME_PHONE_2:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.HomePhone:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Home2Phone:
                         {
-                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.PLACE_HOME_EXT));
+                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_HOME));
                         } break;
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_HOME_FAX:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_OTHER_FAX:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_BUSINESS_FAX:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.HomeFax:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OtherFax:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.BusinessFax:
                         {
-                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.PLACE_HOME));
+                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_FAX));
                         } break;
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_EMAIL1:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_EMAIL2:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_EMAIL3:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Email:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Email2:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Email3:
                         {
-                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_IM));
+                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_EMAIL));
                         } break;
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_IM:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.IMAddress:
                         {
-                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_IM, DbContactAddress.AddressTypeEnum.ADDRESS_PRIMARY));
+                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_IM, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_XMPP));
                         } break;
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_OTHER_PHONE:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_PRIMARY_PHONE:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_CALLBACK:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_ISDN:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_TELEX:
-                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OUTLOOK_FIELD_TTYTDD:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.OtherPhone:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.PrimaryPhone:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.CallbackPhone:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.ISDN:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Telex:
+                        case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.TTYTDD:
                         {
-                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.PLACE_MAIN));
+                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER));
                         } break;
                     }
                 }

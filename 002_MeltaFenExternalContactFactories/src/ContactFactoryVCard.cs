@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using kudu;
-using KuduSearch;
 using MeltaFen.Search;
 
 namespace MeltaFen.ExternalContactFactories
@@ -20,7 +19,7 @@ namespace MeltaFen.ExternalContactFactories
             get
             {
                 if (mContactSource == null)
-                    mContactSource = StartupService.Instance.MyPhoneService.MyContactService.getContactSource(kudu.ContactService.ContactFactorySourceEnum.CFSrcVCard);
+                    mContactSource = StartupService.Instance.MyPhoneService.MyContactService.getContactSource(kudu.ContactService.ContactFactorySourceEnum.VCARD);
                 return mContactSource;
             }
         }
@@ -38,7 +37,7 @@ namespace MeltaFen.ExternalContactFactories
         private void ContactSource_DoSync()
         {
             ContactSource.SyncStarted(true);
-            ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.SYNC_COMPLETE_SUCCESS, ContactSource.Contacts.Count);
+            ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.SHELL_NOTIFY_SYNC_UPLOAD_FINISHED, ContactSource.Contacts.Count);
         }
 
         private void ContactSource_DoImportSync(ImportContactsCommandArg.FormatEnum format, string src, string extraParam, bool forcePresenceSubscription, bool forceNoPresenceSubscription, bool eraseExistingContacts)
@@ -47,7 +46,7 @@ namespace MeltaFen.ExternalContactFactories
             {
                 // Other formats are ignored without any start or completion report, leaving them
                 // to other factories.
-                if (format != ImportContactsCommandArg.FormatEnum.CONTACTS_VCARD) return;
+                if (format != ImportContactsCommandArg.FormatEnum.VCARD) return;
                 // Captured here, on the thread that raised the event, so the worker can post
                 // completion back to it; read inside the worker it would belong to the new thread
                 // instead.
@@ -63,9 +62,9 @@ namespace MeltaFen.ExternalContactFactories
                         {
                             // When both flags are set, forcing subscription on wins.
                             if (forcePresenceSubscription)
-                                c.setBoolProperty(DbContact.BoolPropertyEnum.BOOL_PRESENCE_SUBSCRIPTION, true);
+                                c.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED, true);
                             else if (forceNoPresenceSubscription)
-                                c.setBoolProperty(DbContact.BoolPropertyEnum.BOOL_PRESENCE_SUBSCRIPTION, false);
+                                c.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED, false);
                         }
                         if (eraseExistingContacts)
                         {
@@ -74,9 +73,9 @@ namespace MeltaFen.ExternalContactFactories
                         // Erasing runs only after the file has been parsed, so a read failure
                         // leaves the existing contacts in place. The count reported is the number
                         // parsed, not the number in the source afterwards.
-                        dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_SUCCESS, rw.Contacts.Count);
+                        dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_OPERATION_COMPLETED_SUCCESSFULLY, rw.Contacts.Count);
                     }
-                    catch (Exception) { dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILURE, 0); }
+                    catch (Exception) { dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILED, 0); }
                 });
                 t.Start();
             }
@@ -84,7 +83,7 @@ namespace MeltaFen.ExternalContactFactories
             {
                 // This handler catches only failures while setting up or starting the worker.
                 // Errors inside the worker are reported through the dispatcher instead.
-                ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILURE, 0);
+                ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILED, 0);
             }
         }
 
@@ -93,7 +92,7 @@ namespace MeltaFen.ExternalContactFactories
             try
             {
                 // Other formats are ignored without any start or completion report.
-                if (format != kudu.ExportContactsCommandArg.FormatEnum.CONTACTS_VCARD) return;
+                if (format != kudu.ExportContactsCommandArg.FormatEnum.VCard) return;
 
                 var dispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
                 var t = new System.Threading.Thread(delegate()
@@ -111,16 +110,16 @@ namespace MeltaFen.ExternalContactFactories
                         }
 
                         rw.DoWrite(dest);
-                        dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_SUCCESS, contacts.Count);
+                        dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_COMPLETED, contacts.Count);
                     }
-                    catch (Exception) { dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILURE, ContactSource.Contacts.Count); }
+                    catch (Exception) { dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILED, ContactSource.Contacts.Count); }
                 });
                 t.Start();
           
             }
             catch (Exception)
             {
-                ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILURE, ContactSource.Contacts.Count);
+                ContactSource.SyncComplete(DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILED, ContactSource.Contacts.Count);
             }
         }
 

@@ -212,7 +212,7 @@ namespace MeltaFen.ExternalContactFactories
             Match matchFN = regexFN.Match(content);
             if( matchFN.Success )
             {
-                contact.setStringProperty( DbContact.StringPropertyEnum.STRING_FULLNAME, matchFN.Groups["strFN"].Value );
+                contact.setStringProperty( DbContact.StringPropertyEnum.CONTACT_SORT_KEY, matchFN.Groups["strFN"].Value );
                 return;
             }
 
@@ -225,8 +225,8 @@ namespace MeltaFen.ExternalContactFactories
             Match matchName = regexName.Match(content);
             if (matchName.Success)
             {
-                contact.setStringProperty(DbContact.StringPropertyEnum.STRING_SURNAME, matchName.Groups["strSurname"].Value);
-                contact.setStringProperty(DbContact.StringPropertyEnum.STRING_GIVENNAME, matchName.Groups["strGivenName"].Value);
+                contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_LAST_NAME, matchName.Groups["strSurname"].Value);
+                contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_FIRST_NAME, matchName.Groups["strGivenName"].Value);
                 return;
             }
 
@@ -238,7 +238,7 @@ namespace MeltaFen.ExternalContactFactories
             if (matchEmail.Success)
             {
                 addresses.Add(new DbContactAddress(matchEmail.Groups["strValue"].Value,
-                                 DbContactAddress.CommunicationTypeEnum.COMM_TYPE_OTHER,
+                                 DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL,
                                  DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_EMAIL));
                 return;
             }
@@ -250,7 +250,7 @@ namespace MeltaFen.ExternalContactFactories
             if (matchOtherUrl.Success)
             {
                 addresses.Add(new DbContactAddress(matchOtherUrl.Groups["strValue"].Value,
-                                 DbContactAddress.CommunicationTypeEnum.COMM_TYPE_OTHER,
+                                 DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL,
                                      DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_URL));
                 return;
             }
@@ -277,7 +277,7 @@ namespace MeltaFen.ExternalContactFactories
             if (matchTel.Success)
             {
                 DbContactAddress.AddressTypeEnum addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER;
-                DbContactAddress.CommunicationTypeEnum commType = DbContactAddress.CommunicationTypeEnum.COMM_TYPE_OTHER;
+                DbContactAddress.CommunicationTypeEnum commType = DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL;
 
                 string match1 = matchTel.Groups["strType1"].Value;
                 // strType2 repeats, so its Value holds the last repetition that matched. For
@@ -295,27 +295,27 @@ namespace MeltaFen.ExternalContactFactories
                 if (strMatch == VCARD_TYPE_HOME)
                 {
                     addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_HOME;
-                    commType = DbContactAddress.CommunicationTypeEnum.COMM_TYPE_PHONE;
+                    commType = DbContactAddress.CommunicationTypeEnum.TYPE_PHONE;
                 }
                 else if (strMatch == VCARD_TYPE_WORK )
                 {
                     addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_WORK;
-                    commType = DbContactAddress.CommunicationTypeEnum.COMM_TYPE_PHONE;
+                    commType = DbContactAddress.CommunicationTypeEnum.TYPE_PHONE;
                 }
                 else if ( strMatch == VCARD_TYPE_VOICE || strMatch == VCARD_TYPE_ISDN || strMatch == VCARD_TYPE_PREF )
                 {
                     addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER;
-                    commType = DbContactAddress.CommunicationTypeEnum.COMM_TYPE_PHONE;
+                    commType = DbContactAddress.CommunicationTypeEnum.TYPE_PHONE;
                 }
                 else if ( strMatch == VCARD_TYPE_CELL || strMatch == VCARD_TYPE_PAGER || strMatch == VCARD_TYPE_CAR )
                 {
                     addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_MOBILE;
-                    commType = DbContactAddress.CommunicationTypeEnum.COMM_TYPE_PHONE;
+                    commType = DbContactAddress.CommunicationTypeEnum.TYPE_PHONE;
                 }
                 else if ( strMatch == VCARD_TYPE_FAX )
                 {
                     addressType = DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_FAX;
-                    commType =DbContactAddress.CommunicationTypeEnum.COMM_TYPE_OTHER;
+                    commType =DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL;
                 }
 
                 addresses.Add(new DbContactAddress(
@@ -334,7 +334,7 @@ namespace MeltaFen.ExternalContactFactories
             if (matchMsTel.Success)
             {
                 addresses.Add(new DbContactAddress(matchMsTel.Groups["strValue"].Value,
-                                 DbContactAddress.CommunicationTypeEnum.COMM_TYPE_PHONE,
+                                 DbContactAddress.CommunicationTypeEnum.TYPE_PHONE,
                                  DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER));
                 return;
             }
@@ -348,7 +348,7 @@ namespace MeltaFen.ExternalContactFactories
             if (matchMsIm.Success)
             {
                 addresses.Add(new DbContactAddress(matchMsIm.Groups["strValue"].Value,
-                                 DbContactAddress.CommunicationTypeEnum.COMM_TYPE_INSTANT_MESSAGE,
+                                 DbContactAddress.CommunicationTypeEnum.TYPE_IM,
                                  DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_XMPP));
                 return;
             }
@@ -368,7 +368,7 @@ namespace MeltaFen.ExternalContactFactories
             if (matchSip.Success)
             {
                 addresses.Add(new DbContactAddress(matchSip.Groups["strValue"].Value,
-                                DbContactAddress.CommunicationTypeEnum.COMM_TYPE_PHONE,
+                                DbContactAddress.CommunicationTypeEnum.TYPE_PHONE,
                                 DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_SIP));
                 return;
             }
@@ -387,7 +387,7 @@ namespace MeltaFen.ExternalContactFactories
             if (matchXmpp.Success)
             {
                 addresses.Add(new DbContactAddress(matchXmpp.Groups["strValue"].Value,
-                                 DbContactAddress.CommunicationTypeEnum.COMM_TYPE_INSTANT_MESSAGE,
+                                 DbContactAddress.CommunicationTypeEnum.TYPE_IM,
                                  DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_XMPP));
                 return;
             }
@@ -403,7 +403,7 @@ namespace MeltaFen.ExternalContactFactories
             if (matchWeb.Success)
             {
                 addresses.Add(new DbContactAddress(matchWeb.Groups["strValue"].Value,
-                                 DbContactAddress.CommunicationTypeEnum.COMM_TYPE_OTHER,
+                                 DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL,
                                  DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_URL));
                 return;
             }
@@ -417,7 +417,7 @@ namespace MeltaFen.ExternalContactFactories
             if( matchOther.Success )
             {
                 addresses.Add(new DbContactAddress(matchOther.Groups["strValue"].Value, 
-                                DbContactAddress.CommunicationTypeEnum.COMM_TYPE_OTHER,
+                                DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL,
                                 DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER));
                 return;
             }
@@ -446,11 +446,11 @@ namespace MeltaFen.ExternalContactFactories
                 // including "TRUE", turns it off.
                 if (matchPres.Groups["strValue"].Value == "true")
                 {
-                    contact.setBoolProperty(DbContact.BoolPropertyEnum.BOOL_CANPRESENCE, true);
+                    contact.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED, true);
                 }
                 else
                 {
-                    contact.setBoolProperty(DbContact.BoolPropertyEnum.BOOL_CANPRESENCE, false);
+                    contact.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED, false);
                 }
                 return;
             }
@@ -460,7 +460,7 @@ namespace MeltaFen.ExternalContactFactories
             Match matchAvatar = regexAvatar.Match(content);
             if (matchAvatar.Success)
             {
-                contact.setStringProperty(DbContact.StringPropertyEnum.STRING_AVATARURL, matchAvatar.Groups["strValue"].Value);
+                contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_PICTURE, matchAvatar.Groups["strValue"].Value);
                 return;
             }
 
@@ -474,7 +474,7 @@ namespace MeltaFen.ExternalContactFactories
                 // creates an empty OTHER/OTHER placeholder, and the later lines fill in its parts.
                 if (contact.DefaultAddress == null )
                 {
-                    contact.DefaultAddress = new DbContactAddress("", DbContactAddress.CommunicationTypeEnum.COMM_TYPE_OTHER,
+                    contact.DefaultAddress = new DbContactAddress("", DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL,
                                                         DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER);
                 }
 
@@ -490,7 +490,7 @@ namespace MeltaFen.ExternalContactFactories
             {
                 if (contact.DefaultAddress == null)
                 {
-                    contact.DefaultAddress = new DbContactAddress("", DbContactAddress.CommunicationTypeEnum.COMM_TYPE_OTHER,
+                    contact.DefaultAddress = new DbContactAddress("", DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL,
                                                         DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER);
                 }
 
@@ -538,7 +538,7 @@ namespace MeltaFen.ExternalContactFactories
             {
                 if (contact.DefaultAddress == null)
                 {
-                    contact.DefaultAddress = new DbContactAddress("", DbContactAddress.CommunicationTypeEnum.COMM_TYPE_OTHER,
+                    contact.DefaultAddress = new DbContactAddress("", DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL,
                                                         DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER);
                 }
 
@@ -547,13 +547,13 @@ namespace MeltaFen.ExternalContactFactories
                 switch (matchDefaultAddressComm.Groups["strValue"].Value)
                 {
                     case "phone":
-                        contact.DefaultAddress.CommunicationType = DbContactAddress.CommunicationTypeEnum.COMM_TYPE_PHONE;
+                        contact.DefaultAddress.CommunicationType = DbContactAddress.CommunicationTypeEnum.TYPE_PHONE;
                         break;
                     case "im":
-                        contact.DefaultAddress.CommunicationType = DbContactAddress.CommunicationTypeEnum.COMM_TYPE_INSTANT_MESSAGE;
+                        contact.DefaultAddress.CommunicationType = DbContactAddress.CommunicationTypeEnum.TYPE_IM;
                         break;
                     case "other":
-                        contact.DefaultAddress.CommunicationType = DbContactAddress.CommunicationTypeEnum.COMM_TYPE_OTHER;
+                        contact.DefaultAddress.CommunicationType = DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL;
                         break;
                 }
             }
@@ -571,9 +571,9 @@ namespace MeltaFen.ExternalContactFactories
             // always written, even when they are empty.
             content.Add(VCARD_BEGIN);
             content.Add(VCARD_PROPERTY_VERSION + ":" + VCARD_VERSION);
-            content.Add(VCARD_PROPERTY_FORMATTED_NAME + ":" + contact.getStringProperty(DbContact.StringPropertyEnum.STRING_FULLNAME));
-            content.Add(VCARD_PROPERTY_NAME + ":" + contact.getStringProperty(DbContact.StringPropertyEnum.STRING_SURNAME) + ";" +
-                        contact.getStringProperty(DbContact.StringPropertyEnum.STRING_GIVENNAME));
+            content.Add(VCARD_PROPERTY_FORMATTED_NAME + ":" + contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_SORT_KEY));
+            content.Add(VCARD_PROPERTY_NAME + ":" + contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_LAST_NAME) + ";" +
+                        contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_FIRST_NAME));
 
             int sipCount = 0;
             int xmppCount = 0;
@@ -732,7 +732,7 @@ namespace MeltaFen.ExternalContactFactories
                         strAddressType = "sip";
                         // A SIP default keeps "phone" unless it is marked as instant message.
                         // Every other type has a fixed communication word.
-                        if (contact.DefaultAddress.CommunicationType == DbContactAddress.CommunicationTypeEnum.COMM_TYPE_INSTANT_MESSAGE)
+                        if (contact.DefaultAddress.CommunicationType == DbContactAddress.CommunicationTypeEnum.TYPE_IM)
                         {
                             strCommType = "im";
                         }
@@ -773,27 +773,27 @@ namespace MeltaFen.ExternalContactFactories
             }
 
             // Presence
-            bool blPresence = contact.getBoolProperty(DbContact.BoolPropertyEnum.BOOL_CANPRESENCE);
+            bool blPresence = contact.getBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED);
             // The presence line is always written, so reading the file back sets the flag
             // explicitly.
             content.Add(VCARD_PROPERTY_PRES_SUBSCRIPTION + ":" + (blPresence ? "true" : "false"));
 
 
             // Avatar
-            if (contact.getStringProperty(DbContact.StringPropertyEnum.STRING_AVATARURL) != "")
+            if (contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_PICTURE) != "")
             {
-                content.Add(VCARD_PROPERTY_AVATAR_URL + ":" + contact.getStringProperty(DbContact.StringPropertyEnum.STRING_AVATARURL));
+                content.Add(VCARD_PROPERTY_AVATAR_URL + ":" + contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_PICTURE));
             }
 
             content.Add(VCARD_END);
 
             // The file name comes from the formatted name. Failing that, it is the given name and
             // surname joined with no space, so "John" plus "Doe" gives "JohnDoe.vcf".
-            string strFilename = contact.getStringProperty(DbContact.StringPropertyEnum.STRING_FULLNAME);
+            string strFilename = contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_SORT_KEY);
             if (strFilename == "")
             {
-                strFilename = contact.getStringProperty(DbContact.StringPropertyEnum.STRING_GIVENNAME) +
-                                 contact.getStringProperty(DbContact.StringPropertyEnum.STRING_SURNAME);
+                strFilename = contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_FIRST_NAME) +
+                                 contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_LAST_NAME);
             }
 
             // If the name is empty after trimming, the file is named ".vcf". Two contacts that end
@@ -801,7 +801,7 @@ namespace MeltaFen.ExternalContactFactories
             // earlier.
             strFilename = ToFileName(strFilename.Trim());
 
-            string strOutputFile = path + "\\" + strFilename + ".vcf";
+            string strOutputFile = Path.Combine(path, strFilename + ".vcf");
             // WriteAllLines creates the file, or overwrites it if it exists. The directory must
             // already exist.
             File.WriteAllLines(strOutputFile, content.ToArray());

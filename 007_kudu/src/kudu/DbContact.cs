@@ -4,7 +4,7 @@ namespace kudu
     /// A contact record as a contact source (CSV, vCard, Outlook) hands it over when contacts are
     /// matched by address.
     /// </summary>
-    public class DbContact
+    public partial class DbContact
     {
     }
 }

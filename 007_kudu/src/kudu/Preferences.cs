@@ -6,7 +6,7 @@ namespace kudu
     /// <summary>
     /// Wraps native preferences; disposing releases the native object even when cleanup throws.
     /// </summary>
-    public class Preferences : IDisposable
+    public partial class Preferences : IDisposable
     {
         private readonly fe6 nativePreferences;
         private SettingBlock settings;

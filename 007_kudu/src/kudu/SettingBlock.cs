@@ -9,7 +9,7 @@ namespace kudu
   /// Wraps a native settings block and exposes its values as bindable properties; the native side
   /// reports changes through a callback that holds no arguments.
   /// </summary>
-  public class SettingBlock : PropertyImplementation {
+  public partial class SettingBlock : PropertyImplementation {
     // Methods
     #region Methods
 
