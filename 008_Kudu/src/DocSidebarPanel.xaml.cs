@@ -461,21 +461,21 @@ namespace Kudu
         }
 
         // Helper for getting a cell from a datagrid
-        public Microsoft.Windows.Controls.DataGridCell GetCell( int row, int column )
+        public System.Windows.Controls.DataGridCell GetCell( int row, int column )
         {
-            Microsoft.Windows.Controls.DataGridRow rowContainer = GetRow( row );
+            System.Windows.Controls.DataGridRow rowContainer = GetRow( row );
 
             if( rowContainer != null )
             {
                 // The cells presenter is found by searching the row's visual tree. A column cell
                 // that is not realized is scrolled into view and looked up again.
-                Microsoft.Windows.Controls.Primitives.DataGridCellsPresenter presenter = GetVisualChild<Microsoft.Windows.Controls.Primitives.DataGridCellsPresenter>( rowContainer );
-                Microsoft.Windows.Controls.DataGridCell cell = presenter.ItemContainerGenerator.ContainerFromIndex( column ) as Microsoft.Windows.Controls.DataGridCell;
+                System.Windows.Controls.Primitives.DataGridCellsPresenter presenter = GetVisualChild<System.Windows.Controls.Primitives.DataGridCellsPresenter>( rowContainer );
+                System.Windows.Controls.DataGridCell cell = presenter.ItemContainerGenerator.ContainerFromIndex( column ) as System.Windows.Controls.DataGridCell;
 
                 if( cell == null )
                 {
                     DirectoryDataGrid.ScrollIntoView( rowContainer, DirectoryDataGrid.Columns[ column ] );
-                    cell = presenter.ItemContainerGenerator.ContainerFromIndex( column ) as Microsoft.Windows.Controls.DataGridCell;
+                    cell = presenter.ItemContainerGenerator.ContainerFromIndex( column ) as System.Windows.Controls.DataGridCell;
                 }
 
                 return cell;
@@ -485,16 +485,16 @@ namespace Kudu
         }
 
         // Helper for getting a row from a datagrid, scrolling it into view if it has no container yet
-        public Microsoft.Windows.Controls.DataGridRow GetRow( int index )
+        public System.Windows.Controls.DataGridRow GetRow( int index )
         {
-            Microsoft.Windows.Controls.DataGridRow row = this.DirectoryDataGrid.ItemContainerGenerator.ContainerFromIndex( index ) as Microsoft.Windows.Controls.DataGridRow;
+            System.Windows.Controls.DataGridRow row = this.DirectoryDataGrid.ItemContainerGenerator.ContainerFromIndex( index ) as System.Windows.Controls.DataGridRow;
 
             if( row == null )
             {
                 // With virtualization, rows off screen have no container until they are scrolled
                 // into view. After that the lookup is retried once.
                 DirectoryDataGrid.ScrollIntoView( DirectoryDataGrid.Items[ index ] );
-                row = DirectoryDataGrid.ItemContainerGenerator.ContainerFromIndex( index ) as Microsoft.Windows.Controls.DataGridRow;
+                row = DirectoryDataGrid.ItemContainerGenerator.ContainerFromIndex( index ) as System.Windows.Controls.DataGridRow;
             }
 
             return row;
@@ -574,13 +574,13 @@ namespace Kudu
                                          new System.Windows.Threading.DispatcherOperationCallback(
                                              delegate( object args )
                                              {
-                                                 foreach( Microsoft.Windows.Controls.DataGridColumn column in DirectoryDataGrid.Columns )
+                                                 foreach( System.Windows.Controls.DataGridColumn column in DirectoryDataGrid.Columns )
                                                  {
                                                      string tag = ( string )column.Header;
                                                      // Fixed widths are turned into equal star shares so
                                                      // the columns fill the panel.
                                                      if( !column.Width.IsStar )
-                                                         column.Width = new Microsoft.Windows.Controls.DataGridLength( 1, Microsoft.Windows.Controls.DataGridLengthUnitType.Star );
+                                                         column.Width = new System.Windows.Controls.DataGridLength( 1, System.Windows.Controls.DataGridLengthUnitType.Star );
                                                      // The stored display indexes come from
                                                      // DirectoryDataGrid_ColumnReordered. Only the
                                                      // ItemName and Number columns are tracked.
@@ -594,11 +594,11 @@ namespace Kudu
                                              } ), null );
         }
 
-        private void DirectoryDataGrid_ColumnReordered( object sender, Microsoft.Windows.Controls.DataGridColumnEventArgs e )
+        private void DirectoryDataGrid_ColumnReordered( object sender, System.Windows.Controls.DataGridColumnEventArgs e )
         {
             // Every reorder saves the current index of both tracked columns immediately, so the
             // order survives a restart and pop-outs.
-            foreach( Microsoft.Windows.Controls.DataGridColumn column in DirectoryDataGrid.Columns )
+            foreach( System.Windows.Controls.DataGridColumn column in DirectoryDataGrid.Columns )
             {
                 string tag = ( string )column.Header;
                 if( tag.Equals( "ItemName" ) )

@@ -5,7 +5,6 @@ using System.Windows.Input;
 using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows;
-using Microsoft.Windows.Controls;
 using System.Windows.Threading;
 using Kudu.Utils;
 
@@ -51,7 +50,7 @@ namespace Kudu.Controls
                 // row at Y=40 pressed at Y=50 with the mouse now at 70 gives top 60.
                 double left = currentPosition.X - mDragStartMouseDownPoint.X;
 
-                Microsoft.Windows.Controls.DataGridRow row = GetDataGridRow(mIndexToSelect);
+                System.Windows.Controls.DataGridRow row = GetDataGridRow(mIndexToSelect);
                 Point rowTranslatedToControl = row.TranslatePoint(new Point(0, 0), this);
 
                 double top = rowTranslatedToControl.Y + currentPosition.Y - mDragStartMouseDownPoint.Y;
@@ -70,7 +69,7 @@ namespace Kudu.Controls
 
             for (int i = 0; i < Items.Count; ++i)
             {
-                Microsoft.Windows.Controls.DataGridRow row = GetDataGridRow(i);
+                System.Windows.Controls.DataGridRow row = GetDataGridRow(i);
                 if (row == null)
                 {
                 }
@@ -140,7 +139,7 @@ namespace Kudu.Controls
    if (SelectedIndex == -1)
     return;
 
-   Microsoft.Windows.Controls.DataGridRow draggedRow = GetDataGridRow(SelectedIndex);
+   System.Windows.Controls.DataGridRow draggedRow = GetDataGridRow(SelectedIndex);
 
    AdornerLayer adornerLayer = AdornerLayer.GetAdornerLayer(this);
    mDragAdorner = new DragAdorner(this, draggedRow.RenderSize, new VisualBrush(draggedRow), 0.8);
@@ -223,7 +222,7 @@ namespace Kudu.Controls
    if (mIndexToSelect < 0)
     return false;
 
-   Microsoft.Windows.Controls.DataGridRow row = GetDataGridRow(mIndexToSelect);
+   System.Windows.Controls.DataGridRow row = GetDataGridRow(mIndexToSelect);
 
             return Kudu.Utils.Mouse.HasMouseLeftDragThreshold(this, mDragStartMouseDownPoint, row);
   }
@@ -231,12 +230,12 @@ namespace Kudu.Controls
   /// <summary>
   /// Returns null until containers are generated, or for an index with no realised container.
   /// </summary>
-  public Microsoft.Windows.Controls.DataGridRow GetDataGridRow(int index)
+  public System.Windows.Controls.DataGridRow GetDataGridRow(int index)
   {
    if (ItemContainerGenerator.Status != System.Windows.Controls.Primitives.GeneratorStatus.ContainersGenerated)
     return null;
 
-   return ItemContainerGenerator.ContainerFromIndex(index) as Microsoft.Windows.Controls.DataGridRow;
+   return ItemContainerGenerator.ContainerFromIndex(index) as System.Windows.Controls.DataGridRow;
   }
 
         private bool IsMouseOver(Visual target)

@@ -8,7 +8,6 @@ using System.Windows.Markup;
 using System.Windows.Media.Animation;
 using Kudu;
 using Kudu.Dialogs;
-using Util;
 using System.ComponentModel;
 
 namespace Kudu.Dialogs
