@@ -23,7 +23,7 @@ namespace Kudu
                 // Offline and out-of-network contacts are hidden only while HideOffline is set.
                 if (ContactPanel.HideOffline)
                 {
-                    if (contact.Presence.Status == PresenceInfo.StatusEnum.Offline || contact.Presence.Status == PresenceInfo.StatusEnum.OutOfNetwork)
+                    if (contact.Presence.Status == PresenceInfo.StatusEnum.STATUS_PRESENCE_HOST_OFFLINE || contact.Presence.Status == PresenceInfo.StatusEnum.STATUS_PRESENCE_OFFLINE)
                     {
                         return false;
                     }

@@ -285,7 +285,7 @@ namespace Kudu {
         private TimeSpan mIdleTimeCount = new TimeSpan(0);
         private TimeSpan mIdleLimit;
         private bool mIsIdle = false;
-        private kudu.PresenceInfo.StatusEnum mOriginalPresenceStatus = PresenceInfo.StatusEnum.ONLINE;
+        private kudu.PresenceInfo.StatusEnum mOriginalPresenceStatus = PresenceInfo.StatusEnum.STATUS_PRESENCE_AVAILABLE;
         private string mOriginalPresenceMessage = "";
         private Collection<kudu.PresenceRequest> mPresenceRequestCollection = new Collection<kudu.PresenceRequest>();
         private DispatcherTimer mIdleTimer;
@@ -1551,7 +1551,7 @@ namespace Kudu {
                 {
                     // Only an ONLINE user is moved to IDLE. Away, busy or other manual states are
                     // left alone and are never restored by handleUserActivity.
-                    if (selfPresence.Status.Equals(PresenceInfo.StatusEnum.ONLINE))
+                    if (selfPresence.Status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_AVAILABLE))
                     {
                         bool conversationIsNull = true;
                         bool relatedConversationIsNull = true;
@@ -1578,7 +1578,7 @@ namespace Kudu {
                             mOriginalPresenceMessage = tempMsg;
 
                             // go idle
-                            selfPresence.Status = PresenceInfo.StatusEnum.IDLE;
+                            selfPresence.Status = PresenceInfo.StatusEnum.STATUS_PRESENCE_AWAY;
                             selfPresence.Message = StartupService.Instance.MyPhoneService.MyPresenceService.GetIdleAsString();
                             selfPresence.Publish();
                         }

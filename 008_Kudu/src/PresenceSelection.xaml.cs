@@ -65,7 +65,7 @@ namespace Kudu
                 return;
             // The warning is only shown for do-not-disturb when checkDnd is set, so a
             // do-not-disturb state received from the service applies without a prompt.
-            if (checkDnd && status.Equals(PresenceInfo.StatusEnum.doNotDisturb))
+            if (checkDnd && status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_DND))
             {
                 string name = Kudu.Properties.Resources_branded.ProgramName;
                 string statusMessage = Kudu.Strings.Strings.presence_local_dndWarning;
@@ -93,7 +93,7 @@ namespace Kudu
             //@@ That there is ONLY ONE menu item here, yet it is used as a collection (only addressing 0th index)
             ComboBoxItem comboBoxItem = new ComboBoxItem();
             comboBoxItem.Content = message;
-            if (status.Equals(PresenceInfo.StatusEnum.doNotDisturb))
+            if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_DND))
             {
                 PresenceStatus.Foreground = Brushes.Red;
             }
@@ -200,20 +200,20 @@ namespace Kudu
         {
             ContextMenu contextMenu = Kudu.Utils.Controls.CreateStylizedContextMenu(this);
 
-            mAvailableMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.available));
-            mBusyMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.busy));
-            mAwayMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.away));
-            mOnThePhoneMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.onThePhone));
+            mAvailableMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.STATUS_PRESENCE_AVAILABLE));
+            mBusyMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.STATUS_PRESENCE_BUSY));
+            mAwayMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.STATUS_PRESENCE_AWAY));
+            mOnThePhoneMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.STATUS_PRESENCE_ON_THE_PHONE));
 
             // Optional statuses get a menu item only when their feature is enabled. Otherwise the
             // field stays null, which is why UpdateMenu tests it.
             if (FeaturesLock.features.notAvailableForCallsPresenceEnabled)
-                mNotAvailableForCallsMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.notAvailableForCalls));
+                mNotAvailableForCallsMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.STATUS_PRESENCE_NOT_AVAILABLE));
 
             if (FeaturesLock.features.doNotDisturbPresenceEnabled)
-                mDoNotDisturbMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.doNotDisturb));
+                mDoNotDisturbMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.STATUS_PRESENCE_DND));
 
-            mOfflineMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.offline));
+            mOfflineMenu = createPresenceMenuItem(contextMenu, convertPresenceStatus(PresenceInfo.StatusEnum.STATUS_PRESENCE_HOST_OFFLINE));
 
             // The separator sets the custom entry apart from the fixed statuses.
             contextMenu.Items.Add(Kudu.Utils.Controls.CreateStylizedSeparator(this));
@@ -311,23 +311,23 @@ namespace Kudu
             // Status busy with the message "In a meeting" checks the custom entry instead.
             if (message.Equals(statusString)) //then this is a 'stable' presence state
             {
-                if (status.Equals(PresenceInfo.StatusEnum.available))
+                if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_AVAILABLE))
                     mAvailableMenu.IsChecked = true;
-                else if (status.Equals(PresenceInfo.StatusEnum.busy))
+                else if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_BUSY))
                     mBusyMenu.IsChecked = true;
-                else if (status.Equals(PresenceInfo.StatusEnum.away))
+                else if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_AWAY))
                     mAwayMenu.IsChecked = true;
-                else if (status.Equals(PresenceInfo.StatusEnum.onThePhone))
+                else if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_ON_THE_PHONE))
                     mOnThePhoneMenu.IsChecked = true;
-                else if (status.Equals(PresenceInfo.StatusEnum.notAvailableForCalls))
+                else if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_NOT_AVAILABLE))
                 {
                     if (null != mNotAvailableForCallsMenu) mNotAvailableForCallsMenu.IsChecked = true;
                 }
-                else if (status.Equals(PresenceInfo.StatusEnum.doNotDisturb))
+                else if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_DND))
                 {
                     if (null != mDoNotDisturbMenu) mDoNotDisturbMenu.IsChecked = true;
                 }
-                else if (status.Equals(PresenceInfo.StatusEnum.offline))
+                else if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_HOST_OFFLINE))
                     mOfflineMenu.IsChecked = true;
                 else // don't think this scenario can happen logically, but adding to cover cracks in dikes
                     mCustomMenu.IsChecked = true;

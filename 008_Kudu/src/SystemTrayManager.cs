@@ -155,31 +155,31 @@ namespace Kudu
 			else
 			{
 				PresenceInfo.StatusEnum presenceType = StartupService.Instance.MyPhoneService.MyPresenceService.SelfPresence.Status;
-				if (presenceType.Equals(PresenceInfo.StatusEnum.AVAILABLE))
+				if (presenceType.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_AVAILABLE))
 				{
 					mSysTrayIcon.Icon = mIconAvailable;
 				}
-				else if (presenceType.Equals(PresenceInfo.StatusEnum.BUSY))
+				else if (presenceType.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_BUSY))
 				{
 					mSysTrayIcon.Icon = mIconBusy;
 				}
-				else if (presenceType.Equals(PresenceInfo.StatusEnum.AWAY))
+				else if (presenceType.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_AWAY))
 				{
 					mSysTrayIcon.Icon = mIconAway;
 				}
-				else if (presenceType.Equals(PresenceInfo.StatusEnum.ON_THE_PHONE))
+				else if (presenceType.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_ON_THE_PHONE))
 				{
 					mSysTrayIcon.Icon = mIconOnThePhone;
 				}
-				else if (presenceType.Equals(PresenceInfo.StatusEnum.NOT_AVAILABLE_FOR_CALLS))
+				else if (presenceType.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_NOT_AVAILABLE))
 				{
 					mSysTrayIcon.Icon = mIconCallsNotTaken;
 				}
-				else if (presenceType.Equals(PresenceInfo.StatusEnum.DO_NOT_DISTURB))
+				else if (presenceType.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_DND))
 				{
 					mSysTrayIcon.Icon = mIconDoNotDisturb;
 				}
-				else if (presenceType.Equals(PresenceInfo.StatusEnum.OFFLINE))
+				else if (presenceType.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_HOST_OFFLINE))
 				{
 					mSysTrayIcon.Icon = mIconOffline;
 				}
@@ -300,33 +300,33 @@ namespace Kudu
 			// message counts as a custom status and checks the Custom item instead.
 			if  (message.Equals(command))
 	        {
-	            if (status.Equals(PresenceInfo.StatusEnum.AVAILABLE))
+	            if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_AVAILABLE))
 				{
 					mSysTrayAvailable.Checked = true;
 				}
-				else if (status.Equals(PresenceInfo.StatusEnum.BUSY))
+				else if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_BUSY))
 				{
 					mSysTrayBusy.Checked = true;
 				}
-				else if (status.Equals(PresenceInfo.StatusEnum.AWAY))
+				else if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_AWAY))
 				{
 					mSysTrayAway.Checked = true;
 				}
-				else if (status.Equals(PresenceInfo.StatusEnum.ON_THE_PHONE))
+				else if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_ON_THE_PHONE))
 				{
 					mSysTrayOnThePhone.Checked = true;
 				}
-				else if (status.Equals(PresenceInfo.StatusEnum.NOT_AVAILABLE_FOR_CALLS))
+				else if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_NOT_AVAILABLE))
 				{
 					if (null != mSysTrayNotAvailableForCalls)
 						mSysTrayNotAvailableForCalls.Checked = true;
 				}
-				else if (status.Equals(PresenceInfo.StatusEnum.DO_NOT_DISTURB))
+				else if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_DND))
 				{
 					if (null != mSysTrayDoNotDisturb)
 						mSysTrayDoNotDisturb.Checked = true;
 				}
-				else if (status.Equals(PresenceInfo.StatusEnum.OFFLINE))
+				else if (status.Equals(PresenceInfo.StatusEnum.STATUS_PRESENCE_HOST_OFFLINE))
 				{
 					mSysTrayOffline.Checked = true;
 				}
@@ -384,25 +384,25 @@ namespace Kudu
             menu.MenuItems.Add(mPresence);
 
             // Add the Presence Options
-            mSysTrayAvailable = createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.AVAILABLE, "");
-            mSysTrayBusy = createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.BUSY, "");
-            mSysTrayAway = createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.AWAY, "");
-            mSysTrayOnThePhone = createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.ON_THE_PHONE, "");
+            mSysTrayAvailable = createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.STATUS_PRESENCE_AVAILABLE, "");
+            mSysTrayBusy = createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.STATUS_PRESENCE_BUSY, "");
+            mSysTrayAway = createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.STATUS_PRESENCE_AWAY, "");
+            mSysTrayOnThePhone = createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.STATUS_PRESENCE_ON_THE_PHONE, "");
             // Optional presence items are created only when their feature is enabled, leaving the
             // field null otherwise.
             if (FeaturesLock.features.notAvailableForCallsPresenceEnabled)
             {
 				mSysTrayNotAvailableForCalls = createFormsPresenceMenuItem
-                    (mPresence, PresenceInfo.StatusEnum.NOT_AVAILABLE_FOR_CALLS, "");
+                    (mPresence, PresenceInfo.StatusEnum.STATUS_PRESENCE_NOT_AVAILABLE, "");
             }
             if (FeaturesLock.features.doNotDisturbPresenceEnabled)
             {
-                mSysTrayDoNotDisturb = createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.DO_NOT_DISTURB, "");
+                mSysTrayDoNotDisturb = createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.STATUS_PRESENCE_DND, "");
             }
-            mSysTrayOffline = createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.OFFLINE, "");
+            mSysTrayOffline = createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.STATUS_PRESENCE_HOST_OFFLINE, "");
             // The "-" text makes this item a separator between the standard statuses and the
             // custom entry.
-            createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.UNKNOWN, "-");
+            createFormsPresenceMenuItem(mPresence, PresenceInfo.StatusEnum.STATUS_PRESENCE_OFFLINE, "-");
             
             mSysTrayCustom = new MenuItem();
             mSysTrayCustom.Text = Kudu.Strings.Strings.presence_local_customStatusSelection;

@@ -16,7 +16,7 @@ using System.Data.SqlClient;
 using Microsoft.VisualC;
 
 namespace kudu {
-    public class StartupService : PropertyImplementation {
+    public partial class StartupService : PropertyImplementation {
         // Events
         public event StartupServiceInitializedDelegate StartupServiceInitialized;
         public event StartupServiceTimebombExpiredDelegate StartupServiceTimebombExpired;

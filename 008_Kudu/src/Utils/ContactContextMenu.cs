@@ -509,7 +509,7 @@ namespace Kudu.Utils
                     checkedContact = true;
                     // Contacts whose presence status is None never take part in alert list
                     // actions, even when selected directly.
-                    if ((item as Contact).Presence.Status != PresenceInfo.StatusEnum.None)
+                    if ((item as Contact).Presence.Status != PresenceInfo.StatusEnum.STATUS_PRESENCE_OFFLINE)
                     {
                         contacts.Add(item as Contact);
                     }
@@ -519,7 +519,7 @@ namespace Kudu.Utils
                     checkedGroup = true;
                     foreach (Contact c in (item as ContactGroup).Contacts)
                     {
-                        if (!contacts.Contains(c) && c.Presence.Status != PresenceInfo.StatusEnum.None)
+                        if (!contacts.Contains(c) && c.Presence.Status != PresenceInfo.StatusEnum.STATUS_PRESENCE_OFFLINE)
                         {
                             contacts.Add(c);
                         }
@@ -817,7 +817,7 @@ namespace Kudu.Utils
                 return false;
             }
 
-            if (contact.Presence.Status == PresenceInfo.StatusEnum.NotAuthorized || contact.Presence.Status == PresenceInfo.StatusEnum.None)
+            if (contact.Presence.Status == PresenceInfo.StatusEnum.STATUS_PRESENCE_OFFLINE)
             {
                 return false;
             }

@@ -1,0 +1,322 @@
+// Stands in for the native half of the bridge: the engine's start-up service (initialise, start,
+// stop, login and licence validation) behind kudu.StartupService, and the licence server it asks.
+// The engine keeps its state in memory, does no networking and answers through the callbacks the
+// bridge registered. The licence server stand-in refuses every key; the login server stand-in
+// cannot be reached, so no login succeeds.
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// One start-up service: its state (the numbers of kudu.StartupService.StateEnum), the licence
+    /// key last handed in, whether the last login went through the backdoor, and the callbacks the
+    /// bridge registered, by the address of their native holder.
+    /// </summary>
+    private sealed class StartupEngine
+    {
+        internal int state;
+        internal string licenseKey = string.Empty;
+        internal bool backdoorLogin;
+        internal readonly List<KeyValuePair<IntPtr, Delegate>> listeners = new List<KeyValuePair<IntPtr, Delegate>>();
+    }
+
+    private const int StartupPreInit = 0;
+    private const int StartupInitialized = 1;
+    private const int StartupLoginInProgress = 3;
+    private const int StartupInitialLicenseValidation = 4;
+    private const int StartupStartedLicenseValidation = 5;
+    private const int StartupStarted = 6;
+
+    private static readonly Dictionary<IntPtr, StartupEngine> startupEngines = new Dictionary<IntPtr, StartupEngine>();
+
+    internal static unsafe dqm* CreateStartupService()
+    {
+        dqm* service = (dqm*)Marshal.AllocHGlobal(sizeof(dqm));
+        *service = default(dqm);
+        lock (startupEngines)
+        {
+            startupEngines.Add((IntPtr)service, new StartupEngine());
+        }
+        return service;
+    }
+
+    private static unsafe StartupEngine GetStartupEngine(dqm* service)
+    {
+        lock (startupEngines)
+        {
+            StartupEngine engine;
+            startupEngines.TryGetValue((IntPtr)service, out engine);
+            return engine;
+        }
+    }
+
+    /// <summary>
+    /// Registers a bridge callback with the service and returns its native holder. The bridge
+    /// frees the holder with the deleting destructor once the service has stopped.
+    /// </summary>
+    internal static unsafe T* ListenStartupService<T>(dqm* service, Delegate handler) where T : unmanaged
+    {
+        T* holder = (T*)Marshal.AllocHGlobal(sizeof(T));
+        *holder = default(T);
+        StartupEngine engine = GetStartupEngine(service);
+        lock (engine)
+        {
+            engine.listeners.Add(new KeyValuePair<IntPtr, Delegate>((IntPtr)holder, handler));
+        }
+        return holder;
+    }
+
+    /// <summary>
+    /// True while the service holds the callbacks of its bridge; a stop hands them back.
+    /// </summary>
+    internal static unsafe bool HasStartupListeners(dqm* service)
+    {
+        StartupEngine engine = GetStartupEngine(service);
+        lock (engine)
+        {
+            return engine.listeners.Count != 0;
+        }
+    }
+
+    /// <summary>
+    /// Calls every registered callback of type TCallback; the list is copied first, so a callback
+    /// may call the service again.
+    /// </summary>
+    private static void RaiseStartup<TCallback>(StartupEngine engine, Action<TCallback> call) where TCallback : class
+    {
+        List<KeyValuePair<IntPtr, Delegate>> listeners;
+        lock (engine)
+        {
+            listeners = new List<KeyValuePair<IntPtr, Delegate>>(engine.listeners);
+        }
+        foreach (KeyValuePair<IntPtr, Delegate> listener in listeners)
+        {
+            TCallback callback = listener.Value as TCallback;
+            if (callback != null)
+            {
+                call(callback);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A native string made for one callback; FreeStartupText frees it once the callback returns.
+    /// </summary>
+    private static unsafe std.NativeString* NewStartupText(string text)
+    {
+        std.NativeString* native = (std.NativeString*)Marshal.AllocHGlobal(sizeof(std.NativeString));
+        *native = default(std.NativeString);
+        if (!string.IsNullOrEmpty(text))
+        {
+            native->data = Marshal.AllocHGlobal(text.Length * sizeof(char));
+            Marshal.Copy(text.ToCharArray(), 0, native->data, text.Length);
+            native->length = text.Length;
+        }
+        return native;
+    }
+
+    private static unsafe void FreeStartupText(std.NativeString* text)
+    {
+        DestroyNativeString(text);
+        Marshal.FreeHGlobal((IntPtr)text);
+    }
+
+    /// <summary>
+    /// The text of a string the service hands to a callback.
+    /// </summary>
+    internal static unsafe string ReadStartupText(void* text)
+    {
+        return bwsn((std.NativeString*)text);
+    }
+
+    internal static unsafe int GetStartupState(dqm* service)
+    {
+        StartupEngine engine = GetStartupEngine(service);
+        lock (engine)
+        {
+            return engine.state;
+        }
+    }
+
+    internal static unsafe string GetStartupLicenseKey(dqm* service)
+    {
+        StartupEngine engine = GetStartupEngine(service);
+        lock (engine)
+        {
+            return engine.licenseKey;
+        }
+    }
+
+    internal static unsafe bool IsBackdoorLogin(dqm* service)
+    {
+        StartupEngine engine = GetStartupEngine(service);
+        lock (engine)
+        {
+            return engine.backdoorLogin;
+        }
+    }
+
+    /// <summary>
+    /// Initialises a service that is not yet initialised and reports it; an initialised service
+    /// stays as it is.
+    /// </summary>
+    internal static unsafe void InitializeStartupService(dqm* service)
+    {
+        StartupEngine engine = GetStartupEngine(service);
+        lock (engine)
+        {
+            if (engine.state != StartupPreInit)
+            {
+                return;
+            }
+            engine.state = StartupInitialized;
+        }
+        RaiseStartup<kudu.StartupService.InitializedCallback>(engine, callback => callback());
+    }
+
+    /// <summary>
+    /// Starts the phone for the user once the service is initialised; from any other state the
+    /// start fails.
+    /// </summary>
+    internal static unsafe void StartStartupService(dqm* service, string user)
+    {
+        StartupEngine engine = GetStartupEngine(service);
+        bool started;
+        lock (engine)
+        {
+            started = engine.state == StartupInitialized;
+            if (started)
+            {
+                engine.state = StartupStarted;
+            }
+        }
+        if (started)
+        {
+            RaiseStartup<kudu.StartupService.StartedCallback>(engine, callback => callback());
+        }
+        else
+        {
+            RaiseStartup<kudu.StartupService.StartFailedCallback>(engine, callback => callback(default(dqm.a)));
+        }
+    }
+
+    /// <summary>
+    /// Stops the service, reports it, and hands back the bridge's callbacks: the bridge frees their
+    /// holders when it hears of the stop.
+    /// </summary>
+    internal static unsafe void StopStartupService(dqm* service)
+    {
+        StartupEngine engine = GetStartupEngine(service);
+        lock (engine)
+        {
+            if (engine.state == StartupPreInit)
+            {
+                return;
+            }
+            engine.state = StartupPreInit;
+        }
+        RaiseStartup<kudu.StartupService.StoppedCallback>(engine, callback => callback());
+        lock (engine)
+        {
+            engine.listeners.Clear();
+        }
+    }
+
+    /// <summary>
+    /// Logs in through the login server. The stand-in has no network, so the server is never
+    /// reached: the login starts and then fails, and the service is initialised as before.
+    /// </summary>
+    internal static unsafe void PerformStartupLogin(dqm* service, IDictionary<string, string> args)
+    {
+        StartupEngine engine = GetStartupEngine(service);
+        lock (engine)
+        {
+            if (engine.state != StartupInitialized)
+            {
+                return;
+            }
+            engine.state = StartupLoginInProgress;
+            engine.backdoorLogin = false;
+        }
+        RaiseStartup<kudu.StartupService.LoginStartedCallback>(engine, callback => callback());
+        lock (engine)
+        {
+            engine.state = StartupInitialized;
+        }
+        std.NativeString* message = NewStartupText("The login server cannot be reached.");
+        try
+        {
+            RaiseStartup<kudu.StartupService.LoginFailedCallback>(engine, callback => callback(default(dqm.b), (cza*)message));
+        }
+        finally
+        {
+            FreeStartupText(message);
+        }
+    }
+
+    /// <summary>
+    /// Cancels a login in progress; with none in progress nothing happens.
+    /// </summary>
+    internal static unsafe void CancelStartupLogin(dqm* service)
+    {
+        StartupEngine engine = GetStartupEngine(service);
+        lock (engine)
+        {
+            if (engine.state != StartupLoginInProgress)
+            {
+                return;
+            }
+            engine.state = StartupInitialized;
+        }
+        RaiseStartup<kudu.StartupService.LoginCancelledCallback>(engine, callback => callback());
+    }
+
+    /// <summary>
+    /// Validates a licence key with the licence server. The key becomes the current one; the
+    /// service returns to the state it was in when the validation ends.
+    /// </summary>
+    internal static unsafe void ValidateStartupLicense(dqm* service, string key)
+    {
+        StartupEngine engine = GetStartupEngine(service);
+        int previous;
+        lock (engine)
+        {
+            previous = engine.state;
+            engine.licenseKey = key ?? string.Empty;
+            engine.state = previous == StartupStarted ? StartupStartedLicenseValidation : StartupInitialLicenseValidation;
+        }
+        RaiseStartup<kudu.StartupService.LicenseValidationStartedCallback>(engine, callback => callback());
+        kudu.LicenseFailedReason reason = AskLicenseServer(key);
+        lock (engine)
+        {
+            engine.state = previous;
+        }
+        std.NativeString* message = NewStartupText(string.Empty);
+        std.NativeString* url = NewStartupText(string.Empty);
+        std.NativeString* urlDescription = NewStartupText(string.Empty);
+        try
+        {
+            RaiseStartup<kudu.StartupService.LicenseValidationFailedCallback>(engine, callback => callback((dqm.f)reason, (de5*)message, (de5*)url, (de5*)urlDescription));
+        }
+        finally
+        {
+            FreeStartupText(message);
+            FreeStartupText(url);
+            FreeStartupText(urlDescription);
+        }
+    }
+
+    /// <summary>
+    /// The licence server stand-in: it refuses every key. A blank key is not sent at all.
+    /// </summary>
+    private static kudu.LicenseFailedReason AskLicenseServer(string key)
+    {
+        if (key == null || key.Trim().Length == 0)
+        {
+            return kudu.LicenseFailedReason.NO_KEY;
+        }
+        return kudu.LicenseFailedReason.KEY_INVALID;
+    }
+}
