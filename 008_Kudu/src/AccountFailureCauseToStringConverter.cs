@@ -17,9 +17,9 @@ namespace Kudu
             // A null value, or one of another type, leaves cause null, and the next line throws.
             Account.FailureCause cause = value as Account.FailureCause;
 
-            // For REGISTER, 401 means bad credentials, 476 means a network problem, and 500, 503
+            // For a SIP error, 401 means bad credentials, 476 means a network problem, and 500, 503
             // and 504 mean a timeout shown with the code. Other codes stay unknown.
-            if (cause.mType.Equals(Account.FailureCause.Type.REGISTER))
+            if (cause.mType.Equals(Account.FailureCause.Type.SipError))
             {
                 if (cause.mCode == 401)
                 {
@@ -40,13 +40,13 @@ namespace Kudu
                     ret = Kudu.Strings.Strings.account_failure_505;
                 }
             }
-            else if (cause.mType.Equals(Account.FailureCause.Type.TCP) ||
-                     cause.mType.Equals(Account.FailureCause.Type.UDP) ||
-                     cause.mType.Equals(Account.FailureCause.Type.TLS))
+            else if (cause.mType.Equals(Account.FailureCause.Type.ConnectionError) ||
+                     cause.mType.Equals(Account.FailureCause.Type.ServerNotAvailable) ||
+                     cause.mType.Equals(Account.FailureCause.Type.TlsCert))
             {
                 ret = Kudu.Strings.Strings.account_failure_network;
             }
-            else if (cause.mType.Equals(Account.FailureCause.Type.URI))
+            else if (cause.mType.Equals(Account.FailureCause.Type.InvalidSettings))
             {
                 if (cause.mCode == 404)
                 {

@@ -13,17 +13,17 @@ namespace Kudu
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            if (value.Equals(Account.StatusEnum.DISABLED))
+            if (value.Equals(Account.StatusEnum.Disabled))
                 return Kudu.Strings.Strings.phonestatus_disabled;
-            else if (value.Equals(Account.StatusEnum.UNREGISTERING))
+            else if (value.Equals(Account.StatusEnum.Disabling))
                 return Kudu.Strings.Strings.phonestatus_unregistering;
-            else if (value.Equals(Account.StatusEnum.REGISTERED))
+            else if (value.Equals(Account.StatusEnum.Enabled))
                 return Kudu.Strings.Strings.phonestatus_ready;
-            else if (value.Equals(Account.StatusEnum.REGISTERING))
+            else if (value.Equals(Account.StatusEnum.Enabling))
                 return Kudu.Strings.Strings.phonestatus_registering;
-            else if (value.Equals(Account.StatusEnum.FAILED))
+            else if (value.Equals(Account.StatusEnum.Failed))
                 return Kudu.Strings.Strings.phonestatus_failed;
-            else if (value.Equals(Account.StatusEnum.SHUTTINGDOWN))
+            else if (value.Equals(Account.StatusEnum.Shutdown))
                 return Kudu.Strings.Strings.phonestatus_shuttingDown;
             else
                 return "?";

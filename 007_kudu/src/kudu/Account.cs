@@ -84,7 +84,7 @@ namespace kudu
 
     // Properties
 
-    private bool PresenceEnabled { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
+    public bool PresenceEnabled { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
 
     /// <summary>
     /// Pairs a failure category with a numeric code; the meaning of the code depends on the

@@ -7,7 +7,7 @@ namespace kudu
     /// Owns one native object for the managed class that holds it in a field; disposing the
     /// holder, or finalizing it, frees the object once.
     /// </summary>
-    internal abstract class NativeObjectHolder : IDisposable
+    internal abstract partial class NativeObjectHolder : IDisposable
     {
         private unsafe void* mNative;
 
@@ -227,7 +227,7 @@ namespace kudu
     {
     }
 
-    internal sealed class drq : NativeObjectHolder
+    internal sealed partial class drq : NativeObjectHolder
     {
     }
 
