@@ -9,7 +9,6 @@ using kudu;
 using Kudu.Utils;
 using Microsoft.Win32;
 using SysWin = System.Windows;
-using kudu.PhoneNumber;
 using Gma.UserActivityMonitor;
 using System.ServiceProcess;
 

@@ -802,7 +802,7 @@ namespace Kudu
             // Presence updates refresh only the contacts that match the address, rather than the
             // whole view. They are skipped until both lists are ready, or while a selection
             // restore is pending.
-            ps.PresenceUpdated += delegate(String address, ProtocolEnum protocol, PresenceInfo.StatusEnum status,
+            ps.PresenceUpdated += delegate(String address, Account.AccountProtocolEnum protocol, PresenceInfo.StatusEnum status,
                 string message, bool forceUpdate)
             {
                 if (mContactPresencesInitialized && mContactListInitialized)
@@ -833,7 +833,7 @@ namespace Kudu
             GetContactTree().TreeUpdated += OnTreeUpdated;
         }
 
-        private void RefreshContactByAddress(String address, ProtocolEnum protocol, ListCollectionView listCollectionView,
+        private void RefreshContactByAddress(String address, Account.AccountProtocolEnum protocol, ListCollectionView listCollectionView,
             object source)
         {
             List<Contact> contactList = new List<Contact>();
@@ -869,7 +869,7 @@ namespace Kudu
             foreach (Contact c in contactList)
             {
                 ReadOnlyObservableCollection<ContactAddress> addresses;
-                if (protocol == ProtocolEnum.SIP)
+                if (protocol == Account.AccountProtocolEnum.SIP)
                 {
                     addresses = c.UriAddresses;
                 }

@@ -632,7 +632,7 @@ namespace Kudu
                         StartConfStatusUpdateTimer();
                     }
                 }
-                return Strings.Strings.phonecall_confcall_inviteFailed + " " + failedToConnectParticipant.AddressToDisplay;
+                return Strings.Strings.phonecall_confcall_inviteFailed + " " + failedToConnectParticipant.MyCallInfo.AddressToDisplay;
             }
 
             if (CallingParticipantsInConference(conversation))
@@ -644,7 +644,7 @@ namespace Kudu
 
             if (callingParticipant != null)
             {
-                return Strings.Strings.phonecall_confcall_inviting + " " + callingParticipant.AddressToDisplay;
+                return Strings.Strings.phonecall_confcall_inviting + " " + callingParticipant.MyCallInfo.AddressToDisplay;
             }
 
             if (conversation.IsHoldingLocally)
@@ -1041,7 +1041,7 @@ namespace Kudu
                 {
                     UpdateTransferStatus(this.DataContext as kudu.Conversation);
                 }
-                else if (e.PropertyName == "IsHoldingRemotely")
+                else if (e.PropertyName == "HoldingRemotely")
                 {
                     UpdateConversationStatus(this.DataContext as kudu.Conversation);
                 }
@@ -1268,7 +1268,7 @@ namespace Kudu
                     UpdateRelatedParticipantStatus((this.DataContext as kudu.Conversation).MyRelatedConversation);
                     UpdateRelatedMoreOptions((this.DataContext as kudu.Conversation).MyRelatedConversation);
                 }                
-                else if (e.PropertyName == "IsHoldingRemotely")
+                else if (e.PropertyName == "HoldingRemotely")
                 {
                     UpdateRelatedParticipantStatus((this.DataContext as kudu.Conversation).MyRelatedConversation);
                 }

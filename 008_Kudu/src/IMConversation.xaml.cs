@@ -62,7 +62,7 @@ namespace Kudu
             MyContact = StartupService.Instance.MyPhoneService.MyContactService.lookup(mIM.RemoteAddress, false);
             Title = RemoteName + Dash + Strings.Strings.im_caption;
 
-            Preferences prefs = StartupService.Instance.MyPhoneService.MyPreferences;
+            kudu.Preferences prefs = StartupService.Instance.MyPhoneService.MyPreferences;
             SettingBlock settings = prefs.Settings;
 
             HtmlEditor.SendMessage += new RoutedEventHandler(OnSendMessage);
@@ -271,7 +271,7 @@ namespace Kudu
 
         private void PlayAlertClip()
         {
-            StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone((TonePlayer.AlertToneTypeEnum.IM_TONE));
+            StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone((TonePlayer.AlertToneTypeEnum.NewIM));
         }
 
         private void FlashTaskbar()

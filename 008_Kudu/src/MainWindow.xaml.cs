@@ -799,11 +799,11 @@ namespace Kudu {
             // Added for advertising ****************************************
             if (BrowserWindow != null)
             {
-                if (currentPhoneStatus == PhoneStatusService.StatusEnum.ON_CALL)
+                if (currentPhoneStatus == PhoneStatusService.StatusEnum.OnCall)
                 {
                     BrowserWindow.StopAds();
                 }
-                else if (currentPhoneStatus == PhoneStatusService.StatusEnum.IDLE_AFTER_ON_CALL)
+                else if (currentPhoneStatus == PhoneStatusService.StatusEnum.IdleAfterOnCall)
                 {
                     mAdRefresh = new DispatcherTimer();
                     mAdRefresh.Interval = new TimeSpan(0, 0, 10);

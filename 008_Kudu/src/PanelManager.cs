@@ -92,7 +92,7 @@ namespace Kudu
 
 			// The directory depends on preferences, which exist only once startup is ready;
 			// otherwise wait for the started event.
-			if (StartupService.Instance.State == StartupService.StateEnum.READY)
+			if (StartupService.Instance.State == StartupService.StateEnum.Started)
 			{
 				Instance_StartupServiceStarted();
 			}

@@ -20,34 +20,34 @@ namespace Kudu {
             // value is not null-checked, so a null binding value throws here. Comparison uses
             // boxed Equals, so only a StatusEnum of the same type matches, never its underlying
             // integer.
-            if (value.Equals(kudu.PhoneStatusService.StatusEnum.STATUS_ALL_ACCOUNTS_DISABLED)) {
+            if (value.Equals(kudu.PhoneStatusService.StatusEnum.AllAccountsDisabled)) {
                 return Strings.Strings.phoneStatus_allAccountsDisabled;
 
-            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.STATUS_ALL_ENABLED_ACCOUNTS_FAILURE)) {
+            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.AllEnabledAccountsFailed)) {
                 return Strings.Strings.phoneStatus_allEnabledAccountsFailed;
 
-            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.STATUS_ALL_ENABLED_ACCOUNTS_READY)) {
+            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.AllEnabledAccountsReady)) {
                 return Strings.Strings.phoneStatus_allEnabledAccountsReady;
 
-            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.STATUS_ENABLING)) {
+            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.Enabling)) {
                 return Strings.Strings.phoneStatus_enabling;
 
-            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.STATUS_PARTIAL_ENABLED_ACCOUNTS_READY)) {
+            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.PartialEnabledAccountsReady)) {
                 return Strings.Strings.phoneStatus_partialEnabledAccountsReady;
 
-            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.STATUS_PARTIAL_ENABLING_FAILURE)) {
+            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.PartialEnablingFailure)) {
                 return Strings.Strings.phoneStatus_partialEnablingFailure;
 
-            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.STATUS_PHONE_NETWORK_CHANGED)) {
+            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.NetworkChanged)) {
                 return Strings.Strings.phoneStatus_networkChanged;
 
-            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.STATUS_PHONE_NETWORK_DOWN)) {
+            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.NetworkDown)) {
                 return Strings.Strings.phoneStatus_networkDown;
 
-            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.STATUS_PHONE_NETWORK_RESTORED)) {
+            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.NetworkRestored)) {
                 return Strings.Strings.phoneStatus_networkRestored;
 
-            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.STATUS_NO_ACCOUNTS_CONFIGURED)) {
+            } else if (value.Equals(kudu.PhoneStatusService.StatusEnum.NoSipAccountEnabled)) {
                 // The no-accounts status reuses the SIP account label rather than a phoneStatus
                 // string.
                 return Strings.Strings.sipacct_status_noSipAccounts;

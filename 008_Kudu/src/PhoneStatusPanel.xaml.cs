@@ -89,9 +89,9 @@ namespace Kudu {
         private void AccountSettingsLink_MouseLeftButtonUp(object sender, MouseButtonEventArgs e) {
             PhoneStatusService.StatusEnum pStatus = (PhoneStatusService.StatusEnum)StartupService.Instance.MyPhoneService.MyPhoneStatusService.Status;
 
-            if(pStatus == PhoneStatusService.StatusEnum.NoAccount) {
+            if(pStatus == PhoneStatusService.StatusEnum.NoSipAccountEnabled) {
                 MainWindow.Self.CreateAccountWindow();
-            } else if(pStatus == PhoneStatusService.StatusEnum.AccountRegisterFailed || pStatus == PhoneStatusService.StatusEnum.AllAccountsDisabledRegistered) {
+            } else if(pStatus == PhoneStatusService.StatusEnum.AllEnabledAccountsFailed || pStatus == PhoneStatusService.StatusEnum.PartialEnablingFailure) {
                 TextBlock tb = sender as TextBlock;
                 if(tb != null) {
                     string t = tb.Text;
@@ -105,7 +105,7 @@ namespace Kudu {
         private void HandlePanelOpenClose() {
             PhoneStatusService.StatusEnum pStatus = (PhoneStatusService.StatusEnum)StartupService.Instance.MyPhoneService.MyPhoneStatusService.Status;
 
-            if(pStatus == PhoneStatusService.StatusEnum.Registered) {
+            if(pStatus == PhoneStatusService.StatusEnum.AllEnabledAccountsReady) {
                 // On Registered the panel hides after a two-second delay; any other status shows
                 // it again at once.
                 DoClose(2);
@@ -117,7 +117,7 @@ namespace Kudu {
         private void UpdateAccountSettingsLink() {
             PhoneStatusService.StatusEnum pStatus = (PhoneStatusService.StatusEnum)StartupService.Instance.MyPhoneService.MyPhoneStatusService.Status;
 
-            if(pStatus == PhoneStatusService.StatusEnum.NoAccount) {
+            if(pStatus == PhoneStatusService.StatusEnum.NoSipAccountEnabled) {
                 AccountSettingsPrompt.Visibility = Visibility.Visible;
                 AccountSettingsLink.Visibility = Visibility.Visible;
 
@@ -147,7 +147,7 @@ namespace Kudu {
             AccountPrompt_2.Visibility = Visibility.Collapsed;
             AccountError_2.Visibility = Visibility.Collapsed;
                         
-            if(pStatus == PhoneStatusService.StatusEnum.AccountRegisterFailed || pStatus == PhoneStatusService.StatusEnum.AllAccountsDisabledRegistered) {
+            if(pStatus == PhoneStatusService.StatusEnum.AllEnabledAccountsFailed || pStatus == PhoneStatusService.StatusEnum.PartialEnablingFailure) {
                 int failedCount = 0;
                 
                 // At most two disabled accounts are listed, in collection order; after the second
@@ -194,9 +194,9 @@ namespace Kudu {
             switch(pStatus) {
                 
                 case PhoneStatusService.StatusEnum.AccountInitializationFailed:
-                case PhoneStatusService.StatusEnum.NoAccount:
-                case PhoneStatusService.StatusEnum.AccountRegisterFailed:
-                case PhoneStatusService.StatusEnum.AllAccountsDisabledUnregistered:
+                case PhoneStatusService.StatusEnum.NoSipAccountEnabled:
+                case PhoneStatusService.StatusEnum.AllEnabledAccountsFailed:
+                case PhoneStatusService.StatusEnum.AllAccountsDisabled:
                     userServicesEnabled = false;
                     break;
 
@@ -266,12 +266,12 @@ namespace Kudu {
             if(FeaturesLock.features.referralEnabled && mShowReferral) { 
                 PhoneStatusService.StatusEnum status = (PhoneStatusService.StatusEnum)StartupService.Instance.MyPhoneService.MyPhoneStatusService.Status;
 
-                if(status == PhoneStatusService.StatusEnum.NoAccount || status == PhoneStatusService.StatusEnum.AccountRegisterFailed) {
+                if(status == PhoneStatusService.StatusEnum.NoSipAccountEnabled || status == PhoneStatusService.StatusEnum.AllEnabledAccountsFailed) {
                     mShowReferral = false;
                     ReferralProgram referral = new ReferralProgram();
                     referral.Show();
                 }
-                else if(status == PhoneStatusService.StatusEnum.Registered || status == PhoneStatusService.StatusEnum.AccountInitialized) {
+                else if(status == PhoneStatusService.StatusEnum.AllEnabledAccountsReady || status == PhoneStatusService.StatusEnum.PartialEnabledAccountsReady) {
                     mShowReferral = false;
                 }
             }

@@ -231,11 +231,11 @@ namespace Kudu
 
 					Participant p = partList[0];
 					mi.Text += " - ";
-					mi.Text += p.DisplayName;
+					mi.Text += p.Addr.DisplayName;
 					mi.Text += " [";
 					mi.Text += new AddressTypeToStringConverter().Convert(p.MyCallInfo.AddressType, null, null, null);
 					mi.Text += ": ";
-					mi.Text += p.AddressToDisplay;
+					mi.Text += p.MyCallInfo.AddressToDisplay;
 					mi.Text += "]";
 				}
 				else

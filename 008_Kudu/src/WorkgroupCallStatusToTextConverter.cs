@@ -15,15 +15,15 @@ namespace Kudu
         {
             // values[0] must not be null. Unknown combinations, including ESTABLISHED with another
             // type, show "?".
-            if (values[0].Equals(WorkgroupCall.CallStatusEnum.IDLE))
+            if (values[0].Equals(WorkgroupCall.CallStatusEnum.Idle))
                 return Kudu.Strings.Strings.workgroup_call_status_idle;
-            else if (values[0].Equals(WorkgroupCall.CallStatusEnum.DIALING))
+            else if (values[0].Equals(WorkgroupCall.CallStatusEnum.Dialing))
                 return Kudu.Strings.Strings.workgroup_call_status_dialing;
-            else if (values[0].Equals(WorkgroupCall.CallStatusEnum.RINGING))
+            else if (values[0].Equals(WorkgroupCall.CallStatusEnum.Ringing))
                 return Kudu.Strings.Strings.workgroup_call_status_ringing;
-            else if (values[0].Equals(WorkgroupCall.CallStatusEnum.ESTABLISHED) && values[1].Equals(WorkgroupCall.CallTypeEnum.INCOMING))
+            else if (values[0].Equals(WorkgroupCall.CallStatusEnum.Established) && values[1].Equals(WorkgroupCall.CallTypeEnum.Incoming))
                 return Kudu.Strings.Strings.workgroup_call_status_established_incoming;
-            else if (values[0].Equals(WorkgroupCall.CallStatusEnum.ESTABLISHED) && values[1].Equals(WorkgroupCall.CallTypeEnum.OUTGOING))
+            else if (values[0].Equals(WorkgroupCall.CallStatusEnum.Established) && values[1].Equals(WorkgroupCall.CallTypeEnum.Outgoing))
                 return Kudu.Strings.Strings.workgroup_call_status_established_outgoing;
             else
                 return "?";

@@ -1,10 +1,12 @@
 // Stands in for the native half of the bridge: the engine's start-up service (initialise, start,
-// stop, login and licence validation) behind kudu.StartupService, and the licence server it asks.
-// The engine keeps its state in memory, does no networking and answers through the callbacks the
+// stop, login and licence validation) behind kudu.StartupService and the licence server it asks,
+// the phone's audio settings and status, the user's published presence and the tone player. The
+// engine keeps its state in memory, does no networking and answers through the callbacks the
 // bridge registered. The licence server stand-in refuses every key; the login server stand-in
 // cannot be reached, so no login succeeds.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Runtime.InteropServices;
 
 internal partial class Module1
@@ -318,5 +320,168 @@ internal partial class Module1
             return kudu.LicenseFailedReason.NO_KEY;
         }
         return kudu.LicenseFailedReason.KEY_INVALID;
+    }
+    /// <summary>
+    /// The audio settings of one phone: microphone muted, speaker (rather than headset) on, and
+    /// the speaker volume.
+    /// </summary>
+    private sealed class PhoneAudio
+    {
+        internal bool micMuted;
+        internal bool speakerEnabled;
+        internal int speakerVolume = 50;
+    }
+
+    private static readonly Dictionary<IntPtr, PhoneAudio> phoneAudio = new Dictionary<IntPtr, PhoneAudio>();
+
+    private static unsafe PhoneAudio GetPhoneAudio(cev* phone)
+    {
+        PhoneAudio audio;
+        if (!phoneAudio.TryGetValue((IntPtr)phone, out audio))
+        {
+            audio = new PhoneAudio();
+            phoneAudio.Add((IntPtr)phone, audio);
+        }
+        return audio;
+    }
+
+    internal static unsafe bool IsMicMuted(cev* phone)
+    {
+        lock (phoneAudio)
+        {
+            return GetPhoneAudio(phone).micMuted;
+        }
+    }
+
+    internal static unsafe void SetMicMuted(cev* phone, bool muted)
+    {
+        lock (phoneAudio)
+        {
+            GetPhoneAudio(phone).micMuted = muted;
+        }
+    }
+
+    internal static unsafe bool IsSpeakerEnabled(cev* phone)
+    {
+        lock (phoneAudio)
+        {
+            return GetPhoneAudio(phone).speakerEnabled;
+        }
+    }
+
+    internal static unsafe int GetSpeakerVolume(cev* phone)
+    {
+        lock (phoneAudio)
+        {
+            return GetPhoneAudio(phone).speakerVolume;
+        }
+    }
+
+    internal static unsafe void SetSpeakerVolume(cev* phone, int volume)
+    {
+        lock (phoneAudio)
+        {
+            GetPhoneAudio(phone).speakerVolume = volume;
+        }
+    }
+
+    /// <summary>
+    /// Picks up the media devices as they are now. The stand-in has no audio or video devices,
+    /// so the set it holds (none) stays as it is and no change is reported.
+    /// </summary>
+    internal static unsafe void ConfigureMediaDevices(cev* phone, bool force)
+    {
+    }
+
+    /// <summary>
+    /// The status of each phone status service, by service; a service the engine never reported
+    /// on has status 0 (unknown).
+    /// </summary>
+    private static readonly Dictionary<IntPtr, int> phoneStatuses = new Dictionary<IntPtr, int>();
+
+    internal static unsafe int GetPhoneStatus(void* service)
+    {
+        lock (phoneStatuses)
+        {
+            int status;
+            phoneStatuses.TryGetValue((IntPtr)service, out status);
+            return status;
+        }
+    }
+    /// <summary>
+    /// The notes the engine publishes with the standard presence statuses, in the order of the
+    /// status numbers (kudu.PresenceInfo.StatusEnum): available, away, busy, do not disturb, on
+    /// the phone, not available for calls, offline, and offline as the server reports it.
+    /// </summary>
+    private static readonly string[] presenceStatusNotes =
+    {
+        "Available", "Away", "Busy", "Do not disturb", "On the phone", "Not available for calls", "Offline", "Offline",
+    };
+
+    internal static string GetPresenceStatusNote(int status)
+    {
+        if (status < 0 || status >= presenceStatusNotes.Length)
+        {
+            return string.Empty;
+        }
+        return presenceStatusNotes[status];
+    }
+
+    /// <summary>
+    /// The note published with the away status while the user is idle.
+    /// </summary>
+    internal static string GetIdlePresenceNote()
+    {
+        return "Idle";
+    }
+
+    /// <summary>
+    /// The presence each modifier last published: its status number and note. The stand-in has
+    /// no network, so it goes no further than the engine.
+    /// </summary>
+    private static readonly Dictionary<IntPtr, KeyValuePair<int, string>> publishedPresences = new Dictionary<IntPtr, KeyValuePair<int, string>>();
+
+    internal static unsafe void PublishPresence(void* modifier, int status, string note)
+    {
+        lock (publishedPresences)
+        {
+            publishedPresences[(IntPtr)modifier] = new KeyValuePair<int, string>(status, note ?? string.Empty);
+        }
+    }
+    /// <summary>
+    /// The alert tones each player was asked to play, in order. The stand-in has no sound device,
+    /// so a tone is not heard.
+    /// </summary>
+    private static readonly Dictionary<IntPtr, List<int>> playedAlertTones = new Dictionary<IntPtr, List<int>>();
+
+    internal static unsafe void PlayAlertTone(void* player, int tone)
+    {
+        lock (playedAlertTones)
+        {
+            List<int> tones;
+            if (!playedAlertTones.TryGetValue((IntPtr)player, out tones))
+            {
+                tones = new List<int>();
+                playedAlertTones.Add((IntPtr)player, tones);
+            }
+            tones.Add(tone);
+        }
+    }
+
+    /// <summary>
+    /// The player plays wave files: a file passes when it starts with a RIFF header of form WAVE.
+    /// A path that cannot be opened throws, as opening it does.
+    /// </summary>
+    internal static unsafe bool TestSoundFile(void* player, string path)
+    {
+        byte[] header = new byte[12];
+        int read;
+        using (FileStream file = File.OpenRead(path))
+        {
+            read = file.Read(header, 0, header.Length);
+        }
+        return read == header.Length
+            && header[0] == (byte)'R' && header[1] == (byte)'I' && header[2] == (byte)'F' && header[3] == (byte)'F'
+            && header[8] == (byte)'W' && header[9] == (byte)'A' && header[10] == (byte)'V' && header[11] == (byte)'E';
     }
 }

@@ -48,7 +48,7 @@ class NativeQueueHandle: IDisposable
 
 namespace kudu
 {
-    public class RelatedConversation: ConversationBase
+    public partial class RelatedConversation: ConversationBase
     {
         void CleanUp()
         {

@@ -9,7 +9,7 @@ namespace kudu
   /// Describes a chat to open. Each constructor fixes whether it is a group chat and sets the
   /// defaults for the fields it does not take.
   /// </summary>
-  public class NewImSessionCommandArg {
+  public partial class NewImSessionCommandArg {
     // Methods
     #region Methods
 

@@ -7,7 +7,7 @@ namespace kudu
     /// One remote party of a conversation: its address, its call details and how far its leg of
     /// the call has got.
     /// </summary>
-    public class Participant : PropertyImplementation
+    public partial class Participant : PropertyImplementation
     {
         public enum ConnectionStatusEnum
         {

@@ -6,7 +6,7 @@ namespace kudu
     /// <summary>
     /// Wraps the native phone status and raises "Status" change notifications for bound views.
     /// </summary>
-    public class PhoneStatusService : PropertyImplementation
+    public partial class PhoneStatusService : PropertyImplementation
     {
         /// <summary>
         /// The numeric values are not in declaration order; match values, not positions, when
@@ -25,7 +25,12 @@ namespace kudu
             AllEnabledAccountsFailed = 5,
             AllEnabledAccountsReady = 4,
             PartialEnablingFailure = 3,
-            PartialEnabledAccountsReady = 2
+            PartialEnabledAccountsReady = 2,
+            // Statuses the views test for that the native status callback never reports.
+            AccountInitializationFailed = 12,
+            AccountRelaunchNeeded = 13,
+            OnCall = 14,
+            IdleAfterOnCall = 15
         }
         /// <summary>
         /// The managed delegate field is kept alive alongside the native handler so the callback is

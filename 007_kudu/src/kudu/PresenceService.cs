@@ -9,7 +9,7 @@ namespace kudu
     /// Publishes the user's own presence and passes on presence updates of contacts and incoming
     /// presence (subscription) requests.
     /// </summary>
-    public class PresenceService : PropertyImplementation
+    public partial class PresenceService : PropertyImplementation
     {
         internal delegate void OnPresenceAvailabilityChangedDelegate([MarshalAs(UnmanagedType.U1)] bool isAvailable);
 

@@ -27,6 +27,10 @@ namespace kudu
       get {
         return this.longSetting;
       }
+      set {
+        this.longSetting = value;
+        NotifyPropertyChanged("LongSetting");
+      }
     }
   }
 }

@@ -6,7 +6,7 @@ namespace kudu
     /// <summary>
     /// Plays alert tones through a native player and raises OnAlertToneCompleted when one finishes.
     /// </summary>
-    public class TonePlayer : IDisposable
+    public partial class TonePlayer : IDisposable
     {
         /// <summary>
         /// Values are not declared in numeric order; the numbers are what the native side reports

@@ -70,7 +70,7 @@ namespace Kudu.Dialogs
             DataContext = StartupService.Instance.MyPhoneService.MyDiagnosticService;
             StartupService.Instance.MyPhoneService.PropertyChanged += new PropertyChangedEventHandler(PhoneService_PropertyChanged);
             StartupService.Instance.MyPhoneService.MyDiagnosticService.LogFileUploadComplete += new LogFileUploadCompleteDelegate(MyDiagnosticService_LogFileUploadComplete);
-            StartupService.Instance.MyPhoneService.MediaDevicesChanged += new MediaDevicesChangedDelegate(PhoneService_MediaDevicesChanged);
+            StartupService.Instance.MyPhoneService.MediaDevicesChanged += new PhoneService.MediaDevicesChangedDelegate(PhoneService_MediaDevicesChanged);
             Closed += new System.EventHandler(TestingWindow_Closed);
 
             setupDevices();
@@ -331,7 +331,7 @@ namespace Kudu.Dialogs
                 // dialog, keeps the window alive and keeps calling into it.
                 ps.PropertyChanged -= new PropertyChangedEventHandler(PhoneService_PropertyChanged);
                 ps.MyDiagnosticService.LogFileUploadComplete -= new LogFileUploadCompleteDelegate(MyDiagnosticService_LogFileUploadComplete);
-                ps.MediaDevicesChanged -= new MediaDevicesChangedDelegate(PhoneService_MediaDevicesChanged);
+                ps.MediaDevicesChanged -= new PhoneService.MediaDevicesChangedDelegate(PhoneService_MediaDevicesChanged);
 
                 // Stop playing sound
                 StartupService.Instance.MyPhoneService.MyDiagnosticService.StopTestSoundCommand.Execute();

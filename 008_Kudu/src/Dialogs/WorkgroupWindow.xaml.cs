@@ -78,7 +78,7 @@ namespace Kudu.Dialogs
 
 			// Members missing from the contact list still get a menu built from their address
 			// alone, so the menu is offered for every member.
-			kudu.Contact contact = kudu.StartupService.Instance.MyPhoneService.MyContactService.lookup(endpoint.Address, false);
+			kudu.Contact contact = kudu.StartupService.Instance.MyPhoneService.MyContactService.lookup(endpoint.Addr.Address, false);
 			System.Collections.Generic.List<Control> controls = null;
 			if (contact != null)
 			{
@@ -86,7 +86,7 @@ namespace Kudu.Dialogs
 			}
 			else
 			{
-				controls = Kudu.Utils.ContactContextMenu.GetItems(endpoint.Address, this);
+				controls = Kudu.Utils.ContactContextMenu.GetItems(endpoint.Addr.Address, this);
 			}
 
 			// With no menu entries the click is marked handled, which keeps any stale ContextMenu
@@ -200,7 +200,7 @@ namespace Kudu.Dialogs
 			if (endpoint == null)
 				return;
 
-			kudu.Contact contact = kudu.StartupService.Instance.MyPhoneService.MyContactService.lookup(endpoint.Address, false);
+			kudu.Contact contact = kudu.StartupService.Instance.MyPhoneService.MyContactService.lookup(endpoint.Addr.Address, false);
 			if (contact == null)
 			{
 				if (this.mFlyout != null)
@@ -218,7 +218,7 @@ namespace Kudu.Dialogs
 				{
 					this.mFlyout.DoClose();
 
-					if (this.mFlyoutAddress == endpoint.Address)
+					if (this.mFlyoutAddress == endpoint.Addr.Address)
 					{
 						this.mFlyout = null;
 						this.mFlyoutAddress = "";
@@ -226,7 +226,7 @@ namespace Kudu.Dialogs
 					}
 				}
 
-				this.mFlyoutAddress = endpoint.Address;
+				this.mFlyoutAddress = endpoint.Addr.Address;
 				this.mFlyout = new Dialogs.ContactFlyoutWindow(contact);
 				this.mFlyout.Show();
 
@@ -246,7 +246,7 @@ namespace Kudu.Dialogs
 		{
 			// A non-null value that is not this enum type throws InvalidCastException; a null
 			// value throws NullReferenceException.
-			return ((kudu.WorkgroupEndpoint.SubscriptionStatusEnum)value) == kudu.WorkgroupEndpoint.SubscriptionStatusEnum.ACTIVE;
+			return ((kudu.WorkgroupEndpoint.SubscriptionStatusEnum)value) == kudu.WorkgroupEndpoint.SubscriptionStatusEnum.Active;
 		}
 
 		public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)

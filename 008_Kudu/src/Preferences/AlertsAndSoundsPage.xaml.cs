@@ -129,27 +129,27 @@ namespace Kudu.Preferences
             {
                 if (selectedItem.Equals(IncomingCall))
                 {   
-                    StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(TonePlayer.AlertToneTypeEnum.TYPE_INCOMING_CALL);
+                    StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(TonePlayer.AlertToneTypeEnum.IncomingCall);
                 }
                 else if (selectedItem.Equals(CallWaiting))
                 {
-                    StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(TonePlayer.AlertToneTypeEnum.TYPE_CALL_WAITING);
+                    StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(TonePlayer.AlertToneTypeEnum.CallWaiting);
                 }
                 else if (selectedItem.Equals(CallHangup))
                 {
-                    StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(TonePlayer.AlertToneTypeEnum.TYPE_CALL_HANGUP);
+                    StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(TonePlayer.AlertToneTypeEnum.HangUp);
                 }
                 else if (selectedItem.Equals(IncomingIM))
                 {
-                    StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(TonePlayer.AlertToneTypeEnum.TYPE_NEW_IM);
+                    StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(TonePlayer.AlertToneTypeEnum.NewIM);
                 }
                 else if (selectedItem.Equals(ContactOnline))
                 {
-                    StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(TonePlayer.AlertToneTypeEnum.TYPE_CONTACT_ONLINE);
+                    StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(TonePlayer.AlertToneTypeEnum.ContactOnline);
                 }
                 else if (selectedItem.Equals(ContactOffline))
                 {
-                    StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(TonePlayer.AlertToneTypeEnum.TYPE_CONTACT_OFFLINE);
+                    StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(TonePlayer.AlertToneTypeEnum.ContactOffline);
                 }
             }
         }

@@ -18,7 +18,7 @@ namespace Kudu.Preferences
         public USBButtonPage()
         {
             InitializeComponent();
-            StartupService.Instance.MyPhoneService.MediaDevicesChanged += new MediaDevicesChangedDelegate(OnMediaDevicesChanged);
+            StartupService.Instance.MyPhoneService.MediaDevicesChanged += new PhoneService.MediaDevicesChangedDelegate(OnMediaDevicesChanged);
             // Bindings on this page resolve against the HID device object, not against this
             // control, so HeadsetHids and the Enable flags need an explicit source.
             this.DataContext = StartupService.Instance.MyPhoneService.MyHidService.HidControlsDevice;
@@ -29,7 +29,7 @@ namespace Kudu.Preferences
             DisableConfigure();
             // A new delegate over the same target and method compares equal, so this removes the
             // handler added in the constructor.
-            StartupService.Instance.MyPhoneService.MediaDevicesChanged -= new MediaDevicesChangedDelegate(OnMediaDevicesChanged);
+            StartupService.Instance.MyPhoneService.MediaDevicesChanged -= new PhoneService.MediaDevicesChangedDelegate(OnMediaDevicesChanged);
         }
 
         public void UpdateSettings()

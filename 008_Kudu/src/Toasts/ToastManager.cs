@@ -283,11 +283,11 @@ namespace Kudu.Toasts
             
             else if (iToast.Type == kudu.IToast.TypeEnum.NEW_USER_ONLINE && !alert["preferences"]["alerts"]["disableOnlineSound"].BoolSetting)
             {
-                kudu.StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(kudu.TonePlayer.AlertToneTypeEnum.CONTACT_ONLINE);
+                kudu.StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(kudu.TonePlayer.AlertToneTypeEnum.ContactOnline);
             }
             else if (iToast.Type == kudu.IToast.TypeEnum.NEW_USER_OFFLINE && !alert["preferences"]["alerts"]["disableOfflineSound"].BoolSetting)
             {
-                kudu.StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(kudu.TonePlayer.AlertToneTypeEnum.CONTACT_OFFLINE);
+                kudu.StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(kudu.TonePlayer.AlertToneTypeEnum.ContactOffline);
             }
 
         }
