@@ -977,7 +977,8 @@ namespace Kudu
         /// </summary>
         void OnRecordingStopped(String path,
                                 String recordedFile,
-                                String fileExt)
+                                String fileExt,
+                                Boolean isScreenshareMedia)
         {
             this.IsRecording = false;
 
