@@ -26,7 +26,7 @@ namespace Kudu
             }
 
             // Every TextBox in the app selects its whole text when it gets focus.
-            EventManager.RegisterClassHandler(typeof(TextBox), GotFocusEvent, new RoutedEventHandler(TextBox_GotFocus));
+            EventManager.RegisterClassHandler(typeof(TextBox), UIElement.GotFocusEvent, new RoutedEventHandler(TextBox_GotFocus));
             
             // Saved control state is applied before any window is created.
             ElementStateOperations.Load(Settings.Default.ControlPersistence);

@@ -4,6 +4,8 @@ using mshtml;
 
 namespace Kudu
 {
+    public delegate void DOMHtmlEvent(IHTMLEventObj e);
+
     /// <summary>
     /// Visible to COM so the browser can call this object as an event handler.
     /// </summary>

@@ -2,6 +2,8 @@ using System.Windows;
 
 namespace Kudu
 {
+	public delegate void FontSelectionEventHandler(object sender, FontSelectionEventArgs e);
+
 	/// <summary>
 	/// Routed args that carry the font name (null if none) and size (0 if none) picked in
 	/// EditorMenu.

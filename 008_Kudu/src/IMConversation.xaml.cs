@@ -14,7 +14,6 @@ using System.Windows.Navigation;
 using Kudu.Strings;
 using Kudu.Properties;
 using Kudu.Win32Interop;
-using Kudu.Resources;
 using Kudu.Utils;
 using kudu;
 
@@ -31,6 +30,7 @@ namespace Kudu
         public event PropertyChangedEventHandler PropertyChanged;
         private bool mMsgReceived = false;
         private bool mDocLoaded = false;
+        private readonly StringBuilder mPendingOutput = new StringBuilder();
         private DispatcherTimer mIdleTimer;
         private string _RemoteName;
         private string _RemoteChatState;
@@ -387,6 +387,30 @@ namespace Kudu
             }
         }
 
+        /// <summary>
+        /// Adds the message to the end of the conversation. Until the output document has loaded,
+        /// messages are collected and the document is loaded again holding all of them.
+        /// </summary>
+        private void DisplayOutputMsg(string html)
+        {
+            IHTMLDocument2 doc = mDocLoaded ? HtmlOutput.Document as IHTMLDocument2 : null;
+            if (doc != null && doc.body != null)
+            {
+                doc.body.innerHTML += html;
+            }
+            else
+            {
+                mPendingOutput.Append(html);
+                HtmlOutput.NavigateToString("<html><body>" + mPendingOutput.ToString() + "</body></html>");
+            }
+        }
+
+        private void HtmlOutput_LoadCompleted(object sender, NavigationEventArgs e)
+        {
+            mDocLoaded = true;
+            mPendingOutput.Length = 0;
+        }
+
         private void HtmlOutput_Navigating(object sender, NavigatingCancelEventArgs e)
         {
             if (e.Uri != null)
@@ -464,7 +488,7 @@ namespace Kudu
         {
             string result = input;
 
-            string[] equivalent = Emoticons.GetText(t);
+            List<string> equivalent = Emoticons.GetText(t);
 
             foreach (string s in equivalent)
             {

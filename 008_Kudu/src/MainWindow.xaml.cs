@@ -27,6 +27,7 @@ namespace Kudu {
     using System.Windows.Automation.Peers;
     using System.Windows.Automation.Provider;
     using Kudu.Utils;
+    using Mouse = System.Windows.Input.Mouse;
     using Kudu.ApiMessages;
     using MeltaFen.ExternalContactFactories;
     using Kudu.FileTransfer;
@@ -386,7 +387,7 @@ namespace Kudu {
             #endregion
 
             //status Stop event
-            StartupMachine.Instance.Stopped += new StoppedEventHandler(OnStopped);
+            StartupMachine.Instance.Stopped += new kudu.StartupServiceStoppedDelegate(OnStopped);
 
             //the only place to connect doms from phoneService to UI:
             ConversationsPanel.ItemsSource = PhoneService.MyConversationService.AllConversations;

@@ -16,57 +16,57 @@ namespace Kudu
 		/// <summary>
 		/// Indicates that the service has been initialized property and the UI can be started.
 		/// </summary>
-		public event Kudu.InitializedEventHandler Initialized;
+		public event kudu.StartupServiceInitializedDelegate Initialized;
 
 		/// <summary>
 		/// Indicates that the user license has expired
 		/// </summary>
-		public event Kudu.TimebombExpiredEventHandler TimebombExpired;
+		public event kudu.StartupServiceTimebombExpiredDelegate TimebombExpired;
 
 		/// <summary>
 		/// Indicates that the softphone has been started and is ready for use.
 		/// </summary>
-		public event Kudu.StartedEventHandler Started;
+		public event kudu.StartupServiceStartedDelegate Started;
 
 		/// <summary>
 		/// Indicates that the softphone has been stopped and is no longer in use.
 		/// </summary>
-		public event Kudu.StoppedEventHandler Stopped;
+		public event kudu.StartupServiceStoppedDelegate Stopped;
 
 		/// <summary>
 		/// Indicates that the authentication process started.
 		/// </summary>
-		public event Kudu.LoginStartedEventHandler LoginStarted;
+		public event kudu.StartupServiceLoginStartedDelegate LoginStarted;
 
 		/// <summary>
 		/// Indicates that the user wishes to stop the login process.
 		/// </summary>
-		public event Kudu.LoginCancelledEventHandler LoginCancelled;
+		public event kudu.StartupServiceLoginCancelledDelegate LoginCancelled;
 
 		/// <summary>
 		/// Indicates that the authentication process failed.
 		/// </summary>
-		public event Kudu.LoginFailedEventHandler LoginFailed;
+		public event kudu.StartupServiceLoginFailedDelegate LoginFailed;
 
 		/// <summary>
 		/// Indicates that the authentication process succeeded.
 		/// </summary>
-		public event Kudu.LoginSucceededEventHandler LoginSucceeded;
+		public event kudu.StartupServiceLoginSucceededDelegate LoginSucceeded;
 
 		/// <summary>
 		/// Indicates that the license validation process started.
 		/// </summary>
-		public event Kudu.LicenseValidationStartedEventHandler LicenseValidationStarted;
+		public event kudu.StartupServiceLicenseValidationStartedDelegate LicenseValidationStarted;
 
 		/// <summary>
 		/// Indicates that the license validation process succeeded.
 		/// </summary>
-		public event Kudu.LicenseValidationCompletedEventHandler LicenseValidationCompleted;
+		public event kudu.StartupServiceLicenseValidationCompletedDelegate LicenseValidationCompleted;
 
 		/// <summary>
 		/// Indicates that the license validation process failed.
 		/// </summary>
-		public event Kudu.LicenseValidationFailedEventHandler LicenseValidationFailed;
+		public event kudu.StartupServiceLicenseValidationFailedDelegate LicenseValidationFailed;
 
 		private StartupMachine()
 		{

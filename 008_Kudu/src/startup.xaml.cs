@@ -14,9 +14,6 @@ using System.Windows.Automation.Peers;
 using System.Windows.Automation.Provider;
 
 using Kudu.Dialogs;
-using Kudu.Dialogs.Chat;
-using Kudu.Dialogs.Buddy;
-using Kudu.Chat;
 using kudu;
 
 namespace Kudu
@@ -67,13 +64,13 @@ namespace Kudu
 
                 // The handlers are attached before the timer first fires and calls Init, so no
                 // event raised during Init is missed.
-                StartupMachine.Instance.Initialized += new InitializedEventHandler(OnInitialized);
-                StartupMachine.Instance.TimebombExpired += new TimebombExpiredEventHandler(OnTimebombExpired);
-                StartupMachine.Instance.Started += new StartedEventHandler(OnStarted);
-                StartupMachine.Instance.LoginSucceeded += new LoginSucceededEventHandler(OnLoginSucceeded);
-                StartupMachine.Instance.LicenseValidationStarted += new LicenseValidationStartedEventHandler(OnLicenseValidationStarted);
-                StartupMachine.Instance.LicenseValidationCompleted += new LicenseValidationCompletedEventHandler(OnLicenseValidationCompleted);
-                StartupMachine.Instance.LicenseValidationFailed += new LicenseValidationFailedEventHandler(OnLicenseValidationFailed);
+                StartupMachine.Instance.Initialized += new kudu.StartupServiceInitializedDelegate(OnInitialized);
+                StartupMachine.Instance.TimebombExpired += new kudu.StartupServiceTimebombExpiredDelegate(OnTimebombExpired);
+                StartupMachine.Instance.Started += new kudu.StartupServiceStartedDelegate(OnStarted);
+                StartupMachine.Instance.LoginSucceeded += new kudu.StartupServiceLoginSucceededDelegate(OnLoginSucceeded);
+                StartupMachine.Instance.LicenseValidationStarted += new kudu.StartupServiceLicenseValidationStartedDelegate(OnLicenseValidationStarted);
+                StartupMachine.Instance.LicenseValidationCompleted += new kudu.StartupServiceLicenseValidationCompletedDelegate(OnLicenseValidationCompleted);
+                StartupMachine.Instance.LicenseValidationFailed += new kudu.StartupServiceLicenseValidationFailedDelegate(OnLicenseValidationFailed);
             }
         }
 

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Diagnostics;
 
 using Kudu;
-using Kudu.Logging;
 using Kudu.Validation;
 using Kudu.Preferences;
 
