@@ -16,32 +16,32 @@ namespace Kudu {
             System.Globalization.CultureInfo culture) {
 
             // value is not null-checked, so a null binding value throws here.
-            if (value.Equals(ContactAddress.AddressTypeEnum.Softphone)) {
+            if (value.Equals(AddressTypeEnum.UriAddress)) {
                 return Strings.Strings.contact_softphone;
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.IM)) {
+            } else if (value.Equals(AddressTypeEnum.JidAddress)) {
                 return Strings.Strings.im_caption;
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.Home)) {
+            } else if (value.Equals(AddressTypeEnum.HomeNumber)) {
                 return Strings.Strings.contact_home;
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.Business)) {
+            } else if (value.Equals(AddressTypeEnum.BusinessNumber)) {
                 // Business addresses are labelled with the work caption.
                 return Strings.Strings.contact_work;
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.Mobile)) {
+            } else if (value.Equals(AddressTypeEnum.MobileNumber)) {
                 return Strings.Strings.contact_mobile;
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.Fax)) {
+            } else if (value.Equals(AddressTypeEnum.FaxNumber)) {
                 return Strings.Strings.fax_contact_sharedCmFax;
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.Email)) {
+            } else if (value.Equals(AddressTypeEnum.EmailAddress)) {
                 return Strings.Strings.email_sharedcm_email;
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.WWW)) {
+            } else if (value.Equals(AddressTypeEnum.WebAddress)) {
                 return Strings.Strings.contact_website;
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.Other)) {
+            } else if (value.Equals(AddressTypeEnum.OtherAddress)) {
                 // Unlike the other cases this label is a fixed, untranslated string.
                 return "Other";
             }
@@ -69,38 +69,38 @@ namespace Kudu {
 
             // A null or non-ContactAddress value makes ca null and throws on the next line.
             ContactAddress ca = value as ContactAddress;
-            ContactAddress.AddressTypeEnum addressType = ca.AddressType;
-            ContactAddress.CommunicationTypeEnum communicationType = ca.CommunicationType;
+            AddressTypeEnum addressType = ca.AddressType;
+            CommunicationTypeEnum communicationType = ca.CommunicationType;
 
             // Has to come before the plain softphone case so a softphone address used for IM reads
             // as IM.
-            if (addressType.Equals(ContactAddress.AddressTypeEnum.Softphone) && communicationType.Equals(ContactAddress.CommunicationTypeEnum.IM)) {
+            if (addressType.Equals(AddressTypeEnum.UriAddress) && communicationType.Equals(CommunicationTypeEnum.IM)) {
                 return Strings.Strings.im_caption;
-            } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Softphone)) {
+            } else if (addressType.Equals(AddressTypeEnum.UriAddress)) {
                 return Strings.Strings.contact_softphone;
 
-            } else if (addressType.Equals(ContactAddress.AddressTypeEnum.IM)) {
+            } else if (addressType.Equals(AddressTypeEnum.JidAddress)) {
                 return Strings.Strings.im_caption;
 
-            } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Home)) {
+            } else if (addressType.Equals(AddressTypeEnum.HomeNumber)) {
                 return Strings.Strings.contact_home;
 
-            } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Business)) {
+            } else if (addressType.Equals(AddressTypeEnum.BusinessNumber)) {
                 return Strings.Strings.contact_work;
 
-            } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Mobile)) {
+            } else if (addressType.Equals(AddressTypeEnum.MobileNumber)) {
                 return Strings.Strings.contact_mobile;
 
-            } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Fax)) {
+            } else if (addressType.Equals(AddressTypeEnum.FaxNumber)) {
                 return Strings.Strings.fax_contact_sharedCmFax;
 
-            } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Email)) {
+            } else if (addressType.Equals(AddressTypeEnum.EmailAddress)) {
                 return Strings.Strings.email_sharedcm_email;
 
-            } else if (addressType.Equals(ContactAddress.AddressTypeEnum.WWW)) {
+            } else if (addressType.Equals(AddressTypeEnum.WebAddress)) {
                 return Strings.Strings.contact_website;
 
-            } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Other)) {
+            } else if (addressType.Equals(AddressTypeEnum.OtherAddress)) {
                 return "Other";
             }
             return "?";

@@ -18,31 +18,31 @@ namespace Kudu {
             System.Globalization.CultureInfo culture) {
 
             // value is not null-checked, so a null binding value throws here.
-            if (value.Equals(ContactAddress.AddressTypeEnum.Softphone)) {
+            if (value.Equals(AddressTypeEnum.UriAddress)) {
                 return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutSoftphone");
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.IM)) {
+            } else if (value.Equals(AddressTypeEnum.JidAddress)) {
                 return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutIM");
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.Home)) {
+            } else if (value.Equals(AddressTypeEnum.HomeNumber)) {
                 return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutHome");
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.Business)) {
+            } else if (value.Equals(AddressTypeEnum.BusinessNumber)) {
                 return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutBusiness");
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.Mobile)) {
+            } else if (value.Equals(AddressTypeEnum.MobileNumber)) {
                 return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutMobile");
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.Fax)) {
+            } else if (value.Equals(AddressTypeEnum.FaxNumber)) {
                 return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutFax");
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.Email)) {
+            } else if (value.Equals(AddressTypeEnum.EmailAddress)) {
                 return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutEmail");
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.WWW)) {
+            } else if (value.Equals(AddressTypeEnum.WebAddress)) {
                 return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutWWW");
 
-            } else if (value.Equals(ContactAddress.AddressTypeEnum.Other)) {
+            } else if (value.Equals(AddressTypeEnum.OtherAddress)) {
                 return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutOther");
             }
             return "?";
@@ -76,37 +76,37 @@ namespace Kudu {
                     // A value that is not a ContactAddress becomes null and throws on the next
                     // line.
                     ContactAddress ca = (value as ContactAddress);
-                    ContactAddress.AddressTypeEnum addressType = ca.AddressType;
-                    ContactAddress.CommunicationTypeEnum communicationType = ca.CommunicationType;
+                    AddressTypeEnum addressType = ca.AddressType;
+                    CommunicationTypeEnum communicationType = ca.CommunicationType;
                     // This check must stay ahead of the plain softphone check, or IM softphone
                     // addresses would get the softphone icon.
-                    if (addressType.Equals(ContactAddress.AddressTypeEnum.Softphone) && communicationType.Equals(ContactAddress.CommunicationTypeEnum.IM)) {
+                    if (addressType.Equals(AddressTypeEnum.UriAddress) && communicationType.Equals(CommunicationTypeEnum.IM)) {
                         return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutIM");
-                    } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Softphone)) {
+                    } else if (addressType.Equals(AddressTypeEnum.UriAddress)) {
                         return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutSoftphone");
 
-                    } else if (addressType.Equals(ContactAddress.AddressTypeEnum.IM)) {
+                    } else if (addressType.Equals(AddressTypeEnum.JidAddress)) {
                         return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutIM");
 
-                    } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Home)) {
+                    } else if (addressType.Equals(AddressTypeEnum.HomeNumber)) {
                         return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutHome");
 
-                    } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Business)) {
+                    } else if (addressType.Equals(AddressTypeEnum.BusinessNumber)) {
                         return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutBusiness");
 
-                    } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Mobile)) {
+                    } else if (addressType.Equals(AddressTypeEnum.MobileNumber)) {
                         return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutMobile");
 
-                    } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Fax)) {
+                    } else if (addressType.Equals(AddressTypeEnum.FaxNumber)) {
                         return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutFax");
 
-                    } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Email)) {
+                    } else if (addressType.Equals(AddressTypeEnum.EmailAddress)) {
                         return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutEmail");
 
-                    } else if (addressType.Equals(ContactAddress.AddressTypeEnum.WWW)) {
+                    } else if (addressType.Equals(AddressTypeEnum.WebAddress)) {
                         return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutWWW");
 
-                    } else if (addressType.Equals(ContactAddress.AddressTypeEnum.Other)) {
+                    } else if (addressType.Equals(AddressTypeEnum.OtherAddress)) {
                         return (System.Windows.Controls.ControlTemplate)MainWindow.Self.FindResource("IconSimple_FlyoutOther");
                     }
                 }

@@ -687,35 +687,35 @@ namespace Kudu
 
             ContactAddress defaultAddress = c.DefaultAddress;
             if (defaultAddress.CommunicationType.Equals
-                        (ContactAddress.CommunicationTypeEnum.Phone))
+                        (CommunicationTypeEnum.Phone))
             {
                 CallableAddress address =
                     StartupService.Instance.MyPhoneService.MyConversationService.
                         CreateCallableAddress(c.DisplayName, defaultAddress.Address,
-                            defaultAddress.AddressType);
+                            defaultAddress.AddressType, 0);
                 MainWindow.Self.CallPanel.PlaceCall(defaultAddress.Address,
                         defaultAddress.AddressToDisplay, address);
             }
             else if (defaultAddress.CommunicationType.Equals
-                        (ContactAddress.CommunicationTypeEnum.IM))
+                        (CommunicationTypeEnum.IM))
             {
                 // SIP text-only addresses open an IM session that is flagged as text-only.
                 bool SIPTextOnly = defaultAddress.AddressType.
-                    Equals(ContactAddress.AddressTypeEnum.SIP_TEXT);
+                    Equals(AddressTypeEnum.UriAddress);
                 c.MessageCommand.Execute(new NewImSessionCommandArg(defaultAddress.Address, SIPTextOnly));
             }
             else if (defaultAddress.CommunicationType.Equals
-                        (ContactAddress.CommunicationTypeEnum.Email))
+                        (CommunicationTypeEnum.OtherType))
             {
                 if (defaultAddress.AddressType.
-                        Equals(ContactAddress.AddressTypeEnum.Email))
+                        Equals(AddressTypeEnum.EmailAddress))
                 {
                     Application.LaunchEmailClient(defaultAddress.Address);
                 }
-                else if (defaultAddress.AddressType.
-                    Equals(ContactAddress.AddressTypeEnum.SMS) ||
+                else if (defaultAddress.CommunicationType.
+                    Equals(CommunicationTypeEnum.SMS) ||
                     defaultAddress.AddressType.
-                    Equals(ContactAddress.AddressTypeEnum.ZERO_ENTRY))
+                    Equals(AddressTypeEnum.OtherAddress))
                 {
                     // Do nothing
                 }
@@ -725,7 +725,7 @@ namespace Kudu
                     CallableAddress address =
                                 StartupService.Instance.MyPhoneService.MyConversationService.
                                     CreateCallableAddress(c.DisplayName, defaultAddress.Address,
-                                        defaultAddress.AddressType);
+                                        defaultAddress.AddressType, 0);
                     MainWindow.Self.CallPanel.PlaceCall(defaultAddress.Address,
                             defaultAddress.AddressToDisplay, address);
                 }
@@ -741,7 +741,7 @@ namespace Kudu
                     CallableAddress address =
                         StartupService.Instance.MyPhoneService.MyConversationService.
                             CreateCallableAddress(c.DisplayName, first.Address,
-                                first.AddressType);
+                                first.AddressType, 0);
                     MainWindow.Self.CallPanel.PlaceCall(first.Address, first.AddressToDisplay, address);
                 }
             }

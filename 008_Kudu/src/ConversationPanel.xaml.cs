@@ -1014,7 +1014,7 @@ namespace Kudu
 
             ContactModifier modifyingContact = StartupService.Instance.MyPhoneService.MyContactService.NewContact;
             ObservableCollection<ContactAddress> contactAddress = new ObservableCollection<ContactAddress>();
-            ContactAddress newContactAddress = new ContactAddress(ContactAddress.AddressTypeEnum.SIP, addr);
+            ContactAddress newContactAddress = new ContactAddress(AddressTypeEnum.UriAddress, addr);
 
             contactAddress.Add(newContactAddress);
             modifyingContact.Addresses = new ReadOnlyObservableCollection<ContactAddress>(contactAddress);

@@ -388,7 +388,7 @@ namespace Kudu
             // Entries without a phone number do nothing on the default action.
             if( dirItem.Phone != "" )
             {
-                kudu.CallableAddress address = kudu.StartupService.Instance.MyPhoneService.MyConversationService.CreateCallableAddress( dirItem.DisplayName, dirItem.Phone, kudu.ContactAddress.AddressTypeEnum.Work );
+                kudu.CallableAddress address = kudu.StartupService.Instance.MyPhoneService.MyConversationService.CreateCallableAddress( dirItem.DisplayName, dirItem.Phone, kudu.AddressTypeEnum.BusinessNumber, 0 );
                 MainWindow.Self.CallPanel.PlaceCall( dirItem.Phone, dirItem.Phone, address );
             }
         }

@@ -211,7 +211,7 @@ namespace Kudu
             mIM.ChatState.PausedCommand.Execute();
         }
 
-        private void OnMessageReceived(string plain, string html, bool first)
+        private void OnMessageReceived(IMSession session, string plain, string html, long time, bool first, ChatParticipant sender)
         {
             DisplayOutputMsg(ComposeRemoteMsg(html));
             mLastMsgReceived = DateTime.Now;
@@ -309,7 +309,7 @@ namespace Kudu
 
         private void OnSendMessageFailure(IMSession.FailureReasonEnum reason)
         {
-            if (reason.Equals(IMSession.FailureReasonEnum.Failed))
+            if (reason.Equals(IMSession.FailureReasonEnum.CannotBeDelivered))
             {
                 DisplayOutputMsg(ComposeFailedToDeliverMsg());
             }

@@ -1317,7 +1317,7 @@ namespace Kudu {
             this.mMatchContactsOutlook = new SourceFactoryMatchContactsDelegate(MatchContactsOutlook);
 
             StartupService.Instance.MyPhoneService.MyContactService.registerContactSourceFactory(
-                ContactService.ContactFactorySourceEnum.OUTLOOK, this.mCreateFactoryOutlook,
+                ContactService.ContactFactorySourceEnum.Outlook, this.mCreateFactoryOutlook,
                 this.mInitFactoryOutlook, this.mMatchContactsOutlook);
 
             // Create CSV contact factory
@@ -1326,7 +1326,7 @@ namespace Kudu {
             this.mMatchContactsCSV = new SourceFactoryMatchContactsDelegate(MatchContactsCSV);
 
             StartupService.Instance.MyPhoneService.MyContactService.registerContactSourceFactory(
-                ContactService.ContactFactorySourceEnum.EXTERNAL_CSV, this.mCreateFactoryCSV,
+                ContactService.ContactFactorySourceEnum.CSV, this.mCreateFactoryCSV,
                 this.mInitFactoryCSV, this.mMatchContactsCSV);
 
             // Create VCard contact factory
@@ -1335,7 +1335,7 @@ namespace Kudu {
             this.mMatchContactsVCard = new SourceFactoryMatchContactsDelegate(MatchContactsVCard);
 
             StartupService.Instance.MyPhoneService.MyContactService.registerContactSourceFactory(
-                ContactService.ContactFactorySourceEnum.EXTERNAL_VCARD, this.mCreateFactoryVCard,
+                ContactService.ContactFactorySourceEnum.VCARD, this.mCreateFactoryVCard,
                 this.mInitFactoryVCard, this.mMatchContactsVCard);
         }
 

@@ -162,11 +162,11 @@ namespace Kudu
                 // other protocol are kept.
                 foreach (ContactAddress address in contactModifier.Addresses)
                 {
-                    if (address.AddressType.Equals(ContactAddress.AddressTypeEnum.SIP) && mProtocol.Equals(Account.AccountProtocolEnum.SIP))
+                    if (address.AddressType.Equals(AddressTypeEnum.UriAddress) && mProtocol.Equals(Account.AccountProtocolEnum.SIP))
                     {
                         continue; // don't copy that address since we will update it with mPresenceRequest.Address
                     }
-                    else if (address.AddressType.Equals(ContactAddress.AddressTypeEnum.XMPP) && mProtocol.Equals(Account.AccountProtocolEnum.XMPP))
+                    else if (address.AddressType.Equals(AddressTypeEnum.JidAddress) && mProtocol.Equals(Account.AccountProtocolEnum.XMPP))
                     {
                         continue; // don't copy that address since we will update it with mPresenceRequest.Address
                     }
@@ -179,11 +179,11 @@ namespace Kudu
             // carries the request address under the account's protocol.
             if (mProtocol.Equals(Account.AccountProtocolEnum.SIP))
             {
-                addresses.Add(new ContactAddress(ContactAddress.AddressTypeEnum.SIP, mPresenceRequest.Address));
+                addresses.Add(new ContactAddress(AddressTypeEnum.UriAddress, mPresenceRequest.Address));
             }
             else
             {
-                addresses.Add(new ContactAddress(ContactAddress.AddressTypeEnum.XMPP, mPresenceRequest.Address));
+                addresses.Add(new ContactAddress(AddressTypeEnum.JidAddress, mPresenceRequest.Address));
             }
 
             contactModifier.Addresses = new ReadOnlyObservableCollection<ContactAddress>(addresses);
@@ -306,7 +306,7 @@ namespace Kudu
 
             foreach (ContactAddress address in addresses)
             {
-                if (address.AddressType.Equals(ContactAddress.AddressTypeEnum.SIP))
+                if (address.AddressType.Equals(AddressTypeEnum.UriAddress))
                 {         
                     if (address.AddressToDisplay.Equals(mPresenceRequest.AddressToDisplay))
                     {
@@ -314,7 +314,7 @@ namespace Kudu
                         return true;
                     }
                 }
-                else if (address.AddressType.Equals(ContactAddress.AddressTypeEnum.XMPP))
+                else if (address.AddressType.Equals(AddressTypeEnum.JidAddress))
                 {                    
                     if (address.AddressToDisplay.Equals(mPresenceRequest.AddressToDisplay))
                     {

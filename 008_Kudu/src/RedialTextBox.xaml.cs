@@ -191,7 +191,7 @@ namespace Kudu {
 					// With an empty box, Return answers the first ringing conversation found and
 					// leaves any others ringing.
 					foreach (Conversation conversation in StartupService.Instance.MyPhoneService.MyConversationService.AllConversations) {
-						if (conversation.ConnectionStatus.Equals(Conversation.ConnectionStatusEnum.Ringing)) {
+						if (conversation.ConnectionStatus.Equals(Conversation.ConnectionStatusEnum.RINGING)) {
 							conversation.AnswerCommand.Execute();
 							break;
 						}

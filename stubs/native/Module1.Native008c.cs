@@ -65,3 +65,258 @@ internal partial class Module1
         }
     }
 }
+
+internal partial class Module1
+{
+    /// <summary>
+    /// The call recordings under way: the time each started, by recording.
+    /// </summary>
+    private static readonly Dictionary<int, DateTime> callRecordings = new Dictionary<int, DateTime>();
+    private static int lastCallRecording;
+
+    /// <summary>
+    /// Starts recording a call into the folder given and answers with the recording's number.
+    /// </summary>
+    internal static int StartCallRecording(string folder)
+    {
+        lock (callRecordings)
+        {
+            lastCallRecording++;
+            callRecordings[lastCallRecording] = DateTime.Now;
+            return lastCallRecording;
+        }
+    }
+
+    /// <summary>
+    /// Ends a recording; its file is named after the time it started, as a wave file.
+    /// </summary>
+    internal static void StopCallRecording(int recording, out string fileName, out string extension)
+    {
+        DateTime started;
+        lock (callRecordings)
+        {
+            if (!callRecordings.TryGetValue(recording, out started))
+            {
+                started = DateTime.Now;
+            }
+            callRecordings.Remove(recording);
+        }
+        fileName = "call-" + started.ToString("yyyyMMdd-HHmmss", System.Globalization.CultureInfo.InvariantCulture);
+        extension = "wav";
+    }
+}
+
+internal partial class Module1
+{
+    /// <summary>
+    /// A call the engine was asked to place.
+    /// </summary>
+    private sealed class PlacedCall
+    {
+        internal string Address;
+        internal bool Video;
+        internal bool Anonymous;
+    }
+
+    /// <summary>
+    /// The calls placed, in order; with no network they stay at calling.
+    /// </summary>
+    private static readonly List<PlacedCall> placedCalls = new List<PlacedCall>();
+    private static bool videoPaused;
+
+    internal static void PlaceCall(string address, bool video, bool anonymous)
+    {
+        PlacedCall call = new PlacedCall();
+        call.Address = address;
+        call.Video = video;
+        call.Anonymous = anonymous;
+        lock (placedCalls)
+        {
+            placedCalls.Add(call);
+        }
+    }
+
+    /// <summary>
+    /// Stops or restarts sending the own video.
+    /// </summary>
+    internal static void PauseVideo(bool paused)
+    {
+        videoPaused = paused;
+    }
+}
+
+internal partial class Module1
+{
+    /// <summary>
+    /// The address, or the name to show, of a callable address the engine made; null for one it
+    /// does not know.
+    /// </summary>
+    internal static unsafe string CallableAddressText(NativeInterop.CallableAddress* target, bool displayName)
+    {
+        lock (callableTargets)
+        {
+            CallableTarget found;
+            if (!callableTargets.TryGetValue((IntPtr)target, out found))
+            {
+                return null;
+            }
+            return displayName ? found.DisplayName : found.Address;
+        }
+    }
+
+    internal static unsafe int CallableAddressType(NativeInterop.CallableAddress* target)
+    {
+        lock (callableTargets)
+        {
+            CallableTarget found;
+            return callableTargets.TryGetValue((IntPtr)target, out found) ? found.AddressType : 0;
+        }
+    }
+}
+
+internal partial class Module1
+{
+    /// <summary>
+    /// An instant message the engine sent, or a conversation it archived.
+    /// </summary>
+    private sealed class EngineMessage
+    {
+        internal string Address;
+        internal string Name;
+        internal string Plain;
+        internal string Html;
+        internal bool ViaXmpp;
+        internal DateTime Time;
+    }
+
+    private static readonly List<EngineMessage> sentInstantMessages = new List<EngineMessage>();
+    private static readonly List<EngineMessage> archivedIMConversations = new List<EngineMessage>();
+    private static readonly Dictionary<string, bool> sentChatStates = new Dictionary<string, bool>();
+
+    /// <summary>
+    /// Queues a message for the address; with no network it stays queued. A message without an
+    /// address cannot be delivered.
+    /// </summary>
+    internal static bool SendInstantMessage(string address, bool viaXmpp, string plain, string html)
+    {
+        if (string.IsNullOrEmpty(address))
+        {
+            return false;
+        }
+        EngineMessage message = new EngineMessage();
+        message.Address = address;
+        message.ViaXmpp = viaXmpp;
+        message.Plain = plain;
+        message.Html = html;
+        message.Time = DateTime.Now;
+        lock (sentInstantMessages)
+        {
+            sentInstantMessages.Add(message);
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// Keeps a conversation, as HTML, in the IM archive under the address and name given.
+    /// </summary>
+    internal static void ArchiveIMConversation(string address, string name, string html)
+    {
+        EngineMessage conversation = new EngineMessage();
+        conversation.Address = address;
+        conversation.Name = name;
+        conversation.Html = html;
+        conversation.Time = DateTime.Now;
+        lock (archivedIMConversations)
+        {
+            archivedIMConversations.Add(conversation);
+        }
+    }
+
+    /// <summary>
+    /// Tells the address whether the user is typing.
+    /// </summary>
+    internal static void SendChatState(string address, bool composing)
+    {
+        lock (sentChatStates)
+        {
+            sentChatStates[address ?? string.Empty] = composing;
+        }
+    }
+}
+
+internal partial class Module1
+{
+    /// <summary>
+    /// A file transfer the engine holds: where it goes, how many files, and its state as the
+    /// native state numbers count it (1 negotiating, 2 accepting, 3 streaming, 5 cancelled).
+    /// </summary>
+    private sealed class EngineFileTransfer
+    {
+        internal string Address;
+        internal string Instance;
+        internal int Files;
+        internal string Folder;
+        internal int State;
+    }
+
+    private static readonly Dictionary<int, EngineFileTransfer> fileTransfers = new Dictionary<int, EngineFileTransfer>();
+    private static int lastFileTransfer;
+
+    /// <summary>
+    /// The most files the engine sends in one transfer.
+    /// </summary>
+    internal static uint MaxFilesPerTransfer()
+    {
+        return 10u;
+    }
+
+    /// <summary>
+    /// Offers files to an address; the offer waits for the other party, which with no network
+    /// never answers.
+    /// </summary>
+    internal static int StartFileTransfer(string address, string instance, int files)
+    {
+        EngineFileTransfer transfer = new EngineFileTransfer();
+        transfer.Address = address;
+        transfer.Instance = instance;
+        transfer.Files = files;
+        transfer.State = 1;
+        lock (fileTransfers)
+        {
+            lastFileTransfer++;
+            fileTransfers[lastFileTransfer] = transfer;
+            return lastFileTransfer;
+        }
+    }
+
+    /// <summary>
+    /// Accepts an offered transfer into a folder and answers with its state: streaming, or
+    /// failed (6) for a transfer the engine does not hold.
+    /// </summary>
+    internal static int AcceptFileTransfer(int transfer, string folder)
+    {
+        lock (fileTransfers)
+        {
+            EngineFileTransfer found;
+            if (!fileTransfers.TryGetValue(transfer, out found))
+            {
+                return 6;
+            }
+            found.Folder = folder;
+            found.State = 3;
+            return found.State;
+        }
+    }
+
+    /// <summary>
+    /// Declines or cancels a transfer; it ends cancelled.
+    /// </summary>
+    internal static int EndFileTransfer(int transfer)
+    {
+        lock (fileTransfers)
+        {
+            fileTransfers.Remove(transfer);
+        }
+        return 5;
+    }
+}

@@ -123,6 +123,7 @@ namespace kudu
 
 		void OnContactsInitilized()
 		{
+			m_contactListInitialized = true;
 			raise_ContactsInitialized();
 		}
 
@@ -201,7 +202,7 @@ namespace kudu
 		private delegate void StateHandler(ImportExportStatus p0);
 	}
 
-	public class ExportContactsCommand : Command<ExportContactsCommandArg>
+	public partial class ExportContactsCommand : Command<ExportContactsCommandArg>
 	{
 		private readonly NativeContextWrapper m_context;
 		private DelegateHolder m_delegateHolder;
@@ -261,7 +262,7 @@ namespace kudu
 		#endregion
 	}
 
-	public class ImportContactsCommand : Command<ImportContactsCommandArg>
+	public partial class ImportContactsCommand : Command<ImportContactsCommandArg>
 	{
 		private readonly NativeContextWrapper m_context;
 		private DelegateHolder m_delegateHolder;

@@ -6,7 +6,7 @@ using System.Windows.Threading;
 namespace kudu
 {
 	// Represents ContactTree C++ class.
-	public class ContactTree : PropertyImplementation
+	public partial class ContactTree : PropertyImplementation
 	{
 		/// <summary>
 		/// Disposed last in the chain, after every callback holder, so it outlives anything that

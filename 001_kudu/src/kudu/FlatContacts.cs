@@ -6,7 +6,7 @@ using System.Windows.Threading;
 namespace kudu
 {
 	// Represents FlatContacts C++ class.
-	public class FlatContacts : PropertyImplementation
+	public partial class FlatContacts : PropertyImplementation
 	{
 		/// <summary>
 		/// Disposed last in the chain, after all callback holders.

@@ -35,6 +35,28 @@ namespace kudu
         }
 
         /// <summary>
+        /// The name the user gave the account, from its settings.
+        /// </summary>
+        public string AccountName
+        {
+            get
+            {
+                return this.AccountSettings()["accountName"].StringSetting ?? string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// The name the account's own messages and calls go out under, from its settings.
+        /// </summary>
+        internal string DisplayName
+        {
+            get
+            {
+                return this.AccountSettings()["displayName"].StringSetting ?? string.Empty;
+            }
+        }
+
+        /// <summary>
         /// The account's settings tree, as the account windows edit it and its commit stores it.
         /// </summary>
         public SettingBlock Settings
@@ -99,6 +121,15 @@ namespace kudu
             {
                 return this.mDisableCommand;
             }
+        }
+
+        /// <summary>
+        /// The block of the account's own settings: under xmppAccount for XMPP, sipAccount else.
+        /// </summary>
+        private SettingBlock AccountSettings()
+        {
+            string root = this.mAccountProtocol == AccountProtocolEnum.XMPP ? "xmppAccount" : "sipAccount";
+            return this.mSettings[root]["account"];
         }
 
         private void Enable()

@@ -83,7 +83,7 @@ namespace kudu
     /// <summary>
     /// Managed face of a callable address; all native ownership sits in mNativePtr.
     /// </summary>
-    public class CallableAddress : IDisposable
+    public partial class CallableAddress : IDisposable
     {
         internal unsafe CallableAddress(NativeCallableBase* sharedPtr)
         {

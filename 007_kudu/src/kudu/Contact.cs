@@ -9,7 +9,7 @@ namespace kudu
     /// One entry of the contact list: shown in the contact tree under its group, in the flat list
     /// and, when marked, among the favorites.
     /// </summary>
-    public class Contact : PropertyImplementation, IEquatable<Contact>, ITreeItem, IFavoriteItem
+    public partial class Contact : PropertyImplementation, IEquatable<Contact>, ITreeItem, IFavoriteItem
     {
         private string mId;
         private string mFirstName;
@@ -22,12 +22,12 @@ namespace kudu
         private bool mIsExpanded;
         private bool mIsPresenceSubscribed;
         private bool mIsOnAlertList;
-        private readonly ObservableCollection<CallableAddress> mCallableAddresses = new ObservableCollection<CallableAddress>();
-        private readonly ReadOnlyObservableCollection<CallableAddress> mReadOnlyCallableAddresses;
+        private readonly ObservableCollection<ContactAddress> mCallableAddresses = new ObservableCollection<ContactAddress>();
+        private readonly ReadOnlyObservableCollection<ContactAddress> mReadOnlyCallableAddresses;
 
         public Contact()
         {
-            mReadOnlyCallableAddresses = new ReadOnlyObservableCollection<CallableAddress>(mCallableAddresses);
+            mReadOnlyCallableAddresses = new ReadOnlyObservableCollection<ContactAddress>(mCallableAddresses);
         }
 
         public string Id
@@ -119,7 +119,7 @@ namespace kudu
             }
         }
 
-        public ReadOnlyObservableCollection<CallableAddress> CallableAddresses
+        public ReadOnlyObservableCollection<ContactAddress> CallableAddresses
         {
             get
             {

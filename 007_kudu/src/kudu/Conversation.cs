@@ -9,7 +9,7 @@ namespace kudu
     /// One call or conference as the conversation panel shows it: its connection status, whether it
     /// is a conference or held, and the calls related to it.
     /// </summary>
-    public class Conversation : ConversationBase
+    public partial class Conversation : ConversationBase
     {
         public enum ConnectionStatusEnum
         {

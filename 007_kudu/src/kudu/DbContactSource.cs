@@ -10,7 +10,7 @@ namespace kudu
     /// DoImportSync and DoExportSync requests and tells it when a sync starts and ends. The
     /// factories work on their own threads, so every access takes the source's lock.
     /// </summary>
-    public class DbContactSource
+    public partial class DbContactSource
     {
         public enum SyncStatusCodeEnum
         {
@@ -151,6 +151,7 @@ namespace kudu
                     }
                 }
             }
+            this.CompleteRequest(status, nContacts);
         }
     }
 }

@@ -819,7 +819,7 @@ namespace kudu
 		public Collection<string> Files { [SuppressMessage("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")] get { Collection<string> result = files; return result; } }
 	}
 
-    public class FileTransferService : IDisposable
+    public partial class FileTransferService : IDisposable
     {
         private FileTransferDelegate _IncomingFileTransfer;
         private FileTransferDelegate _OutgoingFileTransfer;

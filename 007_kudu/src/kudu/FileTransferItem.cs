@@ -9,7 +9,7 @@ namespace kudu
     /// Wraps one native file transfer item and turns its progress, finish, failure and cancel
     /// callbacks into property-change notifications and public events.
     /// </summary>
-    public class FileTransferItem : PropertyImplementation
+    public partial class FileTransferItem : PropertyImplementation
     {
         public delegate void ProgressUpdatedDelegate(uint value);
 

@@ -9,7 +9,7 @@ namespace kudu
     /// <summary>
     /// Wraps a native transfer request and reports its total progress and state changes.
     /// </summary>
-    public class FileTransferRequest : PropertyImplementation
+    public partial class FileTransferRequest : PropertyImplementation
     {
         /// <summary>
         /// Values must match the native state numbers one to one, because OnStateChanged converts
@@ -109,6 +109,7 @@ namespace kudu
 
         private void OnTotalProgressUpdated(uint value)
         {
+            mTotalProgress = value;
             NotifyPropertyChanged("TotalProgress");
             this.raise_TotalProgressUpdated(value);
         }
@@ -120,6 +121,7 @@ namespace kudu
         /// </summary>
         private void OnStateChanged(SurFileTransferRequest.State state)
         {
+            mState = (FileTransferRequest.StateEnum)state;
             raise_StateChanged((FileTransferRequest.StateEnum)state);
             NotifyPropertyChanged("State");
         }

@@ -8,7 +8,7 @@ namespace kudu
     /// <summary>
     /// Reports the remote party's chat state as a managed enum.
     /// </summary>
-    public class IMChatState : IDisposable
+    public partial class IMChatState : IDisposable
     {
         /// <summary>
         /// Paused is defined but never produced: ConvertState returns only Composing or Active.

@@ -8,7 +8,7 @@ namespace kudu
     /// <summary>
     /// 全局IM服务
     /// </summary>
-    public class IMService : IDisposable
+    public partial class IMService : IDisposable
     {
         // 回调代理
         internal unsafe delegate void IMAddedCallback(IM* pIM);

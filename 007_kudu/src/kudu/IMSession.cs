@@ -9,7 +9,7 @@ namespace kudu
   /// Chat session over a native session. Native callbacks arrive through thunks and are re-raised
   /// as managed events; every handler runs on the native caller's thread.
   /// </summary>
-  public class IMSession : IDisposable {
+  public partial class IMSession : IDisposable {
     // Methods
     #region Methods
 

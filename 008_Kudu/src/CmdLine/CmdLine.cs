@@ -351,7 +351,7 @@ namespace Kudu.CmdLine
                     if (result.attribute == Attribute.Contact)
                     {
                         address.Address = result.attributeValue;                        
-                        address.AddressType = ContactAddress.AddressTypeEnum.Number;
+                        address.AddressType = AddressTypeEnum.UriAddress;
                     }
                     
                     // Only save a contact if there is a number/address

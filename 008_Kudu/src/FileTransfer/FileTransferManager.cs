@@ -66,7 +66,7 @@ namespace Kudu.FileTransfer
 			// Cancelling the dialog leaves FileNames empty, so no transfer command runs.
 			if (files.Count > 0)
 			{
-				kudu.StartupService.Instance.MyPhoneService.MyFileTransferService.NewOutgoingFileTransferCommand.Execute(new kudu.FileTransferCommandArg(targetAddress, files));
+				kudu.StartupService.Instance.MyPhoneService.MyFileTransferService.NewOutgoingFileTransferCommand.Execute(new kudu.FileTransferCommandArg(targetAddress, "", "", files));
 			}
 		}
 
@@ -74,16 +74,16 @@ namespace Kudu.FileTransfer
 		{
 			int activeFileTransfers = 0;
 
-			// Counts finished transfers (TRANSFER_COMPLETE) as active along with pending and
+			// Counts finished transfers (Finished) as active along with pending and
 			// running ones, as long as their window stays open. A window whose DataContext is not
 			// a FileTransferRequest throws NullReferenceException.
 			foreach (FileTransferWindow window in mFileTransferWindows)
 			{
 				switch ((window.DataContext as kudu.FileTransferRequest).State)
 				{
-					case kudu.FileTransferRequest.StateEnum.PENDING_ACCEPT:
-					case kudu.FileTransferRequest.StateEnum.TRANSFERRING:
-					case kudu.FileTransferRequest.StateEnum.TRANSFER_COMPLETE:
+					case kudu.FileTransferRequest.StateEnum.Accepting:
+					case kudu.FileTransferRequest.StateEnum.Streaming:
+					case kudu.FileTransferRequest.StateEnum.Finished:
 						activeFileTransfers++;
 						break;
 					default:

@@ -67,10 +67,10 @@ namespace Kudu.FileTransfer
         {
             string prompt = "";
 
-            if (state.Equals(FileTransferRequest.StateEnum.UNINITIALIZED))
+            if (state.Equals(FileTransferRequest.StateEnum.None))
             {
             }
-            else if (state.Equals(FileTransferRequest.StateEnum.WAITING))
+            else if (state.Equals(FileTransferRequest.StateEnum.Negotiating))
             {
                 if (mRequest.IsIncoming)
                 {
@@ -80,7 +80,7 @@ namespace Kudu.FileTransfer
                     prompt = String.Format(Kudu.Strings.Strings.filetransfer_status_waiting, mRequest.RemotePartyDisplayName);
                 }
             }
-            else if (state.Equals(FileTransferRequest.StateEnum.ACCEPTED))
+            else if (state.Equals(FileTransferRequest.StateEnum.Accepting))
             {
                 if (mRequest.IsIncoming)
                 {
@@ -90,7 +90,7 @@ namespace Kudu.FileTransfer
                 {
                 }
             }
-            else if (state.Equals(FileTransferRequest.StateEnum.STARTED))
+            else if (state.Equals(FileTransferRequest.StateEnum.Streaming))
             {
                 if (mRequest.IsIncoming)
                 {
@@ -101,7 +101,7 @@ namespace Kudu.FileTransfer
                     prompt = String.Format(Kudu.Strings.Strings.filetransfer_status_sending, mRequest.RemotePartyDisplayName);
                 }
             }
-            else if (state.Equals(FileTransferRequest.StateEnum.FINISHED))
+            else if (state.Equals(FileTransferRequest.StateEnum.Finished))
             {
                 if (mRequest.IsIncoming)
                 {
@@ -117,7 +117,7 @@ namespace Kudu.FileTransfer
                     DoClose();
                 }
             }
-            else if (state.Equals(FileTransferRequest.StateEnum.CANCELLED))
+            else if (state.Equals(FileTransferRequest.StateEnum.Cancelled))
             {
                 if (mRequest.IsIncoming)
                 {
@@ -128,7 +128,7 @@ namespace Kudu.FileTransfer
                     prompt = String.Format(Kudu.Strings.Strings.filetransfer_status_canceled, mRequest.RemotePartyDisplayName);
                 }
             }
-            else if (state.Equals(FileTransferRequest.StateEnum.FAILED))
+            else if (state.Equals(FileTransferRequest.StateEnum.Failed))
             {
                 if (mRequest.IsIncoming)
                 {

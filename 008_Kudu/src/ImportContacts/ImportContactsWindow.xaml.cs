@@ -132,13 +132,13 @@ namespace Kudu.ImportContacts
             switch (this.SelectFormat.SelectedFormat.SelectedIndex)
             {
                 case 0:
-                    this.SelectFile.ImportFormat = ImportContactsCommandArg.FormatEnum.KUDU_XML;
+                    this.SelectFile.ImportFormat = ImportContactsCommandArg.FormatEnum.CSV;
                     break;
                 case 1:
                     this.SelectFile.ImportFormat = ImportContactsCommandArg.FormatEnum.OUTLOOK;
                     break;
                 case 2:
-                    this.SelectFile.ImportFormat = ImportContactsCommandArg.FormatEnum.OUTLOOK_CONTACT_MANAGER;
+                    this.SelectFile.ImportFormat = ImportContactsCommandArg.FormatEnum.OUTLOOK;
                     break;
             }
         }
@@ -172,10 +172,10 @@ namespace Kudu.ImportContacts
             this.FinishButton.IsEnabled = false;
             EnableCloseButton(false);
 
-            // The extra parameter stays empty for every format except the Outlook contact manager
+            // The extra parameter stays empty for every format except the Outlook
             // one.
             String extraParam = "";
-            if (this.SelectFile.ImportFormat.Equals(kudu.ImportContactsCommandArg.FormatEnum.OUTLOOK_CONTACT_MANAGER))
+            if (this.SelectFile.ImportFormat.Equals(kudu.ImportContactsCommandArg.FormatEnum.OUTLOOK))
             {
                 // An Outlook field must be selected, or SelectedValue is null and this throws.
                 extraParam = this.SelectFile.OutlookFields.SelectedValue.ToString();

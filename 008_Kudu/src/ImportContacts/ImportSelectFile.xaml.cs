@@ -31,7 +31,7 @@ namespace Kudu.ImportContacts
         /// </summary>
         Dictionary<string, string[]> mStores = new Dictionary<string, string[]>();
         ObservableCollection<string> mOutlookImportLocations = new ObservableCollection<string>();
-        kudu.ImportContactsCommandArg.FormatEnum mImportFormat = kudu.ImportContactsCommandArg.FormatEnum.csv;
+        kudu.ImportContactsCommandArg.FormatEnum mImportFormat = kudu.ImportContactsCommandArg.FormatEnum.CSV;
         public String mImportFileDesc = "";
         public String mImportKey = "";
 
@@ -53,7 +53,7 @@ namespace Kudu.ImportContacts
                     ImportKey = "";
                 }
                 mImportFormat = value;
-                if (mImportFormat.Equals(kudu.ImportContactsCommandArg.FormatEnum.outlook))
+                if (mImportFormat.Equals(kudu.ImportContactsCommandArg.FormatEnum.OUTLOOK))
                 {
                     OutlookOptions.Visibility = System.Windows.Visibility.Visible;
 
@@ -119,7 +119,7 @@ namespace Kudu.ImportContacts
             String SelectedFiles = "";
             switch (ImportFormat)
             {
-                case kudu.ImportContactsCommandArg.FormatEnum.csv:
+                case kudu.ImportContactsCommandArg.FormatEnum.CSV:
                     ofd.Filter = "CSV files (*.csv) | *.csv";
                     ofd.Title = "Specify CSV file to Import contacts";
                     ofd.Multiselect = false;
@@ -128,7 +128,7 @@ namespace Kudu.ImportContacts
                     Kudu.Utils.Windows.ShowDialog(ofd);
                     SelectedFiles = ofd.FileName;
                     break;
-                case kudu.ImportContactsCommandArg.FormatEnum.vcard:
+                case kudu.ImportContactsCommandArg.FormatEnum.VCARD:
                     ofd.Filter = "vCard files (*.vcf) | *.vcf";
                     ofd.Title = "Specify vCard file to Import contacts";
                     ofd.Multiselect = true;
@@ -144,7 +144,7 @@ namespace Kudu.ImportContacts
                         SelectedFiles += file;
                     }
                     break;
-                case kudu.ImportContactsCommandArg.FormatEnum.outlook:
+                case kudu.ImportContactsCommandArg.FormatEnum.OUTLOOK:
                     ofd.Filter = "Outlook personal store files (*.pst) | *.pst";
                     ofd.Title = "Specify Outlook personal store file to Import contacts";
                     ofd.Multiselect = false;
@@ -160,7 +160,7 @@ namespace Kudu.ImportContacts
             {
                 // A browsed .pst is added to the combo box rather than set directly; selecting it
                 // raises SelectionChanged, which sets the description and key.
-                if (mImportFormat.Equals(kudu.ImportContactsCommandArg.FormatEnum.outlook))
+                if (mImportFormat.Equals(kudu.ImportContactsCommandArg.FormatEnum.OUTLOOK))
                 {
                     string tmp = SelectedFiles;
                     OutlookImportLocations.Add(tmp);

@@ -84,7 +84,7 @@ namespace Kudu.Toasts
 			ContactAddress address = contact.DefaultAddress;
 			// A phone default address is dialled directly; otherwise the first callable address is
 			// used, and nothing is dialled when none exists.
-			if (address.CommunicationType == ContactAddress.CommunicationTypeEnum.PHONE)
+			if (address.CommunicationType == CommunicationTypeEnum.Phone)
 			{
 				contact.AudioCallCommand.Execute(address.Address);
 			}
@@ -109,12 +109,12 @@ namespace Kudu.Toasts
 		    bool xmppChat = MainWindow.XmppPresenceEnabled;
 			foreach (ContactAddress item in contact.IMAddresses)
 			{
-			    if (xmppChat && item.AddressType == kudu.ContactAddress.AddressTypeEnum.XMPP)
+			    if (xmppChat && item.AddressType == kudu.AddressTypeEnum.JidAddress)
 				{
 				    contact.MessageCommand.Execute(new kudu.NewImSessionCommandArg(item.Address, xmppChat));
 					break;
 				}
-			    if ((!xmppChat) && (item.AddressType == kudu.ContactAddress.AddressTypeEnum.SIP))
+			    if ((!xmppChat) && (item.AddressType == kudu.AddressTypeEnum.UriAddress))
 			    {
 			        contact.MessageCommand.Execute(new kudu.NewImSessionCommandArg(item.Address, xmppChat));
 			        break;

@@ -318,7 +318,7 @@ namespace Kudu.Utils
                 System.Collections.ObjectModel.ObservableCollection<ContactAddress> addresses = new System.Collections.ObjectModel.ObservableCollection<ContactAddress>();
                 if (callHistoryItem != null)
                 {
-                    ContactAddress newAddress = new ContactAddress(ContactAddress.AddressTypeEnum.Sip, callHistoryItem.Info.Address);
+                    ContactAddress newAddress = new ContactAddress(AddressTypeEnum.UriAddress, callHistoryItem.Info.Address);
                     addresses.Add(newAddress);
                 }
                 else if (directoryItem != null)
@@ -330,7 +330,7 @@ namespace Kudu.Utils
                 }
                 else if (text != null)
                 {
-                    ContactAddress newAddress = new ContactAddress(ContactAddress.AddressTypeEnum.Sip, text);
+                    ContactAddress newAddress = new ContactAddress(AddressTypeEnum.UriAddress, text);
                     addresses.Add(newAddress);
                 }
                 contactModifier.Addresses = new System.Collections.ObjectModel.ReadOnlyObservableCollection<ContactAddress>(addresses);
@@ -412,8 +412,8 @@ namespace Kudu.Utils
                     {
                         // Only the first IM address whose protocol is enabled counts for each
                         // contact. The break stops at that address.
-                        if (sipEnabled && ca.AddressType == ContactAddress.AddressTypeEnum.Sip
-                            || xmppEnabled && ca.AddressType == ContactAddress.AddressTypeEnum.Xmpp)
+                        if (sipEnabled && ca.AddressType == AddressTypeEnum.UriAddress
+                            || xmppEnabled && ca.AddressType == AddressTypeEnum.JidAddress)
                         {
                             // One selection can set both flags. Example: one subscribed and one
                             // unsubscribed contact show both Subscribe and Unsubscribe.
@@ -746,8 +746,8 @@ namespace Kudu.Utils
                 // Only addresses whose protocol is enabled are offered. Example: with only SIP
                 // enabled, a contact with one SIP and one Xmpp address gets a single entry with no
                 // submenu.
-                if ((xmppEnabled && ca.AddressType.Equals(ContactAddress.AddressTypeEnum.Xmpp))
-                            || (sipEnabled && ca.AddressType.Equals(ContactAddress.AddressTypeEnum.Sip)))
+                if ((xmppEnabled && ca.AddressType.Equals(AddressTypeEnum.JidAddress))
+                            || (sipEnabled && ca.AddressType.Equals(AddressTypeEnum.UriAddress)))
                 {
                     con.Add(ca);
                 }
@@ -760,7 +760,7 @@ namespace Kudu.Utils
             {
                 bool isXmppViaSkype = false;
                 // The flag is true exactly when the address is Xmpp.
-                if (con[0].AddressType.Equals(ContactAddress.AddressTypeEnum.Xmpp))
+                if (con[0].AddressType.Equals(AddressTypeEnum.JidAddress))
                 {
                     isXmppViaSkype = true;
                 }
@@ -782,7 +782,7 @@ namespace Kudu.Utils
                     string type = converter.Convert(ca.AddressType, null, null, null) as string;
                     item2.Header = type + ": " + ca.AddressToDisplay;
                     bool isXmppViaSkype = false;
-                    if (ca.AddressType.Equals(ContactAddress.AddressTypeEnum.Xmpp))
+                    if (ca.AddressType.Equals(AddressTypeEnum.JidAddress))
                     {
                         isXmppViaSkype = true;
                     }
@@ -837,7 +837,7 @@ namespace Kudu.Utils
             Collection<ContactAddress> imAddresses = new Collection<ContactAddress>();
             foreach (ContactAddress ca in IMAddresses)
             {
-                if ((xmppEnabled && ca.AddressType.Equals(ContactAddress.AddressTypeEnum.Xmpp)))
+                if ((xmppEnabled && ca.AddressType.Equals(AddressTypeEnum.JidAddress)))
                 {
                     imAddresses.Add(ca);
                 }

@@ -104,7 +104,7 @@ namespace kudu
     /// The options offered for a call (hold, transfer, record, ...); the native call reports a
     /// change through OnCallOptionsChangedDelegate.
     /// </summary>
-    public class CallOptions : PropertyImplementation
+    public partial class CallOptions : PropertyImplementation
     {
         internal delegate void OnCallOptionsChangedDelegate();
     }
