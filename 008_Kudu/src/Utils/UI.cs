@@ -95,7 +95,7 @@ namespace Kudu.Utils
                     address = directoryItem.Phone;
                     displayName = directoryItem.Phone;
                     info = StartupService.Instance.MyPhoneService.MyConversationService.CreateCallableAddress(
-                        directoryItem.DisplayName, directoryItem.Phone, AddressTypeEnum.BusinessNumber);
+                        directoryItem.DisplayName, directoryItem.Phone, AddressTypeEnum.BusinessNumber, 0);
                 }
             }
             else if (data is Contact)
@@ -107,7 +107,7 @@ namespace Kudu.Utils
                     address = defaultAddress.Address;
                     displayName = defaultAddress.AddressToDisplay;
                     info = StartupService.Instance.MyPhoneService.MyConversationService.CreateCallableAddress(
-                        contact.DisplayName, defaultAddress.Address, defaultAddress.AddressType);
+                        contact.DisplayName, defaultAddress.Address, defaultAddress.AddressType, 0);
                 }
             }
         }
