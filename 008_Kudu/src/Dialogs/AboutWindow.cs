@@ -22,6 +22,7 @@ namespace Kudu.Dialogs
             close.IsCancel = true;
             close.HorizontalAlignment = HorizontalAlignment.Right;
             close.Margin = new Thickness(0, 16, 0, 0);
+            close.Click += (sender, e) => Close();
 
             StackPanel content = new StackPanel();
             content.Margin = new Thickness(16);
