@@ -63,12 +63,12 @@ namespace Kudu
 
             switch( status )
             {
-                // Connected and CompleteWithData leave the message empty, which clears any earlier
+                // AutoUpdate and NoError leave the message empty, which clears any earlier
                 // error text.
-                case kudu.DirectoryService.QueryStatusEnum.Connected:
+                case kudu.DirectoryService.QueryStatusEnum.AutoUpdate:
                     break;
 
-                case kudu.DirectoryService.QueryStatusEnum.ConnectionFailed:
+                case kudu.DirectoryService.QueryStatusEnum.ConnectFailed:
                     message = Strings.Strings.corporatedirectory_connectFailed;
                     break;
 
@@ -76,19 +76,19 @@ namespace Kudu
                     message = Strings.Strings.corporatedirectory_authenticationFailed;
                     break;
 
-                case kudu.DirectoryService.QueryStatusEnum.Timeout:
+                case kudu.DirectoryService.QueryStatusEnum.TimeoutReached:
                     message = Strings.Strings.corporatedirectory_search_timeout;
                     break;
 
-                case kudu.DirectoryService.QueryStatusEnum.CompleteEmptyResult:
+                case kudu.DirectoryService.QueryStatusEnum.EmptyResult:
                     message = Strings.Strings.corporatedirectory_emptyResult;
                     break;
 
-                case kudu.DirectoryService.QueryStatusEnum.QueryError:
+                case kudu.DirectoryService.QueryStatusEnum.OtherError:
                     message = Strings.Strings.corporatedirectory_genericError;
                     break;
 
-                case kudu.DirectoryService.QueryStatusEnum.CompleteWithData:
+                case kudu.DirectoryService.QueryStatusEnum.NoError:
                     break;
             }
 

@@ -320,3 +320,174 @@ internal partial class Module1
         return 5;
     }
 }
+
+internal partial class Module1
+{
+    internal const int AudioStatisticLocalBandwidth = 0;
+    internal const int AudioStatisticRemoteBandwidth = 1;
+    internal const int AudioStatisticLatency = 2;
+    internal const int AudioStatisticSpeakerLatency = 3;
+    internal const int AudioStatisticMos = 4;
+    internal const int AudioStatisticPacketsReceived = 5;
+    internal const int AudioStatisticPacketsLost = 6;
+
+    /// <summary>
+    /// The audio statistics of the call under way, by statistic; with no media flowing none has
+    /// been measured, so each reads 0.
+    /// </summary>
+    private static readonly Dictionary<int, double> audioStatistics = new Dictionary<int, double>();
+
+    /// <summary>
+    /// The codecs the call under way uses, sending and receiving; none without a call.
+    /// </summary>
+    private static readonly string[] audioCodecsInUse = new string[] { string.Empty, string.Empty };
+
+    internal static double AudioStatistic(int statistic)
+    {
+        lock (audioStatistics)
+        {
+            double value;
+            audioStatistics.TryGetValue(statistic, out value);
+            return value;
+        }
+    }
+
+    internal static string AudioCodecInUse(bool remote)
+    {
+        return audioCodecsInUse[remote ? 1 : 0];
+    }
+}
+
+internal partial class Module1
+{
+    /// <summary>
+    /// The logging the engine does: on or off, and the level of each component; the null key
+    /// holds the level of the components logged together.
+    /// </summary>
+    private static bool loggingEnabled;
+    private static readonly Dictionary<string, int> loggingLevels = new Dictionary<string, int>();
+
+    /// <summary>
+    /// The firewall type found by probing a STUN server: with no network access the probe gets
+    /// no answer, so the type stays unknown (4).
+    /// </summary>
+    internal static int DetectFirewallType()
+    {
+        return 4;
+    }
+
+    internal static bool IsConnectedToNetwork()
+    {
+        return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+    }
+
+    internal static string LoggingDirectory()
+    {
+        return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Kudu", "Logs");
+    }
+
+    internal static bool IsLoggingEnabled()
+    {
+        return loggingEnabled;
+    }
+
+    internal static void EnableLogging(bool enabled)
+    {
+        loggingEnabled = enabled;
+    }
+
+    internal static int GetLoggingLevel(string component)
+    {
+        lock (loggingLevels)
+        {
+            int level;
+            loggingLevels.TryGetValue(component ?? string.Empty, out level);
+            return level;
+        }
+    }
+
+    internal static void SetLoggingLevel(string component, int level)
+    {
+        lock (loggingLevels)
+        {
+            loggingLevels[component ?? string.Empty] = level;
+        }
+    }
+
+    /// <summary>
+    /// Uploads the log files of the folder to the support server; with no network the upload
+    /// fails, with result -1.
+    /// </summary>
+    internal static bool UploadLogFiles(string folder, out int result)
+    {
+        result = -1;
+        return false;
+    }
+
+    /// <summary>
+    /// Stops the test sound; the stand-in has no audio output, so none plays.
+    /// </summary>
+    internal static void StopTestSound()
+    {
+    }
+}
+
+internal partial class Module1
+{
+    /// <summary>
+    /// The entries of the directory the engine searches, each its values by property number
+    /// (0 display name, 1 first name, 2 last name, 3 phone, ...).
+    /// </summary>
+    private static readonly List<string[]> directoryEntries = new List<string[]>();
+
+    /// <summary>
+    /// Searches the directory: free text matches an entry when a name or number holds it; the
+    /// fields given match when each entry value holds its text. The status is 0 (entries found)
+    /// or 4 (none).
+    /// </summary>
+    internal static List<string[]> QueryDirectory(string text, Dictionary<int, string> fields, out int status)
+    {
+        List<string[]> found = new List<string[]>();
+        lock (directoryEntries)
+        {
+            foreach (string[] entry in directoryEntries)
+            {
+                bool matches;
+                if (!string.IsNullOrEmpty(text))
+                {
+                    matches = false;
+                    foreach (int property in new int[] { 0, 1, 2, 3, 5, 6, 7 })
+                    {
+                        if (Holds(entry, property, text))
+                        {
+                            matches = true;
+                        }
+                    }
+                }
+                else
+                {
+                    matches = true;
+                    foreach (KeyValuePair<int, string> field in fields)
+                    {
+                        if (!Holds(entry, field.Key, field.Value))
+                        {
+                            matches = false;
+                        }
+                    }
+                }
+                if (matches)
+                {
+                    found.Add(entry);
+                }
+            }
+        }
+        status = found.Count > 0 ? 0 : 4;
+        return found;
+    }
+
+    private static bool Holds(string[] entry, int property, string text)
+    {
+        return property < entry.Length && entry[property] != null
+            && entry[property].IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
+    }
+}

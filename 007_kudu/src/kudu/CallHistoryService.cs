@@ -10,7 +10,7 @@ namespace kudu
     /// Holds the call history and the redial list, and the filtered view of the history that the
     /// call history panel shows.
     /// </summary>
-    public class CallHistoryService : PropertyImplementation
+    public partial class CallHistoryService : PropertyImplementation
     {
         private CallHistoryItemRemovedDelegate mCallHistoryItemRemoved;
         /// <summary>

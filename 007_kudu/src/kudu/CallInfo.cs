@@ -7,7 +7,7 @@ namespace kudu
     /// What the views show of one call: the remote address, how it is shown, its kind and whether
     /// the address belongs to a known contact.
     /// </summary>
-    public class CallInfo : PropertyImplementation
+    public partial class CallInfo : PropertyImplementation
     {
         public enum CallType
         {

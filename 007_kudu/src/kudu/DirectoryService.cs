@@ -8,7 +8,7 @@ namespace kudu
     /// <summary>
     /// 全局目录管理服务
     /// </summary>
-    public class DirectoryService : IDisposable
+    public partial class DirectoryService : IDisposable
     {
         /// <summary>
         /// 目录请求完成委托

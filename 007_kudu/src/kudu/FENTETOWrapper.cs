@@ -547,7 +547,7 @@ namespace kudu
         }
     }
 
-    public class CallStatistics : PropertyImplementation
+    public partial class CallStatistics : PropertyImplementation
     {
         private readonly d88 nativeStatistics;
 

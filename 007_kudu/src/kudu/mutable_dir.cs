@@ -94,7 +94,7 @@ namespace kudu
     /// <summary>
     /// 目录项描述信息
     /// </summary>
-    public class DirectoryItem : IDisposable
+    public partial class DirectoryItem : IDisposable
     {
         /// <summary>
         /// 目录项属性枚举

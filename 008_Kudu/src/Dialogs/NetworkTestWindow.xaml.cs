@@ -110,17 +110,16 @@ namespace Kudu.Dialogs
 
             switch (phoneDiagsService.FirewallType)
             {
-                case kudu.DiagnosticService.FirewallTypeEnum.NonSymmetricFirewall:
+                case kudu.DiagnosticService.FirewallTypeEnum.NonSymmetric:
                     FirewallTypeString = Kudu.Strings.Strings.testing_firewall_type_nonSymmetric;
                     break;
-                case kudu.DiagnosticService.FirewallTypeEnum.PortRestrictedFirewall:
+                case kudu.DiagnosticService.FirewallTypeEnum.PortRestricted:
                     FirewallTypeString = Kudu.Strings.Strings.testing_firewall_type_portRestricted;
                     break;
-                case kudu.DiagnosticService.FirewallTypeEnum.SymmetricFirewall:
+                case kudu.DiagnosticService.FirewallTypeEnum.Symmetric:
                     FirewallTypeString = Kudu.Strings.Strings.testing_firewall_type_symmetric;
                     break;
-                // NoFirewall is shown with the "blocked" text, not a "no firewall" one.
-                case kudu.DiagnosticService.FirewallTypeEnum.NoFirewall:
+                case kudu.DiagnosticService.FirewallTypeEnum.Block:
                     FirewallTypeString = Kudu.Strings.Strings.testing_firewall_type_blocked;
                     break;
                 // Any value not listed above falls back to the same "unknown" text the constructor

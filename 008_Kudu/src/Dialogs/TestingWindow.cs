@@ -463,7 +463,7 @@ namespace Kudu.Dialogs
                 case DiagnosticService.FirewallTypeEnum.Symmetric:
                     FirewallTypeString = Strings.Strings.testing_firewall_type_symmetric;
                     break;
-                case DiagnosticService.FirewallTypeEnum.Blocked:
+                case DiagnosticService.FirewallTypeEnum.Block:
                     FirewallTypeString = Strings.Strings.testing_firewall_type_blocked;
                     break;
                 default:
@@ -502,7 +502,7 @@ namespace Kudu.Dialogs
 
             DiagnosticComponent.ItemsSource = DiagnosticComponents;
             
-            // Level indices equal LoggingLevelEnum values in both directions here, so the combo
+            // Level indices equal LoggingLevel values in both directions here, so the combo
             // items must stay in enum order.
             DiagnosticLevel.SelectedIndex = 0;  // init to none
             // Only one component can be shown. The first component set to All selects "All" with
@@ -511,15 +511,15 @@ namespace Kudu.Dialogs
             foreach (string ll in loggingComponents)
             {
                 component = ll;
-                DiagnosticService.LoggingLevelEnum level = ds.GetComponentLoggingLevel(component);
+                DiagnosticService.LoggingLevel level = ds.GetComponentLoggingLevel(component);
                 
-                if (level.Equals(DiagnosticService.LoggingLevelEnum.All))
+                if (level.Equals(DiagnosticService.LoggingLevel.MaxDetails))
                 {
                     DiagnosticComponent.SelectedIndex = 0;
                     DiagnosticLevel.SelectedIndex = (int)ds.DefaultLoggingLevel;
                     break;
                 }
-                else if( !level.Equals(DiagnosticService.LoggingLevelEnum.None) )
+                else if( !level.Equals(DiagnosticService.LoggingLevel.None) )
                 {
                     DiagnosticComponent.SelectedValue = component;
                     DiagnosticLevel.SelectedIndex = (int)level;
@@ -546,11 +546,11 @@ namespace Kudu.Dialogs
             // setupDiagnostics reads back as "use the default level".
             if (Strings.Strings.generic_all.Equals(selectedComponent))
             {
-                ds.DefaultLoggingLevel = (DiagnosticService.LoggingLevelEnum)DiagnosticLevel.SelectedIndex;
+                ds.DefaultLoggingLevel = (DiagnosticService.LoggingLevel)DiagnosticLevel.SelectedIndex;
                 foreach (string ll in loggingComponents)
                 {
                     component = ll;
-                    ds.SetComponentLoggingLevel(component, DiagnosticService.LoggingLevelEnum.All);
+                    ds.SetComponentLoggingLevel(component, DiagnosticService.LoggingLevel.MaxDetails);
                 }
             }
             else
@@ -561,11 +561,11 @@ namespace Kudu.Dialogs
                     component = ll;
                     if (component.Equals(selectedComponent))
                     {
-                        ds.SetComponentLoggingLevel(component, (DiagnosticService.LoggingLevelEnum)DiagnosticLevel.SelectedIndex);
+                        ds.SetComponentLoggingLevel(component, (DiagnosticService.LoggingLevel)DiagnosticLevel.SelectedIndex);
                     }
                     else
                     {
-                        ds.SetComponentLoggingLevel(component, DiagnosticService.LoggingLevelEnum.None);
+                        ds.SetComponentLoggingLevel(component, DiagnosticService.LoggingLevel.None);
                     }
                 }
             }

@@ -1,0 +1,143 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace kudu
+{
+    public partial class CallHistoryItem
+    {
+        private bool mIsReviewed;
+        private BasicCommand mAudioCallCommand;
+        private BasicCommand mVideoCallCommand;
+        private BasicCommand mRemoveCommand;
+        private BasicCommand mSetReviewedCommand;
+
+        /// <summary>
+        /// The user has seen the entry (a missed call no longer counts as new).
+        /// </summary>
+        public bool IsReviewed
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return mIsReviewed;
+            }
+        }
+
+        /// <summary>
+        /// Calls the entry's address again.
+        /// </summary>
+        public BasicCommand AudioCallCommand
+        {
+            get
+            {
+                if (mAudioCallCommand == null)
+                {
+                    mAudioCallCommand = new GuardedCommand(
+                        () => StartupService.Instance.MyPhoneService.MyConversationService.AudioConversationCommand.Execute(mCallInfo.Address),
+                        () => HasAddress());
+                }
+                return mAudioCallCommand;
+            }
+        }
+
+        /// <summary>
+        /// Places a video call to the entry's address.
+        /// </summary>
+        public BasicCommand VideoCallCommand
+        {
+            get
+            {
+                if (mVideoCallCommand == null)
+                {
+                    mVideoCallCommand = new GuardedCommand(
+                        () => StartupService.Instance.MyPhoneService.MyConversationService.VideoConversationCommand.Execute(mCallInfo.Address),
+                        () => HasAddress());
+                }
+                return mVideoCallCommand;
+            }
+        }
+
+        /// <summary>
+        /// Deletes the entry from the call history.
+        /// </summary>
+        public BasicCommand RemoveCommand
+        {
+            get
+            {
+                if (mRemoveCommand == null)
+                {
+                    mRemoveCommand = new kudu.viewModel.ActionCommand(
+                        new Action(() => StartupService.Instance.MyPhoneService.MyCallHistoryService.Remove(this)));
+                }
+                return mRemoveCommand;
+            }
+        }
+
+        /// <summary>
+        /// Marks the entry as seen.
+        /// </summary>
+        public BasicCommand SetReviewedCommand
+        {
+            get
+            {
+                if (mSetReviewedCommand == null)
+                {
+                    mSetReviewedCommand = new GuardedCommand(new Action(SetReviewed), () => !mIsReviewed);
+                }
+                return mSetReviewedCommand;
+            }
+        }
+
+        private void SetReviewed()
+        {
+            mIsReviewed = true;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool HasAddress()
+        {
+            return mCallInfo != null && !string.IsNullOrEmpty(mCallInfo.Address);
+        }
+    }
+
+    public partial class CallHistoryService
+    {
+        /// <summary>
+        /// Takes the entry out of the history, the filtered view and the redial list, then tells
+        /// CallHistoryItemRemoved.
+        /// </summary>
+        internal void Remove(CallHistoryItem item)
+        {
+            bool removed = mAllCalls.Remove(item);
+            removed |= mCallHistory.Remove(item);
+            removed |= mRedialList.Remove(item);
+            if (removed)
+            {
+                raise_CallHistoryItemRemoved();
+            }
+        }
+    }
+
+    public partial class CallInfo
+    {
+        /// <summary>
+        /// The other party as shown: the name of the contact the address belongs to, else the
+        /// address as shown.
+        /// </summary>
+        public string Display
+        {
+            get
+            {
+                if (mIsContact && !string.IsNullOrEmpty(mAddress))
+                {
+                    Contact contact = StartupService.Instance.MyPhoneService.MyContactService.lookup(mAddress, false);
+                    if (contact != null)
+                    {
+                        return contact.NameToDisplay;
+                    }
+                }
+                return mAddressToDisplay;
+            }
+        }
+    }
+}
