@@ -20,7 +20,7 @@ namespace Kudu
 			StartupService.Instance.MyPhoneService.MyAutoUpdateService.NoUpdates += new AutoUpdateService.NoUpdatesDelegate(NoUpdates);
 		}
 		
-		void UpdatesAvailableToDownload()
+		void UpdatesAvailableToDownload(string displayVersion)
 		{
 			ShowAutoUpdateDialog(Dialogs.AutoUpdateDialog.Type.ToDownload, false);
 		}

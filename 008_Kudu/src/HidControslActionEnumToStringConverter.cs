@@ -20,83 +20,83 @@ namespace Kudu
             }
 
             string itemName = "None";
-            if(value.Equals(HidControl.Action.DIAL))
+            if(value.Equals(HidControl.Action.Dial))
             {
                 itemName = "Dial";
             }
-            else if(value.Equals(HidControl.Action.KEY_CLEAR))
+            else if(value.Equals(HidControl.Action.Backspace))
             {
                 itemName = "Enter 0";
             }
-            else if(value.Equals(HidControl.Action.KEY_1))
+            else if(value.Equals(HidControl.Action.EnterKey1))
             {
                 itemName = "Enter 1";
             }
-            else if(value.Equals(HidControl.Action.KEY_2))
+            else if(value.Equals(HidControl.Action.EnterKey2))
             {
                 itemName = "Enter 2";
             }
-            else if(value.Equals(HidControl.Action.KEY_3))
+            else if(value.Equals(HidControl.Action.EnterKey3))
             {
                 itemName = "Enter 3";
             }
-            else if(value.Equals(HidControl.Action.KEY_4))
+            else if(value.Equals(HidControl.Action.EnterKey4))
             {
                 itemName = "Enter 4";
             }
-            else if(value.Equals(HidControl.Action.KEY_5))
+            else if(value.Equals(HidControl.Action.EnterKey5))
             {
                 itemName = "Enter 5";
             }
-            else if(value.Equals(HidControl.Action.KEY_6))
+            else if(value.Equals(HidControl.Action.EnterKey6))
             {
                 itemName = "Enter 6";
             }
-            else if(value.Equals(HidControl.Action.KEY_7))
+            else if(value.Equals(HidControl.Action.EnterKey7))
             {
                 itemName = "Enter 7";
             }
-            else if(value.Equals(HidControl.Action.KEY_8))
+            else if(value.Equals(HidControl.Action.EnterKey8))
             {
                 itemName = "Enter 8";
             }
-            else if(value.Equals(HidControl.Action.KEY_9))
+            else if(value.Equals(HidControl.Action.EnterKey9))
             {
                 itemName = "Enter 9";
             }
-            else if(value.Equals(HidControl.Action.KEY_HASH))
+            else if(value.Equals(HidControl.Action.EnterKeyPound))
             {
                 itemName = "Enter #";
             }
-            else if(value.Equals(HidControl.Action.KEY_ASTERIC))
+            else if(value.Equals(HidControl.Action.EnterKeyStar))
             {
                 itemName = "Enter *";
             }
-            else if(value.Equals(HidControl.Action.HOLD))
+            else if(value.Equals(HidControl.Action.Hold))
             {
                 itemName = "Holds/Resume";
             }
-            else if(value.Equals(HidControl.Action.ANSWER))
+            else if(value.Equals(HidControl.Action.Answer))
             {
                 itemName = "Answer";
             }
-            else if(value.Equals(HidControl.Action.HANGUP))
+            else if(value.Equals(HidControl.Action.Hangup))
             {
                 itemName = "Hangup";
             }
-            else if(value.Equals(HidControl.Action.ANSWER_HANGUP))
+            else if(value.Equals(HidControl.Action.AnswerHangupToggle))
             {
                 itemName = "Answer/Hangup";
             }
-            else if(value.Equals(HidControl.Action.MUTE))
+            else if(value.Equals(HidControl.Action.MuteUnmuteToggle))
             {
                 itemName = "Mute/Unmute";
             }
-            else if(value.Equals(HidControl.Action.VOLUME_UP))
+            else if(value.Equals(HidControl.Action.VolumeUp))
             {
                 itemName = "Volume Up";
             }
-            else if(value.Equals(HidControl.Action.VOLUME_DOWN))
+            else if(value.Equals(HidControl.Action.VolumeDown))
             {
                 itemName = "Volume Down";
             }

@@ -190,7 +190,8 @@ internal partial class Module1
     }
 
     private static readonly List<EngineMessage> sentInstantMessages = new List<EngineMessage>();
-    private static readonly List<EngineMessage> archivedIMConversations = new List<EngineMessage>();
+    private static readonly SortedDictionary<int, EngineMessage> archivedIMConversations = new SortedDictionary<int, EngineMessage>();
+    private static int lastArchivedIMConversation;
     private static readonly Dictionary<string, bool> sentChatStates = new Dictionary<string, bool>();
 
     /// <summary>
@@ -228,7 +229,38 @@ internal partial class Module1
         conversation.Time = DateTime.Now;
         lock (archivedIMConversations)
         {
-            archivedIMConversations.Add(conversation);
+            lastArchivedIMConversation++;
+            archivedIMConversations.Add(lastArchivedIMConversation, conversation);
+        }
+    }
+
+    /// <summary>
+    /// The conversations archived with the address, oldest first: each its number and HTML.
+    /// </summary>
+    internal static List<KeyValuePair<int, string>> ArchivedIMConversations(string address)
+    {
+        List<KeyValuePair<int, string>> found = new List<KeyValuePair<int, string>>();
+        lock (archivedIMConversations)
+        {
+            foreach (KeyValuePair<int, EngineMessage> conversation in archivedIMConversations)
+            {
+                if (string.Equals(conversation.Value.Address, address, StringComparison.OrdinalIgnoreCase))
+                {
+                    found.Add(new KeyValuePair<int, string>(conversation.Key, conversation.Value.Html));
+                }
+            }
+        }
+        return found;
+    }
+
+    /// <summary>
+    /// Deletes one archived conversation.
+    /// </summary>
+    internal static void RemoveArchivedIMConversation(int conversation)
+    {
+        lock (archivedIMConversations)
+        {
+            archivedIMConversations.Remove(conversation);
         }
     }
 
@@ -489,5 +521,119 @@ internal partial class Module1
     {
         return property < entry.Length && entry[property] != null
             && entry[property].IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
+    }
+}
+
+internal partial class Module1
+{
+    /// <summary>
+    /// The button mappings saved for each USB device, by device name: button id, name and action.
+    /// </summary>
+    private static readonly Dictionary<string, List<Tuple<uint, string, int>>> hidMappings = new Dictionary<string, List<Tuple<uint, string, int>>>();
+    private static bool hidConfiguring;
+
+    /// <summary>
+    /// The name of the USB device connected; the stand-in sees no USB devices, so none.
+    /// </summary>
+    internal static string HidDeviceName()
+    {
+        return string.Empty;
+    }
+
+    /// <summary>
+    /// No speakerphone is connected, as no device is.
+    /// </summary>
+    internal static bool IsHidSpeakerPhone()
+    {
+        return false;
+    }
+
+    internal static void SetHidConfiguring(bool configuring)
+    {
+        hidConfiguring = configuring;
+    }
+
+    internal static void SaveHidMappings(string device, List<Tuple<uint, string, int>> mappings)
+    {
+        lock (hidMappings)
+        {
+            hidMappings[device ?? string.Empty] = new List<Tuple<uint, string, int>>(mappings);
+        }
+    }
+
+    internal static bool HasHidMappings(string device)
+    {
+        lock (hidMappings)
+        {
+            return hidMappings.ContainsKey(device ?? string.Empty);
+        }
+    }
+
+    internal static List<Tuple<uint, string, int>> LoadHidMappings(string device)
+    {
+        lock (hidMappings)
+        {
+            List<Tuple<uint, string, int>> mappings;
+            if (hidMappings.TryGetValue(device ?? string.Empty, out mappings))
+            {
+                return new List<Tuple<uint, string, int>>(mappings);
+            }
+            return new List<Tuple<uint, string, int>>();
+        }
+    }
+}
+
+internal partial class Module1
+{
+    /// <summary>
+    /// The dial pad key whose tone sounds, or the null character when none does.
+    /// </summary>
+    private static char dtmfTone;
+
+    /// <summary>
+    /// The keys sent as tones, in order.
+    /// </summary>
+    private static readonly List<char> sentDtmfTones = new List<char>();
+
+    /// <summary>
+    /// The update installers downloaded; the engine downloads none with no network.
+    /// </summary>
+    private static readonly List<string> downloadedUpdates = new List<string>();
+
+    internal static void StartDtmfTone(char key)
+    {
+        lock (sentDtmfTones)
+        {
+            dtmfTone = key;
+            sentDtmfTones.Add(key);
+        }
+    }
+
+    internal static void StopDtmfTone()
+    {
+        dtmfTone = '\0';
+    }
+
+    internal static bool HasDownloadedUpdates()
+    {
+        lock (downloadedUpdates)
+        {
+            return downloadedUpdates.Count > 0;
+        }
+    }
+
+    /// <summary>
+    /// Starts the downloaded installers, each once.
+    /// </summary>
+    internal static void InstallDownloadedUpdates()
+    {
+        lock (downloadedUpdates)
+        {
+            foreach (string installer in downloadedUpdates)
+            {
+                System.Diagnostics.Process.Start(installer);
+            }
+            downloadedUpdates.Clear();
+        }
     }
 }

@@ -189,7 +189,7 @@ namespace kudu
         }
     }
 
-    public class AutoUpdateService : IDisposable
+    public partial class AutoUpdateService : IDisposable
     {
         public delegate void UpdatesAvailableToDownloadDelegate(string displayVersion);
         private UpdatesAvailableToDownloadDelegate _UpdatesAvailableToDownload;

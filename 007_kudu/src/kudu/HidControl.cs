@@ -7,7 +7,7 @@ namespace kudu
     /// <summary>
     /// Wraps one native headset control; it has no callbacks, so Cleanup is empty.
     /// </summary>
-    public class HidControl : PropertyImplementation
+    public partial class HidControl : PropertyImplementation
     {
         /// <summary>
         /// Numbers run from 0 to 29 with None at 20, in the middle, so None cannot be treated as

@@ -10,7 +10,7 @@ namespace kudu
     /// Holds the headset control list and tracks native added, removed and updated notifications
     /// through four callbacks.
     /// </summary>
-    public class HidControls : IDisposable
+    public partial class HidControls : IDisposable
     {
         internal unsafe delegate void EventHandler_t2(SurUIHidControl* control);
 

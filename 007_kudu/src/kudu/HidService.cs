@@ -10,7 +10,7 @@ namespace kudu
     /// selection, redial, backspace) into public events. Each event keeps its own native
     /// registration.
     /// </summary>
-    public class HidService : PropertyImplementation
+    public partial class HidService : PropertyImplementation
     {
         /// <summary>
         /// Carries two values that are passed unchanged to HidControlSelectedEvent.

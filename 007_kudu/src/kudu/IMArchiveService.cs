@@ -11,7 +11,7 @@ namespace kudu
     /// <summary>
     /// The archive of instant-message conversations, listed by the contacts they were held with.
     /// </summary>
-    public class IMArchiveService : PropertyImplementation
+    public partial class IMArchiveService : PropertyImplementation
     {
         private ArchiveContactRemovedDelegate mArchiveContactRemoved;
         private readonly ObservableCollection<ArchiveContact> mArchiveContacts = new ObservableCollection<ArchiveContact>();

@@ -83,7 +83,7 @@ namespace kudu
       get {
         if (this.saveCommand == null) {
           this.saveCommand = new GuardedCommand<string>(
-            html => Module1.ArchiveIMConversation(this.remoteAddress, this.remoteDisplayName, html),
+            html => StartupService.Instance.MyPhoneService.MyIMArchiveService.Archive(this.remoteAddress, this.remoteDisplayName, html),
             html => !string.IsNullOrEmpty(html));
         }
         return this.saveCommand;

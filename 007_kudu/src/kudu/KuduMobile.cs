@@ -391,7 +391,7 @@ namespace kudu {
         internal unsafe delegate void LoginFailedCallback(dqm.b value0, cza* value1);
     }
 
-    public class DTMFService : IDisposable {
+    public partial class DTMFService : IDisposable {
         /// <summary>
         /// This helper is disposed only on the explicit path, after DisposeManagedResources, even
         /// if that method throws.

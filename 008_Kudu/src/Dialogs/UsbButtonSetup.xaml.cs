@@ -113,7 +113,7 @@ namespace Kudu.Dialogs
         /// to assign the chosen description and action to the control.
         /// </summary>
         /// <param name="id">The ID of the HID control</param>
-        private void OnHidControlSelected(uint id)
+        private void OnHidControlSelected(uint id, uint usage)
         {
             // The description and action are read when the device button is pressed, not when they
             // are entered, so the mapping uses whatever is in the fields at that moment, even an

@@ -111,15 +111,15 @@ namespace Kudu.Toasts
                 // A toast matches when the type pairs with the window class and Equals holds
                 // against the service toast kept as DataContext. IM and alert toasts never match
                 // here.
-                if(iToast.Type == kudu.IToast.TypeEnum.CALL && toast is CallToast)
+                if(iToast.Type == kudu.IToast.TypeEnum.Call && toast is CallToast)
                 {
                     if ((toast.DataContext as kudu.CallToast).Equals(iToast as kudu.CallToast))
                     {
                         matched = true;
                     }
                 }
-                else if ((iToast.Type == kudu.IToast.TypeEnum.NEW_USER_ONLINE ||
-                        iToast.Type == kudu.IToast.TypeEnum.NEW_USER_OFFLINE) &&
+                else if ((iToast.Type == kudu.IToast.TypeEnum.OnlinePresence ||
+                        iToast.Type == kudu.IToast.TypeEnum.OfflinePresence) &&
                         toast is PresenceToast)
                 {
                     if ((toast.DataContext as kudu.PresenceToast).Equals(iToast as kudu.PresenceToast))
@@ -127,7 +127,7 @@ namespace Kudu.Toasts
                         matched = true;
                     }
                 }
-                else if (iToast.Type == kudu.IToast.TypeEnum.MEDIA_DEVICES_CHANGED && toast is MediaDevicesChangedToast)
+                else if (iToast.Type == kudu.IToast.TypeEnum.MediaDevicesChanged && toast is MediaDevicesChangedToast)
                 {
                     if ((toast.DataContext as kudu.MediaDevicesChangedToast).Equals(iToast as kudu.MediaDevicesChangedToast))
                     {
@@ -183,34 +183,34 @@ namespace Kudu.Toasts
 
             Window toast = null;
 
-		    if (iToast.Type == kudu.IToast.TypeEnum.CALL && alert["preferences"]["alerts"]["enableIncomingCallAlert"].BoolSetting)
+		    if (iToast.Type == kudu.IToast.TypeEnum.Call && alert["preferences"]["alerts"]["enableIncomingCallAlert"].BoolSetting)
             {
                 toast = new CallToast(iToast);
             }
-            else if (iToast.Type == kudu.IToast.TypeEnum.NEW_IM && alert["preferences"]["alerts"]["enableNewImAlert"].BoolSetting)
+            else if (iToast.Type == kudu.IToast.TypeEnum.IM && alert["preferences"]["alerts"]["enableNewImAlert"].BoolSetting)
             {
                 //handle this elsewhere ( see MainWindow.NotifyPropertyChanged.NotifyPropertyChanged)
                 
             }
-            else if (iToast.Type == kudu.IToast.TypeEnum.NEW_USER_ONLINE && alert["preferences"]["alerts"]["enableOnlineAlert"].BoolSetting)
+            else if (iToast.Type == kudu.IToast.TypeEnum.OnlinePresence && alert["preferences"]["alerts"]["enableOnlineAlert"].BoolSetting)
             {
                 toast = new PresenceToast(iToast);
                 // Each auto-closing toast gets its own timer, keeping the queue count in step with
                 // these toasts.
                 createAutoRemoveToastTimer();
             }
-            else if (iToast.Type == kudu.IToast.TypeEnum.NEW_USER_OFFLINE && alert["preferences"]["alerts"]["enableOfflineAlert"].BoolSetting)
+            else if (iToast.Type == kudu.IToast.TypeEnum.OfflinePresence && alert["preferences"]["alerts"]["enableOfflineAlert"].BoolSetting)
             {
                 toast = new PresenceToast(iToast);
                 createAutoRemoveToastTimer();
             }
-            else if (iToast.Type == kudu.IToast.TypeEnum.MEDIA_DEVICES_CHANGED)
+            else if (iToast.Type == kudu.IToast.TypeEnum.MediaDevicesChanged)
             {
                 // Media device changes show regardless of the per-type alert preferences.
                 toast = new MediaDevicesChangedToast(iToast);
                 createAutoRemoveToastTimer();
             }
-            else if (iToast.Type == kudu.IToast.TypeEnum.ALERT)
+            else if (iToast.Type == kudu.IToast.TypeEnum.AlertList)
             {
                 // Alert toasts are shown only when the feature lock allows them.
                 if (!FeaturesLock.features.alertListEnabled)
@@ -223,7 +223,7 @@ namespace Kudu.Toasts
                 //check for and remove 
                 foreach (Window w in mToasts)
                 {
-                    if ((w.DataContext as kudu.IToast).Type == kudu.IToast.TypeEnum.ALERT)
+                    if ((w.DataContext as kudu.IToast).Type == kudu.IToast.TypeEnum.AlertList)
                     {
                         if ((w.DataContext as kudu.AlertToast).MyContact.Equals(((kudu.AlertToast)iToast).MyContact))
                         {
@@ -276,16 +276,16 @@ namespace Kudu.Toasts
 
             // NEW_IM sound is not played here. Only online and offline tones are played in this
             // method.
-            if (iToast.Type == kudu.IToast.TypeEnum.NEW_IM && !alert["preferences"]["alerts"]["disableNewImSound"].BoolSetting)
+            if (iToast.Type == kudu.IToast.TypeEnum.IM && !alert["preferences"]["alerts"]["disableNewImSound"].BoolSetting)
             {
                 //handle this elsewhere ( see MainWindow.NotifyPropertyChanged.NotifyPropertyChanged)
             }
             
-            else if (iToast.Type == kudu.IToast.TypeEnum.NEW_USER_ONLINE && !alert["preferences"]["alerts"]["disableOnlineSound"].BoolSetting)
+            else if (iToast.Type == kudu.IToast.TypeEnum.OnlinePresence && !alert["preferences"]["alerts"]["disableOnlineSound"].BoolSetting)
             {
                 kudu.StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(kudu.TonePlayer.AlertToneTypeEnum.ContactOnline);
             }
-            else if (iToast.Type == kudu.IToast.TypeEnum.NEW_USER_OFFLINE && !alert["preferences"]["alerts"]["disableOfflineSound"].BoolSetting)
+            else if (iToast.Type == kudu.IToast.TypeEnum.OfflinePresence && !alert["preferences"]["alerts"]["disableOfflineSound"].BoolSetting)
             {
                 kudu.StartupService.Instance.MyPhoneService.MyTonePlayer.playAlertTone(kudu.TonePlayer.AlertToneTypeEnum.ContactOffline);
             }
