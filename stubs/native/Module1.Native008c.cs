@@ -457,10 +457,18 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Stops the test sound; the stand-in has no audio output, so none plays.
+    /// Whether the test sound plays; the stand-in has no audio output, so it is silent.
     /// </summary>
+    private static bool testSoundPlaying;
+
+    internal static void PlayTestSound()
+    {
+        testSoundPlaying = true;
+    }
+
     internal static void StopTestSound()
     {
+        testSoundPlaying = false;
     }
 }
 

@@ -120,6 +120,19 @@ namespace kudu
 
     public partial class CallInfo
     {
+        private DateTime mTimeInitiated;
+
+        /// <summary>
+        /// When the call was placed or came in.
+        /// </summary>
+        public DateTime TimeInitiated
+        {
+            get
+            {
+                return mTimeInitiated;
+            }
+        }
+
         /// <summary>
         /// The other party as shown: the name of the contact the address belongs to, else the
         /// address as shown.

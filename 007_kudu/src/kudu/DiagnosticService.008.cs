@@ -15,6 +15,7 @@ namespace kudu
         private BasicCommand mRollbackLoggingChangesCommand;
         private BasicCommand mSendLogFilesCommand;
         private BasicCommand mStopTestSoundCommand;
+        private BasicCommand mPlayTestSoundCommand;
 
         /// <summary>
         /// The statistics of the call under way.
@@ -249,6 +250,21 @@ namespace kudu
                     mSendLogFilesCommand = new kudu.viewModel.ActionCommand(new Action(SendLogFiles));
                 }
                 return mSendLogFilesCommand;
+            }
+        }
+
+        /// <summary>
+        /// Plays the test sound on the speaker chosen, until StopTestSoundCommand.
+        /// </summary>
+        public BasicCommand PlayTestSoundCommand
+        {
+            get
+            {
+                if (mPlayTestSoundCommand == null)
+                {
+                    mPlayTestSoundCommand = new kudu.viewModel.ActionCommand(new Action(Module1.PlayTestSound));
+                }
+                return mPlayTestSoundCommand;
             }
         }
 
