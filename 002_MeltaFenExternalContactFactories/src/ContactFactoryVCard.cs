@@ -30,8 +30,30 @@ namespace MeltaFen.ExternalContactFactories
             ContactSource.DoImportSync += ContactSource_DoImportSync;              
         }
               
+        /// <summary>
+        /// Starts answering the source's sync requests, as the Outlook factory's Init does; later
+        /// calls change nothing.
+        /// </summary>
+        public void Init()
+        {
+            if (!mInitialized)
+            {
+                ContactSource.DoSync += ContactSource_DoSync;
+                mInitialized = true;
+            }
+        }
+
         public void Close()
         {
+        }
+
+        /// <summary>
+        /// The source's contacts that hold the address. As in the Outlook factory, the search
+        /// index matches an address by its user part, whatever ignoreDomain says.
+        /// </summary>
+        public Collection<DbContact> MatchContacts(string address, bool ignoreDomain)
+        {
+            return Utilities.MatchContacts(ContactSource, address);
         }
 
         private void ContactSource_DoSync()

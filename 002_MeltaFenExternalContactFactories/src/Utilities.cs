@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Reflection;
 using kudu;
 using MeltaFen.Search;
@@ -48,6 +49,41 @@ namespace MeltaFen.ExternalContactFactories
         }
 
         /// <summary>
+        /// Outlook's major version ("12" for Outlook 2007), as the version its application object
+        /// is registered under names it; "0" when no version is registered.
+        /// </summary>
+        public static string GetOutlookVersion()
+        {
+            // The current version is registered as "Outlook.Application.<major version>".
+            string current = GetDefaultValue(Registry.ClassesRoot, @"Outlook.Application\CurVer");
+            int major;
+            if (current == null || !int.TryParse(current.Substring(current.LastIndexOf('.') + 1), NumberStyles.None, CultureInfo.InvariantCulture, out major))
+            {
+                return "0";
+            }
+            return major.ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The stores open in Outlook's profile, by store ID: each value holds the store ID, the
+        /// store's file (null for the profile's own store) and the name Outlook shows for it. The
+        /// store ID is what an Outlook import takes as its source.
+        /// </summary>
+        public static Dictionary<string, string[]> OutlookStores
+        {
+            get
+            {
+                Dictionary<string, string[]> stores = new Dictionary<string, string[]>();
+                NameSpace outlookNs = new Application().GetNamespace("MAPI");
+                foreach (Store store in outlookNs.Stores)
+                {
+                    stores[store.StoreID] = new string[] { store.StoreID, store.FilePath, store.DisplayName };
+                }
+                return stores;
+            }
+        }
+
+        /// <summary>
         /// The Outlook fields that hold an address (phones, faxes, e-mail, IM), in the order of
         /// ContactDocumentField.OriginToPropertyTable; the softphone field setting is a position in
         /// this list.
@@ -81,6 +117,42 @@ namespace MeltaFen.ExternalContactFactories
             {
                 source.removeContact(contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_SOURCE_HANDLE));
             }
+        }
+
+        /// <summary>
+        /// The source's contacts that hold the address, found as the Outlook factory finds its
+        /// own: through a contact search index over their addresses, which matches an address by
+        /// its user part (scheme, domain and case aside) and a phone number by its digits.
+        /// </summary>
+        internal static Collection<DbContact> MatchContacts(DbContactSource source, string address)
+        {
+            ContactSearchIndex index = new ContactSearchIndex();
+            foreach (DbContact contact in source.Contacts)
+            {
+                string handle = contact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_SOURCE_HANDLE);
+                ContactDocument document = new ContactDocument { ID = handle, Handle = handle };
+                for (int i = 0; i < contact.Addresses.Count; i++)
+                {
+                    ContactTools.AddAddressOrNumber(document, i.ToString(CultureInfo.InvariantCulture), ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Unknown, contact.Addresses[i].Address);
+                }
+                index.Contacts.Add(document);
+            }
+            // The index searches sorted lists, as the index builder leaves them.
+            index.Contacts.Sort();
+            foreach (ContactDocument document in index.Contacts)
+            {
+                index.Inspect(document);
+            }
+            index.Names.Sort();
+            index.Addresses.Sort();
+            index.Numbers.Sort();
+
+            Collection<DbContact> contacts = new Collection<DbContact>();
+            foreach (ContactDocumentMatch match in index.Search(string.Empty, address))
+            {
+                contacts.Add(source.getContact(match.Document.Handle));
+            }
+            return contacts;
         }
 
         /// <summary>

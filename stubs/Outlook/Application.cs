@@ -106,6 +106,15 @@ namespace Microsoft.Office.Interop.Outlook
             get { return mFilePath; }
         }
 
+        /// <summary>
+        /// The name shown for the store: its file's name without the extension, as Outlook names
+        /// a store file it opens; "Personal Folders" for the profile's own store.
+        /// </summary>
+        public string DisplayName
+        {
+            get { return mFilePath == null ? "Personal Folders" : System.IO.Path.GetFileNameWithoutExtension(mFilePath); }
+        }
+
         public MAPIFolder GetRootFolder()
         {
             return mRootFolder;
