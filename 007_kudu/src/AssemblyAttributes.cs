@@ -1,1 +1,3 @@
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("kudu.Tests")]
+// Kudu.exe and kudu.dll differ only in case, which assembly names ignore; the bridge's strong
+// name keeps the program from binding its reference to the bridge to itself.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("kudu.Tests, PublicKey=0024000004800000940000000602000000240000525341310004000001000100773f680d36495e610756b5398ac8311a041e8b01840a1ec98b2df26f4d0f466e0ae5725a7773f3becec4d9423d125cbff29be356d1bf9162259f7151bc24e50b56f3c33f397f87f8f163e37734cc1382c72eee2b7bde8dbc9628641d66edaff50f546357da1ac8ab564bc750f4b831b838c8e3ae26c0b79a0837a2b0d89ae8e2")]
