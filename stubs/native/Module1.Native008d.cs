@@ -13,14 +13,13 @@ internal partial class Module1
 {
     /// <summary>
     /// One start-up service: its state (the numbers of kudu.StartupService.StateEnum), the licence
-    /// key last handed in, whether the last login went through the backdoor, and the callbacks the
-    /// bridge registered, by the address of their native holder.
+    /// key last handed in, and the callbacks the bridge registered, by the address of their native
+    /// holder.
     /// </summary>
     private sealed class StartupEngine
     {
         internal int state;
         internal string licenseKey = string.Empty;
-        internal bool backdoorLogin;
         internal readonly List<KeyValuePair<IntPtr, Delegate>> listeners = new List<KeyValuePair<IntPtr, Delegate>>();
     }
 
@@ -151,13 +150,12 @@ internal partial class Module1
         }
     }
 
+    /// <summary>
+    /// No login reaches the login server, so none goes through its backdoor either.
+    /// </summary>
     internal static unsafe bool IsBackdoorLogin(dqm* service)
     {
-        StartupEngine engine = GetStartupEngine(service);
-        lock (engine)
-        {
-            return engine.backdoorLogin;
-        }
+        return false;
     }
 
     /// <summary>
@@ -240,7 +238,6 @@ internal partial class Module1
                 return;
             }
             engine.state = StartupLoginInProgress;
-            engine.backdoorLogin = false;
         }
         RaiseStartup<kudu.StartupService.LoginStartedCallback>(engine, callback => callback());
         lock (engine)
