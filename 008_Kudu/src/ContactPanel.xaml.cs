@@ -699,10 +699,10 @@ namespace Kudu
             else if (defaultAddress.CommunicationType.Equals
                         (CommunicationTypeEnum.IM))
             {
-                // SIP text-only addresses open an IM session that is flagged as text-only.
-                bool SIPTextOnly = defaultAddress.AddressType.
-                    Equals(AddressTypeEnum.UriAddress);
-                c.MessageCommand.Execute(new NewImSessionCommandArg(defaultAddress.Address, SIPTextOnly));
+                // XMPP addresses open the IM session over XMPP, SIP addresses over SIP.
+                bool viaXmpp = defaultAddress.AddressType.
+                    Equals(AddressTypeEnum.JidAddress);
+                c.MessageCommand.Execute(new NewImSessionCommandArg(defaultAddress.Address, viaXmpp));
             }
             else if (defaultAddress.CommunicationType.Equals
                         (CommunicationTypeEnum.OtherType))
