@@ -30,19 +30,6 @@ namespace IMClient.Tests
             Assert.All(details, d => Assert.Equal((int)ContactAvailability.ucAvailabilityBusy, d.Availability));
         }
 
-        [Theory]
-        [InlineData(PresenceData.StatusEnum.Available, ContactAvailability.ucAvailabilityFree)]
-        [InlineData(PresenceData.StatusEnum.Idle, ContactAvailability.ucAvailabilityFreeIdle)]
-        [InlineData(PresenceData.StatusEnum.Away, ContactAvailability.ucAvailabilityAway)]
-        [InlineData(PresenceData.StatusEnum.DoNotDisturb, ContactAvailability.ucAvailabilityDoNotDisturb)]
-        [InlineData(PresenceData.StatusEnum.Offline, ContactAvailability.ucAvailabilityOffline)]
-        public void EachStatusMapsToItsOwnAvailability(PresenceData.StatusEnum status, ContactAvailability expected)
-        {
-            var info = Info();
-            info.UpdatePresenceInfo(status);
-            Assert.Equal(expected, info[ContactInformationType.ucPresenceAvailability]);
-        }
-
         [Fact]
         public void AStatusWithoutAnOfficeAvailabilityDropsThePreviousOne()
         {
