@@ -254,6 +254,26 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// The addresses the archive holds conversations with, each once, with the name of its first
+    /// conversation.
+    /// </summary>
+    internal static List<KeyValuePair<string, string>> ArchivedIMContacts()
+    {
+        List<KeyValuePair<string, string>> found = new List<KeyValuePair<string, string>>();
+        lock (archivedIMConversations)
+        {
+            foreach (EngineMessage conversation in archivedIMConversations.Values)
+            {
+                if (!found.Exists(contact => string.Equals(contact.Key, conversation.Address, StringComparison.OrdinalIgnoreCase)))
+                {
+                    found.Add(new KeyValuePair<string, string>(conversation.Address, conversation.Name));
+                }
+            }
+        }
+        return found;
+    }
+
+    /// <summary>
     /// Deletes one archived conversation.
     /// </summary>
     internal static void RemoveArchivedIMConversation(int conversation)

@@ -221,6 +221,19 @@ namespace kudu
         internal void Archive(string address, string name, string html)
         {
             Module1.ArchiveIMConversation(address, name, html);
+            AddContact(address, name);
+        }
+
+        private void QueryContacts()
+        {
+            foreach (KeyValuePair<string, string> archived in Module1.ArchivedIMContacts())
+            {
+                AddContact(archived.Key, archived.Value);
+            }
+        }
+
+        private void AddContact(string address, string name)
+        {
             foreach (ArchiveContact contact in mArchiveContacts)
             {
                 if (string.Equals(contact.Address, address, StringComparison.OrdinalIgnoreCase))

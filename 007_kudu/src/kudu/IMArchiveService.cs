@@ -62,6 +62,10 @@ namespace kudu
         {
             get
             {
+                if (mQueryContactsCommand == null)
+                {
+                    mQueryContactsCommand = new kudu.viewModel.ActionCommand(new Action(QueryContacts));
+                }
                 return mQueryContactsCommand;
             }
         }
