@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 
 namespace kudu
 {
@@ -77,12 +75,6 @@ namespace kudu
             {
                 handler(value0);
             }
-        }
-
-        [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            base.Dispose(disposing);
         }
     }
 }

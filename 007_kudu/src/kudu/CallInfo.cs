@@ -82,11 +82,5 @@ namespace kudu
         {
             NotifyPropertyChanged("AddressToDisplay");
         }
-
-        [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            base.Dispose(disposing);
-        }
     }
 }

@@ -1,5 +1,3 @@
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 
 namespace kudu
 {
@@ -39,12 +37,6 @@ namespace kudu
                     NotifyPropertyChanged("Status");
                 }
             }
-        }
-
-        [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            base.Dispose(disposing);
         }
     }
 }

@@ -1,5 +1,3 @@
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using Client.contacts;
 
 namespace kudu
@@ -32,12 +30,6 @@ namespace kudu
         private void OnPrimaryChanged(NativeInterop.PrimaryFieldType primaryType)
         {
             NotifyPropertyChanged(((PrimaryFieldTypeEnum)primaryType).ToString());
-        }
-
-        [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            base.Dispose(disposing);
         }
     }
 }

@@ -1,6 +1,3 @@
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
-
 namespace kudu
 {
     /// <summary>
@@ -9,10 +6,5 @@ namespace kudu
     /// </summary>
     public class PrivacyService : PropertyImplementation
     {
-        [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            base.Dispose(disposing);
-        }
     }
 }
