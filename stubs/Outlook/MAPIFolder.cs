@@ -27,7 +27,7 @@ namespace Microsoft.Office.Interop.Outlook
         internal MAPIFolder(OlItemType defaultItemType)
         {
             mDefaultItemType = defaultItemType;
-            mItems = new Items(this);
+            mItems = new Items();
         }
 
         internal string Name { get; set; }
@@ -86,13 +86,7 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class Items : IEnumerable
     {
-        private readonly MAPIFolder mFolder;
         private readonly List<object> mItems = new List<object>();
-
-        internal Items(MAPIFolder folder)
-        {
-            mFolder = folder;
-        }
 
         /// <summary>
         /// A new item for this folder; it is in the folder once saved.
