@@ -52,7 +52,6 @@ namespace Microsoft.DirectX.DirectSound
     public class CaptureBuffer
     {
         private readonly byte[] mData;
-        private readonly int mWritePosition;
 
         public CaptureBuffer(CaptureBufferDescription desc, Capture parent)
         {
@@ -81,7 +80,8 @@ namespace Microsoft.DirectX.DirectSound
 
         /// <summary>
         /// Reads an array of the given element type and dimensions from the buffer's bytes, from
-        /// the given offset (past the write cursor with <see cref="LockFlag.FromWriteCursor"/>).
+        /// the given offset (past the write cursor with <see cref="LockFlag.FromWriteCursor"/>,
+        /// which stays at the start here).
         /// </summary>
         public Array Read(int bufferStartingLocation, Type returnedDataType, LockFlag flag, params int[] ranks)
         {
@@ -92,16 +92,10 @@ namespace Microsoft.DirectX.DirectSound
                 throw new ArgumentException("The array is larger than the buffer.", "ranks");
             }
 
-            int start = bufferStartingLocation;
-            if (flag == LockFlag.FromWriteCursor)
-            {
-                start += mWritePosition;
-            }
-
             byte[] bytes = new byte[length];
             for (int i = 0; i < length; i++)
             {
-                bytes[i] = mData[(start + i) % mData.Length];
+                bytes[i] = mData[(bufferStartingLocation + i) % mData.Length];
             }
             Buffer.BlockCopy(bytes, 0, data, 0, length);
             return data;
