@@ -106,7 +106,7 @@ namespace kudu
                 {
                     mResumeCommand = new GuardedCommand(
                         () => SetConnectionStatus(ConnectionStatusEnum.CONNECTED),
-                        () => mIsHoldingLocally);
+                        () => IsHoldingLocally);
                 }
                 return mResumeCommand;
             }
@@ -148,20 +148,6 @@ namespace kudu
         {
             mCreatedForConferencing = true;
             NotifyPropertyChanged("CreatedForConferencing");
-        }
-
-        internal void SetIsTransferring([MarshalAs(UnmanagedType.U1)] bool transferring)
-        {
-            if (mIsTransferring != transferring)
-            {
-                mIsTransferring = transferring;
-                NotifyPropertyChanged("IsTransferring");
-            }
-        }
-
-        internal void SetStatus(ConnectionStatusEnum status)
-        {
-            SetConnectionStatus(status);
         }
 
         internal void SetIsConference([MarshalAs(UnmanagedType.U1)] bool isConference)

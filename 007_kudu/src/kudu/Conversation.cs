@@ -39,7 +39,6 @@ namespace kudu
         private JoinConversationDelegate mJoinConversationRemoved;
         private ConnectionStatusEnum mConnectionStatus = ConnectionStatusEnum.CALLING;
         private bool mIsConference;
-        private bool mIsHoldingLocally;
         private RelatedConversation mRelatedConversation;
         private BasicCommand mAnswerCommand;
         private BasicCommand mDeclineCommand;
@@ -146,7 +145,7 @@ namespace kudu
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return mIsHoldingLocally;
+                return mConnectionStatus == ConnectionStatusEnum.ON_HOLD;
             }
         }
 
@@ -181,7 +180,7 @@ namespace kudu
         /// Records the new status and tells the views; the status change event follows the
         /// property change and carries the old and new status. Holding is derived from the status.
         /// </summary>
-        private void SetConnectionStatus(ConnectionStatusEnum status)
+        internal void SetConnectionStatus(ConnectionStatusEnum status)
         {
             ConnectionStatusEnum previous = mConnectionStatus;
             if (previous == status)
@@ -190,10 +189,8 @@ namespace kudu
             }
             mConnectionStatus = status;
             NotifyPropertyChanged("ConnectionStatus");
-            bool holding = status == ConnectionStatusEnum.ON_HOLD;
-            if (mIsHoldingLocally != holding)
+            if ((previous == ConnectionStatusEnum.ON_HOLD) != (status == ConnectionStatusEnum.ON_HOLD))
             {
-                mIsHoldingLocally = holding;
                 NotifyPropertyChanged("IsHoldingLocally");
             }
             raise_ConvConnStatusChange(previous, status);

@@ -169,7 +169,7 @@ namespace kudu
             {
                 if (conversation != target && conversation.IsActive())
                 {
-                    conversation.SetStatus(Conversation.ConnectionStatusEnum.ENDED);
+                    conversation.SetConnectionStatus(Conversation.ConnectionStatusEnum.ENDED);
                 }
             }
             target.SetIsConference(true);
