@@ -58,23 +58,5 @@ namespace kudu
                 return (AddressTypeEnum)Module1.CallableAddressType(CallableAddressHandle.op_MemberSelection(mNativePtr));
             }
         }
-
-        internal void RequestAddToContacts()
-        {
-            AddToContactsReqDelegate handler = AddToContactsReq;
-            if (handler != null)
-            {
-                handler(Address);
-            }
-        }
-
-        internal void ContactStatusChanged([MarshalAs(UnmanagedType.U1)] bool isContact)
-        {
-            IsContactUpdateDelegate handler = IsContactUpdate;
-            if (handler != null)
-            {
-                handler(isContact);
-            }
-        }
     }
 }
