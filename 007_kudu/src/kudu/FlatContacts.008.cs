@@ -4,7 +4,6 @@ namespace kudu
 	{
 		internal void AddContact(Contact contact)
 		{
-			GetReadOnlyCollection();
 			m_contactList.Add(contact);
 			raise_ContactUpdated();
 		}
