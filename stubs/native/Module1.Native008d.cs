@@ -124,14 +124,6 @@ internal partial class Module1
         Marshal.FreeHGlobal((IntPtr)text);
     }
 
-    /// <summary>
-    /// The text of a string the service hands to a callback.
-    /// </summary>
-    internal static unsafe string ReadStartupText(void* text)
-    {
-        return bwsn((std.NativeString*)text);
-    }
-
     internal static unsafe int GetStartupState(dqm* service)
     {
         StartupEngine engine = GetStartupEngine(service);

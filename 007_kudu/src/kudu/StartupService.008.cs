@@ -149,19 +149,19 @@ namespace kudu {
         }
 
         private unsafe void OnLoginSucceeded(cza* value0) {
-            StartupServiceLoginSucceeded?.Invoke(Module1.ReadStartupText(value0));
+            StartupServiceLoginSucceeded?.Invoke(Module1.ReadNativeString((NativeString*)value0));
         }
 
         private unsafe void OnLoginFailed(dqm.b value0, cza* value1) {
-            StartupServiceLoginFailed?.Invoke((LoginFailedReason)value0, Module1.ReadStartupText(value1));
+            StartupServiceLoginFailed?.Invoke((LoginFailedReason)value0, Module1.ReadNativeString((NativeString*)value1));
         }
 
         private unsafe void OnLoginProfileUpdated(cza* value0) {
-            StartupServiceLoginProfileUpdated?.Invoke(Module1.ReadStartupText(value0));
+            StartupServiceLoginProfileUpdated?.Invoke(Module1.ReadNativeString((NativeString*)value0));
         }
 
         private unsafe void OnShowCallHistory(cza* value0, [MarshalAs(UnmanagedType.U1)] bool value1) {
-            StartupServiceShowCallHistory?.Invoke(Module1.ReadStartupText(value0), value1);
+            StartupServiceShowCallHistory?.Invoke(Module1.ReadNativeString((NativeString*)value0), value1);
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace kudu {
         /// numbers.
         /// </summary>
         private unsafe void OnLicenseValidationFailed(dqm.f value0, de5* value1, de5* value2, de5* value3) {
-            StartupServiceLicenseValidationFailed?.Invoke((LicenseFailedReason)value0, Module1.ReadStartupText(value1), Module1.ReadStartupText(value2), Module1.ReadStartupText(value3));
+            StartupServiceLicenseValidationFailed?.Invoke((LicenseFailedReason)value0, Module1.ReadNativeString((NativeString*)value1), Module1.ReadNativeString((NativeString*)value2), Module1.ReadNativeString((NativeString*)value3));
         }
     }
 }
