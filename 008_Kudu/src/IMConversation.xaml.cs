@@ -388,8 +388,8 @@ namespace Kudu
         }
 
         /// <summary>
-        /// Adds the message to the end of the conversation. Until the output document has loaded,
-        /// messages are collected and the document is loaded again holding all of them.
+        /// Adds the message to the end of the conversation. While the output document can't be
+        /// reached, messages are collected and the document is loaded again holding all of them.
         /// </summary>
         private void DisplayOutputMsg(string html)
         {
@@ -408,7 +408,6 @@ namespace Kudu
         private void HtmlOutput_LoadCompleted(object sender, NavigationEventArgs e)
         {
             mDocLoaded = true;
-            mPendingOutput.Length = 0;
         }
 
         private void HtmlOutput_Navigating(object sender, NavigatingCancelEventArgs e)
