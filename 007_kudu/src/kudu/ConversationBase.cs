@@ -229,21 +229,6 @@ namespace kudu
             }
         }
 
-        private void onRecordingStarted()
-        {
-            raise_RecordingStarted();
-        }
-
-        private void onStartRecordingFailed()
-        {
-            raise_StartRecordingFailed();
-        }
-
-        private void onRemotePartyIsConferenceFocus()
-        {
-            raise_RemotePartyIsConferenceFocus();
-        }
-
         /// <summary>
         /// Each participant is disposed after the list is cleared, so views let go of them first.
         /// </summary>
