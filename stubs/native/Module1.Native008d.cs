@@ -2,8 +2,8 @@
 // stop, login and licence validation) behind kudu.StartupService and the licence server it asks,
 // the phone's audio settings and status, the user's published presence and the tone player. The
 // engine keeps its state in memory, does no networking and answers through the callbacks the
-// bridge registered. The licence server stand-in refuses every key; the login server stand-in
-// cannot be reached, so no login succeeds.
+// bridge registered. The licence server stand-in refuses every key; the sign-in stand-in accepts a
+// login with a user name and a password.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -186,6 +186,7 @@ internal partial class Module1
         }
         if (started)
         {
+            RaiseService<kudu.PhoneService.StartedCallback>(null, callback => callback());
             RaiseStartup<kudu.StartupService.StartedCallback>(engine, callback => callback());
         }
         else
@@ -217,8 +218,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Logs in through the login server. The stand-in has no network, so the server is never
-    /// reached: the login starts and then fails, and the service is initialised as before.
+    /// Logs in through the sign-in service stand-in: a login with a user name and a password
+    /// succeeds (sending back no licence key), one with either field empty fails. The service is
+    /// initialised as before once the login ends.
     /// </summary>
     internal static unsafe void PerformStartupLogin(dqm* service, IDictionary<string, string> args)
     {
@@ -236,10 +238,20 @@ internal partial class Module1
         {
             engine.state = StartupInitialized;
         }
-        std.NativeString* message = NewStartupText("The login server cannot be reached.");
+        string user, password;
+        bool accepted = args != null && args.TryGetValue("username", out user) && !string.IsNullOrEmpty(user)
+            && args.TryGetValue("password", out password) && !string.IsNullOrEmpty(password);
+        std.NativeString* message = NewStartupText(accepted ? string.Empty : "The user name and the password are both needed.");
         try
         {
-            RaiseStartup<kudu.StartupService.LoginFailedCallback>(engine, callback => callback(default(dqm.b), (cza*)message));
+            if (accepted)
+            {
+                RaiseStartup<kudu.StartupService.LoginSucceededCallback>(engine, callback => callback((cza*)message));
+            }
+            else
+            {
+                RaiseStartup<kudu.StartupService.LoginFailedCallback>(engine, callback => callback(default(dqm.b), (cza*)message));
+            }
         }
         finally
         {
@@ -344,10 +356,17 @@ internal partial class Module1
 
     internal static unsafe void SetMicMuted(cev* phone, bool muted)
     {
+        PhoneAudio audio;
         lock (phoneAudio)
         {
-            GetPhoneAudio(phone).micMuted = muted;
+            audio = GetPhoneAudio(phone);
+            if (audio.micMuted == muted)
+            {
+                return;
+            }
+            audio.micMuted = muted;
         }
+        RaiseService<kudu.PhoneService.MicMutedCallback>(phone, callback => callback(muted));
     }
 
     internal static unsafe bool IsSpeakerEnabled(cev* phone)
@@ -368,10 +387,36 @@ internal partial class Module1
 
     internal static unsafe void SetSpeakerVolume(cev* phone, int volume)
     {
+        PhoneAudio audio;
         lock (phoneAudio)
         {
-            GetPhoneAudio(phone).speakerVolume = volume;
+            audio = GetPhoneAudio(phone);
+            if (audio.speakerVolume == volume)
+            {
+                return;
+            }
+            audio.speakerVolume = volume;
         }
+        RaiseService<kudu.PhoneService.SpeakerVolumeCallback>(phone, callback => callback(volume));
+    }
+
+    /// <summary>
+    /// Raiser: the audio moves between the speaker and the headset, as when a headset is plugged
+    /// in or out.
+    /// </summary>
+    internal static unsafe void SetSpeakerEnabled(cev* phone, bool enabled)
+    {
+        PhoneAudio audio;
+        lock (phoneAudio)
+        {
+            audio = GetPhoneAudio(phone);
+            if (audio.speakerEnabled == enabled)
+            {
+                return;
+            }
+            audio.speakerEnabled = enabled;
+        }
+        RaiseService<kudu.PhoneService.SpeakerEnabledCallback>(phone, callback => callback(enabled));
     }
 
     /// <summary>

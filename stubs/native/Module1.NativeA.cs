@@ -18,6 +18,7 @@ internal partial class Module1
     {
         if (memory != null)
         {
+            ForgetServiceListener((IntPtr)memory);
             Marshal.FreeHGlobal((IntPtr)memory);
         }
     }

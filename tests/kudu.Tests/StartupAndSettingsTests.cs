@@ -12,7 +12,7 @@ namespace kudu.Tests
             StartupService service = StartupService.Instance;
             service.stop();
             List<string> heard = new List<string>();
-            service.StartupServiceInitialized += () => heard.Add("initialized");
+            service.StartupServiceInitialized += () => heard.Add(service.MyFeaturesService != null && service.MyPhoneService != null ? "initialized" : "initialized without services");
             service.StartupServiceStarted += () => heard.Add("started");
             service.StartupServiceStopped += () => heard.Add("stopped");
             service.StartupServiceLoginStarted += () => heard.Add("login started");
@@ -21,15 +21,17 @@ namespace kudu.Tests
 
             service.initialize();
             Assert.Equal(StartupService.StateEnum.Initialized, service.State);
+            service.performLogin(null, new Dictionary<string, string> { { "username", "someone" }, { "password", "" } });
             service.performLogin(null, new Dictionary<string, string> { { "username", "someone" }, { "password", "secret" } });
             Assert.False(service.IsBackdoor);
             service.start("someone");
             Assert.Equal(StartupService.StateEnum.Started, service.State);
+            Assert.Empty(service.MyPhoneService.MyAccountService.Accounts);
             service.stop();
             Assert.Equal(StartupService.StateEnum.PreInit, service.State);
             service.initialize();
 
-            Assert.Equal(new[] { "initialized", "login started", "login failed", "started", "stopped", "initialized" }, heard);
+            Assert.Equal(new[] { "initialized", "login started", "login failed", "login started", "login succeeded", "started", "stopped", "initialized" }, heard);
             service.stop();
         }
 

@@ -271,6 +271,13 @@ namespace kudu
         }
         private readonly FinalizeHelper mFinalizeHelper;
         private unsafe NativeInterop.IFeaturesService* mNativePtr;
+        internal unsafe FeaturesService()
+        {
+            mFinalizeHelper = new FinalizeHelper();
+            mNativePtr = Module1.CreateService<NativeInterop.IFeaturesService>();
+            mOnFeaturesChangedDelegate = new OnFeaturesChangedDelegate(onFeaturesChanged);
+            mFeaturesChangedConn = Module1.ListenService<FeaturesChangedConnection>(mNativePtr, mOnFeaturesChangedDelegate);
+        }
         /// <summary>
         /// Standard dispose pattern: the finalizer is suppressed because the native release has
         /// already been posted.

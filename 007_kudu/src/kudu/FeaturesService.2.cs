@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace kudu
@@ -6,18 +5,13 @@ namespace kudu
     public partial class FeaturesService
     {
         /// <summary>
-        /// The names of the features the account's profile makes available; FeaturesChanged tells
-        /// of a change.
+        /// True when the account's profile makes the feature available; FeaturesChanged tells of a
+        /// change.
         /// </summary>
-        private readonly HashSet<string> mAvailableFeatures = new HashSet<string>();
-
         [return: MarshalAs(UnmanagedType.U1)]
-        public bool IsFeatureAvailable(string featureName)
+        public unsafe bool IsFeatureAvailable(string featureName)
         {
-            lock (mAvailableFeatures)
-            {
-                return mAvailableFeatures.Contains(featureName);
-            }
+            return Module1.IsFeatureAvailable(mNativePtr, featureName);
         }
     }
 }

@@ -8,6 +8,11 @@ namespace kudu
         /// <remarks />
         private readonly b6q native;
 
+        internal unsafe LoggingService()
+        {
+            this.native = NativeObjectHolder.Hold<b6q>(Module1.CreateService());
+        }
+
         /// <remarks />
         private void OnDispose()
         {

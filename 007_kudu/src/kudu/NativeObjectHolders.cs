@@ -22,6 +22,16 @@ namespace kudu
             }
         }
 
+        /// <summary>
+        /// A holder of type T that owns the given native object from the start.
+        /// </summary>
+        internal static unsafe T Hold<T>(void* native) where T : NativeObjectHolder, new()
+        {
+            T holder = new T();
+            holder.mNative = native;
+            return holder;
+        }
+
         ~NativeObjectHolder()
         {
             Dispose(false);

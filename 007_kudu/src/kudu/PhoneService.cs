@@ -122,6 +122,67 @@ namespace kudu
         private unsafe e4b* startedNative;
         private readonly FinalizeHelper finalizeHelper;
         /// <summary>
+        /// Makes the native phone and every service it holds, and hands the phone its callbacks;
+        /// the started callback is among them, so the phone must be made before it is started.
+        /// </summary>
+        internal unsafe PhoneService()
+        {
+            this.finalizeHelper = new FinalizeHelper();
+            this.nativePhone = Module1.CreateService<cev>();
+            this.conversationService = new ConversationService();
+            this.dialPlanService = new DialPlanService();
+            this.dtmfService = new DTMFService();
+            this.accountService = new AccountService();
+            this.preferences = new Preferences();
+            this.callHistoryService = new CallHistoryService();
+            this.presenceService = new PresenceService();
+            this.toastService = new ToastService();
+            this.phoneStatusService = new PhoneStatusService();
+            this.imService = new IMService();
+            this.autoUpdateService = new AutoUpdateService();
+            this.diagnosticService = new DiagnosticService();
+            this.tonePlayer = new TonePlayer();
+            this.hidService = new HidService();
+            this.workgroupService = new WorkgroupService();
+            this.directoryService = new DirectoryService();
+            this.fileTransferService = new FileTransferService();
+            this.localVideoService = new LocalVideoService();
+            this.remoteVideoService = new RemoteVideoService();
+            this.apiMessageService = new ApiMessageService();
+            this.imArchiveService = new IMArchiveService();
+            this.pbxFeaturesService = new PBXFeaturesService();
+            this.deskphoneService = new DeskphoneService();
+            this.privacyService = new PrivacyService();
+            this.connectService = new ConnectService();
+            this.notificationService = new NotificationService();
+            this.speedDialBLFService = new SpeedDialBLFService();
+            this.spaceContactManager = new SpaceContactManager();
+            this.mucListService = new MUCListService();
+            this.contactService = new ContactService();
+            this.speakerEnabledCallback = new SpeakerEnabledCallback(this.OnSpeakerEnabledChanged);
+            this.speakerEnabledNative = Module1.ListenService<fg1>(this.nativePhone, this.speakerEnabledCallback);
+            this.micMutedCallback = new MicMutedCallback(this.OnMicMutedChanged);
+            this.micMutedNative = Module1.ListenService<cjx>(this.nativePhone, this.micMutedCallback);
+            this.speakerMutedCallback = new SpeakerMutedCallback(this.OnSpeakerMutedChanged);
+            this.speakerMutedNative = Module1.ListenService<chj>(this.nativePhone, this.speakerMutedCallback);
+            this.speakerVolumeCallback = new SpeakerVolumeCallback(this.OnSpeakerVolumeChanged);
+            this.speakerVolumeNative = Module1.ListenService<d6c>(this.nativePhone, this.speakerVolumeCallback);
+            this.micVolumeCallback = new MicVolumeCallback(this.OnMicVolumeChanged);
+            this.micVolumeNative = Module1.ListenService<fe5>(this.nativePhone, this.micVolumeCallback);
+            this.outputLevelCallback = new OutputLevelCallback(this.OnOutputSpeakerLevelChanged);
+            this.outputLevelNative = Module1.ListenService<del>(this.nativePhone, this.outputLevelCallback);
+            this.inputLevelCallback = new InputLevelCallback(this.OnInputMicrophoneLevelChanged);
+            this.inputLevelNative = Module1.ListenService<cz6>(this.nativePhone, this.inputLevelCallback);
+            this.userNameCallback = new UserNameCallback(this.OnUserNameChanged);
+            this.userNameNative = Module1.ListenService<cfc>(this.nativePhone, this.userNameCallback);
+            this.mediaDevicesChangedCallback = new MediaDevicesChangedDelegate(this.OnMediaDevicesChanged);
+            this.mediaDevicesChangedNative = Module1.ListenService<c3i>(this.nativePhone, this.mediaDevicesChangedCallback);
+            this.contactMigrationCompleteCallback = new ContactMigrationCompleteDelegate(this.OnContactMigrationComplete);
+            this.contactMigrationCompleteNative = Module1.ListenService<dji>(this.nativePhone, this.contactMigrationCompleteCallback);
+            this.startedCallback = new StartedCallback(this.OnStarted);
+            this.startedNative = Module1.ListenService<e4b>(this.nativePhone, this.startedCallback);
+        }
+        /// <summary>
         /// The view-state hook is cleared first so contact entities stop calling back into this
         /// service while it is being torn down.
         /// </summary>
@@ -610,6 +671,7 @@ namespace kudu
             // its Dispose must tolerate a second call.
             DisposeIfPresent(this.spaceContactManager);
             DisposeIfPresent(this.mucListService);
+            DisposeIfPresent(this.contactService);
         }
     }
 }

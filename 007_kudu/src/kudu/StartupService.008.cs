@@ -49,6 +49,7 @@ namespace kudu {
         public unsafe void initialize() {
             if (nativeInstance == null) {
                 nativeInstance = Module1.CreateStartupService();
+                myLoggingService = new LoggingService();
             }
             if (!Module1.HasStartupListeners(nativeInstance)) {
                 ConnectCallbacks();
@@ -144,7 +145,16 @@ namespace kudu {
             applicationNeedsToTerminateNativeCallback = Module1.ListenStartupService<adz>(nativeInstance, applicationNeedsToTerminateCallback);
         }
 
+        /// <summary>
+        /// The feature and phone services live from here until the logout completes.
+        /// </summary>
         private void OnInitialized() {
+            if (myFeaturesService == null) {
+                myFeaturesService = new FeaturesService();
+            }
+            if (myPhoneService == null) {
+                myPhoneService = new PhoneService();
+            }
             StartupServiceInitialized?.Invoke();
         }
 
