@@ -426,6 +426,13 @@ namespace Kudu {
             StartupService.Instance.MyPhoneService.MyConversationService.NewConversation += new NewConversationDelegate(MyConversationService_NewConversation);
             StartupService.Instance.MyPhoneService.MyConversationService.AllIncomingConversationsStatusChanged += new AllIncomingConversationsStatusChangedDelegate(MyConversationService_AllIncomingConversationsStatusChanged);
 
+            // Office's IM provider asks for calls and for the window through its integration; its
+            // class objects are served from this thread.
+            ApiIntegration officeIntegration = StartupService.Instance.MyPhoneService.MyApiService.StartIntegration("IMClient");
+            officeIntegration.MakeCallRequested += OfficeIntegration_MakeCallRequested;
+            officeIntegration.ShowRequested += BringToFront;
+            CSExeCOMServer.ExeCOMServer.Instance.Run();
+
             mSystemTrayManager = new SystemTrayManager();
             this.Title = Properties.Resources_branded.ProgramName;
 
@@ -1864,6 +1871,18 @@ namespace Kudu {
                 // Cancelling here keeps the application running in the tray.
                 this.MinimizeToSysTray();
                 e.Cancel = true;
+            }
+        }
+
+        private void OfficeIntegration_MakeCallRequested(string address, string displayName, bool video)
+        {
+            if (video)
+            {
+                StartupService.Instance.MyPhoneService.MyConversationService.VideoConversationCommand.Execute(address);
+            }
+            else
+            {
+                StartupService.Instance.MyPhoneService.MyConversationService.AudioConversationCommand.Execute(address);
             }
         }
 

@@ -169,8 +169,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Starts the phone for the user once the service is initialised; from any other state the
-    /// start fails.
+    /// Starts the phone for the user once the service is initialised, and Office integration is
+    /// ready; from any other state the start fails.
     /// </summary>
     internal static unsafe void StartStartupService(dqm* service, string user)
     {
@@ -188,6 +188,7 @@ internal partial class Module1
         {
             RaiseService<kudu.PhoneService.StartedCallback>(null, callback => callback());
             RaiseStartup<kudu.StartupService.StartedCallback>(engine, callback => callback());
+            OfficeIntegrationStateChanged(true);
         }
         else
         {
@@ -196,8 +197,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Stops the service, reports it, and hands back the bridge's callbacks: the bridge frees their
-    /// holders when it hears of the stop.
+    /// Stops the service (the application is about to exit, and Office integration ends), reports
+    /// it, and hands back the bridge's callbacks: the bridge frees their holders when it hears of
+    /// the stop.
     /// </summary>
     internal static unsafe void StopStartupService(dqm* service)
     {
@@ -210,6 +212,8 @@ internal partial class Module1
             }
             engine.state = StartupPreInit;
         }
+        ApplicationPreExit();
+        OfficeIntegrationStateChanged(false);
         RaiseStartup<kudu.StartupService.StoppedCallback>(engine, callback => callback());
         lock (engine)
         {

@@ -126,7 +126,7 @@ namespace IMClient
             }
             // Invoke blocks this COM call until the lambda has finished on the UI thread, so the
             // window is returned only after the call or IM was started or skipped.
-            System.Windows.Application.Current.Dispatcher.Invoke( new Action( () =>
+            IMClient.OnUiThread(new Action( () =>
             {          
                 string contactQuery = null;
                 string protocolTarget = null;

@@ -198,9 +198,9 @@ namespace IMClient
       if (StartupService.Instance.MyFeaturesService.IsFeatureAvailable("presence_available"))
       {
         StartupService.Instance.MyPhoneService.MyPresenceService.EntityPresenceUpdated += Entity_PresenceUpdated;
-        // Presence is first handled one second after the entity is set, on the WPF dispatcher
-        // thread, because HandlePresenceChanged is invoked through Application.Current.Dispatcher.
-        Task.Delay(1000).ContinueWith(_ => Application.Current.Dispatcher.Invoke(() => HandlePresenceChanged()));
+        // Presence is first handled one second after the entity is set, on the program's UI
+        // thread.
+        Task.Delay(1000).ContinueWith(_ => IMClient.UiDispatcher.BeginInvoke(new Action(HandlePresenceChanged)));
       }
     }
 

@@ -156,9 +156,9 @@ namespace IMClient
             mEmptyContacts.Add(uri, result);
             Log.WriteLog("Returning new EMPTY contact and initiating search");
 
-            // The directory search runs on the WPF dispatcher thread. Invoke blocks until it
+            // The directory search runs on the program's UI thread. Invoke blocks until it
             // finishes, so by the time result is returned it may already carry an entity.
-            System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
+            IMClient.OnUiThread(new Action(() =>
             {
                 // The search uses the raw address, including any prefix, not the normalised key.
                 Client.contacts.Entity entity = kudu.StartupService.Instance.MyPhoneService.MySpaceContactManager.lookupBestMatch(_contactUri);
@@ -232,7 +232,7 @@ namespace IMClient
             Log.WriteLog("CynorenOfficeContactManager::Lookup(" + _lookupString + ")");
             CynorenOfficeAsyncOp op = new CynorenOfficeAsyncOp();
 
-            System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
+            IMClient.OnUiThread(new Action(() =>
             {
                 CynorenOfficeContact found = null;
                 // Matches the lookup string against the logged-in user's address, with or without

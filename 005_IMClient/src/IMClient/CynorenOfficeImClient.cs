@@ -24,7 +24,7 @@ namespace IMClient
             contactManager = new CynorenOfficeContactManager();
             // Subscribing runs on the UI thread. The direct call seeds mSignedIn from the current
             // state so State is right before the first event.
-            System.Windows.Application.Current.Dispatcher.Invoke( new Action( () =>
+            IMClient.OnUiThread(new Action( () =>
             {
                 StartupService.Instance.MyPhoneService.MyConversationService.PropertyChanged += MyConversationService_PropertyChanged;
                 Loader.Instance.MyApplicationModel.OfficeIntegrationStateEvent += MyApplicationModel_OfficeIntegrationStateEvent;
@@ -253,7 +253,7 @@ namespace IMClient
             Log.WriteLog( "CynorenOfficeClient::SignIn(" + _userUri + ", " + _domainAndUsername + ")" );
             // _CommunicatorClientCallback must implement _ILyncClientCallback, or the cast below
             // throws. OnSignIn gets the operation before the state event is raised.
-            Microsoft.Office.Uc.AsynchronousOperation retOp = (AsynchronousOperation)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("E6A9D57E-838C-43D1-9F12-E47C844531E0")));
+            Microsoft.Office.Uc.AsynchronousOperation retOp = new CynorenOfficeAsyncOp();
             ((_ILyncClientCallback)(_CommunicatorClientCallback)).OnSignIn( this, retOp );
             // Argument order is new state, then old state, then status.
             CynorenOfficeClientStateChangedData eventData = new CynorenOfficeClientStateChangedData( ClientState.ucClientStateSignedIn,

@@ -162,10 +162,34 @@ namespace IMClient
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// The program's UI thread, where Office's requests are served: the thread that made the
+        /// IM client object. COM hands the class factory's requests to the thread that registered
+        /// it, which is the program's UI thread (ExeCOMServer.Run).
+        /// </summary>
+        internal static System.Windows.Threading.Dispatcher UiDispatcher;
+
+        /// <summary>
+        /// Runs the action on the program's UI thread and returns once it has run; on that thread
+        /// it runs at once.
+        /// </summary>
+        internal static void OnUiThread(Action action)
+        {
+            if (UiDispatcher.CheckAccess())
+            {
+                action();
+            }
+            else
+            {
+                UiDispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Send, action);
+            }
+        }
+
         public IMClient()
             : base()
         {
             Log.WriteLog("IMClient::IMClient()");
+            UiDispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
             // Integration starts as soon as COM creates the object, and is stopped by the pre-exit
             // handler.
             mAi = StartupService.Instance.MyPhoneService.MyApiService.StartIntegration("IMClient");

@@ -34,11 +34,11 @@ namespace kudu
 
         /// <summary>
         /// Starts an instant message conversation with the address, over XMPP when xmpp is set and
-        /// over SIP otherwise.
+        /// over SIP otherwise, through the IM service, which opens its window.
         /// </summary>
         public void StartIM(string address, [MarshalAs(UnmanagedType.U1)] bool xmpp)
         {
-            kudu.viewModel.MessagingHelper.CreateImConversation(address, xmpp, false);
+            StartupService.Instance.MyPhoneService.MyIMService.NewIMSessionCommand.Execute(new NewImSessionCommandArg(address, xmpp));
         }
 
         /// <summary>

@@ -23,13 +23,15 @@ namespace kudu
         private Command<bool> mRemoveCommand;
 
         /// <summary>
-        /// A contact the contact service has just made, under a new id.
+        /// A contact the contact service has just made, under a new id, with no presence known yet
+        /// (offline).
         /// </summary>
         internal Contact(ContactService service, string id)
             : this()
         {
             mService = service;
             mId = id;
+            mPresence = new PresenceInfo();
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ namespace kudu
     {
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            ForgetContacts();
         }
 
         public void Dispose()

@@ -8,6 +8,24 @@ namespace kudu.viewModel
         public delegate void OfficeIntegrationStateEventHandler([MarshalAs(UnmanagedType.U1)] bool ready);
 
         private bool mOfficeIntegrationState;
+        private OnOfficeIntegrationStateDelegate officeIntegrationStateCallback;
+        private unsafe eys* officeIntegrationStateNative;
+        private OnPreExitDelegate preExitCallback;
+        private unsafe eyr* preExitNative;
+
+        /// <summary>
+        /// Takes the native application model's Office integration state and hands it the Office
+        /// integration and pre-exit callbacks.
+        /// </summary>
+        internal unsafe ApplicationModel()
+        {
+            void* nativeModel = Module1.CreateService();
+            this.mOfficeIntegrationState = Module1.IsOfficeIntegrationReady();
+            this.officeIntegrationStateCallback = new OnOfficeIntegrationStateDelegate(this.OnOfficeIntegrationState);
+            this.officeIntegrationStateNative = Module1.ListenService<eys>(nativeModel, this.officeIntegrationStateCallback);
+            this.preExitCallback = new OnPreExitDelegate(this.OnPreExit);
+            this.preExitNative = Module1.ListenService<eyr>(nativeModel, this.preExitCallback);
+        }
 
         /// <summary>
         /// Raised when the application is about to exit.

@@ -1,0 +1,73 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using kudu;
+using Microsoft.Office.Uc;
+using Xunit;
+
+namespace IMClient.Tests
+{
+    // (ClientState is an embedded interop type: Office's and IMClient's copies compare by name.)
+    // Office's side of a session with the IM provider, through IMClient's own classes: the client
+    // object made as the class factory makes it, signed in with the program, a contact the
+    // program holds looked up with its presence, and a call asked for.
+    public class OfficeSessionTests
+    {
+        class SignInCallback : _ILyncClientCallback
+        {
+            public AsynchronousOperation Operation;
+
+            public void OnSignIn(LyncClient _source, AsynchronousOperation _asyncOperation)
+            {
+                Operation = _asyncOperation;
+            }
+        }
+
+        // Office reaches GetInterface late-bound (IDispatch), naming the interface by its number.
+        static object GetInterface(IMClient office, int iface)
+        {
+            var oiInterface = typeof(IMClient).Assembly.GetType("Microsoft.Office.Uc.OIInterface");
+            return typeof(IMClient).GetMethod("GetInterface").Invoke(office, new object[] { "16.0.0.0", System.Enum.ToObject(oiInterface, iface) });
+        }
+
+        [Fact]
+        public void OfficeSignsInFindsAProgramContactWithItsPresenceAndItsCallReachesTheConversationService()
+        {
+            // The program starts its phone (the licence server refuses every key: begin behind it).
+            StartupService.Instance.initialize();
+            StartupService.Instance.start("user");
+            Module1.GrantFeature("presence_available");
+            PhoneService phone = StartupService.Instance.MyPhoneService;
+            ContactModifier bob = phone.MyContactService.NewContact;
+            bob.DisplayName = "Bob Lee";
+            bob.Addresses = new ReadOnlyObservableCollection<ContactAddress>(new ObservableCollection<ContactAddress> {
+                new ContactAddress(AddressTypeEnum.UriAddress, "sip:bob@example.com") });
+            bob.SaveCommand.Execute(false);
+            // 008's part: a call asked for through the integration is placed as the dial pad does.
+            phone.MyApiService.StartIntegration("IMClient").MakeCallRequested +=
+                (address, name, video) => phone.MyConversationService.AudioConversationCommand.Execute(address);
+
+            var office = new IMClient();
+            var client = (CynorenOfficeImClient)GetInterface(office, 1);
+            var states = new List<string>();
+            client.OnStateChanged += (source, data) => states.Add(((CynorenOfficeClientStateChangedData)data).NewState.ToString());
+            var callback = new SignInCallback();
+            client.SignIn(null, null, null, callback, null);
+            Assert.NotNull(callback.Operation);
+            Assert.Equal(new[] { "ucClientStateSignedIn" }, states);
+            Assert.Equal("ucClientStateSignedIn", client.State.ToString());
+
+            var found = (CynorenOfficeContact)((CynorenOfficeContactManager)client.ContactManager).GetContactByUri("bob@example.com");
+            Assert.Equal("Bob Lee", found.GetContactInformation(ContactInformationType.ucPresenceDisplayName));
+            phone.MyContactService.lookup("sip:bob@example.com", false).Presence.Status = PresenceInfo.StatusEnum.STATUS_PRESENCE_BUSY;
+            Assert.Equal(ContactAvailability.ucAvailabilityBusy, found.GetContactInformation(ContactInformationType.ucPresenceAvailability));
+
+            var automation = (CynorenOfficeAutomationClient)GetInterface(office, 2);
+            automation.StartConversation(AutomationModalities.uiaConversationModeAudio, new[] { "bob@example.com" },
+                new[] { AutomationModalitySettings.uiaConversationContextRemoteEndpointUri }, new object[] { "sip:bob@example.com" });
+            Assert.Single(phone.MyConversationService.AllConversations);
+
+            StartupService.Instance.stop();
+            Assert.Equal("ucClientStateSignedOut", client.State.ToString());
+        }
+    }
+}
