@@ -51,7 +51,7 @@ namespace IMClient.Example
 
             var contact = (CynorenOfficeContact)((CynorenOfficeContactManager)client.ContactManager).GetContactByUri("bob@example.com");
             Console.WriteLine("Office: found " + contact.GetContactInformation(ContactInformationType.ucPresenceDisplayName)
-                + ", " + contact.GetContactInformation(ContactInformationType.ucPresenceAvailability));
+                + " at " + contact.Uri + ", " + contact.GetContactInformation(ContactInformationType.ucPresenceAvailability));
             // The far end: Bob becomes busy, as the program's contact list shows.
             phone.MyContactService.lookup("sip:bob@example.com", false).Presence.Status = PresenceInfo.StatusEnum.STATUS_PRESENCE_BUSY;
             Console.WriteLine("Office: Bob is now " + contact.GetContactInformation(ContactInformationType.ucPresenceAvailability));

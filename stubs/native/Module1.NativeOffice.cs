@@ -1,8 +1,10 @@
 // Stands in for the native half of the bridge: the native application model's Office integration
 // and pre-exit notices, and the native contact store's entities and fields. Office integration is
 // ready while the phone runs; the application is about to exit when the phone is stopped. An entity
-// or field is a shared pointer whose object is the block itself, so each has its own identity.
+// or field is a shared pointer whose object is the block itself, so each has its own identity; a
+// field keeps the kinds it was made with.
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 internal partial class Module1
@@ -49,5 +51,33 @@ internal partial class Module1
         block[0] = block;
         block[1] = null;
         return (T*)block;
+    }
+
+    /// <summary>
+    /// The kinds (Client.contacts.EntityTypes bits) of the fields the contact store made, by their
+    /// native field.
+    /// </summary>
+    private static readonly Dictionary<IntPtr, int> fieldKinds = new Dictionary<IntPtr, int>();
+
+    /// <summary>
+    /// A new native field of the kinds given, behind its shared pointer.
+    /// </summary>
+    internal static unsafe std.FieldSharedPtr* CreateField(int kinds)
+    {
+        std.FieldSharedPtr* field = CreateSharedObject<std.FieldSharedPtr>();
+        lock (fieldKinds)
+        {
+            fieldKinds[(IntPtr)cxnx((std.FieldBase*)field)] = kinds;
+        }
+        return field;
+    }
+
+    private static unsafe int KindsOf(draretix.Field* field)
+    {
+        int kinds;
+        lock (fieldKinds)
+        {
+            return fieldKinds.TryGetValue((IntPtr)field, out kinds) ? kinds : 0;
+        }
     }
 }

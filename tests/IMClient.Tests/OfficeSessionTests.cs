@@ -58,6 +58,7 @@ namespace IMClient.Tests
 
             var found = (CynorenOfficeContact)((CynorenOfficeContactManager)client.ContactManager).GetContactByUri("bob@example.com");
             Assert.Equal("Bob Lee", found.GetContactInformation(ContactInformationType.ucPresenceDisplayName));
+            Assert.Equal(new[] { "sip:bob@example.com" }, (string[])found.GetContactInformation(ContactInformationType.ucPresenceInstantMessageAddresses));
             phone.MyContactService.lookup("sip:bob@example.com", false).Presence.Status = PresenceInfo.StatusEnum.STATUS_PRESENCE_BUSY;
             Assert.Equal(ContactAvailability.ucAvailabilityBusy, found.GetContactInformation(ContactInformationType.ucPresenceAvailability));
 

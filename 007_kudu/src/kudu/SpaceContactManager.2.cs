@@ -120,20 +120,37 @@ namespace kudu
             internal void FillFields()
             {
                 Entity.Fields.Clear();
-                Add(ContactFieldNames.DisplayName, mContact.NameToDisplay);
-                Add(ContactFieldNames.FirstName, mContact.FirstName);
-                Add(ContactFieldNames.LastName, mContact.LastName);
+                Add(ContactFieldNames.DisplayName, mContact.NameToDisplay, 0);
+                Add(ContactFieldNames.FirstName, mContact.FirstName, 0);
+                Add(ContactFieldNames.LastName, mContact.LastName, 0);
                 foreach (ContactAddress address in mContact.Addresses)
                 {
-                    Add(FieldNameOf(address.AddressType), address.Address);
+                    Add(FieldNameOf(address.AddressType), address.Address, KindsOf(address));
                 }
             }
 
-            private void Add(string name, string value)
+            private void Add(string name, string value, int kinds)
             {
                 if (!string.IsNullOrEmpty(value))
                 {
-                    Entity.Fields.Add(new Field(name, value));
+                    Entity.Fields.Add(new Field(name, value, kinds));
+                }
+            }
+
+            /// <summary>
+            /// A SIP address is called, messaged and watched for presence; an XMPP address is
+            /// messaged and watched; a number is called.
+            /// </summary>
+            private static int KindsOf(ContactAddress address)
+            {
+                switch (address.AddressType)
+                {
+                    case AddressTypeEnum.UriAddress:
+                        return (int)(EntityTypes.PHONE | EntityTypes.IM | EntityTypes.PRESENCE);
+                    case AddressTypeEnum.JidAddress:
+                        return (int)(EntityTypes.IM | EntityTypes.PRESENCE);
+                    default:
+                        return address.CommunicationType == CommunicationTypeEnum.Phone ? (int)EntityTypes.PHONE : 0;
                 }
             }
 
