@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Collections.ObjectModel;
 using kudu;
 using Microsoft.Office.Uc;
@@ -6,10 +7,11 @@ using Xunit;
 
 namespace IMClient.Tests
 {
-    // (ClientState is an embedded interop type: Office's and IMClient's copies compare by name.)
     // Office's side of a session with the IM provider, through IMClient's own classes: the client
     // object made as the class factory makes it, signed in with the program, a contact the
-    // program holds looked up with its presence, and a call asked for.
+    // program holds looked up with its presence, and a call asked for. (ClientState and
+    // LyncClientCapabilityTypes are embedded interop types: they are read by name and number, as
+    // Office reads them late-bound.)
     public class OfficeSessionTests
     {
         class SignInCallback : _ILyncClientCallback
@@ -27,6 +29,34 @@ namespace IMClient.Tests
         {
             var oiInterface = typeof(IMClient).Assembly.GetType("Microsoft.Office.Uc.OIInterface");
             return typeof(IMClient).GetMethod("GetInterface").Invoke(office, new object[] { "16.0.0.0", System.Enum.ToObject(oiInterface, iface) });
+        }
+
+        [Fact]
+        public void OfficeIsOfferedCallsAndIMOnlyWhileTheProfileAndAnEnabledAccountOfTheirKindCarryThem()
+        {
+            StartupService.Instance.initialize();
+            StartupService.Instance.start("user");
+            PhoneService phone = StartupService.Instance.MyPhoneService;
+            var client = (CynorenOfficeImClient)GetInterface(new IMClient(), 1);
+            const int call = 0x800 | 0x1000, text = 2; // telephony and tel: calls; text
+            System.Func<int> capabilities = () => System.Convert.ToInt32(typeof(CynorenOfficeImClient).GetProperty("Capabilities").GetValue(client));
+            // Office's capabilities are read again whenever the conversation service changes.
+            System.Action recompute = () => phone.MyConversationService.AudioConversationCommand.Execute("sip:carol@example.com");
+
+            phone.MyAccountService.AddAccountCommand.Execute((int)Account.AccountProtocolEnum.XMPP);
+            phone.MyAccountService.Accounts.Last().EnableCommand.Execute();
+            phone.MyAccountService.AddAccountCommand.Execute((int)Account.AccountProtocolEnum.SIP);
+            recompute();
+            Assert.Equal(0, capabilities());
+
+            Module1.GrantFeature("callingEnabled");
+            Module1.GrantFeature("instant_messaging_available");
+            recompute();
+            Assert.Equal(text, capabilities());
+
+            phone.MyAccountService.Accounts.Last().EnableCommand.Execute();
+            recompute();
+            Assert.Equal(call | text, capabilities());
         }
 
         [Fact]
@@ -63,9 +93,10 @@ namespace IMClient.Tests
             Assert.Equal(ContactAvailability.ucAvailabilityBusy, found.GetContactInformation(ContactInformationType.ucPresenceAvailability));
 
             var automation = (CynorenOfficeAutomationClient)GetInterface(office, 2);
+            int calls = phone.MyConversationService.AllConversations?.Count ?? 0;
             automation.StartConversation(AutomationModalities.uiaConversationModeAudio, new[] { "bob@example.com" },
                 new[] { AutomationModalitySettings.uiaConversationContextRemoteEndpointUri }, new object[] { "sip:bob@example.com" });
-            Assert.Single(phone.MyConversationService.AllConversations);
+            Assert.Equal(calls + 1, phone.MyConversationService.AllConversations.Count);
 
             StartupService.Instance.stop();
             Assert.Equal("ucClientStateSignedOut", client.State.ToString());
