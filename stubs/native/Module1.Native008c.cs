@@ -61,8 +61,37 @@ internal partial class Module1
                 return 4;
             }
             state.Enabled = enable;
-            return enable ? 1 : 3;
         }
+        ReportPhoneStatus();
+        return enable ? 1 : 3;
+    }
+
+    /// <summary>
+    /// The phone's status follows its accounts: every enabled account is ready at once (no
+    /// server is asked), and with none enabled all are disabled. Each phone status service hears
+    /// of it.
+    /// </summary>
+    private static unsafe void ReportPhoneStatus()
+    {
+        int status = 6;
+        lock (engineAccounts)
+        {
+            foreach (EngineAccount account in engineAccounts.Values)
+            {
+                if (account.Enabled)
+                {
+                    status = 4;
+                }
+            }
+        }
+        foreach (IntPtr service in ServicesListening<kudu.PhoneStatusService.StatusCallback>())
+        {
+            lock (phoneStatuses)
+            {
+                phoneStatuses[service] = status;
+            }
+        }
+        RaiseService<kudu.PhoneStatusService.StatusCallback>(null, callback => callback((s3.a)status));
     }
 }
 

@@ -484,7 +484,7 @@ internal partial class Module1
     }
     /// <summary>
     /// The alert tones each player was asked to play, in order. The stand-in has no sound device,
-    /// so a tone is not heard.
+    /// so a tone is not heard and has ended as soon as it is played.
     /// </summary>
     private static readonly Dictionary<IntPtr, List<int>> playedAlertTones = new Dictionary<IntPtr, List<int>>();
 
@@ -500,6 +500,7 @@ internal partial class Module1
             }
             tones.Add(tone);
         }
+        RaiseService<kudu.TonePlayer.AlertToneCompletedCallback>(player, callback => callback(tone));
     }
 
     /// <summary>

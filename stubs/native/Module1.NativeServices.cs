@@ -85,6 +85,25 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// The services that hold a callback of type TCallback.
+    /// </summary>
+    internal static List<IntPtr> ServicesListening<TCallback>() where TCallback : class
+    {
+        List<IntPtr> services = new List<IntPtr>();
+        lock (serviceListeners)
+        {
+            foreach (ServiceListener listener in serviceListeners.Values)
+            {
+                if (listener.handler is TCallback && !services.Contains(listener.service))
+                {
+                    services.Add(listener.service);
+                }
+            }
+        }
+        return services;
+    }
+
+    /// <summary>
     /// Calls every callback of type TCallback that the service holds (every service's when
     /// service is null); the list is copied first, so a callback may call the service again.
     /// </summary>

@@ -97,6 +97,18 @@ namespace kudu
         private readonly FinalizeHelper _finalizer;
         private readonly UserSettings _us;
 
+        internal unsafe ConnectService()
+        {
+            _finalizer = new FinalizeHelper();
+            _us = NativeObjectHolder.Hold<UserSettings>(Module1.CreateService());
+            _IsSignedUpCallback = new IsSignedUpCallback(OnIsSignedUpChanged);
+            _IsSignedUpCallbackHandle = GCHandle.ToIntPtr(GCHandle.Alloc(_IsSignedUpCallback));
+            _IsConnectedCallback = new IsConnectedCallback(OnIsConnectedChanged);
+            _IsConnectedCallbackHandle = GCHandle.ToIntPtr(GCHandle.Alloc(_IsConnectedCallback));
+            _WebTokenChangedCallback = new WebTokenChangedCallback(OnWebTokenChanged);
+            _WebTokenChangedCallbackHandle = GCHandle.ToIntPtr(GCHandle.Alloc(_WebTokenChangedCallback));
+        }
+
         private void DisposeManaged()
         {
             FreeUnmanaged();

@@ -118,6 +118,14 @@ namespace kudu
         private readonly FinalizeHelper __lifetimeScope;
         private readonly dv3 __typeInitScope;
 
+        internal unsafe DeskphoneService()
+        {
+            this.__lifetimeScope = new FinalizeHelper();
+            this.__typeInitScope = NativeObjectHolder.Hold<dv3>(Module1.CreateService());
+            this.statusChangedCallback = new StatusChangedCallback(this.OnStatusChanged);
+            this.statusManagerInstance = Module1.ListenService<c9s>(this.__typeInitScope.Native, this.statusChangedCallback);
+        }
+
         private void DisposeManaged()
         {
             this.ReleaseUnmanaged();

@@ -42,6 +42,36 @@ namespace kudu
         private ObservableCollection<Account> accountsWithNewVoiceMails;
 
         /// <summary>
+        /// The account lists are made by Init, once the phone has started.
+        /// </summary>
+        internal unsafe AccountService()
+        {
+            finalizeHelper = new FinalizeHelper();
+            nativeAccounts = NativeObjectHolder.Hold<elz>(Module1.CreateService());
+            notifyCallbackA = new NotifyCallbackA(BeNewVoiceMailCountChanged);
+            notifyAdapterA = Module1.ListenService<cn7>(nativeAccounts.Native, notifyCallbackA);
+            notifyCallbackB = new NotifyCallbackB(BeDNDActiveChanged);
+            notifyAdapterB = Module1.ListenService<e1p>(nativeAccounts.Native, notifyCallbackB);
+            accountCallbackA = new AccountCallback(BeAccountReported);
+            accountAdapterA = Module1.ListenService<asm>(nativeAccounts.Native, accountCallbackA);
+            accountCallbackB = new AccountCallback(BeAccountReported);
+            accountAdapterB = Module1.ListenService<asm>(nativeAccounts.Native, accountCallbackB);
+            accountStatusCallback = new AccountStatusCallback(BeAccountStatusChanged);
+            accountStatusAdapter = Module1.ListenService<eyo>(nativeAccounts.Native, accountStatusCallback);
+            notifyCallbackC = new NotifyCallbackC(BeAccountsCollectionChanged);
+            notifyAdapterC = Module1.ListenService<bk8>(nativeAccounts.Native, notifyCallbackC);
+        }
+
+        /// <summary>
+        /// The engine added or dropped an account: the lists built from the account set are
+        /// announced again.
+        /// </summary>
+        private unsafe void BeAccountReported(blq* account)
+        {
+            BeAccountsCollectionChanged();
+        }
+
+        /// <summary>
         /// Explicit disposal does the same adapter release as finalization. Work that needs live
         /// managed objects belongs here, not in FirstPhaseDestruct.
         /// </summary>

@@ -64,6 +64,16 @@ namespace kudu
         /// <remarks />
         private readonly d8u native;
 
+        internal unsafe MUCListService()
+        {
+            this.finalizeHelper = new FinalizeHelper();
+            this.native = NativeObjectHolder.Hold<d8u>(Module1.CreateService());
+            this.queryCompleteHandler = new NativeQueryCompleteHandler(this.OnQueryComplete);
+            this.queryCompleteThunk = Module1.ListenService<vy>(this.native.Native, this.queryCompleteHandler);
+            this.queryCancelledHandler = new NativeQueryCancelledHandler(this.OnQueryCancelled);
+            this.queryCancelledThunk = Module1.ListenService<r2>(this.native.Native, this.queryCancelledHandler);
+        }
+
         /// <remarks />
         private void OnDispose()
         {

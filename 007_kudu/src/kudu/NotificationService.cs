@@ -31,6 +31,12 @@ namespace kudu
 
         private readonly FinalizeHelper finalizeHelper;
 
+        internal unsafe NotificationService()
+        {
+            finalizeHelper = new FinalizeHelper();
+            mNative = NativeObjectHolder.Hold<NativeNotificationService>(Module1.CreateService());
+        }
+
         private unsafe void Cleanup()
         {
             finalizeHelper.PostFinalize432(unmanagedPointer);

@@ -18,6 +18,14 @@ namespace kudu
         private ObservableCollection<PBXFeatureItem> featureItems;
         private ObservableCollection<PBXFeatureItem> availableFeatureItems;
         private ReadOnlyObservableCollection<PBXFeatureItem> availableFeatures;
+        internal unsafe PBXFeaturesService()
+        {
+            this.finalizeHelper = new FinalizeHelper();
+            this.nativeService = NativeObjectHolder.Hold<bk0>(Module1.CreateService());
+            this.featureItems = new ObservableCollection<PBXFeatureItem>();
+            this.availableFeatureItems = new ObservableCollection<PBXFeatureItem>();
+            this.availableFeatures = new ReadOnlyObservableCollection<PBXFeatureItem>(this.availableFeatureItems);
+        }
         public ReadOnlyObservableCollection<PBXFeatureItem> AvailableFeatures
         {
             get

@@ -41,6 +41,13 @@ namespace kudu
         private unsafe ewy* nativeStatusHandler;
         private readonly FinalizeHelper finalizeHelper;
         private readonly eor nativeService;
+        internal unsafe PhoneStatusService()
+        {
+            this.finalizeHelper = new FinalizeHelper();
+            this.nativeService = NativeObjectHolder.Hold<eor>(Module1.CreateService());
+            this.statusCallback = new StatusCallback(this.OnStatusChanged);
+            this.nativeStatusHandler = Module1.ListenService<ewy>(this.nativeService.Native, this.statusCallback);
+        }
         /// <summary>
         /// The handler is released before the base class stops notifications, and the native
         /// service and helper are disposed last, each in its own finally.

@@ -10,6 +10,11 @@ namespace kudu
     {
         private readonly fe6 nativePreferences;
         private SettingBlock settings;
+        internal unsafe Preferences()
+        {
+            this.nativePreferences = NativeObjectHolder.Hold<fe6>(Module1.CreateService());
+            this.settings = new SettingBlock();
+        }
         /// <summary>
         /// The native preferences object is disposed only on the explicit path, inside finally so a
         /// failing cleanup cannot skip it.

@@ -19,6 +19,14 @@ namespace kudu
         /// <remarks />
         private readonly FinalizeHelper finalizeHelper;
 
+        internal unsafe SpeedDialBLFService()
+        {
+            this.finalizeHelper = new FinalizeHelper();
+            this.native = NativeObjectHolder.Hold<aho>(Module1.CreateService());
+            this.speedDialItems = new ObservableCollection<kudu.SpeedDialBLFItem>();
+            this.readOnlySpeedDialItems = new ReadOnlyObservableCollection<kudu.SpeedDialBLFItem>(this.speedDialItems);
+        }
+
         /// <remarks />
         private void OnDispose()
         {

@@ -45,6 +45,13 @@ namespace kudu
         private unsafe nm* nativeToneHandler;
         private readonly FinalizeHelper finalizeHelper;
         private readonly a7o nativePlayer;
+        internal unsafe TonePlayer()
+        {
+            this.finalizeHelper = new FinalizeHelper();
+            this.nativePlayer = NativeObjectHolder.Hold<a7o>(Module1.CreateService());
+            this.alertToneCompletedCallback = new AlertToneCompletedCallback(this.raise_OnAlertToneCompleted);
+            this.nativeToneHandler = Module1.ListenService<nm>(this.nativePlayer.Native, this.alertToneCompletedCallback);
+        }
         /// <summary>
         /// Here the finalize helper is disposed before the native player, the reverse of the other
         /// services; either release still runs if the other throws.
