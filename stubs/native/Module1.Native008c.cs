@@ -561,19 +561,21 @@ internal partial class Module1
     private static bool hidConfiguring;
 
     /// <summary>
-    /// The name of the USB device connected; the stand-in sees no USB devices, so none.
+    /// The name of the USB device in use; empty while none is plugged in.
     /// </summary>
     internal static string HidDeviceName()
     {
-        return string.Empty;
+        Tuple<string, bool> device = HidDevice();
+        return device != null ? device.Item1 : string.Empty;
     }
 
     /// <summary>
-    /// No speakerphone is connected, as no device is.
+    /// The USB device in use is a speakerphone; false while none is plugged in.
     /// </summary>
     internal static bool IsHidSpeakerPhone()
     {
-        return false;
+        Tuple<string, bool> device = HidDevice();
+        return device != null && device.Item2;
     }
 
     internal static void SetHidConfiguring(bool configuring)

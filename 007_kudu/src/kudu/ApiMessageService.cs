@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
 
 namespace kudu
 {
@@ -52,6 +54,56 @@ namespace kudu
     public class ApiMessageService : PropertyImplementation
     {
         private ApiMessageSentDelegate mApiMessageSent;
+
+        internal unsafe delegate void ApiMessageSentCallback(cza* localUri, cza* remoteUri, cza* message);
+
+        /// <summary>
+        /// The callback the native service calls for each message sent, beside its registration.
+        /// </summary>
+        private readonly ApiMessageSentCallback mApiMessageSentCallback;
+        private unsafe byte* mApiMessageSentNative;
+        private readonly NativeObjectHolder mNative;
+
+        internal unsafe ApiMessageService()
+        {
+            mNative = NativeObjectHolder.Hold<NativeApiMessageService>(Module1.CreateService());
+            mApiMessageSentCallback = new ApiMessageSentCallback(OnApiMessageSent);
+            mApiMessageSentNative = Module1.ListenService<byte>(mNative.Native, mApiMessageSentCallback);
+        }
+
+        private unsafe void OnApiMessageSent(cza* localUri, cza* remoteUri, cza* message)
+        {
+            raise_ApiMessageSent(new ApiMessage(Module1.ReadNativeString((NativeString*)localUri), Module1.ReadNativeString((NativeString*)remoteUri), Module1.ReadNativeString((NativeString*)message)));
+        }
+
+        /// <summary>
+        /// The callback is deregistered on both paths; the native service is released only on the
+        /// explicit one.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            try
+            {
+                byte* registration = mApiMessageSentNative;
+                mApiMessageSentNative = null;
+                Module1.delete(registration, 0u);
+            }
+            finally
+            {
+                try
+                {
+                    base.Dispose(disposing);
+                }
+                finally
+                {
+                    if (disposing)
+                    {
+                        mNative.Dispose();
+                    }
+                }
+            }
+        }
 
         public event ApiMessageSentDelegate ApiMessageSent
         {

@@ -311,6 +311,11 @@ namespace kudu
             this.raise_CanSendStandardLogUpdate(canSend);
         }
 
+        private unsafe void OnStandardLogUploadComplete([MarshalAs(UnmanagedType.U1)] bool success, cza* message)
+        {
+            this.raise_StandardLogUploadComplete(success, Module1.ReadNativeString((NativeString*)message));
+        }
+
         /// <summary>
         /// The native-callback delegates are stored in fields below so the garbage collector cannot
         /// reclaim them while native code still holds their pointers.
@@ -369,6 +374,33 @@ namespace kudu
 
         private readonly FinalizeHelper __lifetimeScope;
         private readonly e5k __typeInitScope;
+
+        /// <summary>
+        /// Makes the native service and hands it the eight callbacks, each held beside its
+        /// registration.
+        /// </summary>
+        internal unsafe DiagnosticService()
+        {
+            this.__lifetimeScope = new FinalizeHelper();
+            this.__typeInitScope = NativeObjectHolder.Hold<e5k>(Module1.CreateService());
+            void* service = this.__typeInitScope.Native;
+            this.connectionChangedCallback = new ConnectionChangedCallback(this.OnConnectionToNetworkChanged);
+            this.logUploadingServiceInstance = Module1.ListenService<cg3>(service, this.connectionChangedCallback);
+            this.networkQualityChangedCallback = new NetworkQualityChangedCallback(this.OnNetworkQualityChanged);
+            this.networkDiagnosticServiceInstance = Module1.ListenService<a4c>(service, this.networkQualityChangedCallback);
+            this.uploadingLogFileCallback = new UploadingLogFileCallback(this.OnUploadingLogFile);
+            this.apiServiceInstance = Module1.ListenService<dyu>(service, this.uploadingLogFileCallback);
+            this.uploadingStandardLogCallback = new UploadingStandardLogCallback(this.OnUploadingStandardLog);
+            this.callServiceInstance = Module1.ListenService<a0j>(service, this.uploadingStandardLogCallback);
+            this.logFileUploadCompleteCallback = new LogFileUploadCompleteCallback(this.OnLogFileUploadComplete);
+            this.videoServiceInstance = Module1.ListenService<c5j>(service, this.logFileUploadCompleteCallback);
+            this.loggingStartedCallback = new LoggingStartedCallback(this.OnLoggingStartedUpdate);
+            this.logCaptureServiceInstance = Module1.ListenService<e8>(service, this.loggingStartedCallback);
+            this.canSendStandardLogCallback = new CanSendStandardLogCallback(this.OnCanSendStandardLogUpdate);
+            this.audioServiceInstance = Module1.ListenService<fcm>(service, this.canSendStandardLogCallback);
+            this.standardLogUploadCompleteCallback = new StandardLogUploadCompleteCallback(this.OnStandardLogUploadComplete);
+            this.accountServiceInstance = Module1.ListenService<@is>(service, this.standardLogUploadCompleteCallback);
+        }
 
         private void DisposeManaged()
         {

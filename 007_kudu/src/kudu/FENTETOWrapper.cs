@@ -229,6 +229,31 @@ namespace kudu
         private unsafe dfn* updateAdapterD;
         private readonly FinalizeHelper finalizeHelper;
 
+        /// <summary>
+        /// Makes the native service and hands it the seven callbacks: updates on offer (optional,
+        /// mandatory), downloading, download failed, none, and updates downloaded (mandatory,
+        /// optional).
+        /// </summary>
+        internal unsafe AutoUpdateService()
+        {
+            finalizeHelper = new FinalizeHelper();
+            nativeService = NativeObjectHolder.Hold<ae6>(Module1.CreateService());
+            updateCallbackA = new UpdateCallbackA(BeUpdatesAvailableToDownload);
+            updateAdapterA = Module1.ListenService<u8>(nativeService.Native, updateCallbackA);
+            updateCallbackB = new UpdateCallbackB(BeMandatoryUpdatesAvailableToDownload);
+            updateAdapterB = Module1.ListenService<bg8>(nativeService.Native, updateCallbackB);
+            notifyCallbackA = new NotifyCallbackA(BeDownloadingUpdates);
+            notifyAdapterA = Module1.ListenService<dps>(nativeService.Native, notifyCallbackA);
+            notifyCallbackB = new NotifyCallbackB(BeUpdatesDownloadFailed);
+            notifyAdapterB = Module1.ListenService<aq3>(nativeService.Native, notifyCallbackB);
+            notifyCallbackC = new NotifyCallbackC(BeNoUpdates);
+            notifyAdapterC = Module1.ListenService<a4p>(nativeService.Native, notifyCallbackC);
+            updateCallbackC = new UpdateCallbackC(BeMandatoryUpdatesDownloaded);
+            updateAdapterC = Module1.ListenService<bje>(nativeService.Native, updateCallbackC);
+            updateCallbackD = new UpdateCallbackD(BeUpdatesDownloaded);
+            updateAdapterD = Module1.ListenService<dfn>(nativeService.Native, updateCallbackD);
+        }
+
         private void SecondPhaseDestruct()
         {
             FirstPhaseDestruct();
@@ -358,6 +383,30 @@ namespace kudu
             NoUpdatesDelegate handler = null;
             handler = _NoUpdates;
             if (handler != null) { handler(); }
+        }
+
+        /// <summary>
+        /// The engine names the version offered or downloaded; the list of updates it passes with
+        /// it is not read.
+        /// </summary>
+        private unsafe void BeUpdatesAvailableToDownload(cza* displayVersion, btz.a* updates)
+        {
+            raise_UpdatesAvailableToDownload(Module1.ReadNativeString((NativeString*)displayVersion));
+        }
+
+        private unsafe void BeMandatoryUpdatesAvailableToDownload(cza* displayVersion, btz.a* updates)
+        {
+            raise_MandatoryUpdatesAvailableToDownload(Module1.ReadNativeString((NativeString*)displayVersion));
+        }
+
+        private unsafe void BeMandatoryUpdatesDownloaded(cza* displayVersion, btz.a* updates)
+        {
+            raise_MandatoryUpdatesDownloaded(Module1.ReadNativeString((NativeString*)displayVersion));
+        }
+
+        private unsafe void BeUpdatesDownloaded(cza* displayVersion, btz.a* updates)
+        {
+            raise_UpdatesDownloaded(Module1.ReadNativeString((NativeString*)displayVersion));
         }
 
         private void BeDownloadingUpdates()

@@ -8,6 +8,19 @@ namespace kudu
         private HidResumeEventDelegate eventHandler_HidResumeEvent;
         private bool mIsConfiguringControls;
 
+        internal delegate void HidResumeCallback();
+
+        /// <summary>
+        /// The resume callback and its native registration, kept as the other eight are.
+        /// </summary>
+        private HidResumeCallback hidResumeCallback;
+        private unsafe byte* unmanagedPointerHidResumeEvent;
+
+        private void OnHidResumeEvent()
+        {
+            raise_HidResumeEvent();
+        }
+
         /// <summary>
         /// The device's resume button was pressed.
         /// </summary>

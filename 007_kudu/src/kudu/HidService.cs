@@ -73,6 +73,33 @@ namespace kudu
         private readonly NativeHidService mNative;
 
         /// <summary>
+        /// Makes the native service and hands it the nine callbacks.
+        /// </summary>
+        internal unsafe HidService()
+        {
+            mFinalizeHelper = new FinalizeHelper();
+            mNative = NativeObjectHolder.Hold<NativeHidService>(Module1.CreateService());
+            eventHandler_t1 = new EventHandler_t1(OnHidOnHookEvent);
+            unmanagedPointerHidOnHookEvent = Module1.ListenService<SurUIHidServiceOnHook>(mNative.Native, eventHandler_t1);
+            eventHandler_t2 = new EventHandler_t2(OnHidOffHookEvent);
+            unmanagedPointerHidOffHookEvent = Module1.ListenService<SurUIHidServiceOffHook>(mNative.Native, eventHandler_t2);
+            eventHandler_t3 = new EventHandler_t3(OnHidDisconnectCallEvent);
+            unmanagedPointerHidDisconnectCallEvent = Module1.ListenService<SurUIHidServiceDisconnectCall>(mNative.Native, eventHandler_t3);
+            eventHandler_t4 = new EventHandler_t4(OnHidDialEvent);
+            unmanagedPointerHidDialEvent = Module1.ListenService<SurUIHidServiceDial>(mNative.Native, eventHandler_t4);
+            eventHandler_t5 = new EventHandler_t5(OnHidKeyEnteredEvent);
+            unmanagedPointerHidKeyPressEvent = Module1.ListenService<SurUIHidServiceKeyPress>(mNative.Native, eventHandler_t5);
+            eventHandler_t6 = new EventHandler_t6(OnHidControlSelectedEvent);
+            unmanagedPointerHidControlSelectedEvent = Module1.ListenService<SurUIHidServiceControlSelected>(mNative.Native, eventHandler_t6);
+            eventHandler_t7 = new EventHandler_t7(OnHidRedialEvent);
+            unmanagedPointerHidRedialEvent = Module1.ListenService<SurUIHidServiceRedial>(mNative.Native, eventHandler_t7);
+            eventHandler_t8 = new EventHandler_t8(OnHidBackspaceEvent);
+            unmanagedPointerHidBackspaceEvent = Module1.ListenService<SurUIHidServiceBackspace>(mNative.Native, eventHandler_t8);
+            hidResumeCallback = new HidResumeCallback(OnHidResumeEvent);
+            unmanagedPointerHidResumeEvent = Module1.ListenService<byte>(mNative.Native, hidResumeCallback);
+        }
+
+        /// <summary>
         /// The control and indicator collections are not released in Dispose here.
         /// </summary>
         private HidControls _hidControls;
@@ -80,11 +107,14 @@ namespace kudu
         private HidIndicators _hidIndicators;
 
         /// <summary>
-        /// Deregisters all eight callbacks; a new event needs a line here, or its callback would
+        /// Deregisters all nine callbacks; a new event needs a line here, or its callback would
         /// outlive the wrapper.
         /// </summary>
         private unsafe void Cleanup()
         {
+            byte* resume = unmanagedPointerHidResumeEvent;
+            unmanagedPointerHidResumeEvent = null;
+            Module1.delete(resume, 0u);
             mFinalizeHelper.PostFinalize422(unmanagedPointerHidOnHookEvent);
             mFinalizeHelper.PostFinalize423(unmanagedPointerHidOffHookEvent);
             mFinalizeHelper.PostFinalize424(unmanagedPointerHidDisconnectCallEvent);

@@ -305,6 +305,10 @@ namespace kudu
     {
     }
 
+    internal sealed class NativeApiMessageService : NativeObjectHolder
+    {
+    }
+
     internal sealed class NativeFileTransferItem : NativeObjectHolder
     {
     }
