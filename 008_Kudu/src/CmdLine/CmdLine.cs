@@ -344,31 +344,44 @@ namespace Kudu.CmdLine
                     break;
                 
                 case CLRAction.Add:
-                    kudu.ContactModifier newContact = kudu.StartupService.Instance.MyPhoneService.MyContactService.NewContact;
-                    kudu.ContactAddress address = new kudu.ContactAddress();
+                    MainWindow.Self.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(delegate()
+                    {
+                        kudu.ContactModifier newContact = kudu.StartupService.Instance.MyPhoneService.MyContactService.NewContact;
+                        kudu.ContactAddress address = new kudu.ContactAddress();
 
-                    // Only the Contact attribute fills in the address.
-                    if (result.attribute == Attribute.Contact)
-                    {
-                        address.Address = result.attributeValue;                        
-                        address.AddressType = AddressTypeEnum.UriAddress;
-                    }
+                        // Only the Contact attribute fills in the address.
+                        if (result.attribute == Attribute.Contact)
+                        {
+                            address.Address = result.attributeValue;                        
+                            address.AddressType = AddressTypeEnum.UriAddress;
+                        }
                     
-                    // Only save a contact if there is a number/address
-                    // We can later bring up the contact form
-                    if (address.Address.Length > 0)
-                    {
-                        System.Collections.ObjectModel.ObservableCollection<kudu.ContactAddress> collection = new System.Collections.ObjectModel.ObservableCollection<ContactAddress>();
-                        collection.Add(address);
-                        newContact.Addresses = new System.Collections.ObjectModel.ReadOnlyObservableCollection<ContactAddress>(collection);
+                        // Only save a contact if there is a number/address
+                        // We can later bring up the contact form
+                        if (address.Address.Length > 0)
+                        {
+                            System.Collections.ObjectModel.ObservableCollection<kudu.ContactAddress> collection = new System.Collections.ObjectModel.ObservableCollection<ContactAddress>();
+                            collection.Add(address);
+                            newContact.Addresses = new System.Collections.ObjectModel.ReadOnlyObservableCollection<ContactAddress>(collection);
                         
-                        //always save contacts through the command
-                        newContact.SaveCommand.Execute(false);
+                            //always save contacts through the command
+                            newContact.SaveCommand.Execute(false);
+                        }
+                    }));
+                    break;
+                case CLRAction.VideoDial:
+                    if (result.attribute == Attribute.To)
+                    {
+                        MainWindow.Self.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action(delegate()
+                        {
+                            if (StartupService.Instance.MyPhoneService.MyConversationService.VideoConversationCommand.CanExecute(null))
+                            {
+                                StartupService.Instance.MyPhoneService.MyConversationService.VideoConversationCommand.Execute(result.attributeValue);
+                            }
+                        }));
                     }
                     break;
                 // Accepted by the parser but not acted on.
-                case CLRAction.VideoDial:
-                    break;
                 case CLRAction.CynorenAccount:
                     break;
             }

@@ -52,12 +52,11 @@ namespace Kudu.Preferences {
 
         // get an observable collection of device strings
         public static ObservableCollection<string> getDeviceList(string specificDevice, bool withNone) {
-            // Inserts straight into the collection the setting hands back; if the setting gives
-            // the same collection each time, every call with withNone adds another "None" at the
-            // top.
             ObservableCollection<string> ret = mSettings["preferences"]["devices"][specificDevice].StringListSetting;
             if (withNone) {
-                // insert the "none" device at the top of the list.
+                // insert the "none" device at the top of a copy, so the setting's own list never
+                // gains it.
+                ret = new ObservableCollection<string>(ret);
                 ret.Insert(0, mNoneDeviceString);
             }
             return ret;
