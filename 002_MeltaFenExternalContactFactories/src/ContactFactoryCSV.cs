@@ -109,24 +109,21 @@ namespace MeltaFen.ExternalContactFactories
 								}
 
 								// Existing contacts are erased only after the file has been read,
-								// so a read failure jumps to the catch before anything is erased.
+								// so a read failure jumps to the catch before anything is erased;
+								// the contacts read join the source after that.
 								if (eraseExistingContacts)
 								{
 									Utilities.EraseExistingContacts(ContactSource);
 								}
+								Utilities.AddContacts(ContactSource, csvReaderWriter.Contacts);
 
-								// Invoke blocks the worker until SyncComplete has run on the
-								// captured dispatcher's thread, so the source reports completion
-								// on the thread that started the import.
-								dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal,
-									new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
-									DbContactSource.SyncStatusCodeEnum.SYNC_OPERATION_COMPLETED_SUCCESSFULLY, csvReaderWriter.Contacts.Count);
+								// Completion is posted to the captured dispatcher's thread, so
+								// the source reports it on the thread that started the import.
+								Utilities.PostSyncComplete(dispatcher, SyncComplete, DbContactSource.SyncStatusCodeEnum.SYNC_OPERATION_COMPLETED_SUCCESSFULLY, csvReaderWriter.Contacts.Count);
 							}
 							catch (Exception exx)
 							{
-								dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal,
-									new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
-											DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILED, 0);
+								Utilities.PostSyncComplete(dispatcher, SyncComplete, DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILED, 0);
 							}
 						});
 
@@ -146,6 +143,8 @@ namespace MeltaFen.ExternalContactFactories
 				switch (format)
 				{
 					case ExportContactsCommandArg.FormatEnum.Csv:
+					case ExportContactsCommandArg.FormatEnum.OutlookCSV:
+					case ExportContactsCommandArg.FormatEnum.GoogleCSV:
 						break;
 
 					default:
@@ -171,15 +170,11 @@ namespace MeltaFen.ExternalContactFactories
 								}
 								csvReaderWriter.DoWrite(dest);
 
-								dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal,
-									new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
-									DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_COMPLETED, contacts.Count);
+								Utilities.PostSyncComplete(dispatcher, SyncComplete, DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_COMPLETED, contacts.Count);
 							}
 							catch (Exception exx)
 							{
-								dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal,
-									new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
-									DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILED, ContactSource.Contacts.Count);
+								Utilities.PostSyncComplete(dispatcher, SyncComplete, DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILED, ContactSource.Contacts.Count);
 							}
 						});
 

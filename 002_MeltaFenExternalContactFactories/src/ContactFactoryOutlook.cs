@@ -281,22 +281,23 @@ namespace MeltaFen.ExternalContactFactories
                             store = GetNewStore(src, outlookNs);
                         }
 
-                        int contactsImported = 0;
-                        MAPIFolder rootFolder = store.GetRootFolder();
-                        // Contacts are read recursively from the root folder.
-                        CheckFolderForContacts(rootFolder, GetSoftphoneField(extraParam), forcePresenceSubscription, forceNoPresenceSubscription, out contactsImported);
-
-                        // do after import if eraseExistingContacts enabled
+                        // The existing contacts go before the folders are read, as the contacts
+                        // read join the source while they are.
                         if (eraseExistingContacts)
                         {
                             Utilities.EraseExistingContacts(ContactSource);
                         }
 
-                        dispatcher.Invoke(DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_OPERATION_COMPLETED_SUCCESSFULLY, new object[] { contactsImported });
+                        int contactsImported = 0;
+                        MAPIFolder rootFolder = store.GetRootFolder();
+                        // Contacts are read recursively from the root folder.
+                        CheckFolderForContacts(rootFolder, GetSoftphoneField(extraParam), forcePresenceSubscription, forceNoPresenceSubscription, out contactsImported);
+
+                        Utilities.PostSyncComplete(dispatcher, SyncComplete, DbContactSource.SyncStatusCodeEnum.SYNC_OPERATION_COMPLETED_SUCCESSFULLY, contactsImported);
                     }
                     catch (Exception)
                     {
-                        dispatcher.Invoke(DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILED, new object[] { 0 });
+                        Utilities.PostSyncComplete(dispatcher, SyncComplete, DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILED, 0);
                     }
                 };
                 Thread t = new Thread(start);
@@ -312,7 +313,7 @@ namespace MeltaFen.ExternalContactFactories
         {
             try
             {
-                if (format != ExportContactsCommandArg.FormatEnum.Outlook)
+                if (format != ExportContactsCommandArg.FormatEnum.Outlook && format != ExportContactsCommandArg.FormatEnum.OutlookField)
                 {
                     // This function only handles Outlook-format import destinations,
                     // if we didn't ask for or otherwise know about, whatever
@@ -340,17 +341,11 @@ namespace MeltaFen.ExternalContactFactories
                         }
                         // The count reported is what the folder holds after the export, not the
                         // number of contacts written.
-                        dispatcher.Invoke(DispatcherPriority.Normal,
-                            new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
-                            DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_COMPLETED,
-                            new object[] { contactsFolder.Items.Count });
+                        Utilities.PostSyncComplete(dispatcher, SyncComplete, DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_COMPLETED, contactsFolder.Items.Count);
                     }
                     catch (Exception)
                     {
-                        dispatcher.Invoke(DispatcherPriority.Normal,
-                            new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete),
-                            DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILED,
-                            new object[] { ContactSource.Contacts.Count });
+                        Utilities.PostSyncComplete(dispatcher, SyncComplete, DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILED, ContactSource.Contacts.Count);
                     }
                 };
 
@@ -554,6 +549,7 @@ namespace MeltaFen.ExternalContactFactories
                         {
                             dbc.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED, false);
                         }
+                        ContactSource.addContact((item as ContactItem).EntryID ?? Guid.NewGuid().ToString("N"), dbc);
                         contactsImported += 1;
                     }
                 }

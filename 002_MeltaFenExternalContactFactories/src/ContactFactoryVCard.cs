@@ -92,12 +92,14 @@ namespace MeltaFen.ExternalContactFactories
                         {
                             Utilities.EraseExistingContacts(ContactSource);
                         }
+                        Utilities.AddContacts(ContactSource, rw.Contacts);
                         // Erasing runs only after the file has been parsed, so a read failure
-                        // leaves the existing contacts in place. The count reported is the number
-                        // parsed, not the number in the source afterwards.
-                        dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_OPERATION_COMPLETED_SUCCESSFULLY, rw.Contacts.Count);
+                        // leaves the existing contacts in place; the contacts parsed join the
+                        // source after that. The count reported is the number parsed, not the
+                        // number in the source afterwards.
+                        Utilities.PostSyncComplete(dispatcher, SyncComplete, DbContactSource.SyncStatusCodeEnum.SYNC_OPERATION_COMPLETED_SUCCESSFULLY, rw.Contacts.Count);
                     }
-                    catch (Exception) { dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILED, 0); }
+                    catch (Exception) { Utilities.PostSyncComplete(dispatcher, SyncComplete, DbContactSource.SyncStatusCodeEnum.SYNC_IMPORT_FAILED, 0); }
                 });
                 t.Start();
             }
@@ -132,9 +134,9 @@ namespace MeltaFen.ExternalContactFactories
                         }
 
                         rw.DoWrite(dest);
-                        dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_COMPLETED, contacts.Count);
+                        Utilities.PostSyncComplete(dispatcher, SyncComplete, DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_COMPLETED, contacts.Count);
                     }
-                    catch (Exception) { dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<DbContactSource.SyncStatusCodeEnum, int>(SyncComplete), DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILED, ContactSource.Contacts.Count); }
+                    catch (Exception) { Utilities.PostSyncComplete(dispatcher, SyncComplete, DbContactSource.SyncStatusCodeEnum.SYNC_EXPORT_FAILED, ContactSource.Contacts.Count); }
                 });
                 t.Start();
           

@@ -109,6 +109,27 @@ namespace MeltaFen.ExternalContactFactories
         }
 
         /// <summary>
+        /// The source takes the contacts read, each under a handle of its own.
+        /// </summary>
+        internal static void AddContacts(DbContactSource source, IEnumerable<DbContact> contacts)
+        {
+            foreach (DbContact contact in contacts)
+            {
+                source.addContact(Guid.NewGuid().ToString("N"), contact);
+            }
+        }
+
+        /// <summary>
+        /// Has the dispatcher's thread run the source's sync completion. It is posted rather than
+        /// waited for: a form Mono's dispatcher also runs.
+        /// </summary>
+        internal static void PostSyncComplete(System.Windows.Threading.Dispatcher dispatcher, System.Action<DbContactSource.SyncStatusCodeEnum, int> syncComplete,
+            DbContactSource.SyncStatusCodeEnum status, int count)
+        {
+            dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new System.Action(() => syncComplete(status, count)));
+        }
+
+        /// <summary>
         /// Removes every contact the source holds.
         /// </summary>
         public static void EraseExistingContacts(DbContactSource source)

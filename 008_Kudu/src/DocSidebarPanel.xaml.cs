@@ -54,6 +54,8 @@ namespace Kudu
                 // Results and status arrive through this event, and the status text shown over the
                 // grid is updated from it.
                 kudu.StartupService.Instance.MyPhoneService.MyDirectoryService.QueryComplete += new kudu.DirectoryService.QueryCompleteDelegate( MyDirectoryService_QueryComplete );
+                // The grid's view shows the service's results, which each search refills.
+                this.DataContext = kudu.StartupService.Instance.MyPhoneService.MyDirectoryService.DirectoryItems;
             }
         }
 

@@ -11,7 +11,7 @@ internal struct boq { internal enum a { } internal enum b { } }
 internal struct s3 { internal enum a { } }
 internal struct c7r { internal enum a { } }
 internal struct azi { internal enum a { } }
-internal struct SurIMChatState { internal enum ChatState { RemoteComposing } }
+internal struct SurIMChatState { internal enum ChatState { RemoteComposing, RemoteActive } }
 internal struct SurFileTransferRequest { internal enum State { } }
 
 internal struct CallTypeUnit { internal struct __clr_placement_new_t { } }

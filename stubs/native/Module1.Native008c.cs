@@ -309,6 +309,8 @@ internal partial class Module1
         internal int Files;
         internal string Folder;
         internal int State;
+        internal string Name;
+        internal List<string> Paths;
     }
 
     private static readonly Dictionary<int, EngineFileTransfer> fileTransfers = new Dictionary<int, EngineFileTransfer>();
@@ -365,6 +367,7 @@ internal partial class Module1
     /// </summary>
     internal static int EndFileTransfer(int transfer)
     {
+        TellFileTransferCancelled(transfer);
         lock (fileTransfers)
         {
             fileTransfers.Remove(transfer);

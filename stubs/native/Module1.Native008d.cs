@@ -187,6 +187,7 @@ internal partial class Module1
         if (started)
         {
             RaiseService<kudu.PhoneService.StartedCallback>(null, callback => callback());
+            LoadContactsAndPresences();
             RaiseStartup<kudu.StartupService.StartedCallback>(engine, callback => callback());
         }
         else

@@ -105,10 +105,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// A deleted holder no longer stands for its callback, and its gcroot is freed.
+    /// A deleted holder no longer stands for its callback, and its gcroot is freed; a deleted
+    /// service or other engine object hears no more callbacks.
     /// </summary>
     private static void ForgetServiceListener(IntPtr holder)
     {
+        ForgetEngineObject(holder);
         lock (serviceListeners)
         {
             ServiceListener listener;

@@ -21,6 +21,7 @@ namespace kudu
             this.name = name;
             this.contacts = new ObservableCollection<Contact>();
             this.readOnlyContacts = new ReadOnlyObservableCollection<Contact>(this.contacts);
+            this.native = new GroupHolder();
         }
 
         /// <summary>

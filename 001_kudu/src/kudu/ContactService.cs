@@ -40,6 +40,7 @@ namespace kudu
 
 		private void DisposeManaged()
 		{
+			m_native.Dispose();
 		}
 
 		private void DisposeUnmanaged()
@@ -193,7 +194,7 @@ namespace kudu
 		/// ExportedHandler uses the same layout.
 		/// </summary>
 		private delegate void ImportedHandler([MarshalAs(UnmanagedType.U1)] bool p0, int p1);
-		private delegate void ResetHandler();
+		internal delegate void ResetHandler();
 		private delegate void ExportedHandler([MarshalAs(UnmanagedType.U1)] bool p0, int p1);
 		private delegate void ClearHandler();
 		/// <summary>

@@ -47,6 +47,14 @@ namespace kudu
 			m_readOnlyGroups = new ReadOnlyObservableCollection<ContactGroup>(m_groups);
 			m_customizedGroupsCaption = new Collection<String>();
 			m_expandedGroups = new Collection<String>();
+			m_deviceHolder = new DeviceHolder();
+			m_onResetHolder = new NativeBufferHolder3();
+			m_onScanHolder = new CaptureHolder();
+			m_onPointerActionHolder = new CaptureHolder();
+			m_onDropHolder = new CaptureHolder();
+			m_onPointerPairActionHolder = new RenderHolder();
+			m_onSortHolder = new RenderHolder();
+			m_onGroupPairHolder = new RenderHolder();
 		}
 
 		private void DisposeManaged()

@@ -30,6 +30,11 @@ namespace kudu
 		{
 			m_contactList = new ContactCollection();
 			GetReadOnlyCollection();
+			m_impl = new NativeContactHandle();
+			m_onResetHolder = new NativeBufferHolder3();
+			m_onPointerHolder = new NativeComHandle();
+			m_onPointerActionHolder = new NativeComHandle();
+			m_onPointerDisposeHolder = new NativeComHandle();
 		}
 
 		private void DisposeManaged()

@@ -28,6 +28,7 @@ namespace kudu
         public Contact()
         {
             mReadOnlyCallableAddresses = new ReadOnlyObservableCollection<ContactAddress>(mCallableAddresses);
+            mPresence = new PresenceInfo();
         }
 
         public string Id

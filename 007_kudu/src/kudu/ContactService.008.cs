@@ -12,6 +12,38 @@ namespace kudu
         private ExportContactsCommand m_exportContactsCommand;
         private ImportContactsCommand m_importContactsCommand;
         private readonly Dictionary<ContactFactorySourceEnum, SourceFactoryMatchContactsDelegate> m_sourceFactories = new Dictionary<ContactFactorySourceEnum, SourceFactoryMatchContactsDelegate>();
+        private readonly UnmanagedHandle m_native;
+
+        /// <summary>
+        /// The list's contacts that came from a contact source, by the handle the source holds
+        /// each under.
+        /// </summary>
+        private readonly Dictionary<string, Contact> m_sourceContacts = new Dictionary<string, Contact>();
+
+        /// <summary>
+        /// Makes the native contact store and hands it the service's callbacks; the store tells
+        /// ContactsInitialized once it has loaded the list.
+        /// </summary>
+        internal unsafe ContactService()
+        {
+            m_treeHandle = new NativeTreeHandle();
+            m_native = NativeObjectHolder.Hold<UnmanagedHandle>(Module1.CreateService());
+            m_onReset = new ResetHandler(OnContactsInitilized);
+            m_onResetHolder = new NativeBufferHolder3();
+            Module1.HandService(m_native.Native, m_onReset);
+            m_onContactsChanged = new StateHandler(OnContactsChanged);
+            m_onContactsChangedHolder = new NativeGroupHandle();
+            Module1.HandService(m_native.Native, m_onContactsChanged);
+            m_onClear = new ClearHandler(OnClear);
+            m_onClearHolder = new NativeBufferHolder3();
+            Module1.HandService(m_native.Native, m_onClear);
+            m_onContactsExported = new ExportedHandler(OnContactsExported);
+            m_onContactsExportedHolder = new NativeItemHandle();
+            Module1.HandService(m_native.Native, m_onContactsExported);
+            m_onContactsImported = new ImportedHandler(OnContactsImported);
+            m_onContactsImportedHolder = new NativeItemHandle();
+            Module1.HandService(m_native.Native, m_onContactsImported);
+        }
 
         /// <summary>
         /// The contact list by group.
@@ -132,8 +164,107 @@ namespace kudu
                     found.Add(contact);
                 }
             }
+            if (found.Count == 0)
+            {
+                List<SourceFactoryMatchContactsDelegate> matchers;
+                lock (m_sourceFactories)
+                {
+                    matchers = new List<SourceFactoryMatchContactsDelegate>(m_sourceFactories.Values);
+                }
+                foreach (SourceFactoryMatchContactsDelegate matchContacts in matchers)
+                {
+                    foreach (DbContact match in matchContacts(address, false) ?? new Collection<DbContact>())
+                    {
+                        found.Add(ContactOf(match));
+                    }
+                }
+            }
             return found;
         }
+
+        /// <summary>
+        /// The contact a source's contact stands for: the list's contact made from it, or else a
+        /// contact with its values that is not in the list.
+        /// </summary>
+        private Contact ContactOf(DbContact dbContact)
+        {
+            string handle = dbContact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_SOURCE_HANDLE);
+            Contact contact;
+            lock (m_sourceContacts)
+            {
+                if (m_sourceContacts.TryGetValue(handle, out contact) && MyFlatContacts.Contacts.Contains(contact))
+                {
+                    return contact;
+                }
+            }
+            contact = new Contact(this, handle);
+            contact.Apply(ModifierOf(dbContact));
+            return contact;
+        }
+
+        /// <summary>
+        /// The values of a source's contact as a new contact of the list.
+        /// </summary>
+        private ContactModifier ModifierOf(DbContact dbContact)
+        {
+            ContactModifier modifier = NewContact;
+            modifier.FirstName = dbContact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_FIRST_NAME);
+            modifier.LastName = dbContact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_LAST_NAME);
+            modifier.DisplayName = dbContact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_SORT_KEY);
+            if (modifier.DisplayName.Length == 0)
+            {
+                modifier.DisplayName = (modifier.FirstName + " " + modifier.LastName).Trim();
+            }
+            modifier.IsPresenceSubscribed = dbContact.getBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED);
+            modifier.IsOnAlertList = dbContact.getBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_ON_ALERT_LIST);
+            modifier.KeepOnAlertList = dbContact.getBoolProperty(DbContact.BoolPropertyEnum.CONTACT_KEEP_ON_ALERT_LIST);
+            ObservableCollection<ContactAddress> addresses = new ObservableCollection<ContactAddress>();
+            foreach (DbContactAddress address in dbContact.Addresses)
+            {
+                addresses.Add(new ContactAddress(ListAddressTypes[(int)address.AddressType], address.Address));
+            }
+            modifier.Addresses = new ReadOnlyObservableCollection<ContactAddress>(addresses);
+            modifier.Groups = new ReadOnlyObservableCollection<string>(new ObservableCollection<string>(dbContact.Groups));
+            return modifier;
+        }
+
+        /// <summary>
+        /// A list's contact as a source holds it.
+        /// </summary>
+        private static DbContact DbContactOf(Contact contact)
+        {
+            DbContact dbContact = new DbContact();
+            dbContact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_FIRST_NAME, contact.FirstName ?? string.Empty);
+            dbContact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_LAST_NAME, contact.LastName ?? string.Empty);
+            dbContact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_SORT_KEY, contact.DisplayName ?? string.Empty);
+            dbContact.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED, contact.IsPresenceSubscribed);
+            dbContact.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_ON_ALERT_LIST, contact.IsOnAlertList);
+            dbContact.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_KEEP_ON_ALERT_LIST, contact.KeepOnAlertList);
+            List<DbContactAddress> addresses = new List<DbContactAddress>();
+            foreach (ContactAddress address in contact.Addresses)
+            {
+                int type = Array.IndexOf(ListAddressTypes, address.AddressType);
+                DbContactAddress.CommunicationTypeEnum communication = address.CommunicationType == CommunicationTypeEnum.Phone
+                    ? DbContactAddress.CommunicationTypeEnum.TYPE_PHONE
+                    : address.CommunicationType == CommunicationTypeEnum.IM ? DbContactAddress.CommunicationTypeEnum.TYPE_IM : DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL;
+                addresses.Add(new DbContactAddress(address.Address, communication,
+                    type < 0 ? DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER : (DbContactAddress.AddressTypeEnum)type));
+            }
+            dbContact.Addresses = new ReadOnlyCollection<DbContactAddress>(addresses);
+            dbContact.Groups = new ReadOnlyCollection<string>(new List<string>(contact.Groups));
+            return dbContact;
+        }
+
+        /// <summary>
+        /// The list's address kind of each source address kind, in the order of
+        /// DbContactAddress.AddressTypeEnum.
+        /// </summary>
+        private static readonly AddressTypeEnum[] ListAddressTypes = new AddressTypeEnum[]
+        {
+            AddressTypeEnum.UriAddress, AddressTypeEnum.JidAddress, AddressTypeEnum.HomeNumber, AddressTypeEnum.BusinessNumber,
+            AddressTypeEnum.MobileNumber, AddressTypeEnum.EmailAddress, AddressTypeEnum.WebAddress, AddressTypeEnum.FaxNumber,
+            AddressTypeEnum.OtherAddress
+        };
 
         /// <summary>
         /// Registers the program's factory for an external contact source: the source is created
@@ -151,10 +282,67 @@ namespace kudu
             {
                 createFactory();
             }
-            if (initFactory != null)
+            if (initFactory != null && (source != ContactFactorySourceEnum.Outlook || UsesOutlookContacts()))
             {
                 initFactory();
             }
+        }
+
+        /// <summary>
+        /// Whether the contact storage the user chose is Outlook ("custom" in the preferences).
+        /// </summary>
+        private static bool UsesOutlookContacts()
+        {
+            PhoneService phone = StartupService.Instance.MyPhoneService;
+            return phone != null && phone.MyPreferences.Settings["preferences"]["contactStorage"]["method"].StringSetting == "custom";
+        }
+
+        /// <summary>
+        /// Removes every contact and group of the list.
+        /// </summary>
+        private void OnClear()
+        {
+            foreach (ContactGroup group in new List<ContactGroup>(MyContactTree.Groups))
+            {
+                MyContactTree.RemoveGroup(group);
+            }
+            foreach (Contact contact in new List<Contact>(MyFlatContacts.Contacts))
+            {
+                MyFlatContacts.RemoveContact(contact);
+            }
+            raise_ContactsChanged();
+            OnGroupsChanged();
+        }
+
+        /// <summary>
+        /// The source's contacts not yet in the list join it, after the list is emptied when the
+        /// import erases the existing contacts.
+        /// </summary>
+        private void TakeImportedContacts(DbContactSource source, [MarshalAs(UnmanagedType.U1)] bool eraseExistingContacts)
+        {
+            if (eraseExistingContacts)
+            {
+                OnClear();
+            }
+            foreach (DbContact dbContact in source.Contacts)
+            {
+                string handle = dbContact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_SOURCE_HANDLE);
+                Contact listed;
+                lock (m_sourceContacts)
+                {
+                    if (m_sourceContacts.TryGetValue(handle, out listed) && MyFlatContacts.Contacts.Contains(listed))
+                    {
+                        continue;
+                    }
+                }
+                ContactModifier modifier = ModifierOf(dbContact);
+                SaveContact(modifier, true);
+                lock (m_sourceContacts)
+                {
+                    m_sourceContacts[handle] = MyFlatContacts.Contacts[MyFlatContacts.Contacts.Count - 1];
+                }
+            }
+            OnContactsChanged(ImportExportStatus.eImportComplete);
         }
 
         private void NewGroup(string name)
@@ -212,6 +400,10 @@ namespace kudu
                 {
                     group.ResetContact(contact);
                 }
+            }
+            foreach (ContactAddress address in contact.Addresses)
+            {
+                Module1.WatchContact(address.Address, contact.IsPresenceSubscribed, contact.IsOnAlertList);
             }
             if (!moreToFollow)
             {
@@ -307,12 +499,40 @@ namespace kudu
         /// </summary>
         internal void Import(ImportContactsCommandArg arg)
         {
-            getContactSource(SourceOf(arg.Format)).RequestImport(arg, this.OnContactsImported);
+            DbContactSource source = getContactSource(SourceOf(arg.Format));
+            source.RequestImport(arg, (succeeded, count) =>
+            {
+                if (succeeded)
+                {
+                    TakeImportedContacts(source, arg.EraseExistingContacts);
+                }
+                OnContactsImported(succeeded, count);
+            });
         }
 
+        /// <summary>
+        /// The source of the format takes the list's contacts, each under the handle it came
+        /// from that source with or else its id, and writes them.
+        /// </summary>
         internal void Export(ExportContactsCommandArg arg)
         {
-            getContactSource(SourceOf(arg.Format)).RequestExport(arg, this.OnContactsExported);
+            DbContactSource source = getContactSource(SourceOf(arg.Format));
+            foreach (Contact contact in MyFlatContacts.Contacts)
+            {
+                string handle = contact.Id;
+                lock (m_sourceContacts)
+                {
+                    foreach (KeyValuePair<string, Contact> fromSource in m_sourceContacts)
+                    {
+                        if (ReferenceEquals(fromSource.Value, contact) && source.getContact(fromSource.Key) != null)
+                        {
+                            handle = fromSource.Key;
+                        }
+                    }
+                }
+                source.addContact(handle, DbContactOf(contact));
+            }
+            source.RequestExport(arg, this.OnContactsExported);
         }
     }
 
@@ -323,6 +543,7 @@ namespace kudu
         internal ExportContactsCommand(ContactService service)
         {
             m_service = service;
+            m_context = new NativeContextWrapper();
             m_delegateHolder = new DelegateHolder();
             CanExecuteAsProperty = true;
         }
@@ -349,6 +570,7 @@ namespace kudu
         internal ImportContactsCommand(ContactService service)
         {
             m_service = service;
+            m_context = new NativeContextWrapper();
             m_delegateHolder = new DelegateHolder();
             CanExecuteAsProperty = true;
         }

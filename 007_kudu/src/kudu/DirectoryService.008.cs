@@ -24,10 +24,23 @@ namespace kudu
         }
 
         /// <summary>
-        /// The engine answers as its query callback does: the entries, which also become the
-        /// service's DirectoryItems, and the status.
+        /// Makes the native directory service and hands it the service's callbacks, each kept
+        /// pinned; the results list starts empty.
         /// </summary>
-        private void Query(DirectoryQueryCommandArg arg)
+        internal unsafe DirectoryService()
+        {
+            _finalizer = new FinalizeHelper();
+            _wpm = NativeObjectHolder.Hold<WeakPropertyManager>(Module1.CreateService());
+            _directoryItems = new ObservableCollection<DirectoryItem>();
+            _roDirectoryItems = new ReadOnlyObservableCollection<DirectoryItem>(_directoryItems);
+            _queryCompleteCallback = new QueryCompleteCallback(OnQueryComplete);
+            _queryCompleteCallbackHandle = Module1.PinServiceCallback(_wpm.Native, _queryCompleteCallback);
+        }
+
+        /// <summary>
+        /// Has the engine search the directory; it answers through the query callback.
+        /// </summary>
+        private unsafe void Query(DirectoryQueryCommandArg arg)
         {
             Dictionary<int, string> fields = new Dictionary<int, string>();
             AddField(fields, DirectoryItem.PropertyEnum.FirstName, arg.FirstName);
@@ -36,24 +49,26 @@ namespace kudu
             AddField(fields, DirectoryItem.PropertyEnum.Department, arg.Department);
             AddField(fields, DirectoryItem.PropertyEnum.Phone, arg.TelNo);
             AddField(fields, DirectoryItem.PropertyEnum.Location, arg.City);
-            int status;
-            List<string[]> entries = Module1.QueryDirectory(arg.QueryStringSet ? arg.QueryString : null, fields, out status);
+            Module1.QueryDirectory(_wpm.Native, arg.QueryStringSet ? arg.QueryString : null, fields);
+        }
+
+        /// <summary>
+        /// The entries found become the service's DirectoryItems, and QueryComplete tells them
+        /// with the status.
+        /// </summary>
+        private unsafe void OnQueryComplete(DirectoryObjectList* list, QueryStatusT result)
+        {
             Collection<DirectoryItem> items = new Collection<DirectoryItem>();
-            foreach (string[] entry in entries)
+            foreach (string[] entry in Module1.DirectoryListEntries(list))
             {
                 items.Add(new DirectoryItem(entry));
-            }
-            if (_directoryItems == null)
-            {
-                _directoryItems = new ObservableCollection<DirectoryItem>();
-                _roDirectoryItems = new ReadOnlyObservableCollection<DirectoryItem>(_directoryItems);
             }
             _directoryItems.Clear();
             foreach (DirectoryItem item in items)
             {
                 _directoryItems.Add(item);
             }
-            raise_QueryComplete(items, (QueryStatusEnum)status);
+            raise_QueryComplete(items, (QueryStatusEnum)result);
         }
 
         /// <summary>

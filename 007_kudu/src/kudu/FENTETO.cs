@@ -326,6 +326,21 @@ namespace kudu
         }
         unsafe std.NativeToastObject* mSharedPtr;
         private readonly FinalizeHelper mFinalizeHelper;
+        /// <summary>
+        /// A share of a new native toast service object.
+        /// </summary>
+        internal unsafe ToastHandle()
+        {
+            mFinalizeHelper = new FinalizeHelper();
+            mSharedPtr = Module1.CreateService<std.NativeToastObject>();
+        }
+        internal unsafe void* Native
+        {
+            get
+            {
+                return mSharedPtr;
+            }
+        }
         public void Dispose()
         {
             Dispose(true);
@@ -363,6 +378,66 @@ namespace kudu
         internal unsafe delegate void OnToastRemovedDelegate(std.NativeToast* A_0);
         private OnToastRemovedDelegate mOnToastRemovedDelegate;
         private unsafe ToastRemovedConnection* mToastRemovedConn;
+        /// <summary>
+        /// The toasts shown, by the native toast they stand for.
+        /// </summary>
+        private readonly System.Collections.Generic.Dictionary<IntPtr, IToast> mToasts = new System.Collections.Generic.Dictionary<IntPtr, IToast>();
+        /// <summary>
+        /// Makes the native toast service and connects to its toast added and removed signals.
+        /// </summary>
+        internal unsafe ToastService()
+        {
+            mFinalizeHelper = new FinalizeHelper();
+            mNativePtr = new ToastHandle();
+            mOnToastAddedDelegate = new OnToastAddedDelegate(OnToastAdded);
+            mToastAddedConn = Module1.ListenService<ToastAddedConnection>(mNativePtr.Native, mOnToastAddedDelegate);
+            mOnToastRemovedDelegate = new OnToastRemovedDelegate(OnToastRemoved);
+            mToastRemovedConn = Module1.ListenService<ToastRemovedConnection>(mNativePtr.Native, mOnToastRemovedDelegate);
+        }
+        /// <summary>
+        /// The engine shows a toast: an alert-list toast of the contact with the address, or a
+        /// contact coming online or going offline.
+        /// </summary>
+        private unsafe void OnToastAdded(std.NativeToast* toast)
+        {
+            string address;
+            IToast.TypeEnum type = Module1.ToastKind(toast, out address);
+            IToast added = null;
+            if (type == IToast.TypeEnum.AlertList)
+            {
+                PhoneService phone = StartupService.Instance.MyPhoneService;
+                Contact contact = phone == null ? null : phone.MyContactService.lookup(address, false);
+                if (contact != null)
+                {
+                    added = new AlertToast(contact);
+                }
+            }
+            else if (type == IToast.TypeEnum.OnlinePresence || type == IToast.TypeEnum.OfflinePresence)
+            {
+                added = new PresenceToast(new PresenceNativeHandle(Module1.NewPresenceToast(type == IToast.TypeEnum.OnlinePresence)));
+            }
+            if (added != null)
+            {
+                lock (mToasts)
+                {
+                    mToasts[(IntPtr)toast] = added;
+                }
+                raise_ToastAdded(added);
+            }
+        }
+        private unsafe void OnToastRemoved(std.NativeToast* toast)
+        {
+            IToast removed;
+            lock (mToasts)
+            {
+                if (!mToasts.TryGetValue((IntPtr)toast, out removed))
+                {
+                    return;
+                }
+                mToasts.Remove((IntPtr)toast);
+            }
+            raise_ToastRemoved(removed);
+        }
         /// <summary>
         /// Release the connections before disposing the native handle, so no callback arrives
         /// through a connection whose service handle is already gone.

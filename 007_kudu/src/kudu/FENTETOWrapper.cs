@@ -603,6 +603,11 @@ namespace kudu
     {
         private readonly dhl nativeInvitation;
 
+        internal ChatInvitation()
+        {
+            nativeInvitation = new dhl();
+        }
+
         private void SecondPhaseDestruct()
         {
             FirstPhaseDestruct();
@@ -646,6 +651,15 @@ namespace kudu
     public partial class ChatParticipant : IEquatable<ChatParticipant>, IDisposable
     {
         private readonly c6m nativeParticipant;
+
+        /// <summary>
+        /// A participant of a group chat, as the engine tells of one; each stands for an object
+        /// of its own.
+        /// </summary>
+        internal unsafe ChatParticipant()
+        {
+            nativeParticipant = NativeObjectHolder.Hold<c6m>(Module1.CreateService());
+        }
 
         private void SecondPhaseDestruct()
         {
@@ -831,6 +845,38 @@ namespace kudu
         private unsafe axo* transferAdapterB;
         private readonly FinalizeHelper finalizeHelper;
         private readonly c0s nativeService;
+
+        /// <summary>
+        /// Makes the native file transfer service and hands it the service's callbacks: offered
+        /// transfers come through the first, those the user starts through the second.
+        /// </summary>
+        internal unsafe FileTransferService()
+        {
+            finalizeHelper = new FinalizeHelper();
+            nativeService = NativeObjectHolder.Hold<c0s>(Module1.CreateService());
+            transferCallbackA = new TransferCallbackA(transfer => OnTransfer(transfer, true));
+            transferAdapterA = Module1.ListenService<ap4>(nativeService.Native, transferCallbackA);
+            transferCallbackB = new TransferCallbackB(transfer => OnTransfer(transfer, false));
+            transferAdapterB = Module1.ListenService<axo>(nativeService.Native, transferCallbackB);
+        }
+
+        private unsafe void OnTransfer(e52* native, [MarshalAs(UnmanagedType.U1)] bool incoming)
+        {
+            string name;
+            System.Collections.Generic.List<string> files;
+            int transfer = Module1.FileTransferOf(native, out name, out files);
+            FileTransferRequest request = new FileTransferRequest(transfer, name, new Collection<string>(files), incoming);
+            if (incoming)
+            {
+                request.SetState(FileTransferRequest.StateEnum.Accepting);
+                raise_IncomingFileTransfer(request);
+            }
+            else
+            {
+                raise_OutgoingFileTransfer(request);
+                request.SetState(FileTransferRequest.StateEnum.Negotiating);
+            }
+        }
 
         public event FileTransferDelegate IncomingFileTransfer
         {

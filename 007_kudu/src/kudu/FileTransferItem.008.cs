@@ -7,11 +7,23 @@ namespace kudu
         /// <summary>
         /// One file of a transfer, at the path given.
         /// </summary>
-        internal FileTransferItem(string filePath)
+        /// <summary>
+        /// A file of the transfer given; its progress and end come from the transfer.
+        /// </summary>
+        internal unsafe FileTransferItem(string filePath, int transfer)
         {
             selfHelper = new FinalizeHelper();
-            mNative = new NativeFileTransferItem();
+            mNative = NativeObjectHolder.Hold<NativeFileTransferItem>(Module1.CreateService());
             mFilePath = filePath;
+            eventHandler_t4 = new EventHandler_t4(OnProgressUpdated);
+            unmanagedPointer = Module1.ListenService<SurFileTransferItem>(mNative.Native, eventHandler_t4);
+            eventHandler_t3 = new EventHandler_t3(OnFinished);
+            unmanagedDLUPointer0 = Module1.ListenService<SurUIFileTransferItem>(mNative.Native, eventHandler_t3);
+            eventHandler_t2 = new EventHandler_t2(OnFailed);
+            unmanagedDLUPointer1 = Module1.ListenService<SurUIFileTransferItemDL>(mNative.Native, eventHandler_t2);
+            eventHandler_t1 = new EventHandler_t1(OnCanceled);
+            unmanagedULUPointer = Module1.ListenService<SurUIFileTransferItemUL>(mNative.Native, eventHandler_t1);
+            Module1.WatchFileTransfer(mNative.Native, transfer);
         }
 
         /// <summary>

@@ -19,18 +19,23 @@ namespace kudu
         /// A transfer of the files given, to or from the other party, that the engine knows under
         /// the number given.
         /// </summary>
-        internal FileTransferRequest(int transfer, string remotePartyDisplayName, Collection<string> files, [MarshalAs(UnmanagedType.U1)] bool isIncoming)
+        internal unsafe FileTransferRequest(int transfer, string remotePartyDisplayName, Collection<string> files, [MarshalAs(UnmanagedType.U1)] bool isIncoming)
         {
             mFinalizeHelper = new FinalizeHelper();
-            mNative = new NativeFileTransferRequest();
+            mNative = NativeObjectHolder.Hold<NativeFileTransferRequest>(Module1.CreateService());
             mTransfer = transfer;
             mRemotePartyDisplayName = remotePartyDisplayName;
             mIsIncoming = isIncoming;
             _files = new Collection<FileTransferItem>();
             foreach (string file in files)
             {
-                _files.Add(new FileTransferItem(file));
+                _files.Add(new FileTransferItem(file, transfer));
             }
+            eventHandler_t4 = new EventHandler_t4(OnTotalProgressUpdated);
+            unmanagedPointer = Module1.ListenService<SurUIFileTransferRequest>(mNative.Native, eventHandler_t4);
+            eventHandler_t5 = new EventHandler_t5(OnStateChanged);
+            unmanagedStateChangedPointer = Module1.ListenService<SurUIFileTransferRequestState>(mNative.Native, eventHandler_t5);
+            Module1.WatchFileTransfer(mNative.Native, transfer);
         }
 
         public StateEnum State

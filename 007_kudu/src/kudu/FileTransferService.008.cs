@@ -36,13 +36,14 @@ namespace kudu
             }
         }
 
-        private void NewOutgoingFileTransfer(FileTransferCommandArg arg)
+        /// <summary>
+        /// The engine offers the files and tells of the new transfer through the service's
+        /// callback, which hands it on as OutgoingFileTransfer.
+        /// </summary>
+        private unsafe void NewOutgoingFileTransfer(FileTransferCommandArg arg)
         {
-            int transfer = Module1.StartFileTransfer(arg.TargetAddress, arg.InstanceAddress, arg.Files.Count);
             string name = string.IsNullOrEmpty(arg.DisplayName) ? arg.TargetAddress : arg.DisplayName;
-            FileTransferRequest request = new FileTransferRequest(transfer, name, arg.Files, false);
-            this.raise_OutgoingFileTransfer(request);
-            request.SetState(FileTransferRequest.StateEnum.Negotiating);
+            Module1.StartFileTransfer(this.nativeService.Native, arg.TargetAddress, arg.InstanceAddress, name, arg.Files);
         }
     }
 }

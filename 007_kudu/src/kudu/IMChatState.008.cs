@@ -11,11 +11,16 @@ namespace kudu
         /// <summary>
         /// The chat state of a session with the address given.
         /// </summary>
-        internal IMChatState(string remoteAddress)
+        /// <summary>
+        /// The chat state of the session given; the other party's typing comes from the session.
+        /// </summary>
+        internal unsafe IMChatState(string remoteAddress, void* session)
         {
             mRemoteAddress = remoteAddress;
-            mNative = new NativeIMChatState();
+            mNative = NativeObjectHolder.Hold<NativeIMChatState>(Module1.CreateService());
             eventCallerFinalizeHelper = new FinalizeHelper();
+            eventHandler_t2 = new EventHandler_t2(OnRemoteChatStateUpdate);
+            unmanagedPointer = Module1.ListenService<SurUIIMChatState>(session, eventHandler_t2);
         }
 
         /// <summary>

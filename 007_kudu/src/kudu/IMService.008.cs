@@ -47,10 +47,82 @@ namespace kudu
                     return;
                 }
             }
-            string localName = arg.ChatAccount != null ? arg.ChatAccount.DisplayName : string.Empty;
-            IMSession session = new IMSession(this, target, arg.Name, localName, false, arg.ViaXmpp);
+            IMSession session = new IMSession(this, target, arg.Name, LocalName(arg.ChatAccount, arg.ViaXmpp), false, arg.ViaXmpp);
             Sessions().Add(session);
             raise_IMAdded(session);
+        }
+
+        /// <summary>
+        /// The name the user's own messages go out under: the chat account's, or, when the
+        /// argument names none, that of the first account of the session's protocol.
+        /// </summary>
+        private static string LocalName(Account chatAccount, bool viaXmpp)
+        {
+            if (chatAccount == null && StartupService.Instance.MyPhoneService != null)
+            {
+                Account.AccountProtocolEnum protocol = viaXmpp ? Account.AccountProtocolEnum.XMPP : Account.AccountProtocolEnum.SIP;
+                foreach (Account account in StartupService.Instance.MyPhoneService.MyAccountService.Accounts)
+                {
+                    if (account.AccountProtocol == protocol)
+                    {
+                        chatAccount = account;
+                        break;
+                    }
+                }
+            }
+            return chatAccount != null ? chatAccount.DisplayName : string.Empty;
+        }
+
+        /// <summary>
+        /// The engine offers a session the other party started.
+        /// </summary>
+        private unsafe void OnIMAdded(IM* pIM)
+        {
+            string name;
+            bool viaXmpp;
+            string address = Module1.InstantMessagePeer(pIM, out name, out viaXmpp);
+            if (address == null)
+            {
+                return;
+            }
+            IMSession session = new IMSession(this, address, name, LocalName(null, viaXmpp), true, viaXmpp);
+            Sessions().Add(session);
+            raise_IMAdded(session);
+        }
+
+        private unsafe void OnIMRemoved(IM* pIM)
+        {
+            IMSession session = SessionOf(pIM);
+            if (session != null)
+            {
+                RemoveSession(session);
+            }
+        }
+
+        private unsafe void OnExistingIM(IM* pIM)
+        {
+            IMSession session = SessionOf(pIM);
+            if (session != null)
+            {
+                raise_ExistingIM(session);
+            }
+        }
+
+        private unsafe void OnNewChatInvitation(ChatInvitationT* pInvitee)
+        {
+            raise_NewChatInvitation(new ChatInvitation());
+        }
+
+        private unsafe IMSession SessionOf(IM* pIM)
+        {
+            foreach (IMSession session in Sessions())
+            {
+                if (session.Native == pIM)
+                {
+                    return session;
+                }
+            }
+            return null;
         }
 
         internal void RemoveSession(IMSession session)

@@ -108,6 +108,23 @@ namespace kudu
         /// </summary>
         public ReadOnlyObservableCollection<IMSession> GetAllIMSessions => new ReadOnlyObservableCollection<IMSession>(_localIMs);
 
+        /// <summary>
+        /// Makes the native IM service and hands it the service's callbacks, each kept pinned.
+        /// </summary>
+        internal unsafe IMService()
+        {
+            _finalizer = new FinalizeHelper();
+            _handle = NativeObjectHolder.Hold<UnmanagedHandle>(Module1.CreateService());
+            _IMAddedCallback = new IMAddedCallback(OnIMAdded);
+            _IMAddedCallbackHandle = Module1.PinServiceCallback(_handle.Native, _IMAddedCallback);
+            _IMRemovedCallback = new IMRemovedCallback(OnIMRemoved);
+            _IMRemovedCallbackHandle = Module1.PinServiceCallback(_handle.Native, _IMRemovedCallback);
+            _ExistingIMCallback = new ExistingIMCallback(OnExistingIM);
+            _ExistingIMCallbackHandle = Module1.PinServiceCallback(_handle.Native, _ExistingIMCallback);
+            _NewChatInvitationCallback = new NewChatInvitationCallback(OnNewChatInvitation);
+            _NewChatInvitationCallbackHandle = Module1.PinServiceCallback(_handle.Native, _NewChatInvitationCallback);
+        }
+
         private void DisposeManaged()
         {
             FreeUnmanaged();

@@ -18,7 +18,7 @@ namespace kudu
     /// <summary>
     /// A one-to-one session with the address given, started by the user or by the other party.
     /// </summary>
-    internal IMSession(IMService service, string remoteAddress, string remoteDisplayName, string localDisplayName,
+    internal unsafe IMSession(IMService service, string remoteAddress, string remoteDisplayName, string localDisplayName,
         [MarshalAs(UnmanagedType.U1)] bool initiatedByRemote, [MarshalAs(UnmanagedType.U1)] bool viaXmpp) {
       this.service = service;
       this.remoteAddress = remoteAddress;
@@ -27,11 +27,48 @@ namespace kudu
       this.initiatedByRemote = initiatedByRemote;
       this.viaXmpp = viaXmpp;
       this.finalizeHelper = new FinalizeHelper();
-      this.sessionImpl = new dia();
+      this.sessionImpl = NativeObjectHolder.Hold<dia>(Module1.OpenInstantMessage(remoteAddress, this.remoteDisplayName, viaXmpp));
       this.archiveImpl = new dd2();
-      this.chatState = new IMChatState(remoteAddress);
+      this.chatState = new IMChatState(remoteAddress, this.sessionImpl.Native);
       this.chatParticipants = new ObservableCollection<ChatParticipant>();
       this.archiveItems = new ObservableCollection<ArchiveItem>();
+      void* native = this.sessionImpl.Native;
+      this.messageReceivedCallback = new MessageReceivedNativeCallback(this.OnMessageReceived);
+      this.messageReceivedThunk = Module1.ListenService<c9w>(native, this.messageReceivedCallback);
+      this.remoteNotSupportHtmlCallback = new RemoteNotSupportHtmlNativeCallback(this.OnRemoteNotSupportHtml);
+      this.remoteNotSupportHtmlThunk = Module1.ListenService<djf>(native, this.remoteNotSupportHtmlCallback);
+      this.sendMessageFailureCallback = new SendMessageFailureNativeCallback(this.OnSendMessageFailure);
+      this.sendMessageFailureThunk = Module1.ListenService<fay>(native, this.sendMessageFailureCallback);
+      this.participantAddedCallback = new ParticipantAddedNativeCallback(p => this.raise_ChatParticipantAdded(new ChatParticipant()));
+      this.participantAddedThunk = Module1.ListenService<cu2>(native, this.participantAddedCallback);
+      this.participantRemovedCallback = new ParticipantRemovedNativeCallback(p => this.raise_ChatParticipantRemoved(new ChatParticipant()));
+      this.participantRemovedThunk = Module1.ListenService<bh8>(native, this.participantRemovedCallback);
+      this.participantPresenceCallback = new ParticipantPresenceNativeCallback(p => this.raise_ChatParticipantPresenceUpdate(new ChatParticipant()));
+      this.participantPresenceThunk = Module1.ListenService<epn>(native, this.participantPresenceCallback);
+      this.chatStatusCallback = new ChatStatusNativeCallback(this.OnChatStatus);
+      this.chatStatusThunk = Module1.ListenService<a7a>(native, this.chatStatusCallback);
+      this.passwordReqCallback = new PasswordReqNativeCallback(room => this.raise_ChatRoomPasswordReq(Module1.ReadNativeString((NativeString*)room)));
+      this.passwordReqThunk = Module1.ListenService<axt>(native, this.passwordReqCallback);
+      this.sessionEndedCallback = new SessionEndedNativeCallback(p => this.End());
+      this.sessionEndedThunk = Module1.ListenService<ap6>(native, this.sessionEndedCallback);
+    }
+
+    internal unsafe IM* Native {
+      get {
+        return (IM*)this.sessionImpl.Native;
+      }
+    }
+
+    /// <summary>
+    /// A message from the other party (or, in a group chat, from the participant given).
+    /// </summary>
+    private unsafe void OnMessageReceived(alu* session, cza* plain, cza* html, long time, [MarshalAs(UnmanagedType.U1)] bool offline, cve* participant) {
+      this.raise_MessageReceived(this, Module1.ReadNativeString((NativeString*)plain), Module1.ReadNativeString((NativeString*)html), time, offline,
+        participant == null ? null : new ChatParticipant());
+    }
+
+    private unsafe void OnChatStatus(boq.b status, cza* first, cza* second) {
+      this.raise_ChatStatusUpdate((GroupChatStatusEnum)status, Module1.ReadNativeString((NativeString*)first), Module1.ReadNativeString((NativeString*)second));
     }
 
     public string RemoteAddress {
@@ -103,13 +140,12 @@ namespace kudu
       }
     }
 
-    private void Send(SendImMsgCommandArg arg) {
-      if (!Module1.SendInstantMessage(this.remoteAddress, this.viaXmpp, arg.Plain, arg.Html)) {
-        this.raise_SendMessageFailure(IMSession.FailureReasonEnum.CannotBeDelivered);
-      }
+    private unsafe void Send(SendImMsgCommandArg arg) {
+      Module1.SendInstantMessage(this.sessionImpl.Native, arg.Plain, arg.Html);
     }
 
-    private void End() {
+    private unsafe void End() {
+      Module1.CloseInstantMessage(this.sessionImpl.Native);
       this.service.RemoveSession(this);
       this.raise_SessionEnded();
     }

@@ -16,6 +16,19 @@ namespace kudu
         private string mDisplayName;
         private BasicCommand mAcceptCommand;
 
+        /// <summary>
+        /// A request from the address to see the user's presence through the account; Accept
+        /// lets it.
+        /// </summary>
+        internal unsafe PresenceRequest(Account account, string address, string displayName)
+        {
+            mAccount = account;
+            mAddress = address;
+            mAddressToDisplay = address;
+            mDisplayName = string.IsNullOrEmpty(displayName) ? address : displayName;
+            mAcceptCommand = new kudu.viewModel.ActionCommand(new Action(() => Module1.AcceptPresenceRequest(account.NativeAccount, address)));
+        }
+
         public Account MyAccount
         {
             get

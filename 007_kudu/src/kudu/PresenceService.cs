@@ -110,7 +110,15 @@ namespace kudu
                 }
                 finally
                 {
-                    base.Dispose(true);
+                    try
+                    {
+                        base.Dispose(true);
+                    }
+                    finally
+                    {
+                        mNative.Dispose();
+                        mFinalizeHelper.Dispose();
+                    }
                 }
             }
             else

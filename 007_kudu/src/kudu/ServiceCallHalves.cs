@@ -86,7 +86,7 @@ namespace kudu
         private ObservableCollection<string> c()
         {
             ObservableCollection<string> names = new ObservableCollection<string>();
-            foreach (ContactGroup group in this.m_TargetContactsTree.Groups)
+            foreach (ContactGroup group in this.MyContactTree.Groups)
             {
                 if (!names.Contains(group.Name))
                 {

@@ -11,6 +11,12 @@ namespace kudu
 
         private readonly FinalizeHelper mFinalizeHelper;
 
+        internal unsafe PresenceNativeHandle(std.PresenceNativeValue* value)
+        {
+            mFinalizeHelper = new FinalizeHelper();
+            mSharedPtr = value;
+        }
+
         private void DisposeManaged()
         {
             DisposeNative();
@@ -66,6 +72,11 @@ namespace kudu
     public partial class PresenceToast : IToast, System.IEquatable<PresenceToast>, System.IDisposable
     {
         private readonly PresenceNativeHandle mNativePtr;
+
+        internal PresenceToast(PresenceNativeHandle native)
+        {
+            mNativePtr = native;
+        }
         
         private void DisposeManaged()
         {

@@ -85,6 +85,8 @@ namespace Kudu.ExportContacts
             switch (ExportFormat)
             {
                 case ExportContactsCommandArg.FormatEnum.Csv:
+                case ExportContactsCommandArg.FormatEnum.OutlookCSV:
+                case ExportContactsCommandArg.FormatEnum.GoogleCSV:
                     dlg.Filter = "CSV files (*.csv) | *.csv";
                     dlg.Title = "Specify CSV file to export contacts";
                 		// The dialog result is ignored; a cancelled save dialog leaves FileName
@@ -109,6 +111,7 @@ namespace Kudu.ExportContacts
                     break;
 
                 case ExportContactsCommandArg.FormatEnum.Outlook:
+                case ExportContactsCommandArg.FormatEnum.OutlookField:
                     dlg.Filter = "Outlook personal store files (*.pst) | *.pst";
                     dlg.Title = "Specify Outlook personal store file to export contacts";
                 		Kudu.Utils.Windows.ShowDialog(dlg);
