@@ -559,15 +559,16 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Raiser: the transfers with the address end, all sent or failed.
+    /// Raiser: the transfers with the address end, all sent or failed: their files first, then
+    /// the transfers.
     /// </summary>
     internal static unsafe void RaiseFileTransferEnded(string address, bool failed)
     {
         int state = failed ? 6 : 4;
         List<IntPtr> moved;
-        foreach (IntPtr watcher in TransferWatchersWith(address, state, out moved))
+        List<IntPtr> watchers = TransferWatchersWith(address, state, out moved);
+        foreach (IntPtr watcher in watchers)
         {
-            RaiseService<kudu.FileTransferRequest.EventHandler_t5>((void*)watcher, callback => callback((SurFileTransferRequest.State)state));
             if (failed)
             {
                 RaiseService<kudu.FileTransferItem.EventHandler_t2>((void*)watcher, callback => callback());
@@ -576,6 +577,10 @@ internal partial class Module1
             {
                 RaiseService<kudu.FileTransferItem.EventHandler_t3>((void*)watcher, callback => callback());
             }
+        }
+        foreach (IntPtr watcher in watchers)
+        {
+            RaiseService<kudu.FileTransferRequest.EventHandler_t5>((void*)watcher, callback => callback((SurFileTransferRequest.State)state));
         }
     }
 
