@@ -243,16 +243,22 @@ namespace kudu
             List<DbContactAddress> addresses = new List<DbContactAddress>();
             foreach (ContactAddress address in contact.Addresses)
             {
-                int type = Array.IndexOf(ListAddressTypes, address.AddressType);
-                DbContactAddress.CommunicationTypeEnum communication = address.CommunicationType == CommunicationTypeEnum.Phone
-                    ? DbContactAddress.CommunicationTypeEnum.TYPE_PHONE
-                    : address.CommunicationType == CommunicationTypeEnum.IM ? DbContactAddress.CommunicationTypeEnum.TYPE_IM : DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL;
-                addresses.Add(new DbContactAddress(address.Address, communication,
-                    type < 0 ? DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER : (DbContactAddress.AddressTypeEnum)type));
+                addresses.Add(DbAddressOf(address));
             }
             dbContact.Addresses = new ReadOnlyCollection<DbContactAddress>(addresses);
+            dbContact.DefaultAddress = DbAddressOf(contact.DefaultAddress);
             dbContact.Groups = new ReadOnlyCollection<string>(new List<string>(contact.Groups));
             return dbContact;
+        }
+
+        private static DbContactAddress DbAddressOf(ContactAddress address)
+        {
+            int type = Array.IndexOf(ListAddressTypes, address.AddressType);
+            DbContactAddress.CommunicationTypeEnum communication = address.CommunicationType == CommunicationTypeEnum.Phone
+                ? DbContactAddress.CommunicationTypeEnum.TYPE_PHONE
+                : address.CommunicationType == CommunicationTypeEnum.IM ? DbContactAddress.CommunicationTypeEnum.TYPE_IM : DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL;
+            return new DbContactAddress(address.Address ?? string.Empty, communication,
+                type < 0 ? DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER : (DbContactAddress.AddressTypeEnum)type);
         }
 
         /// <summary>
