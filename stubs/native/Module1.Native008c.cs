@@ -326,7 +326,7 @@ internal partial class Module1
 
     /// <summary>
     /// Offers files to an address; the offer waits for the other party, which with no network
-    /// never answers.
+    /// answers only through the stand-in's raisers.
     /// </summary>
     internal static int StartFileTransfer(string address, string instance, int files)
     {

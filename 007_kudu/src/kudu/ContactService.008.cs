@@ -518,7 +518,8 @@ namespace kudu
 
         /// <summary>
         /// The source of the format takes the list's contacts, each under the handle it came
-        /// from that source with or else its id, and writes them.
+        /// from that source with or else its id (so a later import does not add it again), and
+        /// writes them.
         /// </summary>
         internal void Export(ExportContactsCommandArg arg)
         {
@@ -535,6 +536,7 @@ namespace kudu
                             handle = fromSource.Key;
                         }
                     }
+                    m_sourceContacts[handle] = contact;
                 }
                 source.addContact(handle, DbContactOf(contact));
             }
