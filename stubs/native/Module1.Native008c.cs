@@ -338,6 +338,8 @@ internal partial class Module1
         internal int Files;
         internal string Folder;
         internal int State;
+        internal string Name;
+        internal List<string> Paths;
     }
 
     private static readonly Dictionary<int, EngineFileTransfer> fileTransfers = new Dictionary<int, EngineFileTransfer>();
@@ -353,7 +355,7 @@ internal partial class Module1
 
     /// <summary>
     /// Offers files to an address; the offer waits for the other party, which with no network
-    /// never answers.
+    /// answers only through the stand-in's raisers.
     /// </summary>
     internal static int StartFileTransfer(string address, string instance, int files)
     {
@@ -394,6 +396,7 @@ internal partial class Module1
     /// </summary>
     internal static int EndFileTransfer(int transfer)
     {
+        TellFileTransferCancelled(transfer);
         lock (fileTransfers)
         {
             fileTransfers.Remove(transfer);
