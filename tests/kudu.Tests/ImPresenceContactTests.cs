@@ -216,11 +216,6 @@ namespace kudu.Tests
         public void OutlookIsStartedOnlyWhenTheContactStorageIsOutlook()
         {
             PhoneService phone = Phone();
-            if (phone.MyPreferences.Settings == null)
-            {
-                // The preferences' own tree, as the preferences service makes it.
-                typeof(Preferences).GetField("settings", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(phone.MyPreferences, new SettingBlock());
-            }
             List<ContactService.ContactFactorySourceEnum> started = new List<ContactService.ContactFactorySourceEnum>();
             SettingBlock method = phone.MyPreferences.Settings["preferences"]["contactStorage"]["method"];
             foreach (string storage in new[] { "local", "custom" })
