@@ -69,85 +69,6 @@ internal partial class Module1
 internal partial class Module1
 {
     /// <summary>
-    /// The call recordings under way: the time each started, by recording.
-    /// </summary>
-    private static readonly Dictionary<int, DateTime> callRecordings = new Dictionary<int, DateTime>();
-    private static int lastCallRecording;
-
-    /// <summary>
-    /// Starts recording a call into the folder given and answers with the recording's number.
-    /// </summary>
-    internal static int StartCallRecording(string folder)
-    {
-        lock (callRecordings)
-        {
-            lastCallRecording++;
-            callRecordings[lastCallRecording] = DateTime.Now;
-            return lastCallRecording;
-        }
-    }
-
-    /// <summary>
-    /// Ends a recording; its file is named after the time it started, as a wave file.
-    /// </summary>
-    internal static void StopCallRecording(int recording, out string fileName, out string extension)
-    {
-        DateTime started;
-        lock (callRecordings)
-        {
-            if (!callRecordings.TryGetValue(recording, out started))
-            {
-                started = DateTime.Now;
-            }
-            callRecordings.Remove(recording);
-        }
-        fileName = "call-" + started.ToString("yyyyMMdd-HHmmss", System.Globalization.CultureInfo.InvariantCulture);
-        extension = "wav";
-    }
-}
-
-internal partial class Module1
-{
-    /// <summary>
-    /// A call the engine was asked to place.
-    /// </summary>
-    private sealed class PlacedCall
-    {
-        internal string Address;
-        internal bool Video;
-        internal bool Anonymous;
-    }
-
-    /// <summary>
-    /// The calls placed, in order; with no network they stay at calling.
-    /// </summary>
-    private static readonly List<PlacedCall> placedCalls = new List<PlacedCall>();
-    private static bool videoPaused;
-
-    internal static void PlaceCall(string address, bool video, bool anonymous)
-    {
-        PlacedCall call = new PlacedCall();
-        call.Address = address;
-        call.Video = video;
-        call.Anonymous = anonymous;
-        lock (placedCalls)
-        {
-            placedCalls.Add(call);
-        }
-    }
-
-    /// <summary>
-    /// Stops or restarts sending the own video.
-    /// </summary>
-    internal static void PauseVideo(bool paused)
-    {
-        videoPaused = paused;
-    }
-}
-
-internal partial class Module1
-{
-    /// <summary>
     /// The address, or the name to show, of a callable address the engine made; null for one it
     /// does not know.
     /// </summary>
@@ -635,6 +556,7 @@ internal partial class Module1
             dtmfTone = key;
             sentDtmfTones.Add(key);
         }
+        SendToneIntoLiveCall(key);
     }
 
     internal static void StopDtmfTone()

@@ -12,6 +12,15 @@ namespace kudu
         private BasicCommand mSetReviewedCommand;
 
         /// <summary>
+        /// An entry for a call that ended, with its own native record.
+        /// </summary>
+        internal unsafe CallHistoryItem(CallInfo info)
+        {
+            mNativePtr = NativeObjectHolder.Hold<cjo>(Module1.CreateService());
+            mCallInfo = info;
+        }
+
+        /// <summary>
         /// The user has seen the entry (a missed call no longer counts as new).
         /// </summary>
         public bool IsReviewed
@@ -102,6 +111,30 @@ namespace kudu
 
     public partial class CallHistoryService
     {
+        /// <summary>
+        /// Enters an ended call under its first party: a call that came in and was never answered
+        /// is missed; a dialled call also heads the redial list.
+        /// </summary>
+        internal void Add(Conversation conversation)
+        {
+            if (conversation.AllParticipants.Count == 0)
+            {
+                return;
+            }
+            CallInfo party = conversation.AllParticipants[0].MyCallInfo;
+            CallInfo.CallType type = party.Type == CallInfo.CallType.RECEIVED && !conversation.WasConnected ? CallInfo.CallType.MISSED : party.Type;
+            CallHistoryItem item = new CallHistoryItem(new CallInfo(party.Address, party.AddressToDisplay, party.AddressType, type, party.TimeInitiated));
+            mAllCalls.Add(item);
+            if (Matches(item))
+            {
+                mCallHistory.Add(item);
+            }
+            if (type == CallInfo.CallType.DIALED)
+            {
+                mRedialList.Insert(0, item);
+            }
+        }
+
         /// <summary>
         /// Takes the entry out of the history, the filtered view and the redial list, then tells
         /// CallHistoryItemRemoved.

@@ -25,6 +25,15 @@ namespace kudu
         private CallType mType;
         private bool mIsContact;
 
+        internal CallInfo(string address, string addressToDisplay, AddressTypeEnum addressType, CallType type, System.DateTime timeInitiated)
+        {
+            mAddress = address;
+            mAddressToDisplay = addressToDisplay;
+            mAddressType = addressType;
+            mType = type;
+            mTimeInitiated = timeInitiated;
+        }
+
         public string Address
         {
             get

@@ -8,8 +8,9 @@ namespace kudu
         private bool mCreatedForConferencing;
         private bool mIsTransferring;
         private bool mIsRecording;
-        private string mRecordingFolder;
-        private int mRecordingId;
+        private bool mWasConnected;
+        private Conversation mConferenceTarget;
+        private Command<string> mTransferCommand;
         private Command<string> mCallAndAddParticipantCommand;
         private BasicCommand mImCommand;
         private BasicCommand mMergeCommand;
@@ -53,7 +54,7 @@ namespace kudu
                 if (mCallAndAddParticipantCommand == null)
                 {
                     mCallAndAddParticipantCommand = new GuardedCommand<string>(
-                        address => StartupService.Instance.MyPhoneService.MyConversationService.StartConversation(address, false, true),
+                        address => StartupService.Instance.MyPhoneService.MyConversationService.StartConversation(address, false, this),
                         address => IsActive());
                 }
                 return mCallAndAddParticipantCommand;
@@ -98,14 +99,14 @@ namespace kudu
         /// <summary>
         /// Takes the call off hold.
         /// </summary>
-        public BasicCommand ResumeCommand
+        public unsafe BasicCommand ResumeCommand
         {
             get
             {
                 if (mResumeCommand == null)
                 {
                     mResumeCommand = new GuardedCommand(
-                        () => SetConnectionStatus(ConnectionStatusEnum.CONNECTED),
+                        () => Module1.HoldCall(NativeConversation, false),
                         () => IsHoldingLocally);
                 }
                 return mResumeCommand;
@@ -144,9 +145,40 @@ namespace kudu
             }
         }
 
-        internal void SetCreatedForConferencing()
+        /// <summary>
+        /// Hands the call to the address given: the engine calls it, and once it answers joins it
+        /// to the other party; the second call is the related conversation meanwhile.
+        /// </summary>
+        public Command<string> TransferCommand
+        {
+            get
+            {
+                if (mTransferCommand == null)
+                {
+                    mTransferCommand = new GuardedCommand<string>(
+                        new Action<string>(Transfer),
+                        target => IsActive() && !mIsConference && !mIsTransferring && !string.IsNullOrEmpty(target));
+                }
+                return mTransferCommand;
+            }
+        }
+
+        /// <summary>
+        /// The call was answered at some point.
+        /// </summary>
+        internal bool WasConnected
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return mWasConnected;
+            }
+        }
+
+        internal void SetCreatedForConferencing(Conversation target)
         {
             mCreatedForConferencing = true;
+            mConferenceTarget = target;
             NotifyPropertyChanged("CreatedForConferencing");
         }
 
@@ -179,24 +211,91 @@ namespace kudu
             return null;
         }
 
-        /// <summary>
-        /// The engine records into the folder given and names the file when it stops.
-        /// </summary>
-        private void StartRecording(string folder)
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool IsRingingIn()
         {
-            mRecordingId = Module1.StartCallRecording(folder);
-            mIsRecording = true;
-            mRecordingFolder = folder;
-            raise_RecordingStarted();
+            return mConnectionStatus == ConnectionStatusEnum.INCOMING_RINGING || mConnectionStatus == ConnectionStatusEnum.VIDEO_INCOMING_RINGING;
         }
 
-        private void StopRecording()
+        /// <summary>
+        /// The engine records into the folder given and names the file when it stops;
+        /// RecordingStarted, RecordingStopped or StartRecordingFailed come back from it.
+        /// </summary>
+        private unsafe void StartRecording(string folder)
         {
-            string fileName;
-            string extension;
-            Module1.StopCallRecording(mRecordingId, out fileName, out extension);
-            mIsRecording = false;
-            raise_RecordingStopped(mRecordingFolder, fileName, extension, false);
+            Module1.StartCallRecording(NativeConversation, folder);
+        }
+
+        private unsafe void StopRecording()
+        {
+            Module1.StopCallRecording(NativeConversation);
+        }
+
+        internal override void onRecordingChange([MarshalAs(UnmanagedType.U1)] bool recording)
+        {
+            mIsRecording = recording;
+        }
+
+        /// <summary>
+        /// The engine holds this call and calls the target; the second call is followed as the
+        /// related conversation until the transfer completes and this call ends.
+        /// </summary>
+        private unsafe void Transfer(string target)
+        {
+            std.NativeConversation* related = Module1.StartTransfer(NativeConversation, target);
+            if (related == null)
+            {
+                return;
+            }
+            mIsTransferring = true;
+            NotifyPropertyChanged("IsTransferring");
+            mRelatedConversation = new RelatedConversation(related);
+            NotifyPropertyChanged("MyRelatedConversation");
+            raise_RelatedConversationCreated(mRelatedConversation);
+            Module1.CompleteTransfer(NativeConversation, related);
+        }
+
+        /// <summary>
+        /// The participants follow the call's status; a call placed to join another is merged into
+        /// it once answered, and an ended call lets go of its transfer.
+        /// </summary>
+        private void onStatusReached(ConnectionStatusEnum status)
+        {
+            if (status == ConnectionStatusEnum.CONNECTED || status == ConnectionStatusEnum.VIDEO_CONNECTED)
+            {
+                mWasConnected = true;
+                foreach (Participant participant in AllParticipants)
+                {
+                    participant.SetConnectionStatus(Participant.ConnectionStatusEnum.CONNECTED);
+                }
+                Conversation target = mConferenceTarget;
+                mConferenceTarget = null;
+                if (target != null && target.IsActive())
+                {
+                    StartupService.Instance.MyPhoneService.MyConversationService.MergeInto(target);
+                }
+            }
+            else if (status == ConnectionStatusEnum.FAILED_TO_CONNECT)
+            {
+                foreach (Participant participant in AllParticipants)
+                {
+                    participant.SetConnectionStatus(Participant.ConnectionStatusEnum.FAILED_TO_CONNECT);
+                }
+            }
+            else if (status == ConnectionStatusEnum.ENDED && mRelatedConversation != null)
+            {
+                RelatedConversation related = mRelatedConversation;
+                foreach (Participant participant in AllParticipants)
+                {
+                    participant.onTransferStatusChange(Participant.TransferStatusEnum.TRANSFER_SUCCEEDED, related.AllParticipants.Count > 0 ? related.AllParticipants[0].Addr.Address : "");
+                }
+                mRelatedConversation = null;
+                mIsTransferring = false;
+                NotifyPropertyChanged("MyRelatedConversation");
+                NotifyPropertyChanged("IsTransferring");
+                raise_RelatedConversationRemoved(related);
+                related.Dispose();
+            }
         }
     }
 }

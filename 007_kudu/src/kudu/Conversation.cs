@@ -42,6 +42,25 @@ namespace kudu
         private RelatedConversation mRelatedConversation;
         private BasicCommand mAnswerCommand;
         private BasicCommand mDeclineCommand;
+        private ConnectionStatusChangeDelegate mConnectionStatusChangeDelegate;
+        private OnIsConferenceChangeDelegate mIsConferenceChangeDelegate;
+
+        /// <summary>
+        /// A call the engine announced: its status and whether it is a conference are read from the
+        /// engine, whose status and conference callbacks it follows; a ringing incoming call can be
+        /// answered or declined.
+        /// </summary>
+        internal unsafe Conversation(std.NativeConversation* native) : base(native)
+        {
+            mConnectionStatus = (ConnectionStatusEnum)Module1.GetCallStatus(native);
+            mIsConference = Module1.IsConferenceCall(native);
+            mConnectionStatusChangeDelegate = new ConnectionStatusChangeDelegate(onConnectionStatusChange);
+            Listen<ConnectionStatusChangeHandler>(mConnectionStatusChangeDelegate);
+            mIsConferenceChangeDelegate = new OnIsConferenceChangeDelegate(onIsConferenceChange);
+            Listen<IsConferenceChangeHandler>(mIsConferenceChangeDelegate);
+            mAnswerCommand = new GuardedCommand(() => Module1.AnswerCall(NativeConversation), () => IsRingingIn());
+            mDeclineCommand = new GuardedCommand(() => Module1.EndCall(NativeConversation), () => IsRingingIn());
+        }
 
         public event ConvConnStatusChangeDelegate ConvConnStatusChange
         {
@@ -78,6 +97,26 @@ namespace kudu
             remove
             {
                 mRelatedConversationCreated = (RelatedConversationDelegate)Delegate.Remove(mRelatedConversationCreated, value);
+            }
+        }
+
+        [SpecialName]
+        protected void raise_RelatedConversationCreated(RelatedConversation value0)
+        {
+            RelatedConversationDelegate handler = mRelatedConversationCreated;
+            if (handler != null)
+            {
+                handler(value0);
+            }
+        }
+
+        [SpecialName]
+        protected void raise_RelatedConversationRemoved(RelatedConversation value0)
+        {
+            RelatedConversationDelegate handler = mRelatedConversationRemoved;
+            if (handler != null)
+            {
+                handler(value0);
             }
         }
 
@@ -203,6 +242,7 @@ namespace kudu
         private void onConnectionStatusChange(NativeInterop.Conversation.ConnectionStatus oldStatus, NativeInterop.Conversation.ConnectionStatus newStatus)
         {
             SetConnectionStatus((ConnectionStatusEnum)newStatus);
+            onStatusReached((ConnectionStatusEnum)newStatus);
         }
 
         private void onIsConferenceChange([MarshalAs(UnmanagedType.U1)] bool isConference)

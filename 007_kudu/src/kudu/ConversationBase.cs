@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
@@ -11,7 +12,7 @@ namespace kudu
     /// transfer, the call that joins a conference): its participants, the call commands and the
     /// recording events.
     /// </summary>
-    public class ConversationBase : PropertyImplementation
+    public partial class ConversationBase : PropertyImplementation
     {
         internal delegate void RemotePartyIsConferenceFocusDelegate();
         internal delegate void MediaTypeChangeDelegate(NativeInterop.ConversationBase.MediaType mediaType);
@@ -22,6 +23,7 @@ namespace kudu
         internal delegate void OnCanLockCallUpdateDelegate();
         internal delegate void OnCanStartMyVideoUpdateDelegate();
         internal delegate void OnCanStopMyVideoUpdateDelegate();
+        internal delegate void PartiesChangedDelegate();
 
         private kudu.RecordingStartedDelegate mRecordingStarted;
         private kudu.RecordingStoppedDelegate mRecordingStopped;
@@ -34,10 +36,103 @@ namespace kudu
         private BasicCommand mEndCommand;
         private BasicCommand mHoldCommand;
         private string mIVRDisplay = string.Empty;
+        private unsafe std.NativeConversation* mNativeConversation;
+        private RecordingStartedDelegate mRecordingStartedDelegate;
+        private RecordingStoppedDelegate mRecordingStoppedDelegate;
+        private StartRecordingFailedDelegate mStartRecordingFailedDelegate;
+        private PartiesChangedDelegate mPartiesChangedDelegate;
+        /// <summary>
+        /// The native holders of the callbacks this conversation handed the engine.
+        /// </summary>
+        private readonly List<IntPtr> mConnections = new List<IntPtr>();
 
         public ConversationBase()
         {
             mReadOnlyParticipants = new ReadOnlyObservableCollection<Participant>(mParticipants);
+        }
+
+        /// <summary>
+        /// A call the engine holds: its parties are read from it, the end and hold commands act
+        /// on it and its recording callbacks are connected.
+        /// </summary>
+        internal unsafe ConversationBase(std.NativeConversation* native) : this()
+        {
+            mNativeConversation = native;
+            mEndCommand = new GuardedCommand(() => Module1.EndCall(mNativeConversation), null);
+            mHoldCommand = new GuardedCommand(() => Module1.HoldCall(mNativeConversation, true), () => Module1.IsCallLive(mNativeConversation));
+            mRecordingStartedDelegate = new RecordingStartedDelegate(onRecordingStarted);
+            Listen<RecordingStartedHandler>(mRecordingStartedDelegate);
+            mRecordingStoppedDelegate = new RecordingStoppedDelegate(onRecordingStopped);
+            Listen<RecordingStoppedHandler>(mRecordingStoppedDelegate);
+            mStartRecordingFailedDelegate = new StartRecordingFailedDelegate(raise_StartRecordingFailed);
+            Listen<StartRecordingFailedHandler>(mStartRecordingFailedDelegate);
+            mPartiesChangedDelegate = new PartiesChangedDelegate(onPartiesChanged);
+            Listen<PartiesChangedConnection>(mPartiesChangedDelegate);
+            onPartiesChanged();
+        }
+
+        internal unsafe std.NativeConversation* NativeConversation
+        {
+            get
+            {
+                return mNativeConversation;
+            }
+        }
+
+        /// <summary>
+        /// Hands the engine a callback on this call; the holder goes when the call is disposed.
+        /// </summary>
+        internal unsafe void Listen<THolder>(Delegate callback) where THolder : unmanaged
+        {
+            mConnections.Add((IntPtr)Module1.ListenService<THolder>(mNativeConversation, callback));
+        }
+
+        private void onRecordingStarted()
+        {
+            onRecordingChange(true);
+            raise_RecordingStarted();
+        }
+
+        private unsafe void onRecordingStopped(NativeString* folder, NativeString* file, NativeString* extension, [MarshalAs(UnmanagedType.U1)] bool flag)
+        {
+            onRecordingChange(false);
+            raise_RecordingStopped(Module1.ReadNativeString(folder), Module1.ReadNativeString(file), Module1.ReadNativeString(extension), flag);
+        }
+
+        internal virtual void onRecordingChange([MarshalAs(UnmanagedType.U1)] bool recording)
+        {
+        }
+
+        /// <summary>
+        /// Brings the participants in line with the call's parties in the engine: a party that
+        /// left is removed, one that joined is added.
+        /// </summary>
+        private unsafe void onPartiesChanged()
+        {
+            List<int> parties = Module1.GetCallParties(mNativeConversation);
+            foreach (Participant participant in new List<Participant>(mParticipants))
+            {
+                if (!parties.Contains(participant.PartyId))
+                {
+                    mParticipants.Remove(participant);
+                    raise_ParticipantRemoved(participant);
+                    participant.Dispose();
+                }
+            }
+            foreach (int party in parties)
+            {
+                bool known = false;
+                foreach (Participant participant in mParticipants)
+                {
+                    known |= participant.PartyId == party;
+                }
+                if (!known)
+                {
+                    Participant participant = new Participant(mNativeConversation, party);
+                    mParticipants.Add(participant);
+                    raise_ParticipantAdded(participant);
+                }
+            }
         }
 
         public event kudu.RecordingStartedDelegate RecordingStarted
@@ -249,12 +344,47 @@ namespace kudu
                 }
                 finally
                 {
-                    base.Dispose(true);
+                    try
+                    {
+                        ReleaseNative();
+                    }
+                    finally
+                    {
+                        base.Dispose(true);
+                    }
                 }
             }
             else
             {
-                base.Dispose(false);
+                try
+                {
+                    ReleaseNative();
+                }
+                finally
+                {
+                    base.Dispose(false);
+                }
+            }
+        }
+    }
+
+    public partial class ConversationBase
+    {
+        /// <summary>
+        /// The callbacks are taken back and the engine lets go of the call, once.
+        /// </summary>
+        private unsafe void ReleaseNative()
+        {
+            foreach (IntPtr connection in mConnections)
+            {
+                Module1.delete((void*)connection, 0u);
+            }
+            mConnections.Clear();
+            if (mNativeConversation != null)
+            {
+                Module1.ReleaseCall(mNativeConversation);
+                Module1.delete(mNativeConversation, 0u);
+                mNativeConversation = null;
             }
         }
     }

@@ -12,6 +12,7 @@ namespace kudu
         private BasicCommand mPauseVideoCommand;
         private CallOptions mOptions;
         private bool mVideoPaused;
+        private Conversation mConferenceTarget;
 
         /// <summary>
         /// Calls the address passed.
@@ -23,7 +24,7 @@ namespace kudu
                 if (mAudioConversationCommand == null)
                 {
                     mAudioConversationCommand = new GuardedCommand<string>(
-                        address => StartConversation(address, false, false), address => true);
+                        address => StartConversation(address, false, null), address => true);
                 }
                 return mAudioConversationCommand;
             }
@@ -39,7 +40,7 @@ namespace kudu
                 if (mVideoConversationCommand == null)
                 {
                     mVideoConversationCommand = new GuardedCommand<string>(
-                        address => StartConversation(address, true, false), address => true);
+                        address => StartConversation(address, true, null), address => true);
                 }
                 return mVideoConversationCommand;
             }
@@ -144,36 +145,78 @@ namespace kudu
         }
 
         /// <summary>
-        /// Has the engine place a call and lists it; a call placed to add a party to another is
-        /// marked so, to be merged into it once answered.
+        /// Has the engine place a call with the call options, which it announces as a new
+        /// conversation; a call placed to add a party to another (addTo) is marked so, to be
+        /// merged into it once answered.
         /// </summary>
-        internal void StartConversation(string address, [MarshalAs(UnmanagedType.U1)] bool video, [MarshalAs(UnmanagedType.U1)] bool forConference)
+        internal unsafe void StartConversation(string address, [MarshalAs(UnmanagedType.U1)] bool video, Conversation addTo)
         {
-            Module1.PlaceCall(address, video, Options.Anonymous);
-            Conversation conversation = new Conversation();
-            if (forConference)
+            mConferenceTarget = addTo;
+            try
             {
-                conversation.SetCreatedForConferencing();
+                Module1.PlaceCall(mNativePtr.Native, address, video, Options.Anonymous);
             }
-            Conversations().Add(conversation);
-            NotifyPropertyChanged("LinesInUse");
-            raise_NewConversation(conversation, false, false, true);
+            finally
+            {
+                mConferenceTarget = null;
+            }
         }
 
         /// <summary>
-        /// Joins the phone's other calls into the one given, which becomes a conference.
+        /// Has the engine join the phone's other calls into the one given, which becomes a
+        /// conference and is listed among the conference focus conversations.
         /// </summary>
-        internal void MergeInto(Conversation target)
+        internal unsafe void MergeInto(Conversation target)
         {
-            foreach (Conversation conversation in new List<Conversation>(Conversations()))
+            Module1.MergeCalls(target.NativeConversation);
+            if (target.IsConference && !mConferenceFocusConversations.Contains(target))
             {
-                if (conversation != target && conversation.IsActive())
+                mConferenceFocusConversations.Add(target);
+                raise_NewConferenceFocusConversation(target, false);
+            }
+        }
+
+        /// <summary>
+        /// The engine announced a call, placed here or coming in: it is made from the native
+        /// conversation and listed.
+        /// </summary>
+        private unsafe void onConversationAdded(std.NativeConversation* native, [MarshalAs(UnmanagedType.U1)] bool incoming, [MarshalAs(UnmanagedType.U1)] bool sendMessageFirst, [MarshalAs(UnmanagedType.U1)] bool isShown, [MarshalAs(UnmanagedType.U1)] bool unused)
+        {
+            Conversation conversation = new Conversation(native);
+            if (!incoming && mConferenceTarget != null)
+            {
+                conversation.SetCreatedForConferencing(mConferenceTarget);
+            }
+            Conversations().Add(conversation);
+            raise_NewConversation(conversation, incoming, sendMessageFirst, isShown);
+        }
+
+        /// <summary>
+        /// A call ended: it goes into the call history, and leaves the list through the removal
+        /// queue once its panel has shown the end.
+        /// </summary>
+        private unsafe void onConversationRemoved(std.NativeConversation* native, [MarshalAs(UnmanagedType.U1)] bool unused)
+        {
+            Conversation conversation = null;
+            foreach (Conversation listed in Conversations())
+            {
+                if (listed.NativeConversation == native)
                 {
-                    conversation.SetConnectionStatus(Conversation.ConnectionStatusEnum.ENDED);
+                    conversation = listed;
                 }
             }
-            target.SetIsConference(true);
-            NotifyPropertyChanged("LinesInUse");
+            if (conversation == null || mConversationToRemoveQueue.Contains(conversation))
+            {
+                return;
+            }
+            StartupService.Instance.MyPhoneService.MyCallHistoryService.Add(conversation);
+            mConferenceFocusConversations.Remove(conversation);
+            System.Windows.Threading.DispatcherTimer timer = new System.Windows.Threading.DispatcherTimer();
+            timer.Interval = TimeSpan.FromSeconds(2);
+            timer.Tick += onRemoveConversationTimerTick;
+            mConversationToRemoveQueue.Enqueue(conversation);
+            mTimerQueue.Enqueue(timer);
+            timer.Start();
         }
 
         /// <summary>

@@ -64,6 +64,14 @@ namespace kudu
         private readonly FinalizeHelper __lifetimeScope;
         private readonly dag __typeInitScope;
 
+        internal unsafe DialPlanService()
+        {
+            this.__lifetimeScope = new FinalizeHelper();
+            this.__typeInitScope = NativeObjectHolder.Hold<dag>(Module1.CreateService());
+            this.readyToDialCallback = new ReadyToDialCallback(this.OnReadyToDial);
+            this.telephonyServiceInstance = Module1.ListenService<b3s>(this.__typeInitScope.Native, this.readyToDialCallback);
+        }
+
         private void DisposeManaged()
         {
             this.ReleaseUnmanaged();

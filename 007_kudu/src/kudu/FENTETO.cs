@@ -179,6 +179,32 @@ namespace kudu
         }
         private readonly FinalizeHelper mFinalizeHelper;
         private readonly ConversationServiceHandle mNativePtr;
+        /// <summary>
+        /// Makes the native conversation service and its lists (so views can bind to them from
+        /// the start) and connects its callbacks.
+        /// </summary>
+        internal unsafe ConversationService()
+        {
+            mFinalizeHelper = new FinalizeHelper();
+            mNativePtr = NativeObjectHolder.Hold<ConversationServiceHandle>(Module1.CreateService());
+            Conversations();
+            mConferenceFocusConversations = new System.Collections.ObjectModel.ObservableCollection<Conversation>();
+            mReadOnlyConfFocusConvCollection = new System.Collections.ObjectModel.ReadOnlyObservableCollection<Conversation>(mConferenceFocusConversations);
+            mTimerQueue = new System.Collections.Queue();
+            mConversationToRemoveQueue = new System.Collections.Queue();
+            mLinesInUseChangeDelegate = new PropertyChangeDelegate(onLinesInUseChange);
+            mLinesInUseConn = Module1.ListenService<LinesInUseConnection>(mNativePtr.Native, mLinesInUseChangeDelegate);
+            mNewConversationAllowedDelegate = new NewConversationAllowedDelegate(onNewConversationAllowed);
+            mNewConversationAllowedConn = Module1.ListenService<NewConversationAllowedConnection>(mNativePtr.Native, mNewConversationAllowedDelegate);
+            mConversationAddedDelegate = new ConversationAddedDelegate(onConversationAdded);
+            mConversationAddedConn = Module1.ListenService<ConversationAddedConnection>(mNativePtr.Native, mConversationAddedDelegate);
+            mConversationRemovedDelegate = new ConversationRemovedDelegate(onConversationRemoved);
+            mConversationRemovedConn = Module1.ListenService<ConversationRemovedConnection>(mNativePtr.Native, mConversationRemovedDelegate);
+            mAllIncomingConvStatusChangedDelegate = new AllIncomingConvStatusChangedDelegate(onAllIncomingConversationsStatusChanged);
+            mAllIncomingConveStatusChangedConn = Module1.ListenService<AllIncomingConvStatusConnection>(mNativePtr.Native, mAllIncomingConvStatusChangedDelegate);
+            mIncomingReferDelegate = new IncomingReferDelegate(onIncomingRefer);
+            mIncomingReferConn = Module1.ListenService<IncomingReferConnection>(mNativePtr.Native, mIncomingReferDelegate);
+        }
         private System.Collections.ObjectModel.ObservableCollection<Conversation> mConversationCollection;
         private System.Collections.ObjectModel.ObservableCollection<Conversation> mHiddenConversationCollection;
         private System.Collections.ObjectModel.ObservableCollection<Conversation> mConferenceFocusConversations;

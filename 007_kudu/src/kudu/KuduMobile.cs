@@ -398,6 +398,10 @@ namespace kudu {
         /// </summary>
         private readonly bkt disposeHelper;
 
+        internal unsafe DTMFService() {
+            disposeHelper = NativeObjectHolder.Hold<bkt>(Module1.CreateService());
+        }
+
         private void DisposeManagedResources() {
             ReleaseUnmanagedResources();
         }

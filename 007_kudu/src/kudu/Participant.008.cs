@@ -76,7 +76,7 @@ namespace kudu
         /// The target is recorded before the status is told, so views reading it on the status
         /// change see the new target.
         /// </summary>
-        private void onTransferStatusChange(TransferStatusEnum status, string target)
+        internal void onTransferStatusChange(TransferStatusEnum status, string target)
         {
             if (mTransferTarget != target)
             {

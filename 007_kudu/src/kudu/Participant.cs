@@ -19,6 +19,39 @@ namespace kudu
         private CallableAddress mAddr;
         private CallInfo mCallInfo;
         private ConnectionStatusEnum mConnectionStatus = ConnectionStatusEnum.CALLING;
+        private readonly int mPartyId;
+
+        /// <summary>
+        /// One party of a call the engine holds: its address and call details are read from the
+        /// engine, and hanging up drops it from the call.
+        /// </summary>
+        internal unsafe Participant(std.NativeConversation* conversation, int party)
+        {
+            string address;
+            string displayName;
+            int addressType;
+            Module1.GetCallParty(conversation, party, out address, out displayName, out addressType);
+            mPartyId = party;
+            mAddr = new CallableAddress(Module1.CreateCallableAddress(displayName, address, addressType, false, 0));
+            mCallInfo = new CallInfo(address, displayName, (AddressTypeEnum)addressType,
+                Module1.IsIncomingCall(conversation) ? CallInfo.CallType.RECEIVED : CallInfo.CallType.DIALED, Module1.GetCallStartTime(conversation));
+            if (Module1.IsCallLive(conversation))
+            {
+                mConnectionStatus = ConnectionStatusEnum.CONNECTED;
+            }
+            mHangupCommand = new GuardedCommand(() => Module1.HangupParty(conversation, party), null);
+        }
+
+        /// <summary>
+        /// The party's number in its call.
+        /// </summary>
+        internal int PartyId
+        {
+            get
+            {
+                return mPartyId;
+            }
+        }
 
         public CallableAddress Addr
         {
@@ -41,6 +74,15 @@ namespace kudu
             get
             {
                 return mConnectionStatus;
+            }
+        }
+
+        internal void SetConnectionStatus(ConnectionStatusEnum status)
+        {
+            if (mConnectionStatus != status)
+            {
+                mConnectionStatus = status;
+                NotifyPropertyChanged("ConnectionStatus");
             }
         }
 

@@ -61,6 +61,35 @@ namespace kudu {
         /// </summary>
         private readonly FinalizeHelper mFinalizeHelper;
 
+        internal RemoteVideoService() {
+            mFinalizeHelper = new FinalizeHelper();
+            mNativePtr = Module1.CreateService<melrivo.RemoteVideoService>();
+            mRemoteVideoStoppedDelegate = new RemoteVideoStoppedDelegate(onRemoteVideoStopped);
+            mRemoteVideoStoppedConn = Module1.ListenService<RemoteVideoStoppedConnection>(mNativePtr, mRemoteVideoStoppedDelegate);
+            mWaitingForRemoteVideoDelegate = new WaitingForRemoteVideoDelegate(onWaitingForRemoteVideo);
+            mWaitingForRemoteVideoConn = Module1.ListenService<WaitingForRemoteVideoConnection>(mNativePtr, mWaitingForRemoteVideoDelegate);
+            mRemoteVideoReceivedDelegate = new RemoteVideoReceivedDelegate(onRemoteVideoReceived);
+            mRemoteVideoReceivedConn = Module1.ListenService<RemoteVideoReceivedConnection>(mNativePtr, mRemoteVideoReceivedDelegate);
+            mRemoteDisplayNameUpdateDelegate = new RemoteDisplayNameUpdateDelegate(onRemoteDisplayNameUpdate);
+            mRemoteDisplayNameUpdateConn = Module1.ListenService<RemoteDisplayNameUpdateConnection>(mNativePtr, mRemoteDisplayNameUpdateDelegate);
+            mWaitingForInitialVideoNegociationResultDelegate = new WaitingForInitialVideoNegociationResultDelegate(onWaitingForInitialVideoNegociationResult);
+            mWaitingForInitialVideoNegociationResultConn = Module1.ListenService<WaitingForInitialVideoNegociationResultConnection>(mNativePtr, mWaitingForInitialVideoNegociationResultDelegate);
+            mInitialVideoNegociationSucceededDelegate = new InitialVideoNegociationSucceededDelegate(onInitialVideoNegociationSucceeded);
+            mInitialVideoNegociationSucceededConn = Module1.ListenService<InitialVideoNegociationSucceededConnection>(mNativePtr, mInitialVideoNegociationSucceededDelegate);
+            mVideoRequestAcceptedByRemoteDelegate = new VideoRequestAcceptedByRemoteDelegate(onVideoRequestAcceptedByRemote);
+            mVideoRequestAcceptedByRemoteConn = Module1.ListenService<VideoRequestAcceptedByRemoteConnection>(mNativePtr, mVideoRequestAcceptedByRemoteDelegate);
+            mVideoRequestFailedDelegate = new VideoRequestFailedDelegate(onVideoRequestFailed);
+            mVideoRequestFailedConn = Module1.ListenService<VideoRequestFailedConnection>(mNativePtr, mVideoRequestFailedDelegate);
+            mVideoDroppedByRemoteDelegate = new VideoDroppedByRemoteDelegate(onVideoDroppedByRemote);
+            mVideoDroppedByRemoteConn = Module1.ListenService<VideoDroppedByRemoteConnection>(mNativePtr, mVideoDroppedByRemoteDelegate);
+            mVideoRequestedByRemoteDelegate = new VideoRequestedByRemoteDelegate(onVideoRequestedByRemote);
+            mVideoRequestedByRemoteConn = Module1.ListenService<VideoRequestedByRemoteConnection>(mNativePtr, mVideoRequestedByRemoteDelegate);
+            mIncomingVideoCallAcceptedDelegate = new IncomingVideoCallAcceptedDelegate(onIncomingVideoCallAccepted);
+            mIncomingVideoCallAcceptedConn = Module1.ListenService<IncomingVideoCallAcceptedConnection>(mNativePtr, mIncomingVideoCallAcceptedDelegate);
+            mCurrentVideoUpdatedDelegate = new CurrentVideoUpdatedDelegate(onCurrentVideoUpdated);
+            mCurrentVideoUpdatedConn = Module1.ListenService<CurrentVideoUpdatedConnection>(mNativePtr, mCurrentVideoUpdatedDelegate);
+        }
+
         private void OnDisposing() {
             ReleaseNative();
         }
@@ -455,6 +484,15 @@ internal delegate void CurrentVideoUpdatedDelegate();
         /// path.
         /// </summary>
         private readonly FinalizeHelper mFinalizeHelper;
+
+        internal LocalVideoService() {
+            mFinalizeHelper = new FinalizeHelper();
+            mNativePtr = Module1.CreateService<melrivo.LocalVideoService>();
+            mSendingMyVideoDelegate = new SendingMyVideoDelegate(onSendingMyVideo);
+            mSendingMyVideoConn = Module1.ListenService<SendingMyVideoConnection>(mNativePtr, mSendingMyVideoDelegate);
+            mStateChangedDelegate = new StateChangedDelegate(onStateChanged);
+            mStateChangedConn = Module1.ListenService<StateChangedConnection>(mNativePtr, mStateChangedDelegate);
+        }
 
         private void OnDisposing() {
             ReleaseNative();

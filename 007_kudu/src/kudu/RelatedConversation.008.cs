@@ -7,6 +7,13 @@ namespace kudu
         private bool mIsHoldingLocally;
 
         /// <summary>
+        /// The second call of a transfer, which the engine placed.
+        /// </summary>
+        internal unsafe RelatedConversation(std.NativeConversation* native) : base(native)
+        {
+        }
+
+        /// <summary>
         /// True while this side holds the call.
         /// </summary>
         public bool IsHoldingLocally
