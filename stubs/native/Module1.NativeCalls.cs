@@ -134,13 +134,11 @@ internal partial class Module1
         {
             RaiseAllIncomingStatus(call);
         }
-        if (status == CallConnected || status == CallVideoConnected)
+        if (status == CallVideoConnected && previous != CallOnHold)
         {
-            if (call.Video)
-            {
-                RaiseService<kudu.RemoteVideoService.RemoteVideoReceivedDelegate>(null, callback => callback());
-                RaiseService<kudu.LocalVideoService.SendingMyVideoDelegate>(null, callback => callback(!videoPaused));
-            }
+            videoPaused = false;
+            RaiseService<kudu.RemoteVideoService.RemoteVideoReceivedDelegate>(null, callback => callback());
+            RaiseService<kudu.LocalVideoService.SendingMyVideoDelegate>(null, callback => callback(true));
         }
         if (status == CallEnded)
         {
@@ -536,7 +534,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Stops or restarts sending the own video; the local video service hears of it.
+    /// Stops or restarts sending the own video; the local video service hears of it. A video
+    /// call that connects sends it again.
     /// </summary>
     internal static unsafe void PauseVideo(bool paused)
     {

@@ -66,6 +66,31 @@ namespace kudu.Tests
         }
 
         [Fact]
+        public void TheEngineTellsTheConversationServiceOfLinesReferAndIncomingCalls()
+        {
+            ConversationService conversations = Phone().MyConversationService;
+            var heard = new List<string>();
+            System.ComponentModel.PropertyChangedEventHandler changed = (sender, e) => heard.Add(e.PropertyName);
+            IncomingReferDelegate refer = target => heard.Add("refer " + target);
+            NewConversationAllowedDelegate allowed = allow => heard.Add("allowed " + allow);
+            AllIncomingConversationsStatusChangedDelegate incoming = () => heard.Add("incoming");
+            conversations.PropertyChanged += changed;
+            conversations.IncomingRefer += refer;
+            conversations.NewConversationAllowedUpdate += allowed;
+            conversations.AllIncomingConversationsStatusChanged += incoming;
+
+            Module1.RaiseIncomingRefer("sip:carol@example.com");
+            Module1.RaiseNewConversationAllowed(false);
+            Ring("sip:bob@example.com").DeclineCommand.Execute();
+            conversations.PropertyChanged -= changed;
+            conversations.IncomingRefer -= refer;
+            conversations.NewConversationAllowedUpdate -= allowed;
+            conversations.AllIncomingConversationsStatusChanged -= incoming;
+
+            Assert.Equal(new[] { "refer sip:carol@example.com", "NewConversationAllowed", "allowed False", "LinesInUse", "incoming", "incoming", "LinesInUse" }, heard);
+        }
+
+        [Fact]
         public void AnIncomingCallAnsweredIsReceivedAndOneDeclinedIsMissed()
         {
             CallHistoryService history = Phone().MyCallHistoryService;

@@ -11,7 +11,6 @@ namespace kudu
         private Command<string> mVideoConversationCommand;
         private BasicCommand mPauseVideoCommand;
         private CallOptions mOptions;
-        private bool mVideoPaused;
         private Conversation mConferenceTarget;
 
         /// <summary>
@@ -47,7 +46,7 @@ namespace kudu
         }
 
         /// <summary>
-        /// Pauses the own video of the live call, or resumes it when paused.
+        /// Pauses the own video of the live call; the next video call sends it again.
         /// </summary>
         public BasicCommand PauseVideoCommand
         {
@@ -55,14 +54,7 @@ namespace kudu
             {
                 if (mPauseVideoCommand == null)
                 {
-                    mPauseVideoCommand = new GuardedCommand(
-                        () =>
-                        {
-                            mVideoPaused = !mVideoPaused;
-                            Module1.PauseVideo(mVideoPaused);
-                            NotifyPropertyChanged("VideoPaused");
-                        },
-                        () => LiveConversation != null);
+                    mPauseVideoCommand = new GuardedCommand(() => Module1.PauseVideo(true), () => LiveConversation != null);
                 }
                 return mPauseVideoCommand;
             }

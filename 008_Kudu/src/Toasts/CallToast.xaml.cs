@@ -38,14 +38,20 @@ namespace Kudu.Toasts
         }
 
         /// <summary>
-        /// Answer, Video and audio-only all just bring the main window forward. This assumes
-        /// MainWindow.Self is not null while a toast is shown.
+        /// Answer, Video and audio-only all answer the toast's call and bring the main window
+        /// forward. This assumes MainWindow.Self is not null while a toast is shown.
         /// </summary>
         private void Answer_Click(object sender, RoutedEventArgs e)
         {
+            (this.DataContext as kudu.CallToast).MyConversation.AnswerCommand.Execute();
             MainWindow.Self.Activate();
             MainWindow.Self.RestoreFromSysTray();
             MainWindow.Self.BringToFront();            
+        }
+
+        private void Decline_Click(object sender, RoutedEventArgs e)
+        {
+            (this.DataContext as kudu.CallToast).MyConversation.DeclineCommand.Execute();
         }
     }
 }
