@@ -48,32 +48,6 @@ namespace kudu.Tests
         }
 
         [Fact]
-        public void ServicesDisposeAndFinalizeWithoutThrowing()
-        {
-            Func<object>[] makers =
-            {
-                () => new IMService(), () => new PresenceService(), () => new ContactService(), () => new ToastService(),
-                () => new DirectoryService(), () => new FileTransferService(), () => new IMArchiveService(),
-                () => new ContactTree(), () => new FlatContacts(), () => new ContactGroup("g"),
-            };
-            foreach (Func<object> make in makers)
-            {
-                ((IDisposable)make()).Dispose();
-                object unused = make();
-                GC.SuppressFinalize(unused);
-                for (Type type = unused.GetType(); type != typeof(object); type = type.BaseType)
-                {
-                    MethodInfo finalizer = type.GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                    if (finalizer != null)
-                    {
-                        finalizer.Invoke(unused, null);
-                        break;
-                    }
-                }
-            }
-        }
-
-        [Fact]
         public void ImRoundTripHearsTheFarEndAndArchivesTheConversation()
         {
             PhoneService phone = Phone();

@@ -1,11 +1,43 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using Xunit;
 
 namespace kudu.Tests
 {
     public class ServicesTests
     {
+        // Disposing the phone disposes every service it holds; a service left to the garbage
+        // collector is finalized on its own, and a finalizer that throws ends the process.
+        [Fact]
+        public void EveryServiceDisposesAndFinalizesWithoutThrowing()
+        {
+            new PhoneService().Dispose();
+            new StartupService().Dispose();
+            PhoneService phone = new PhoneService();
+            List<object> services = new List<object> { new PhoneService(), new LoggingService(), new FeaturesService(), new ContactTree(), new FlatContacts(), new ContactGroup("g") };
+            foreach (FieldInfo field in typeof(PhoneService).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+            {
+                if (field.GetValue(phone) is IDisposable)
+                {
+                    services.Add(field.GetValue(phone));
+                }
+            }
+            foreach (object service in services)
+            {
+                GC.SuppressFinalize(service);
+                for (Type type = service.GetType(); type != typeof(object); type = type.BaseType)
+                {
+                    MethodInfo finalizer = type.GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                    if (finalizer != null)
+                    {
+                        finalizer.Invoke(service, null);
+                        break;
+                    }
+                }
+            }
+        }
+
         // The phone the start-up service made hears its own audio changes back from the engine,
         // and the status bar's phone status follows the accounts the user enables.
         [Fact]

@@ -148,6 +148,10 @@ namespace kudu {
         /// </summary>
         private readonly FinalizeHelper finalizeHelper;
 
+        internal StartupService() {
+            finalizeHelper = new FinalizeHelper();
+        }
+
         // Properties
         public static StartupService Instance {
             get {
