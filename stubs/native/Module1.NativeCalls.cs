@@ -44,6 +44,7 @@ internal partial class Module1
         internal readonly List<char> Tones = new List<char>();
         internal string RecordingFolder;
         internal string RecordingFile;
+        internal IntPtr Toast;
     }
 
     // The values of NativeInterop.Conversation.ConnectionStatus, in the order of the bridge's enum.
@@ -132,6 +133,7 @@ internal partial class Module1
         }
         if (previous == CallIncomingRinging || previous == CallVideoIncomingRinging)
         {
+            RemoveToast((std.NativeToast*)call.Toast);
             RaiseAllIncomingStatus(call);
         }
         if (status == CallVideoConnected && previous != CallOnHold)
@@ -177,7 +179,10 @@ internal partial class Module1
     {
         std.NativeConversation* conversation = NewCall(IntPtr.Zero, address, displayName, true, video, false);
         Announce(conversation, false);
-        RaiseAllIncomingStatus(FindCall((IntPtr)conversation));
+        EngineCall call = FindCall((IntPtr)conversation);
+        call.Toast = (IntPtr)NewToast(kudu.IToast.TypeEnum.Call, address);
+        ShowToast((std.NativeToast*)call.Toast);
+        RaiseAllIncomingStatus(call);
     }
 
     /// <summary>
@@ -208,6 +213,24 @@ internal partial class Module1
         {
             cuky((kudu.kas*)holder, allowed);
         }
+    }
+
+    /// <summary>
+    /// The call a call toast tells of, or null.
+    /// </summary>
+    internal static unsafe std.NativeConversation* ToastCall(std.NativeToast* toast)
+    {
+        lock (engineCalls)
+        {
+            foreach (KeyValuePair<IntPtr, EngineCall> call in engineCalls)
+            {
+                if (call.Value.Toast == (IntPtr)toast)
+                {
+                    return (std.NativeConversation*)call.Key;
+                }
+            }
+        }
+        return null;
     }
 
     internal static unsafe int GetCallStatus(std.NativeConversation* conversation)

@@ -287,7 +287,7 @@ internal partial class Module1
     /// it; an alert-listed address that becomes available, and a subscribed one that comes online
     /// or goes offline, are also shown as toasts.
     /// </summary>
-    internal static void RaiseContactPresence(string address, int protocol, Client.contacts.PresenceData.StatusEnum status, string note)
+    internal static unsafe void RaiseContactPresence(string address, int protocol, Client.contacts.PresenceData.StatusEnum status, string note)
     {
         Client.contacts.PresenceData.StatusEnum previous;
         bool[] watched;
@@ -369,12 +369,38 @@ internal partial class Module1
     /// </summary>
     private static unsafe void RaiseToast(kudu.IToast.TypeEnum type, string address)
     {
+        ShowToast(NewToast(type, address));
+    }
+
+    private static unsafe std.NativeToast* NewToast(kudu.IToast.TypeEnum type, string address)
+    {
         std.NativeToast* toast = CreateService<std.NativeToast>();
         lock (engineToasts)
         {
             engineToasts[(IntPtr)toast] = new KeyValuePair<kudu.IToast.TypeEnum, string>(type, address);
         }
+        return toast;
+    }
+
+    private static unsafe void ShowToast(std.NativeToast* toast)
+    {
         RaiseService<kudu.ToastService.OnToastAddedDelegate>(null, callback => callback(toast));
+    }
+
+    /// <summary>
+    /// Takes a toast down: every toast service hears of it.
+    /// </summary>
+    private static unsafe void RemoveToast(std.NativeToast* toast)
+    {
+        lock (engineToasts)
+        {
+            if (!engineToasts.Remove((IntPtr)toast))
+            {
+                return;
+            }
+        }
+        RaiseService<kudu.ToastService.OnToastRemovedDelegate>(null, callback => callback(toast));
+        delete(toast, 0u);
     }
 
     internal static unsafe kudu.IToast.TypeEnum ToastKind(std.NativeToast* toast, out string address)

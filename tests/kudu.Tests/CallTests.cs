@@ -94,6 +94,11 @@ namespace kudu.Tests
         public void AnIncomingCallAnsweredIsReceivedAndOneDeclinedIsMissed()
         {
             CallHistoryService history = Phone().MyCallHistoryService;
+            var toasts = new List<string>();
+            ToastAddedDelegate shown = toast => toasts.Add("shown " + ((CallToast)toast).MyConversation.AllParticipants[0].MyCallInfo.Address);
+            ToastRemovedDelegate gone = toast => toasts.Add("gone " + ((CallToast)toast).MyConversation.AllParticipants[0].MyCallInfo.Address);
+            Phone().MyToastService.ToastAdded += shown;
+            Phone().MyToastService.ToastRemoved += gone;
             Conversation answered = Ring("sip:bob@example.com");
             Assert.Equal(Conversation.ConnectionStatusEnum.INCOMING_RINGING, answered.ConnectionStatus);
             answered.AnswerCommand.Execute();
@@ -107,6 +112,9 @@ namespace kudu.Tests
             Assert.False(declined.AnswerCommand.CanExecute());
             CallHistoryItem missed = history.CallHistory[history.CallHistory.Count - 1];
             Assert.Equal(CallInfo.CallType.MISSED, missed.Info.Type);
+            Phone().MyToastService.ToastAdded -= shown;
+            Phone().MyToastService.ToastRemoved -= gone;
+            Assert.Equal(new[] { "shown sip:bob@example.com", "gone sip:bob@example.com", "shown sip:eve@example.com", "gone sip:eve@example.com" }, toasts);
             Assert.DoesNotContain(missed, history.RedialList);
 
             missed.RemoveCommand.Execute();

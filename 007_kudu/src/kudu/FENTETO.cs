@@ -421,15 +421,26 @@ namespace kudu
             mToastRemovedConn = Module1.ListenService<ToastRemovedConnection>(mNativePtr.Native, mOnToastRemovedDelegate);
         }
         /// <summary>
-        /// The engine shows a toast: an alert-list toast of the contact with the address, or a
-        /// contact coming online or going offline.
+        /// The engine shows a toast: an incoming call, an alert-list toast of the contact with the
+        /// address, or a contact coming online or going offline.
         /// </summary>
         private unsafe void OnToastAdded(std.NativeToast* toast)
         {
             string address;
             IToast.TypeEnum type = Module1.ToastKind(toast, out address);
             IToast added = null;
-            if (type == IToast.TypeEnum.AlertList)
+            if (type == IToast.TypeEnum.Call)
+            {
+                PhoneService phone = StartupService.Instance.MyPhoneService;
+                foreach (Conversation conversation in phone == null ? new System.Collections.Generic.List<Conversation>() : (System.Collections.Generic.IEnumerable<Conversation>)phone.MyConversationService.AllConversations)
+                {
+                    if (conversation.NativeConversation == Module1.ToastCall(toast))
+                    {
+                        added = new CallToast(conversation);
+                    }
+                }
+            }
+            else if (type == IToast.TypeEnum.AlertList)
             {
                 PhoneService phone = StartupService.Instance.MyPhoneService;
                 Contact contact = phone == null ? null : phone.MyContactService.lookup(address, false);
