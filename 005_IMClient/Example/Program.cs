@@ -52,8 +52,8 @@ namespace IMClient.Example
             var contact = (CynorenOfficeContact)((CynorenOfficeContactManager)client.ContactManager).GetContactByUri("bob@example.com");
             Console.WriteLine("Office: found " + contact.GetContactInformation(ContactInformationType.ucPresenceDisplayName)
                 + " at " + contact.Uri + ", " + contact.GetContactInformation(ContactInformationType.ucPresenceAvailability));
-            // The far end: Bob becomes busy, as the program's contact list shows.
-            phone.MyContactService.lookup("sip:bob@example.com", false).Presence.Status = PresenceInfo.StatusEnum.STATUS_PRESENCE_BUSY;
+            // The far end: the presence server tells that Bob is busy.
+            Module1.RaiseContactPresence("sip:bob@example.com", 0, Client.contacts.PresenceData.StatusEnum.Busy, "");
             Console.WriteLine("Office: Bob is now " + contact.GetContactInformation(ContactInformationType.ucPresenceAvailability));
 
             var automation = (CynorenOfficeAutomationClient)GetInterface(office, 2);

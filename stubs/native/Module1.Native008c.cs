@@ -61,87 +61,37 @@ internal partial class Module1
                 return 4;
             }
             state.Enabled = enable;
-            return enable ? 1 : 3;
         }
-    }
-}
-
-internal partial class Module1
-{
-    /// <summary>
-    /// The call recordings under way: the time each started, by recording.
-    /// </summary>
-    private static readonly Dictionary<int, DateTime> callRecordings = new Dictionary<int, DateTime>();
-    private static int lastCallRecording;
-
-    /// <summary>
-    /// Starts recording a call into the folder given and answers with the recording's number.
-    /// </summary>
-    internal static int StartCallRecording(string folder)
-    {
-        lock (callRecordings)
-        {
-            lastCallRecording++;
-            callRecordings[lastCallRecording] = DateTime.Now;
-            return lastCallRecording;
-        }
+        ReportPhoneStatus();
+        return enable ? 1 : 3;
     }
 
     /// <summary>
-    /// Ends a recording; its file is named after the time it started, as a wave file.
+    /// The phone's status follows its accounts: every enabled account is ready at once (no
+    /// server is asked), and with none enabled all are disabled. Each phone status service hears
+    /// of it.
     /// </summary>
-    internal static void StopCallRecording(int recording, out string fileName, out string extension)
+    private static unsafe void ReportPhoneStatus()
     {
-        DateTime started;
-        lock (callRecordings)
+        int status = 6;
+        lock (engineAccounts)
         {
-            if (!callRecordings.TryGetValue(recording, out started))
+            foreach (EngineAccount account in engineAccounts.Values)
             {
-                started = DateTime.Now;
+                if (account.Enabled)
+                {
+                    status = 4;
+                }
             }
-            callRecordings.Remove(recording);
         }
-        fileName = "call-" + started.ToString("yyyyMMdd-HHmmss", System.Globalization.CultureInfo.InvariantCulture);
-        extension = "wav";
-    }
-}
-
-internal partial class Module1
-{
-    /// <summary>
-    /// A call the engine was asked to place.
-    /// </summary>
-    private sealed class PlacedCall
-    {
-        internal string Address;
-        internal bool Video;
-        internal bool Anonymous;
-    }
-
-    /// <summary>
-    /// The calls placed, in order; with no network they stay at calling.
-    /// </summary>
-    private static readonly List<PlacedCall> placedCalls = new List<PlacedCall>();
-    private static bool videoPaused;
-
-    internal static void PlaceCall(string address, bool video, bool anonymous)
-    {
-        PlacedCall call = new PlacedCall();
-        call.Address = address;
-        call.Video = video;
-        call.Anonymous = anonymous;
-        lock (placedCalls)
+        foreach (IntPtr service in ServicesListening<kudu.PhoneStatusService.StatusCallback>())
         {
-            placedCalls.Add(call);
+            lock (phoneStatuses)
+            {
+                phoneStatuses[service] = status;
+            }
         }
-    }
-
-    /// <summary>
-    /// Stops or restarts sending the own video.
-    /// </summary>
-    internal static void PauseVideo(bool paused)
-    {
-        videoPaused = paused;
+        RaiseService<kudu.PhoneStatusService.StatusCallback>(null, callback => callback((s3.a)status));
     }
 }
 
@@ -309,6 +259,8 @@ internal partial class Module1
         internal int Files;
         internal string Folder;
         internal int State;
+        internal string Name;
+        internal List<string> Paths;
     }
 
     private static readonly Dictionary<int, EngineFileTransfer> fileTransfers = new Dictionary<int, EngineFileTransfer>();
@@ -324,7 +276,7 @@ internal partial class Module1
 
     /// <summary>
     /// Offers files to an address; the offer waits for the other party, which with no network
-    /// never answers.
+    /// answers only through the stand-in's raisers.
     /// </summary>
     internal static int StartFileTransfer(string address, string instance, int files)
     {
@@ -365,6 +317,7 @@ internal partial class Module1
     /// </summary>
     internal static int EndFileTransfer(int transfer)
     {
+        TellFileTransferCancelled(transfer);
         lock (fileTransfers)
         {
             fileTransfers.Remove(transfer);
@@ -561,19 +514,21 @@ internal partial class Module1
     private static bool hidConfiguring;
 
     /// <summary>
-    /// The name of the USB device connected; the stand-in sees no USB devices, so none.
+    /// The name of the USB device in use; empty while none is plugged in.
     /// </summary>
     internal static string HidDeviceName()
     {
-        return string.Empty;
+        Tuple<string, bool> device = HidDevice();
+        return device != null ? device.Item1 : string.Empty;
     }
 
     /// <summary>
-    /// No speakerphone is connected, as no device is.
+    /// The USB device in use is a speakerphone; false while none is plugged in.
     /// </summary>
     internal static bool IsHidSpeakerPhone()
     {
-        return false;
+        Tuple<string, bool> device = HidDevice();
+        return device != null && device.Item2;
     }
 
     internal static void SetHidConfiguring(bool configuring)
@@ -635,6 +590,7 @@ internal partial class Module1
             dtmfTone = key;
             sentDtmfTones.Add(key);
         }
+        SendToneIntoLiveCall(key);
     }
 
     internal static void StopDtmfTone()

@@ -85,6 +85,25 @@ internal partial class Module1
     }
 
     /// <summary>
+    /// The services that hold a callback of type TCallback.
+    /// </summary>
+    internal static List<IntPtr> ServicesListening<TCallback>() where TCallback : class
+    {
+        List<IntPtr> services = new List<IntPtr>();
+        lock (serviceListeners)
+        {
+            foreach (ServiceListener listener in serviceListeners.Values)
+            {
+                if (listener.handler is TCallback && !services.Contains(listener.service))
+                {
+                    services.Add(listener.service);
+                }
+            }
+        }
+        return services;
+    }
+
+    /// <summary>
     /// Calls every callback of type TCallback that the service holds (every service's when
     /// service is null); the list is copied first, so a callback may call the service again.
     /// </summary>
@@ -105,10 +124,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// A deleted holder no longer stands for its callback, and its gcroot is freed.
+    /// A deleted holder no longer stands for its callback, and its gcroot is freed; a deleted
+    /// service or other engine object hears no more callbacks.
     /// </summary>
     private static void ForgetServiceListener(IntPtr holder)
     {
+        ForgetEngineObject(holder);
         lock (serviceListeners)
         {
             ServiceListener listener;

@@ -23,15 +23,13 @@ namespace kudu
         private Command<bool> mRemoveCommand;
 
         /// <summary>
-        /// A contact the contact service has just made, under a new id, with no presence known yet
-        /// (offline).
+        /// A contact the contact service has just made, under a new id.
         /// </summary>
         internal Contact(ContactService service, string id)
             : this()
         {
             mService = service;
             mId = id;
-            mPresence = new PresenceInfo();
         }
 
         /// <summary>

@@ -179,6 +179,32 @@ namespace kudu
         }
         private readonly FinalizeHelper mFinalizeHelper;
         private readonly ConversationServiceHandle mNativePtr;
+        /// <summary>
+        /// Makes the native conversation service and its lists (so views can bind to them from
+        /// the start) and connects its callbacks.
+        /// </summary>
+        internal unsafe ConversationService()
+        {
+            mFinalizeHelper = new FinalizeHelper();
+            mNativePtr = NativeObjectHolder.Hold<ConversationServiceHandle>(Module1.CreateService());
+            Conversations();
+            mConferenceFocusConversations = new System.Collections.ObjectModel.ObservableCollection<Conversation>();
+            mReadOnlyConfFocusConvCollection = new System.Collections.ObjectModel.ReadOnlyObservableCollection<Conversation>(mConferenceFocusConversations);
+            mTimerQueue = new System.Collections.Queue();
+            mConversationToRemoveQueue = new System.Collections.Queue();
+            mLinesInUseChangeDelegate = new PropertyChangeDelegate(onLinesInUseChange);
+            mLinesInUseConn = Module1.ListenService<LinesInUseConnection>(mNativePtr.Native, mLinesInUseChangeDelegate);
+            mNewConversationAllowedDelegate = new NewConversationAllowedDelegate(onNewConversationAllowed);
+            mNewConversationAllowedConn = Module1.ListenService<NewConversationAllowedConnection>(mNativePtr.Native, mNewConversationAllowedDelegate);
+            mConversationAddedDelegate = new ConversationAddedDelegate(onConversationAdded);
+            mConversationAddedConn = Module1.ListenService<ConversationAddedConnection>(mNativePtr.Native, mConversationAddedDelegate);
+            mConversationRemovedDelegate = new ConversationRemovedDelegate(onConversationRemoved);
+            mConversationRemovedConn = Module1.ListenService<ConversationRemovedConnection>(mNativePtr.Native, mConversationRemovedDelegate);
+            mAllIncomingConvStatusChangedDelegate = new AllIncomingConvStatusChangedDelegate(onAllIncomingConversationsStatusChanged);
+            mAllIncomingConveStatusChangedConn = Module1.ListenService<AllIncomingConvStatusConnection>(mNativePtr.Native, mAllIncomingConvStatusChangedDelegate);
+            mIncomingReferDelegate = new IncomingReferDelegate(onIncomingRefer);
+            mIncomingReferConn = Module1.ListenService<IncomingReferConnection>(mNativePtr.Native, mIncomingReferDelegate);
+        }
         private System.Collections.ObjectModel.ObservableCollection<Conversation> mConversationCollection;
         private System.Collections.ObjectModel.ObservableCollection<Conversation> mHiddenConversationCollection;
         private System.Collections.ObjectModel.ObservableCollection<Conversation> mConferenceFocusConversations;
@@ -326,6 +352,21 @@ namespace kudu
         }
         unsafe std.NativeToastObject* mSharedPtr;
         private readonly FinalizeHelper mFinalizeHelper;
+        /// <summary>
+        /// A share of a new native toast service object.
+        /// </summary>
+        internal unsafe ToastHandle()
+        {
+            mFinalizeHelper = new FinalizeHelper();
+            mSharedPtr = Module1.CreateService<std.NativeToastObject>();
+        }
+        internal unsafe void* Native
+        {
+            get
+            {
+                return mSharedPtr;
+            }
+        }
         public void Dispose()
         {
             Dispose(true);
@@ -363,6 +404,77 @@ namespace kudu
         internal unsafe delegate void OnToastRemovedDelegate(std.NativeToast* A_0);
         private OnToastRemovedDelegate mOnToastRemovedDelegate;
         private unsafe ToastRemovedConnection* mToastRemovedConn;
+        /// <summary>
+        /// The toasts shown, by the native toast they stand for.
+        /// </summary>
+        private readonly System.Collections.Generic.Dictionary<IntPtr, IToast> mToasts = new System.Collections.Generic.Dictionary<IntPtr, IToast>();
+        /// <summary>
+        /// Makes the native toast service and connects to its toast added and removed signals.
+        /// </summary>
+        internal unsafe ToastService()
+        {
+            mFinalizeHelper = new FinalizeHelper();
+            mNativePtr = new ToastHandle();
+            mOnToastAddedDelegate = new OnToastAddedDelegate(OnToastAdded);
+            mToastAddedConn = Module1.ListenService<ToastAddedConnection>(mNativePtr.Native, mOnToastAddedDelegate);
+            mOnToastRemovedDelegate = new OnToastRemovedDelegate(OnToastRemoved);
+            mToastRemovedConn = Module1.ListenService<ToastRemovedConnection>(mNativePtr.Native, mOnToastRemovedDelegate);
+        }
+        /// <summary>
+        /// The engine shows a toast: an incoming call, an alert-list toast of the contact with the
+        /// address, or a contact coming online or going offline.
+        /// </summary>
+        private unsafe void OnToastAdded(std.NativeToast* toast)
+        {
+            string address;
+            IToast.TypeEnum type = Module1.ToastKind(toast, out address);
+            IToast added = null;
+            if (type == IToast.TypeEnum.Call)
+            {
+                PhoneService phone = StartupService.Instance.MyPhoneService;
+                foreach (Conversation conversation in phone == null ? new System.Collections.Generic.List<Conversation>() : (System.Collections.Generic.IEnumerable<Conversation>)phone.MyConversationService.AllConversations)
+                {
+                    if (conversation.NativeConversation == Module1.ToastCall(toast))
+                    {
+                        added = new CallToast(conversation);
+                    }
+                }
+            }
+            else if (type == IToast.TypeEnum.AlertList)
+            {
+                PhoneService phone = StartupService.Instance.MyPhoneService;
+                Contact contact = phone == null ? null : phone.MyContactService.lookup(address, false);
+                if (contact != null)
+                {
+                    added = new AlertToast(contact);
+                }
+            }
+            else if (type == IToast.TypeEnum.OnlinePresence || type == IToast.TypeEnum.OfflinePresence)
+            {
+                added = new PresenceToast(new PresenceNativeHandle(Module1.NewPresenceToast(type == IToast.TypeEnum.OnlinePresence)));
+            }
+            if (added != null)
+            {
+                lock (mToasts)
+                {
+                    mToasts[(IntPtr)toast] = added;
+                }
+                raise_ToastAdded(added);
+            }
+        }
+        private unsafe void OnToastRemoved(std.NativeToast* toast)
+        {
+            IToast removed;
+            lock (mToasts)
+            {
+                if (!mToasts.TryGetValue((IntPtr)toast, out removed))
+                {
+                    return;
+                }
+                mToasts.Remove((IntPtr)toast);
+            }
+            raise_ToastRemoved(removed);
+        }
         /// <summary>
         /// Release the connections before disposing the native handle, so no callback arrives
         /// through a connection whose service handle is already gone.

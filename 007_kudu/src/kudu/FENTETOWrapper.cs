@@ -42,6 +42,36 @@ namespace kudu
         private ObservableCollection<Account> accountsWithNewVoiceMails;
 
         /// <summary>
+        /// The account lists are made by Init, once the phone has started.
+        /// </summary>
+        internal unsafe AccountService()
+        {
+            finalizeHelper = new FinalizeHelper();
+            nativeAccounts = NativeObjectHolder.Hold<elz>(Module1.CreateService());
+            notifyCallbackA = new NotifyCallbackA(BeNewVoiceMailCountChanged);
+            notifyAdapterA = Module1.ListenService<cn7>(nativeAccounts.Native, notifyCallbackA);
+            notifyCallbackB = new NotifyCallbackB(BeDNDActiveChanged);
+            notifyAdapterB = Module1.ListenService<e1p>(nativeAccounts.Native, notifyCallbackB);
+            accountCallbackA = new AccountCallback(BeAccountReported);
+            accountAdapterA = Module1.ListenService<asm>(nativeAccounts.Native, accountCallbackA);
+            accountCallbackB = new AccountCallback(BeAccountReported);
+            accountAdapterB = Module1.ListenService<asm>(nativeAccounts.Native, accountCallbackB);
+            accountStatusCallback = new AccountStatusCallback(BeAccountStatusChanged);
+            accountStatusAdapter = Module1.ListenService<eyo>(nativeAccounts.Native, accountStatusCallback);
+            notifyCallbackC = new NotifyCallbackC(BeAccountsCollectionChanged);
+            notifyAdapterC = Module1.ListenService<bk8>(nativeAccounts.Native, notifyCallbackC);
+        }
+
+        /// <summary>
+        /// The engine added or dropped an account: the lists built from the account set are
+        /// announced again.
+        /// </summary>
+        private unsafe void BeAccountReported(blq* account)
+        {
+            BeAccountsCollectionChanged();
+        }
+
+        /// <summary>
         /// Explicit disposal does the same adapter release as finalization. Work that needs live
         /// managed objects belongs here, not in FirstPhaseDestruct.
         /// </summary>
@@ -229,6 +259,31 @@ namespace kudu
         private unsafe dfn* updateAdapterD;
         private readonly FinalizeHelper finalizeHelper;
 
+        /// <summary>
+        /// Makes the native service and hands it the seven callbacks: updates on offer (optional,
+        /// mandatory), downloading, download failed, none, and updates downloaded (mandatory,
+        /// optional).
+        /// </summary>
+        internal unsafe AutoUpdateService()
+        {
+            finalizeHelper = new FinalizeHelper();
+            nativeService = NativeObjectHolder.Hold<ae6>(Module1.CreateService());
+            updateCallbackA = new UpdateCallbackA(BeUpdatesAvailableToDownload);
+            updateAdapterA = Module1.ListenService<u8>(nativeService.Native, updateCallbackA);
+            updateCallbackB = new UpdateCallbackB(BeMandatoryUpdatesAvailableToDownload);
+            updateAdapterB = Module1.ListenService<bg8>(nativeService.Native, updateCallbackB);
+            notifyCallbackA = new NotifyCallbackA(BeDownloadingUpdates);
+            notifyAdapterA = Module1.ListenService<dps>(nativeService.Native, notifyCallbackA);
+            notifyCallbackB = new NotifyCallbackB(BeUpdatesDownloadFailed);
+            notifyAdapterB = Module1.ListenService<aq3>(nativeService.Native, notifyCallbackB);
+            notifyCallbackC = new NotifyCallbackC(BeNoUpdates);
+            notifyAdapterC = Module1.ListenService<a4p>(nativeService.Native, notifyCallbackC);
+            updateCallbackC = new UpdateCallbackC(BeMandatoryUpdatesDownloaded);
+            updateAdapterC = Module1.ListenService<bje>(nativeService.Native, updateCallbackC);
+            updateCallbackD = new UpdateCallbackD(BeUpdatesDownloaded);
+            updateAdapterD = Module1.ListenService<dfn>(nativeService.Native, updateCallbackD);
+        }
+
         private void SecondPhaseDestruct()
         {
             FirstPhaseDestruct();
@@ -358,6 +413,30 @@ namespace kudu
             NoUpdatesDelegate handler = null;
             handler = _NoUpdates;
             if (handler != null) { handler(); }
+        }
+
+        /// <summary>
+        /// The engine names the version offered or downloaded; the list of updates it passes with
+        /// it is not read.
+        /// </summary>
+        private unsafe void BeUpdatesAvailableToDownload(cza* displayVersion, btz.a* updates)
+        {
+            raise_UpdatesAvailableToDownload(Module1.ReadNativeString((NativeString*)displayVersion));
+        }
+
+        private unsafe void BeMandatoryUpdatesAvailableToDownload(cza* displayVersion, btz.a* updates)
+        {
+            raise_MandatoryUpdatesAvailableToDownload(Module1.ReadNativeString((NativeString*)displayVersion));
+        }
+
+        private unsafe void BeMandatoryUpdatesDownloaded(cza* displayVersion, btz.a* updates)
+        {
+            raise_MandatoryUpdatesDownloaded(Module1.ReadNativeString((NativeString*)displayVersion));
+        }
+
+        private unsafe void BeUpdatesDownloaded(cza* displayVersion, btz.a* updates)
+        {
+            raise_UpdatesDownloaded(Module1.ReadNativeString((NativeString*)displayVersion));
         }
 
         private void BeDownloadingUpdates()
@@ -603,6 +682,11 @@ namespace kudu
     {
         private readonly dhl nativeInvitation;
 
+        internal ChatInvitation()
+        {
+            nativeInvitation = new dhl();
+        }
+
         private void SecondPhaseDestruct()
         {
             FirstPhaseDestruct();
@@ -646,6 +730,15 @@ namespace kudu
     public partial class ChatParticipant : IEquatable<ChatParticipant>, IDisposable
     {
         private readonly c6m nativeParticipant;
+
+        /// <summary>
+        /// A participant of a group chat, as the engine tells of one; each stands for an object
+        /// of its own.
+        /// </summary>
+        internal unsafe ChatParticipant()
+        {
+            nativeParticipant = NativeObjectHolder.Hold<c6m>(Module1.CreateService());
+        }
 
         private void SecondPhaseDestruct()
         {
@@ -831,6 +924,38 @@ namespace kudu
         private unsafe axo* transferAdapterB;
         private readonly FinalizeHelper finalizeHelper;
         private readonly c0s nativeService;
+
+        /// <summary>
+        /// Makes the native file transfer service and hands it the service's callbacks: offered
+        /// transfers come through the first, those the user starts through the second.
+        /// </summary>
+        internal unsafe FileTransferService()
+        {
+            finalizeHelper = new FinalizeHelper();
+            nativeService = NativeObjectHolder.Hold<c0s>(Module1.CreateService());
+            transferCallbackA = new TransferCallbackA(transfer => OnTransfer(transfer, true));
+            transferAdapterA = Module1.ListenService<ap4>(nativeService.Native, transferCallbackA);
+            transferCallbackB = new TransferCallbackB(transfer => OnTransfer(transfer, false));
+            transferAdapterB = Module1.ListenService<axo>(nativeService.Native, transferCallbackB);
+        }
+
+        private unsafe void OnTransfer(e52* native, [MarshalAs(UnmanagedType.U1)] bool incoming)
+        {
+            string name;
+            System.Collections.Generic.List<string> files;
+            int transfer = Module1.FileTransferOf(native, out name, out files);
+            FileTransferRequest request = new FileTransferRequest(transfer, name, new Collection<string>(files), incoming);
+            if (incoming)
+            {
+                request.SetState(FileTransferRequest.StateEnum.Accepting);
+                raise_IncomingFileTransfer(request);
+            }
+            else
+            {
+                raise_OutgoingFileTransfer(request);
+                request.SetState(FileTransferRequest.StateEnum.Negotiating);
+            }
+        }
 
         public event FileTransferDelegate IncomingFileTransfer
         {

@@ -148,6 +148,10 @@ namespace kudu {
         /// </summary>
         private readonly FinalizeHelper finalizeHelper;
 
+        internal StartupService() {
+            finalizeHelper = new FinalizeHelper();
+        }
+
         // Properties
         public static StartupService Instance {
             get {
@@ -397,6 +401,10 @@ namespace kudu {
         /// if that method throws.
         /// </summary>
         private readonly bkt disposeHelper;
+
+        internal unsafe DTMFService() {
+            disposeHelper = NativeObjectHolder.Hold<bkt>(Module1.CreateService());
+        }
 
         private void DisposeManagedResources() {
             ReleaseUnmanagedResources();

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using Client.contacts;
 
 namespace kudu
@@ -15,7 +14,7 @@ namespace kudu
         /// <summary>
         /// The entity made for each contact of the contact list the program shows.
         /// </summary>
-        private readonly Dictionary<Contact, ListedContact> mListed = new Dictionary<Contact, ListedContact>();
+        private readonly Dictionary<Contact, Entity> mListed = new Dictionary<Contact, Entity>();
 
         /// <summary>
         /// The contact one of whose fields holds the address: "sip:Bob@host", "bob@host" and
@@ -65,21 +64,28 @@ namespace kudu
             {
                 if (!contacts.Contains(gone))
                 {
-                    mEntities.Remove(mListed[gone].Entity);
+                    mEntities.Remove(mListed[gone]);
                     mListed[gone].Dispose();
                     mListed.Remove(gone);
                 }
             }
             foreach (Contact contact in contacts)
             {
-                ListedContact listed;
-                if (!mListed.TryGetValue(contact, out listed))
+                Entity entity;
+                if (!mListed.TryGetValue(contact, out entity))
                 {
-                    listed = new ListedContact(contact);
-                    mListed.Add(contact, listed);
-                    mEntities.Add(listed.Entity);
+                    entity = new Entity(Entity.TypeEnum.Type_LogicalContact, contact.Id);
+                    mListed.Add(contact, entity);
+                    mEntities.Add(entity);
                 }
-                listed.FillFields();
+                entity.Fields.Clear();
+                AddField(entity, ContactFieldNames.DisplayName, contact.NameToDisplay, 0);
+                AddField(entity, ContactFieldNames.FirstName, contact.FirstName, 0);
+                AddField(entity, ContactFieldNames.LastName, contact.LastName, 0);
+                foreach (ContactAddress address in contact.Addresses)
+                {
+                    AddField(entity, FieldNameOf(address.AddressType), address.Address, KindsOf(address));
+                }
             }
         }
 
@@ -87,131 +93,60 @@ namespace kudu
         {
             lock (mEntities)
             {
-                foreach (ListedContact listed in mListed.Values)
+                foreach (Entity entity in mListed.Values)
                 {
-                    listed.Dispose();
+                    entity.Dispose();
                 }
                 mListed.Clear();
                 mEntities.Clear();
             }
         }
 
-        /// <summary>
-        /// A listed contact's entity; the contact's presence changes are told as the entity's.
-        /// </summary>
-        private sealed class ListedContact : IDisposable
+        private static void AddField(Entity entity, string name, string value, int kinds)
         {
-            private readonly Contact mContact;
-            private PresenceData.StatusEnum mReported;
-
-            internal ListedContact(Contact contact)
+            if (!string.IsNullOrEmpty(value))
             {
-                mContact = contact;
-                Entity = new Entity(Entity.TypeEnum.Type_LogicalContact, contact.Id);
-                if (contact.Presence != null)
-                {
-                    mReported = StatusOf(contact.Presence.Status);
-                    contact.Presence.PropertyChanged += OnPresenceChanged;
-                }
+                entity.Fields.Add(new Field(name, value, kinds));
             }
+        }
 
-            internal Entity Entity { get; private set; }
-
-            internal void FillFields()
+        /// <summary>
+        /// Phone numbers by their kind; SIP and XMPP addresses as the softphone's.
+        /// </summary>
+        private static string FieldNameOf(AddressTypeEnum type)
+        {
+            switch (type)
             {
-                Entity.Fields.Clear();
-                Add(ContactFieldNames.DisplayName, mContact.NameToDisplay, 0);
-                Add(ContactFieldNames.FirstName, mContact.FirstName, 0);
-                Add(ContactFieldNames.LastName, mContact.LastName, 0);
-                foreach (ContactAddress address in mContact.Addresses)
-                {
-                    Add(FieldNameOf(address.AddressType), address.Address, KindsOf(address));
-                }
+                case AddressTypeEnum.HomeNumber:
+                    return ContactFieldNames.HomeNum;
+                case AddressTypeEnum.BusinessNumber:
+                    return ContactFieldNames.WorkNum;
+                case AddressTypeEnum.MobileNumber:
+                    return ContactFieldNames.MobileNum;
+                case AddressTypeEnum.EmailAddress:
+                    return ContactFieldNames.EmailAddr;
+                case AddressTypeEnum.UriAddress:
+                case AddressTypeEnum.JidAddress:
+                    return ContactFieldNames.Softphone;
+                default:
+                    return type.ToString();
             }
+        }
 
-            private void Add(string name, string value, int kinds)
+        /// <summary>
+        /// A SIP address is called, messaged and watched for presence; an XMPP address is
+        /// messaged and watched; a number is called.
+        /// </summary>
+        private static int KindsOf(ContactAddress address)
+        {
+            switch (address.AddressType)
             {
-                if (!string.IsNullOrEmpty(value))
-                {
-                    Entity.Fields.Add(new Field(name, value, kinds));
-                }
-            }
-
-            /// <summary>
-            /// A SIP address is called, messaged and watched for presence; an XMPP address is
-            /// messaged and watched; a number is called.
-            /// </summary>
-            private static int KindsOf(ContactAddress address)
-            {
-                switch (address.AddressType)
-                {
-                    case AddressTypeEnum.UriAddress:
-                        return (int)(EntityTypes.PHONE | EntityTypes.IM | EntityTypes.PRESENCE);
-                    case AddressTypeEnum.JidAddress:
-                        return (int)(EntityTypes.IM | EntityTypes.PRESENCE);
-                    default:
-                        return address.CommunicationType == CommunicationTypeEnum.Phone ? (int)EntityTypes.PHONE : 0;
-                }
-            }
-
-            private void OnPresenceChanged(object sender, PropertyChangedEventArgs e)
-            {
-                PresenceData.StatusEnum from = mReported;
-                mReported = StatusOf(mContact.Presence.Status);
-                StartupService.Instance.MyPhoneService.MyPresenceService.OnEntityPresenceUpdated(Entity, from, mReported);
-            }
-
-            public void Dispose()
-            {
-                if (mContact.Presence != null)
-                {
-                    mContact.Presence.PropertyChanged -= OnPresenceChanged;
-                }
-                Entity.Dispose();
-            }
-
-            /// <summary>
-            /// Phone numbers by their kind; SIP and XMPP addresses as the softphone's.
-            /// </summary>
-            private static string FieldNameOf(AddressTypeEnum type)
-            {
-                switch (type)
-                {
-                    case AddressTypeEnum.HomeNumber:
-                        return ContactFieldNames.HomeNum;
-                    case AddressTypeEnum.BusinessNumber:
-                        return ContactFieldNames.WorkNum;
-                    case AddressTypeEnum.MobileNumber:
-                        return ContactFieldNames.MobileNum;
-                    case AddressTypeEnum.EmailAddress:
-                        return ContactFieldNames.EmailAddr;
-                    case AddressTypeEnum.UriAddress:
-                    case AddressTypeEnum.JidAddress:
-                        return ContactFieldNames.Softphone;
-                    default:
-                        return type.ToString();
-                }
-            }
-
-            private static PresenceData.StatusEnum StatusOf(PresenceInfo.StatusEnum status)
-            {
-                switch (status)
-                {
-                    case PresenceInfo.StatusEnum.STATUS_PRESENCE_AVAILABLE:
-                        return PresenceData.StatusEnum.Available;
-                    case PresenceInfo.StatusEnum.STATUS_PRESENCE_AWAY:
-                        return PresenceData.StatusEnum.Away;
-                    case PresenceInfo.StatusEnum.STATUS_PRESENCE_BUSY:
-                        return PresenceData.StatusEnum.Busy;
-                    case PresenceInfo.StatusEnum.STATUS_PRESENCE_DND:
-                        return PresenceData.StatusEnum.DoNotDisturb;
-                    case PresenceInfo.StatusEnum.STATUS_PRESENCE_ON_THE_PHONE:
-                        return PresenceData.StatusEnum.OnThePhone;
-                    case PresenceInfo.StatusEnum.STATUS_PRESENCE_NOT_AVAILABLE:
-                        return PresenceData.StatusEnum.NotAvailableForCalls;
-                    default:
-                        return PresenceData.StatusEnum.Offline;
-                }
+                case AddressTypeEnum.UriAddress:
+                    return (int)(EntityTypes.PHONE | EntityTypes.IM | EntityTypes.PRESENCE);
+                case AddressTypeEnum.JidAddress:
+                    return (int)(EntityTypes.IM | EntityTypes.PRESENCE);
+                default:
+                    return address.CommunicationType == CommunicationTypeEnum.Phone ? (int)EntityTypes.PHONE : 0;
             }
         }
 
