@@ -61,6 +61,7 @@ namespace IMClient.Example
                 new[] { AutomationModalitySettings.uiaConversationContextRemoteEndpointUri }, new object[] { "sip:bob@example.com" });
             Console.WriteLine("Program: calls in progress " + phone.MyConversationService.AllConversations.Count);
 
+            office.OnShuttingDown += () => Console.WriteLine("Office: the IM provider is shutting down");
             StartupService.Instance.stop();
             Console.WriteLine("Office: client state after the program stopped " + client.State);
         }

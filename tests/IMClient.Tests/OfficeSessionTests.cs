@@ -98,7 +98,11 @@ namespace IMClient.Tests
                 new[] { AutomationModalitySettings.uiaConversationContextRemoteEndpointUri }, new object[] { "sip:bob@example.com" });
             Assert.Equal(calls + 1, phone.MyConversationService.AllConversations.Count);
 
+            // The program exits: Office hears that the provider shuts down, and is signed out.
+            bool shuttingDown = false;
+            office.OnShuttingDown += () => shuttingDown = true;
             StartupService.Instance.stop();
+            Assert.True(shuttingDown);
             Assert.Equal("ucClientStateSignedOut", client.State.ToString());
         }
     }
