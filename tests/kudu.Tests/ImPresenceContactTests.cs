@@ -70,6 +70,9 @@ namespace kudu.Tests
             ArchiveContact archived = phone.MyIMArchiveService.ArchiveContacts.Single(c => c.NameToDisplay == "bob@example.org");
             archived.QueryItemsCommand.Execute();
             Assert.Equal("<p>hello</p><p>hi</p>", archived.ArchiveItems.Last().Content);
+            int kept = archived.ArchiveItems.Count;
+            archived.ArchiveItems.Last().RemoveCommand.Execute();
+            Assert.Equal(kept - 1, archived.ArchiveItems.Count);
         }
 
         [Fact]

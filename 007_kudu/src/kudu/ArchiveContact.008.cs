@@ -18,13 +18,13 @@ namespace kudu
         /// <summary>
         /// The archive of the conversations with the address given, shown under the name given.
         /// </summary>
-        internal ArchiveContact(IMArchiveService service, string address, string name)
+        internal unsafe ArchiveContact(IMArchiveService service, string address, string name)
         {
             this.service = service;
             this.address = address;
             this.name = name;
             this.finalizeHelper = new FinalizeHelper();
-            this.nativeContact = new et();
+            this.nativeContact = NativeObjectHolder.Hold<et>(Module1.CreateService());
             this.archiveItems = new ObservableCollection<ArchiveItem>();
         }
 
@@ -135,20 +135,13 @@ namespace kudu
         }
 
         /// <summary>
-        /// Deletes one conversation; the list is searched by reference, as items from the engine
-        /// hold no native object to compare.
+        /// Deletes one conversation.
         /// </summary>
         internal void RemoveItem(ArchiveItem item)
         {
             Module1.RemoveArchivedIMConversation(item.Number);
-            this.allItems.RemoveAll(candidate => ReferenceEquals(candidate, item));
-            for (int i = this.archiveItems.Count - 1; i >= 0; i--)
-            {
-                if (ReferenceEquals(this.archiveItems[i], item))
-                {
-                    this.archiveItems.RemoveAt(i);
-                }
-            }
+            this.allItems.Remove(item);
+            this.archiveItems.Remove(item);
             this.raise_ArchiveItemRemoved();
         }
 
@@ -169,12 +162,12 @@ namespace kudu
         private readonly string content;
         private BasicCommand removeCommand;
 
-        internal ArchiveItem(ArchiveContact owner, int number, string content)
+        internal unsafe ArchiveItem(ArchiveContact owner, int number, string content)
         {
             this.owner = owner;
             this.number = number;
             this.content = content;
-            this.itemImpl = new eke();
+            this.itemImpl = NativeObjectHolder.Hold<eke>(Module1.CreateService());
         }
 
         internal int Number
