@@ -32,13 +32,13 @@ namespace IMClient.Tests
         }
 
         [Fact]
-        public void OfficeIsOfferedCallsAndIMOnlyWhileTheProfileAndAnEnabledAccountOfTheirKindCarryThem()
+        public void OfficeIsOfferedCallsIMAndPresenceOnlyWhileTheProfileAndAnEnabledAccountOfTheirKindCarryThem()
         {
             StartupService.Instance.initialize();
             StartupService.Instance.start("user");
             PhoneService phone = StartupService.Instance.MyPhoneService;
             var client = (CynorenOfficeImClient)GetInterface(new IMClient(), 1);
-            const int call = 0x800 | 0x1000, text = 2; // telephony and tel: calls; text
+            const int call = 0x800 | 0x1000, text = 2, presence = 1; // telephony and tel: calls; text; user activity
             System.Func<int> capabilities = () => System.Convert.ToInt32(typeof(CynorenOfficeImClient).GetProperty("Capabilities").GetValue(client));
             // Office's capabilities are read again whenever the conversation service changes.
             System.Action recompute = () => phone.MyConversationService.AudioConversationCommand.Execute("sip:carol@example.com");
@@ -46,17 +46,18 @@ namespace IMClient.Tests
             phone.MyAccountService.AddAccountCommand.Execute((int)Account.AccountProtocolEnum.XMPP);
             phone.MyAccountService.Accounts.Last().EnableCommand.Execute();
             phone.MyAccountService.AddAccountCommand.Execute((int)Account.AccountProtocolEnum.SIP);
+            Module1.GrantFeature("presence_available");
             recompute();
-            Assert.Equal(0, capabilities());
+            Assert.Equal(presence, capabilities());
 
             Module1.GrantFeature("callingEnabled");
             Module1.GrantFeature("instant_messaging_available");
             recompute();
-            Assert.Equal(text, capabilities());
+            Assert.Equal(text | presence, capabilities());
 
             phone.MyAccountService.Accounts.Last().EnableCommand.Execute();
             recompute();
-            Assert.Equal(call | text, capabilities());
+            Assert.Equal(call | text | presence, capabilities());
         }
 
         [Fact]

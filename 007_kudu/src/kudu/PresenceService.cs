@@ -83,7 +83,7 @@ namespace kudu
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return mSipPresenceEnabled;
+                return StartupService.Instance.MyPhoneService.MyAccountHelper.HasEnabledSipAccountWithPresence;
             }
         }
 
@@ -92,7 +92,7 @@ namespace kudu
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return mXmppPresenceEnabled;
+                return StartupService.Instance.MyPhoneService.MyAccountHelper.HasEnabledXmppAccounts;
             }
         }
 
