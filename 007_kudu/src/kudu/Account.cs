@@ -84,7 +84,22 @@ namespace kudu
 
     // Properties
 
-    public bool PresenceEnabled { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
+    private bool presenceEnabled;
+
+    /// <summary>
+    /// Whether the account carries the user's IM presence; the accounts list shows each change.
+    /// </summary>
+    public bool PresenceEnabled {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get {
+        return this.presenceEnabled;
+      }
+      [param: MarshalAs(UnmanagedType.U1)]
+      set {
+        this.presenceEnabled = value;
+        NotifyPropertyChanged("PresenceEnabled");
+      }
+    }
 
     /// <summary>
     /// Pairs a failure category with a numeric code; the meaning of the code depends on the

@@ -23,7 +23,7 @@ namespace Kudu.Accounts
             Account acct = AccountWindow.Account;
             SettingBlock settingsTree = acct.Settings;
 
-            // Each control binds to its own setting node, and the XAML binds to that node's Value.
+            // Each control binds to its own setting node, and the XAML binds to that node's string or bool.
             AccountName.DataContext = settingsTree["sipAccount"]["account"]["accountName"];
             UserName.DataContext = settingsTree["sipAccount"]["account"]["userName"];
             Domain.DataContext = settingsTree["sipAccount"]["account"]["domain"];
