@@ -42,6 +42,7 @@ internal partial class Module1
         {
             engineAccounts.Remove((IntPtr)account);
         }
+        ReportPhoneStatus();
     }
 
     /// <summary>
@@ -67,9 +68,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The phone's status follows its accounts: every enabled account is ready at once (no
-    /// server is asked), and with none enabled all are disabled. Each phone status service hears
-    /// of it.
+    /// The phone's status follows its accounts while no call is live: every enabled account is
+    /// ready at once (no server is asked), so an enabled SIP account makes the phone ready; with
+    /// none, it is all disabled while every account it holds is disabled, and has no SIP account
+    /// enabled otherwise (none set up, or only others enabled).
     /// </summary>
     private static unsafe void ReportPhoneStatus()
     {
@@ -78,12 +80,50 @@ internal partial class Module1
         {
             foreach (EngineAccount account in engineAccounts.Values)
             {
-                if (account.Enabled)
+                if (account.Enabled && status != 4)
                 {
-                    status = 4;
+                    status = account.Protocol == (int)kudu.Account.AccountProtocolEnum.SIP ? 4 : 7;
                 }
             }
+            if (engineAccounts.Count == 0)
+            {
+                status = 7;
+            }
         }
+        ReportPhoneStatus(phoneOnCall ? 14 : status);
+    }
+
+    /// <summary>
+    /// True from the first call that connects until the last live call ends.
+    /// </summary>
+    private static bool phoneOnCall;
+
+    /// <summary>
+    /// The phone is on a call while a call is connected or held, and idle after the call once the
+    /// last of them ends.
+    /// </summary>
+    private static unsafe void ReportCallPhoneStatus()
+    {
+        bool live = false;
+        lock (engineCalls)
+        {
+            foreach (EngineCall call in engineCalls.Values)
+            {
+                live |= call.Status == CallConnected || call.Status == CallVideoConnected || call.Status == CallOnHold;
+            }
+        }
+        if (live != phoneOnCall)
+        {
+            phoneOnCall = live;
+            ReportPhoneStatus(live ? 14 : 15);
+        }
+    }
+
+    /// <summary>
+    /// Each phone status service hears of the status.
+    /// </summary>
+    private static unsafe void ReportPhoneStatus(int status)
+    {
         foreach (IntPtr service in ServicesListening<kudu.PhoneStatusService.StatusCallback>())
         {
             lock (phoneStatuses)

@@ -200,7 +200,7 @@ internal partial class Module1
     /// <summary>
     /// Stops the service (the application is about to exit, and Office integration ends), reports
     /// it, and hands back the bridge's callbacks: the bridge frees their holders when it hears of
-    /// the stop.
+    /// the stop. The phone's accounts end with it, as the next phone starts with none.
     /// </summary>
     internal static unsafe void StopStartupService(dqm* service)
     {
@@ -212,6 +212,10 @@ internal partial class Module1
                 return;
             }
             engine.state = StartupPreInit;
+        }
+        lock (engineAccounts)
+        {
+            engineAccounts.Clear();
         }
         ApplicationPreExit();
         OfficeIntegrationStateChanged(false);

@@ -151,6 +151,7 @@ internal partial class Module1
             RaiseCallService<kudu.ConversationService.ConversationRemovedDelegate>(call, callback => callback(conversation, false));
             RaiseLinesInUse(call);
         }
+        ReportCallPhoneStatus();
     }
 
     private static unsafe void Announce(std.NativeConversation* conversation, bool conferenceFocus)
