@@ -81,13 +81,13 @@ namespace kudu.Tests
             ldap["names"].StringListSetting.Add("second");
             List<string> told = new List<string>();
             ldap["server"].PropertyChanged += (sender, e) => told.Add(e.PropertyName);
-            root["preferences"].RollbackCommand.Execute(true);
+            root["preferences"].RollbackCommand.Execute(false);
 
             Assert.Equal("ldap.example.org", ldap["server"].StringSetting);
             Assert.True(ldap["searchOnDemand"].BoolSetting);
             Assert.Equal(30u, ldap["queryTimeout"].LongSetting);
             Assert.Equal(new[] { "first" }, ldap["names"].StringListSetting);
-            Assert.Contains("StringSetting", told);
+            Assert.Empty(told);
 
             told.Clear();
             ldap["server"].StringSetting = "third";

@@ -100,8 +100,10 @@ namespace kudu
     }
 
     /// <summary>
-    /// Returns this block and every block below it to the values last committed (empty or zero
-    /// where none was). With true the views are told of every value, with false they are not.
+    /// With false, returns this block and every block below it to the values last committed (empty
+    /// or zero where none was), unseen by the views. With true (Reset to Default), brings back the
+    /// values the tree starts with, empty or zero, and tells the views of every value; the last
+    /// commit stays, for a later rollback.
     /// </summary>
     public Command<bool> RollbackCommand {
       get {
@@ -119,13 +121,16 @@ namespace kudu
       }
     }
 
-    private void Rollback(bool notify) {
-      this.committed.Restore(this);
-      if (notify) {
+    private void Rollback(bool toDefaults) {
+      if (toDefaults) {
+        new SettingBlock.CommittedValues().Restore(this);
         NotifyAllSettingsChanged();
       }
+      else {
+        this.committed.Restore(this);
+      }
       foreach (SettingBlock child in this.Children()) {
-        child.Rollback(notify);
+        child.Rollback(toDefaults);
       }
     }
 
