@@ -28,7 +28,7 @@ namespace Kudu.Dialogs
             content.Margin = new Thickness(16);
             content.Children.Add(new TextBlock { Text = Resources_branded.ProgramName, FontWeight = FontWeights.Bold });
             content.Children.Add(new TextBlock { Text = Resources_branded.BuildNumber });
-            content.Children.Add(new TextBlock { Text = Strings.Strings.about_copyright_caption + " " + Resources_branded.CompanyName });
+            content.Children.Add(new TextBlock { Text = Resources_branded.Copyright });
             content.Children.Add(new TextBlock { Text = Strings.Strings.about_allRightsReserved });
             content.Children.Add(close);
             Content = content;

@@ -1,3 +1,5 @@
+using System.IO;
+
 namespace Kudu.Properties
 {
     /// <summary>
@@ -25,6 +27,21 @@ namespace Kudu.Properties
         internal static string BuildNumber
         {
             get { return typeof(Resources_branded).Assembly.GetName().Version.ToString(); }
+        }
+
+        /// <summary>
+        /// The about window's copyright line: the year this build was made, the company and the
+        /// program in place of the caption's tokens.
+        /// </summary>
+        internal static string Copyright
+        {
+            get
+            {
+                return Strings.Strings.about_copyright_caption
+                    .Replace("%year%", File.GetLastWriteTime(typeof(Resources_branded).Assembly.Location).Year.ToString())
+                    .Replace("%author%", CompanyName)
+                    .Replace("%product_name%", ProgramName);
+            }
         }
     }
 }
