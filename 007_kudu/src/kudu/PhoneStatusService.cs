@@ -26,7 +26,7 @@ namespace kudu
             AllEnabledAccountsReady = 4,
             PartialEnablingFailure = 3,
             PartialEnabledAccountsReady = 2,
-            // Statuses the views test for that the native status callback never reports.
+            // Statuses the views test for; of these the engine reports only OnCall and IdleAfterOnCall.
             AccountInitializationFailed = 12,
             AccountRelaunchNeeded = 13,
             OnCall = 14,
