@@ -507,19 +507,14 @@ namespace Kudu.Utils
                 if (item is Contact)
                 {
                     checkedContact = true;
-                    // Contacts whose presence status is None never take part in alert list
-                    // actions, even when selected directly.
-                    if ((item as Contact).Presence.Status != PresenceInfo.StatusEnum.STATUS_PRESENCE_OFFLINE)
-                    {
-                        contacts.Add(item as Contact);
-                    }
+                    contacts.Add(item as Contact);
                 }
                 else if (item is ContactGroup)
                 {
                     checkedGroup = true;
                     foreach (Contact c in (item as ContactGroup).Contacts)
                     {
-                        if (!contacts.Contains(c) && c.Presence.Status != PresenceInfo.StatusEnum.STATUS_PRESENCE_OFFLINE)
+                        if (!contacts.Contains(c))
                         {
                             contacts.Add(c);
                         }

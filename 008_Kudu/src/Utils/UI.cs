@@ -119,6 +119,7 @@ namespace Kudu.Utils
         {
             AddAddress(addresses, AddressTypeEnum.JidAddress, item.Jabber);
             AddAddress(addresses, AddressTypeEnum.UriAddress, item.SipUri);
+            AddAddress(addresses, AddressTypeEnum.BusinessNumber, item.Phone);
             AddAddress(addresses, AddressTypeEnum.BusinessNumber, item.Work);
             AddAddress(addresses, AddressTypeEnum.MobileNumber, item.Mobile);
             AddAddress(addresses, AddressTypeEnum.FaxNumber, item.Fax);
