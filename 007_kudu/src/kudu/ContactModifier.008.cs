@@ -228,6 +228,10 @@ namespace kudu
             if (mService != null)
             {
                 mService.SaveContact(this, moreToFollow);
+                if (mContact != null)
+                {
+                    mService.SyncSourceContact(mContact);
+                }
             }
             else if (mContact != null)
             {

@@ -21,6 +21,11 @@ namespace kudu
         private readonly Dictionary<string, Contact> m_sourceContacts = new Dictionary<string, Contact>();
 
         /// <summary>
+        /// The handles of the contacts each source's own last update held.
+        /// </summary>
+        private readonly Dictionary<DbContactSource, List<string>> m_updatedHandles = new Dictionary<DbContactSource, List<string>>();
+
+        /// <summary>
         /// Makes the native contact store and hands it the service's callbacks; the store tells
         /// ContactsInitialized once it has loaded the list.
         /// </summary>
@@ -198,16 +203,17 @@ namespace kudu
                 }
             }
             contact = new Contact(this, handle);
-            contact.Apply(ModifierOf(dbContact));
+            contact.Apply(ModifierOf(dbContact, null));
             return contact;
         }
 
         /// <summary>
-        /// The values of a source's contact as a new contact of the list.
+        /// The values of a source's contact for the list's contact given, or for a new contact of
+        /// the list when none is given.
         /// </summary>
-        private ContactModifier ModifierOf(DbContact dbContact)
+        private ContactModifier ModifierOf(DbContact dbContact, Contact contact)
         {
-            ContactModifier modifier = NewContact;
+            ContactModifier modifier = new ContactModifier(this, contact);
             modifier.FirstName = dbContact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_FIRST_NAME);
             modifier.LastName = dbContact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_LAST_NAME);
             modifier.DisplayName = dbContact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_SORT_KEY);
@@ -341,7 +347,7 @@ namespace kudu
                         continue;
                     }
                 }
-                ContactModifier modifier = ModifierOf(dbContact);
+                ContactModifier modifier = ModifierOf(dbContact, null);
                 SaveContact(modifier, true);
                 lock (m_sourceContacts)
                 {
@@ -349,6 +355,99 @@ namespace kudu
                 }
             }
             OnContactsChanged(ImportExportStatus.eImportComplete);
+        }
+
+        /// <summary>
+        /// After an update of the source's own (Outlook's contacts, when they are the contact
+        /// storage), the list follows the source: its new contacts join the list, the listed ones
+        /// take their values, and those the source no longer holds leave the list.
+        /// </summary>
+        private void TakeSourceUpdate(DbContactSource source)
+        {
+            List<string> held = new List<string>();
+            foreach (DbContact dbContact in source.Contacts)
+            {
+                string handle = dbContact.getStringProperty(DbContact.StringPropertyEnum.CONTACT_SOURCE_HANDLE);
+                held.Add(handle);
+                Contact listed;
+                lock (m_sourceContacts)
+                {
+                    if (m_sourceContacts.TryGetValue(handle, out listed) && !MyFlatContacts.Contacts.Contains(listed))
+                    {
+                        listed = null;
+                    }
+                }
+                SaveContact(ModifierOf(dbContact, listed), true);
+                if (listed == null)
+                {
+                    lock (m_sourceContacts)
+                    {
+                        m_sourceContacts[handle] = MyFlatContacts.Contacts[MyFlatContacts.Contacts.Count - 1];
+                    }
+                }
+            }
+            List<string> previous;
+            lock (m_updatedHandles)
+            {
+                m_updatedHandles.TryGetValue(source, out previous);
+                m_updatedHandles[source] = held;
+            }
+            foreach (string handle in previous ?? new List<string>())
+            {
+                Contact gone;
+                lock (m_sourceContacts)
+                {
+                    m_sourceContacts.TryGetValue(handle, out gone);
+                }
+                if (!held.Contains(handle) && gone != null && MyFlatContacts.Contacts.Contains(gone))
+                {
+                    RemoveContact(gone, true);
+                }
+            }
+            OnContactsChanged(ImportExportStatus.eContinue);
+        }
+
+        /// <summary>
+        /// A saved contact of the list that a contact source holds gives the source its presence
+        /// and alert flags, and the source's factory is asked to sync, so it stores them.
+        /// </summary>
+        internal void SyncSourceContact(Contact contact)
+        {
+            List<string> handles = new List<string>();
+            lock (m_sourceContacts)
+            {
+                foreach (KeyValuePair<string, Contact> fromSource in m_sourceContacts)
+                {
+                    if (ReferenceEquals(fromSource.Value, contact))
+                    {
+                        handles.Add(fromSource.Key);
+                    }
+                }
+            }
+            List<DbContactSource> sources;
+            lock (m_contactSources)
+            {
+                sources = new List<DbContactSource>(m_contactSources.Values);
+            }
+            foreach (DbContactSource source in sources)
+            {
+                bool held = false;
+                foreach (string handle in handles)
+                {
+                    DbContact dbContact = source.getContact(handle);
+                    if (dbContact != null)
+                    {
+                        dbContact.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED, contact.IsPresenceSubscribed);
+                        dbContact.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_ON_ALERT_LIST, contact.IsOnAlertList);
+                        dbContact.setBoolProperty(DbContact.BoolPropertyEnum.CONTACT_KEEP_ON_ALERT_LIST, contact.KeepOnAlertList);
+                        held = true;
+                    }
+                }
+                if (held)
+                {
+                    source.RequestSync();
+                }
+            }
         }
 
         private void NewGroup(string name)
@@ -518,12 +617,13 @@ namespace kudu
 
         /// <summary>
         /// The source of the format takes the list's contacts, each under the handle it came
-        /// from that source with or else its id (so a later import does not add it again), and
-        /// writes them.
+        /// from that source with or else its id (so a later import does not add it again), lets
+        /// go of every other contact it held, and writes them.
         /// </summary>
         internal void Export(ExportContactsCommandArg arg)
         {
             DbContactSource source = getContactSource(SourceOf(arg.Format));
+            List<string> listed = new List<string>();
             foreach (Contact contact in MyFlatContacts.Contacts)
             {
                 string handle = contact.Id;
@@ -539,6 +639,15 @@ namespace kudu
                     m_sourceContacts[handle] = contact;
                 }
                 source.addContact(handle, DbContactOf(contact));
+                listed.Add(handle);
+            }
+            foreach (DbContact held in source.Contacts)
+            {
+                string handle = held.getStringProperty(DbContact.StringPropertyEnum.CONTACT_SOURCE_HANDLE);
+                if (!listed.Contains(handle))
+                {
+                    source.removeContact(handle);
+                }
             }
             source.RequestExport(arg, this.OnContactsExported);
         }

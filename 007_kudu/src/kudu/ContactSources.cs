@@ -18,6 +18,8 @@ namespace kudu
                 if (!this.m_contactSources.TryGetValue(source, out contactSource))
                 {
                     contactSource = new DbContactSource();
+                    DbContactSource updatedSource = contactSource;
+                    contactSource.Updated += () => this.TakeSourceUpdate(updatedSource);
                     this.m_contactSources.Add(source, contactSource);
                 }
                 return contactSource;

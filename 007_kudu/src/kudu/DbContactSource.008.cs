@@ -7,6 +7,11 @@ namespace kudu
         private Action<bool, int> mPendingCompletion;
 
         /// <summary>
+        /// Heard when an update of the source's own (not one requested of it) has ended.
+        /// </summary>
+        internal event Action Updated;
+
+        /// <summary>
         /// Asks the source's factory to import; done hears, once the sync ends, whether it
         /// succeeded and over how many contacts. With no factory serving the source the import
         /// fails at once.
@@ -42,13 +47,31 @@ namespace kudu
         }
 
         /// <summary>
-        /// Tells the requester of the import or export that has ended how it went; the source's
-        /// own updates, and syncs nobody requested, tell nobody.
+        /// Asks the source's factory to sync: to store what the source's contacts hold that it
+        /// has not stored yet.
         /// </summary>
-        private void CompleteRequest(SyncStatusCodeEnum status, int nContacts)
+        internal void RequestSync()
+        {
+            DoSyncDelegate handler = this.DoSync;
+            if (handler != null)
+            {
+                handler();
+            }
+        }
+
+        /// <summary>
+        /// Tells the requester of the import or export that has ended how it went; an update of
+        /// the source's own is told to those who hear Updated, and a requested sync to nobody.
+        /// </summary>
+        private void CompleteRequest(SyncStatusCodeEnum status, int nContacts, bool requested)
         {
             if (status == SyncStatusCodeEnum.SYNC_COMPLETED || status == SyncStatusCodeEnum.SHELL_NOTIFY_SYNC_UPLOAD_FINISHED)
             {
+                Action updated = this.Updated;
+                if (!requested && updated != null)
+                {
+                    updated();
+                }
                 return;
             }
             Action<bool, int> done;

@@ -139,8 +139,10 @@ namespace kudu
         /// </summary>
         public void SyncComplete(SyncStatusCodeEnum status, int nContacts)
         {
+            bool requested;
             lock (this.mLock)
             {
+                requested = this.mSyncRequested;
                 this.mSyncing = false;
                 this.mSyncRequested = false;
                 if (status != SyncStatusCodeEnum.SYNC_IMPORT_FAILED && status != SyncStatusCodeEnum.SYNC_EXPORT_FAILED)
@@ -151,7 +153,7 @@ namespace kudu
                     }
                 }
             }
-            this.CompleteRequest(status, nContacts);
+            this.CompleteRequest(status, nContacts, requested);
         }
     }
 }

@@ -106,19 +106,11 @@ namespace Kudu.ExportContacts
             CurrentState = WizardState.SelectFile;
             BackButton.Visibility = Visibility.Visible;
 
-            // Index order must match the list on the format page. Any other index leaves
-            // ExportFormat unchanged.
-            switch ( (SelectFormat.SelectedFormat) .SelectedIndex)
+            // Any index the format page does not list leaves ExportFormat unchanged.
+            ExportContactsCommandArg.FormatEnum? format = ExportFormats.FormatOf( (SelectFormat.SelectedFormat) .SelectedIndex);
+            if (format.HasValue)
             {
-                case 0:
-                    SelectFile.ExportFormat = ExportContactsCommandArg.FormatEnum.OutlookCSV;
-                    break;
-                case 1:
-                    SelectFile.ExportFormat = ExportContactsCommandArg.FormatEnum.GoogleCSV;
-                    break;
-                case 2:
-                    SelectFile.ExportFormat = ExportContactsCommandArg.FormatEnum.OutlookField;
-                    break;
+                SelectFile.ExportFormat = format.Value;
             }
             
         }
@@ -203,5 +195,28 @@ namespace Kudu.ExportContacts
             Close();
         }
         #endregion
+    }
+
+    /// <summary>
+    /// The export format each entry of the format page names, by the entry's index.
+    /// </summary>
+    internal static class ExportFormats
+    {
+        /// <summary>
+        /// Index order must match the list on the format page; any other index has no format.
+        /// </summary>
+        internal static ExportContactsCommandArg.FormatEnum? FormatOf(int index)
+        {
+            switch (index)
+            {
+                case 0:
+                    return ExportContactsCommandArg.FormatEnum.OutlookCSV;
+                case 1:
+                    return ExportContactsCommandArg.FormatEnum.VCard;
+                case 2:
+                    return ExportContactsCommandArg.FormatEnum.OutlookField;
+            }
+            return null;
+        }
     }
 }

@@ -33,9 +33,9 @@ namespace Kudu.ExportContacts
                 }
                 mExportFormat = value;
 
-                // The Outlook field options appear only for the Outlook format; Hidden keeps their
+                // The Outlook field options appear only for the Outlook formats; Hidden keeps their
                 // layout space reserved.
-                if (mExportFormat.Equals(ExportContactsCommandArg.FormatEnum.Outlook))
+                if (mExportFormat.Equals(ExportContactsCommandArg.FormatEnum.Outlook) || mExportFormat.Equals(ExportContactsCommandArg.FormatEnum.OutlookField))
                 {
                     OutlookOptions.Visibility = Visibility.Visible;
                 }

@@ -127,19 +127,11 @@ namespace Kudu.ImportContacts
             this.CurrentState = WizardState.SelectFile;
             this.BackButton.Visibility = Visibility.Visible;
 
-            // The list order in SelectFormat must match these cases. Any other index, including
-            // -1, leaves ImportFormat as it was.
-            switch (this.SelectFormat.SelectedFormat.SelectedIndex)
+            // An index the format page does not list, including -1, leaves ImportFormat as it was.
+            ImportContactsCommandArg.FormatEnum? format = ImportFormats.FormatOf(this.SelectFormat.SelectedFormat.SelectedIndex);
+            if (format.HasValue)
             {
-                case 0:
-                    this.SelectFile.ImportFormat = ImportContactsCommandArg.FormatEnum.CSV;
-                    break;
-                case 1:
-                    this.SelectFile.ImportFormat = ImportContactsCommandArg.FormatEnum.OUTLOOK;
-                    break;
-                case 2:
-                    this.SelectFile.ImportFormat = ImportContactsCommandArg.FormatEnum.OUTLOOK;
-                    break;
+                this.SelectFile.ImportFormat = format.Value;
             }
         }
 
@@ -247,6 +239,29 @@ namespace Kudu.ImportContacts
            StartupService.Instance.MyPhoneService.MyContactService.ContactsImported -=
                new ContactsContactsImportedDelegate(MyContactService_ContactsImported);
            this.Close();
+        }
+    }
+
+    /// <summary>
+    /// The import format each entry of the format page names, by the entry's index.
+    /// </summary>
+    internal static class ImportFormats
+    {
+        /// <summary>
+        /// The list order in SelectFormat must match these cases; any other index has no format.
+        /// </summary>
+        internal static ImportContactsCommandArg.FormatEnum? FormatOf(int index)
+        {
+            switch (index)
+            {
+                case 0:
+                    return ImportContactsCommandArg.FormatEnum.CSV;
+                case 1:
+                    return ImportContactsCommandArg.FormatEnum.VCARD;
+                case 2:
+                    return ImportContactsCommandArg.FormatEnum.OUTLOOK;
+            }
+            return null;
         }
     }
 }
