@@ -499,28 +499,9 @@ namespace Kudu.Utils
             }
             bool addAlert = false;
             bool removeAlert = false;
-            bool checkedContact = false;
-            bool checkedGroup = false;
-            List<Contact> contacts = new List<Contact>();
-            foreach (Object item in objs)
-            {
-                if (item is Contact)
-                {
-                    checkedContact = true;
-                    contacts.Add(item as Contact);
-                }
-                else if (item is ContactGroup)
-                {
-                    checkedGroup = true;
-                    foreach (Contact c in (item as ContactGroup).Contacts)
-                    {
-                        if (!contacts.Contains(c))
-                        {
-                            contacts.Add(c);
-                        }
-                    }
-                }
-            }
+            bool checkedContact;
+            bool checkedGroup;
+            List<Contact> contacts = AlertListContacts(objs, out checkedContact, out checkedGroup);
             foreach (Contact c in contacts)
             {
                 // Same pattern as presence: mixed selections get both entries. The loop stops
@@ -562,6 +543,37 @@ namespace Kudu.Utils
                 menuItemRemoveAlert.Click += delegate { UpdateAlertList(contacts, false); };
                 items.Add(menuItemRemoveAlert);
             }
+        }
+
+        /// <summary>
+        /// The contacts the alert list entries act on: those selected and those of the selected
+        /// groups, each once, whatever their presence.
+        /// </summary>
+        private static List<Contact> AlertListContacts(Collection<Object> objs, out bool checkedContact, out bool checkedGroup)
+        {
+            checkedContact = false;
+            checkedGroup = false;
+            List<Contact> contacts = new List<Contact>();
+            foreach (Object item in objs)
+            {
+                if (item is Contact)
+                {
+                    checkedContact = true;
+                    contacts.Add(item as Contact);
+                }
+                else if (item is ContactGroup)
+                {
+                    checkedGroup = true;
+                    foreach (Contact c in (item as ContactGroup).Contacts)
+                    {
+                        if (!contacts.Contains(c))
+                        {
+                            contacts.Add(c);
+                        }
+                    }
+                }
+            }
+            return contacts;
         }
 
         /// <summary>
