@@ -420,13 +420,28 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Uploads the log files of the folder to the support server; with no network the upload
-    /// fails, with result -1.
+    /// The support server's own folder on this machine, where the log files sent arrive.
+    /// </summary>
+    internal static readonly string SupportServerFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "kudu-support-server");
+
+    /// <summary>
+    /// Uploads the log files of the folder to the support server, which keeps a copy of each;
+    /// the result is the number sent. With no log file to send the upload fails, with result -1.
     /// </summary>
     internal static bool UploadLogFiles(string folder, out int result)
     {
-        result = -1;
-        return false;
+        string[] logFiles = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder) : new string[0];
+        result = logFiles.Length > 0 ? logFiles.Length : -1;
+        if (logFiles.Length == 0)
+        {
+            return false;
+        }
+        System.IO.Directory.CreateDirectory(SupportServerFolder);
+        foreach (string logFile in logFiles)
+        {
+            System.IO.File.Copy(logFile, System.IO.Path.Combine(SupportServerFolder, System.IO.Path.GetFileName(logFile)), true);
+        }
+        return true;
     }
 
     /// <summary>

@@ -425,11 +425,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Picks up the media devices as they are now. The stand-in has no audio or video devices,
-    /// so the set it holds (none) stays as it is and no change is reported.
+    /// Picks up the media devices as they are now (the USB devices plugged in) and lists them in
+    /// the device settings; forced, the phone reports the change.
     /// </summary>
     internal static unsafe void ConfigureMediaDevices(cev* phone, bool force)
     {
+        UseChosenDevice();
+        PublishDevices();
+        if (force)
+        {
+            RaiseService<kudu.PhoneService.MediaDevicesChangedDelegate>(phone, callback => callback());
+        }
     }
 
     /// <summary>

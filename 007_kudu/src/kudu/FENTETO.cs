@@ -422,7 +422,7 @@ namespace kudu
         }
         /// <summary>
         /// The engine shows a toast: an incoming call, an alert-list toast of the contact with the
-        /// address, or a contact coming online or going offline.
+        /// address, a contact coming online or going offline, or the media devices changed.
         /// </summary>
         private unsafe void OnToastAdded(std.NativeToast* toast)
         {
@@ -452,6 +452,11 @@ namespace kudu
             else if (type == IToast.TypeEnum.OnlinePresence || type == IToast.TypeEnum.OfflinePresence)
             {
                 added = new PresenceToast(new PresenceNativeHandle(Module1.NewPresenceToast(type == IToast.TypeEnum.OnlinePresence)));
+            }
+            else if (type == IToast.TypeEnum.MediaDevicesChanged)
+            {
+                string[] devices = Module1.ToastDevices(toast);
+                added = new MediaDevicesChangedToast(devices[0], devices[1], devices[2], devices[3], devices[4], devices[5]);
             }
             if (added != null)
             {

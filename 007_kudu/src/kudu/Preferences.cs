@@ -14,6 +14,7 @@ namespace kudu
         {
             this.nativePreferences = NativeObjectHolder.Hold<fe6>(Module1.CreateService());
             this.settings = new SettingBlock();
+            Module1.OpenDeviceSettings(this.settings);
         }
         /// <summary>
         /// The native preferences object is disposed only on the explicit path, inside finally so a
@@ -45,6 +46,7 @@ namespace kudu
         }
         private void Cleanup()
         {
+            Module1.CloseDeviceSettings(this.settings);
             this.ReleaseNative();
         }
         private void ReleaseNative()

@@ -88,7 +88,7 @@ namespace kudu
 
     /// <summary>
     /// Keeps the values of this block and of every block below it as they are now; a rollback
-    /// returns to them.
+    /// returns to them. The engine takes the devices chosen in the preferences' settings.
     /// </summary>
     public BasicCommand CommitCommand {
       get {
@@ -117,6 +117,7 @@ namespace kudu
       foreach (SettingBlock child in this.Children()) {
         child.Commit();
       }
+      Module1.SettingsCommitted(this);
     }
 
     private void Rollback(bool notify) {
