@@ -115,18 +115,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The subscription state of each workgroup endpoint, by endpoint; an endpoint the engine
-    /// never subscribed to has state 0.
+    /// The subscription state of the workgroup member the endpoint stands for.
     /// </summary>
-    private static readonly Dictionary<IntPtr, int> endpointSubscriptions = new Dictionary<IntPtr, int>();
-
     internal static unsafe int GetSubscriptionStatus(void* endpoint)
     {
-        lock (endpointSubscriptions)
+        lock (workgroupMembers)
         {
-            int status;
-            endpointSubscriptions.TryGetValue((IntPtr)endpoint, out status);
-            return status;
+            return MemberOf(endpoint).SubscriptionStatus;
         }
     }
 

@@ -98,5 +98,23 @@ namespace kudu.Tests
             Assert.Equal(new[] { "True 2", "False -1" }, results);
             Array.ForEach(logs, log => Assert.Equal(log, File.ReadAllText(Path.Combine(Module1.SupportServerFolder, Path.GetFileName(log)))));
         }
+
+        [Fact]
+        public void TheStartedWorkgroupServiceListsTheMembersTheServerReportsWithTheirCalls()
+        {
+            WorkgroupService workgroup = Phone().MyWorkgroupService;
+            Module1.ReportWorkgroupMember("sip:ann@example.com", "Ann");
+            Assert.Empty(workgroup.Endpoints);
+            workgroup.start();
+            Module1.ReportWorkgroupMember("sip:bob@example.com", "Bob");
+            Module1.ReportWorkgroupCall("sip:bob@example.com", "sip:carol@example.com", "Carol", WorkgroupCall.CallStatusEnum.Established, WorkgroupCall.CallTypeEnum.Incoming);
+            workgroup.stop();
+
+            Assert.Equal(new[] { "Ann sip:ann@example.com 0", "Bob sip:bob@example.com 1" }, new List<WorkgroupEndpoint>(workgroup.Endpoints).ConvertAll(member => member.Addr.DisplayName + " " + member.Addr.Address + " " + member.Calls.Count));
+            Assert.Equal(WorkgroupEndpoint.SubscriptionStatusEnum.Active, workgroup.Endpoints[1].SubscriptionStatus);
+            WorkgroupCall call = workgroup.Endpoints[1].Calls[0];
+            Assert.Equal(new object[] { "sip:bob@example.com", "Carol", WorkgroupCall.CallStatusEnum.Established, WorkgroupCall.CallTypeEnum.Incoming },
+                new object[] { call.EndpointAddr.Address, call.RemoteName, call.CallStatus, call.CallType });
+        }
     }
 }

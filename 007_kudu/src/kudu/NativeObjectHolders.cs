@@ -341,6 +341,10 @@ namespace kudu
     {
     }
 
+    internal sealed class NativeWorkgroupService : NativeObjectHolder
+    {
+    }
+
     internal sealed class NativeNotification : NativeObjectHolder
     {
     }

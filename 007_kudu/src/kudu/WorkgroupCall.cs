@@ -27,6 +27,55 @@ namespace kudu
         }
         private readonly a0s nativeCall;
         /// <summary>
+        /// The call the native call stands for, on the member with the address given; the call
+        /// owns the native call from now on.
+        /// </summary>
+        internal unsafe WorkgroupCall(void* native, CallableAddress endpointAddress)
+        {
+            this.nativeCall = NativeObjectHolder.Hold<a0s>(native);
+            this.endpointAddress = endpointAddress;
+        }
+        public unsafe CallStatusEnum CallStatus
+        {
+            get
+            {
+                string remoteAddress, remoteName;
+                int status, type;
+                Module1.GetWorkgroupCall(this.nativeCall.Native, out remoteAddress, out remoteName, out status, out type);
+                return (CallStatusEnum)status;
+            }
+        }
+        public unsafe CallTypeEnum CallType
+        {
+            get
+            {
+                string remoteAddress, remoteName;
+                int status, type;
+                Module1.GetWorkgroupCall(this.nativeCall.Native, out remoteAddress, out remoteName, out status, out type);
+                return (CallTypeEnum)type;
+            }
+        }
+        public unsafe string RemoteName
+        {
+            get
+            {
+                string remoteAddress, remoteName;
+                int status, type;
+                Module1.GetWorkgroupCall(this.nativeCall.Native, out remoteAddress, out remoteName, out status, out type);
+                return remoteName;
+            }
+        }
+        public unsafe string RemoteAddress
+        {
+            get
+            {
+                string remoteAddress, remoteName;
+                int status, type;
+                Module1.GetWorkgroupCall(this.nativeCall.Native, out remoteAddress, out remoteName, out status, out type);
+                return remoteAddress;
+            }
+        }
+        /// <summary>
         /// Base notification teardown runs before the native call is disposed, and the native call
         /// is disposed even if that throws.
         /// </summary>

@@ -19,6 +19,42 @@ namespace kudu
         /// </summary>
         private readonly brk nativeEndpoint;
         /// <summary>
+        /// The member the native endpoint stands for, which the endpoint owns from now on: its
+        /// address, its subscription state and its calls.
+        /// </summary>
+        internal unsafe WorkgroupEndpoint(void* native)
+        {
+            this.nativeEndpoint = NativeObjectHolder.Hold<brk>(native);
+            this.calls = new ObservableCollection<WorkgroupCall>();
+            this.readOnlyCalls = new ReadOnlyObservableCollection<WorkgroupCall>(this.calls);
+            string address;
+            string name;
+            System.Collections.Generic.List<int> callIds;
+            Module1.GetWorkgroupMember(native, out address, out name, out callIds);
+            this.address = new CallableAddress(Module1.CreateCallableAddress(name, address, (int)AddressTypeEnum.UriAddress, false, 0));
+            this.d();
+        }
+        /// <summary>
+        /// Reads the subscription state and the calls again, as the engine now reports them.
+        /// </summary>
+        internal unsafe void Refresh()
+        {
+            string address;
+            string name;
+            System.Collections.Generic.List<int> callIds;
+            Module1.GetWorkgroupMember(this.nativeEndpoint.Native, out address, out name, out callIds);
+            foreach (WorkgroupCall call in this.calls)
+            {
+                ((IDisposable)call).Dispose();
+            }
+            this.calls.Clear();
+            foreach (int id in callIds)
+            {
+                this.calls.Add(new WorkgroupCall(Module1.NewWorkgroupCall(id), this.address));
+            }
+            this.RaiseSubscriptionChanged();
+        }
+        /// <summary>
         /// The base is torn down before the native endpoint is disposed; finally blocks keep both
         /// steps running if one fails.
         /// </summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
@@ -7,7 +8,8 @@ namespace kudu
 {
     /// <summary>
     /// Subscribes to the workgroup (hunt group) the account belongs to; while the subscription is
-    /// stopped or pending, RetrySubscriptionCommand can start it again.
+    /// stopped or pending, RetrySubscriptionCommand can start it again. Once started it holds the
+    /// members the engine reports, with their calls.
     /// </summary>
     public class WorkgroupService : PropertyImplementation
     {
@@ -15,9 +17,48 @@ namespace kudu
         private readonly RetrySubscription mRetrySubscriptionCommand;
         private bool mStarted;
 
-        public WorkgroupService()
+        internal delegate void MembersChangedCallback();
+
+        private readonly NativeObjectHolder mNative;
+        private readonly MembersChangedCallback mMembersChangedCallback;
+        private unsafe byte* mMembersChangedNative;
+        private readonly ObservableCollection<WorkgroupEndpoint> mEndpoints = new ObservableCollection<WorkgroupEndpoint>();
+        private readonly ReadOnlyObservableCollection<WorkgroupEndpoint> mReadOnlyEndpoints;
+
+        public unsafe WorkgroupService()
         {
             mRetrySubscriptionCommand = new RetrySubscription(this);
+            mNative = NativeObjectHolder.Hold<NativeWorkgroupService>(Module1.CreateService());
+            mMembersChangedCallback = new MembersChangedCallback(OnMembersChanged);
+            mMembersChangedNative = Module1.ListenService<byte>(mNative.Native, mMembersChangedCallback);
+            mReadOnlyEndpoints = new ReadOnlyObservableCollection<WorkgroupEndpoint>(mEndpoints);
+        }
+
+        /// <summary>
+        /// The members of the workgroup, in the order the engine reported them.
+        /// </summary>
+        public ReadOnlyObservableCollection<WorkgroupEndpoint> Endpoints
+        {
+            get
+            {
+                return mReadOnlyEndpoints;
+            }
+        }
+
+        /// <summary>
+        /// The engine reported members or calls: the new members join the list, and each member
+        /// reads its state and calls again.
+        /// </summary>
+        private unsafe void OnMembersChanged()
+        {
+            for (int index = mEndpoints.Count; index < Module1.WorkgroupMemberCount(mNative.Native); index++)
+            {
+                mEndpoints.Add(new WorkgroupEndpoint(Module1.NewWorkgroupEndpoint(index)));
+            }
+            foreach (WorkgroupEndpoint endpoint in mEndpoints)
+            {
+                endpoint.Refresh();
+            }
         }
 
         public event WorkgroupSubscriptionPendingDelegate WorkgroupSubscriptionPending
@@ -55,35 +96,50 @@ namespace kudu
         /// <summary>
         /// Starting twice does nothing; the retry command is disabled while started.
         /// </summary>
-        public void start()
+        public unsafe void start()
         {
             if (mStarted)
             {
                 return;
             }
             mStarted = true;
+            Module1.SubscribeWorkgroup(mNative.Native);
             mRetrySubscriptionCommand.RaiseCanExecuteChanged();
             raise_WorkgroupSubscriptionPending();
         }
 
-        public void stop()
+        public unsafe void stop()
         {
             if (!mStarted)
             {
                 return;
             }
             mStarted = false;
+            Module1.UnsubscribeWorkgroup(mNative.Native);
             mRetrySubscriptionCommand.RaiseCanExecuteChanged();
         }
 
+        /// <summary>
+        /// The callback is deregistered on both paths; the members and the native service are
+        /// released only on the explicit one.
+        /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            byte* registration = mMembersChangedNative;
+            mMembersChangedNative = null;
+            Module1.delete(registration, 0u);
             if (disposing)
             {
                 try
                 {
                     mRetrySubscriptionCommand.Dispose();
+                    foreach (WorkgroupEndpoint endpoint in mEndpoints)
+                    {
+                        ((IDisposable)endpoint).Dispose();
+                    }
+                    Module1.UnsubscribeWorkgroup(mNative.Native);
+                    mNative.Dispose();
                 }
                 finally
                 {
