@@ -73,7 +73,7 @@ internal partial class Module1
 
     /// <summary>
     /// With no device of the role in use, the engine turns to the other role's device, if one is
-    /// chosen and plugged in; each phone's speaker follows the role.
+    /// chosen and plugged in; while a device is in use, each phone's speaker follows its role.
     /// </summary>
     private static unsafe void UseChosenDevice()
     {
@@ -81,7 +81,7 @@ internal partial class Module1
         {
             speakerPhoneInUse = !speakerPhoneInUse;
         }
-        foreach (IntPtr phone in ServicesListening<kudu.PhoneService.SpeakerEnabledCallback>())
+        foreach (IntPtr phone in HidDevice() == null ? new List<IntPtr>() : ServicesListening<kudu.PhoneService.SpeakerEnabledCallback>())
         {
             SetSpeakerEnabled((cev*)phone, speakerPhoneInUse);
         }
@@ -157,7 +157,7 @@ internal partial class Module1
         kudu.SettingBlock devices = settings["preferences"]["devices"];
         lock (hidDevices)
         {
-            foreach (string role in new[] { headsetRoles[0], headsetRoles[1], speakerPhoneRoles[0], speakerPhoneRoles[1], "phoneRingLineOutChoice", "cameraChoice", HeadsetHidChoice, SpeakerPhoneHidChoice })
+            foreach (string role in new[] { "headsetModeLineOutChoice", "headsetModeLineInChoice", "speakerModeLineOutChoice", "speakerModeLineInChoice", "phoneRingLineOutChoice", "cameraChoice", HeadsetHidChoice, SpeakerPhoneHidChoice })
             {
                 string before;
                 deviceChoices.TryGetValue(role, out before);

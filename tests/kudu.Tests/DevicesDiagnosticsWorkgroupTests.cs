@@ -63,7 +63,6 @@ namespace kudu.Tests
             Module1.PlugHidDevice("Call Headset", false);
             Choose("headsetHidDeviceChoice", "Call Headset");
             HidControls buttons = Phone().MyHidService.HidControlsDevice;
-            buttons.ResetCommand.Execute();
             buttons.add(1u, "Answer", HidControl.Action.Answer);
             buttons.add(2u, "Hang up", HidControl.Action.Hangup);
             buttons.SaveCommand.Execute();

@@ -8,6 +8,7 @@ namespace kudu
     {
         private BasicCommand mSaveCommand;
         private BasicCommand mResetCommand;
+        private string mLoadedDevice;
 
         /// <summary>
         /// The button mappings of the device connected, as saved last.
@@ -117,8 +118,20 @@ namespace kudu
             Module1.SaveHidMappings(Name, mappings);
         }
 
+        /// <summary>
+        /// Once another device is in use, the mappings read are that device's.
+        /// </summary>
+        internal void FollowDeviceInUse()
+        {
+            if (mLoadedDevice != Name)
+            {
+                Load();
+            }
+        }
+
         private void Load()
         {
+            mLoadedDevice = Name;
             HidControlArray.Clear();
             HidControlsActionArray.Clear();
             foreach (Tuple<uint, string, int> mapping in Module1.LoadHidMappings(Name))

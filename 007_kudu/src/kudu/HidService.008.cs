@@ -48,7 +48,7 @@ namespace kudu
         }
 
         /// <summary>
-        /// The button mappings of the device connected.
+        /// The button mappings of the device in use.
         /// </summary>
         public HidControls HidControlsDevice
         {
@@ -58,6 +58,7 @@ namespace kudu
                 {
                     _hidControls = new HidControls();
                 }
+                _hidControls.FollowDeviceInUse();
                 return _hidControls;
             }
         }

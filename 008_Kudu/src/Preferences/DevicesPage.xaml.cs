@@ -222,8 +222,8 @@ namespace Kudu.Preferences {
 
         /// <summary>
         /// Rollback with false reloads the device block; the list and choice notices that follow
-        /// make the comboboxes read the new values. HidDeviceList, the HID choices and the camera
-        /// get no notice here, so they keep showing their old values.
+        /// make the comboboxes read the new values. The camera gets no notice here, so it keeps
+        /// showing its old values.
         /// </summary>
         private void PhoneService_MediaDevicesChanged() {
             // Called when a device is plugged in or removed.
@@ -239,6 +239,9 @@ namespace Kudu.Preferences {
             NotifyPropertyChanged("SpeakerInChoice");
             NotifyPropertyChanged("PhoneRingOutList");
             NotifyPropertyChanged("PhoneRingOutChoice");
+            NotifyPropertyChanged("HidDeviceList");
+            NotifyPropertyChanged("HeadsetHidDeviceChoice");
+            NotifyPropertyChanged("SpeakerPhoneHidDeviceChoice");
         }
 
         public void UpdateSettings() {
