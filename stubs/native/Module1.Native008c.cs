@@ -529,7 +529,7 @@ internal partial class Module1
     private static bool hidConfiguring;
 
     /// <summary>
-    /// The name of the USB device in use; empty while none is plugged in.
+    /// The name of the USB device in use; empty while none is.
     /// </summary>
     internal static string HidDeviceName()
     {
@@ -538,12 +538,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The USB device in use is a speakerphone; false while none is plugged in.
+    /// The USB device in use is the one chosen as the speakerphone; false while none is in use.
     /// </summary>
     internal static bool IsHidSpeakerPhone()
     {
-        Tuple<string, bool> device = HidDevice();
-        return device != null && device.Item2;
+        return HidDevice() != null && speakerPhoneInUse;
     }
 
     internal static void SetHidConfiguring(bool configuring)
