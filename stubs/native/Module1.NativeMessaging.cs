@@ -95,6 +95,7 @@ internal partial class Module1
         internal string Address;
         internal string Name;
         internal bool ViaXmpp;
+        internal bool HeardFrom;
     }
 
     private static readonly Dictionary<IntPtr, EngineIMSession> imSessions = new Dictionary<IntPtr, EngineIMSession>();
@@ -175,7 +176,7 @@ internal partial class Module1
     /// <summary>
     /// Raiser: a message from the address arrives. With no session open with it, the engine
     /// first offers one, started by the far end, to every IM service; then each session with
-    /// the address hears the message.
+    /// the address hears the message, marked first when it is the first the session receives.
     /// </summary>
     internal static unsafe void RaiseIncomingInstantMessage(string address, string name, bool viaXmpp, string plain, string html)
     {
@@ -190,8 +191,14 @@ internal partial class Module1
         long time = DateTime.Now.Ticks;
         foreach (IntPtr session in InstantMessageSessionsWith(address))
         {
+            bool first;
+            lock (imSessions)
+            {
+                first = !imSessions[session].HeardFrom;
+                imSessions[session].HeardFrom = true;
+            }
             RaiseService<kudu.IMSession.MessageReceivedNativeCallback>((void*)session,
-                callback => callback((alu*)session, (cza*)plainText, (cza*)htmlText, time, false, null));
+                callback => callback((alu*)session, (cza*)plainText, (cza*)htmlText, time, first, null));
         }
         FreeStartupText(plainText);
         FreeStartupText(htmlText);

@@ -147,6 +147,7 @@ namespace kudu
 
         private void Remove()
         {
+            this.QueryItems();
             foreach (ArchiveItem item in this.allItems.ToArray())
             {
                 this.RemoveItem(item);

@@ -47,9 +47,26 @@ namespace kudu
                     return;
                 }
             }
-            IMSession session = new IMSession(this, target, arg.Name, LocalName(arg.ChatAccount, arg.ViaXmpp), false, arg.ViaXmpp);
+            IMSession session = new IMSession(this, target, RemoteName(target, arg.Name), LocalName(arg.ChatAccount, arg.ViaXmpp), false, arg.ViaXmpp);
             Sessions().Add(session);
             raise_IMAdded(session);
+        }
+
+        /// <summary>
+        /// The other party's name: the argument's, or, when it names none, that of the contact
+        /// holding the address.
+        /// </summary>
+        private static string RemoteName(string address, string name)
+        {
+            if (string.IsNullOrEmpty(name) && StartupService.Instance.MyPhoneService != null)
+            {
+                Contact contact = StartupService.Instance.MyPhoneService.MyContactService.lookup(address, false);
+                if (contact != null)
+                {
+                    name = contact.NameToDisplay;
+                }
+            }
+            return name;
         }
 
         /// <summary>

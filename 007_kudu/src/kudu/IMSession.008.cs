@@ -62,8 +62,8 @@ namespace kudu
     /// <summary>
     /// A message from the other party (or, in a group chat, from the participant given).
     /// </summary>
-    private unsafe void OnMessageReceived(alu* session, cza* plain, cza* html, long time, [MarshalAs(UnmanagedType.U1)] bool offline, cve* participant) {
-      this.raise_MessageReceived(this, Module1.ReadNativeString((NativeString*)plain), Module1.ReadNativeString((NativeString*)html), time, offline,
+    private unsafe void OnMessageReceived(alu* session, cza* plain, cza* html, long time, [MarshalAs(UnmanagedType.U1)] bool first, cve* participant) {
+      this.raise_MessageReceived(this, Module1.ReadNativeString((NativeString*)plain), Module1.ReadNativeString((NativeString*)html), time, first,
         participant == null ? null : new ChatParticipant());
     }
 

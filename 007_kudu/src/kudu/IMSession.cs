@@ -342,10 +342,10 @@ namespace kudu
       Ready = 0,
     }
     /// <summary>
-    /// plain and html carry the same message in two forms; the other arguments keep their unnamed
-    /// native names.
+    /// plain and html carry the same message in two forms; first is set for the first message the
+    /// session receives; the other arguments keep their unnamed native names.
     /// </summary>
-    public delegate void MessageReceivedDelegate(IMSession __unnamed000, string plain, string html, long __unnamed003, [MarshalAs(UnmanagedType.U1)] bool __unnamed004, ChatParticipant __unnamed005);
+    public delegate void MessageReceivedDelegate(IMSession __unnamed000, string plain, string html, long __unnamed003, [MarshalAs(UnmanagedType.U1)] bool first, ChatParticipant __unnamed005);
     public delegate void RemoteNotSupportHtmlDelegate();
     public delegate void SendMessageFailureDelegate(FailureReasonEnum p0);
     public delegate void SessionEndedDelegate();

@@ -1,0 +1,77 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using Xunit;
+
+namespace kudu.Tests
+{
+    // An IM session named by its contact, the far end's first message marked first, and an archive
+    // contact removed with all its items, through the services the started phone holds; the
+    // stand-in's raisers play the far end.
+    public class ImSessionNameFirstMessageReceivedFileAndArchiveRemovalTests
+    {
+        static PhoneService Phone()
+        {
+            StartupService service = StartupService.Instance;
+            if (service.State != StartupService.StateEnum.Started)
+            {
+                service.initialize();
+                service.start("someone");
+            }
+            return service.MyPhoneService;
+        }
+
+        static IMSession Open(PhoneService phone, string address)
+        {
+            IMSession session = null;
+            IMService.IMAddedDelegate added = s => session = s;
+            phone.MyIMService.IMAdded += added;
+            phone.MyIMService.NewIMSessionCommand.Execute(new NewImSessionCommandArg(address, true));
+            phone.MyIMService.IMAdded -= added;
+            return session;
+        }
+
+        [Fact]
+        public void ASessionOpenedForAListedContactsAddressCarriesTheContactsName()
+        {
+            PhoneService phone = Phone();
+            ContactModifier olga = phone.MyContactService.NewContact;
+            olga.DisplayName = "Olga Berg";
+            olga.Addresses = new ReadOnlyObservableCollection<ContactAddress>(new ObservableCollection<ContactAddress> { new ContactAddress(AddressTypeEnum.JidAddress, "olga@chat.example") });
+            olga.SaveCommand.Execute(false);
+
+            Assert.Equal("Olga Berg", Open(phone, "olga@chat.example").RemoteDisplayName);
+        }
+
+        [Fact]
+        public void TheFarEndsFirstMessageIsMarkedFirstAndTheNextIsNot()
+        {
+            PhoneService phone = Phone();
+            List<bool> firsts = new List<bool>();
+            IMService.IMAddedDelegate added = s => s.MessageReceived += (x, plain, html, time, first, sender) => firsts.Add(first);
+            phone.MyIMService.IMAdded += added;
+            Module1.RaiseIncomingInstantMessage("pia@example.org", "Pia", true, "hi", "hi");
+            Module1.RaiseIncomingInstantMessage("pia@example.org", "Pia", true, "there?", "there?");
+            phone.MyIMService.IMAdded -= added;
+
+            Assert.Equal(new[] { true, false }, firsts);
+        }
+
+        [Fact]
+        public void RemovingAnArchiveContactRemovesEveryItemAlsoOneSavedAfterItWasSelected()
+        {
+            PhoneService phone = Phone();
+            IMSession session = Open(phone, "vic@example.org");
+            session.SaveCommand.Execute("<p>one</p>");
+            ArchiveContact archived = phone.MyIMArchiveService.ArchiveContacts.Single(c => c.NameToDisplay == "vic@example.org");
+            archived.QueryItemsCommand.Execute();
+            session.SaveCommand.Execute("<p>two</p>");
+
+            archived.RemoveCommand.Execute();
+            phone.MyIMArchiveService.QueryContactsCommand.Execute();
+
+            Assert.Empty(Module1.ArchivedIMConversations("vic@example.org"));
+            Assert.DoesNotContain(phone.MyIMArchiveService.ArchiveContacts, c => c.NameToDisplay == "vic@example.org");
+        }
+    }
+}
