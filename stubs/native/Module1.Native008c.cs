@@ -295,7 +295,8 @@ internal partial class Module1
 
     /// <summary>
     /// Accepts an offered transfer into a folder and answers with its state: streaming, or
-    /// failed (6) for a transfer the engine does not hold.
+    /// failed (6) for a transfer the engine does not hold. Each offered file is made, empty, in
+    /// the folder, where what the far end sends of it is written.
     /// </summary>
     internal static int AcceptFileTransfer(int transfer, string folder)
     {
@@ -308,7 +309,28 @@ internal partial class Module1
             }
             found.Folder = folder;
             found.State = 3;
+            foreach (string file in found.Paths)
+            {
+                System.IO.File.Create(FileTransferItemPath(transfer, file)).Dispose();
+            }
             return found.State;
+        }
+    }
+
+    /// <summary>
+    /// Where a file of the transfer is: for a transfer accepted into a folder, the file of that
+    /// name in the folder; else the path it was offered under.
+    /// </summary>
+    internal static string FileTransferItemPath(int transfer, string file)
+    {
+        lock (fileTransfers)
+        {
+            EngineFileTransfer found;
+            if (fileTransfers.TryGetValue(transfer, out found) && found.Folder != null)
+            {
+                return System.IO.Path.Combine(found.Folder, System.IO.Path.GetFileName(file));
+            }
+            return file;
         }
     }
 

@@ -3,7 +3,7 @@
 // transfer services: plain in-memory state, no network. What the local user does comes back
 // through the callbacks the bridge handed the engine; what only the far end or a server starts
 // (a message, a chat state, a presence, a presence request, a directory's entries, a file
-// transfer's progress or an offered transfer) has a raiser, which a test or a try calls.
+// transfer's progress or bytes, or an offered transfer) has a raiser, which a test or a try calls.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -588,6 +588,28 @@ internal partial class Module1
             }
             RaiseService<kudu.FileTransferRequest.EventHandler_t4>((void*)watcher, callback => callback(bytes));
             RaiseService<kudu.FileTransferItem.EventHandler_t4>((void*)watcher, callback => callback(bytes));
+        }
+    }
+
+    /// <summary>
+    /// Raiser: the address sends bytes of one of the files it offered; each accepted transfer of
+    /// that file from the address writes them on at the end of its file in the chosen folder.
+    /// </summary>
+    internal static void RaiseFileTransferData(string address, string file, byte[] data)
+    {
+        lock (fileTransfers)
+        {
+            foreach (KeyValuePair<int, EngineFileTransfer> transfer in fileTransfers)
+            {
+                if (string.Equals(transfer.Value.Address, address, StringComparison.OrdinalIgnoreCase) && transfer.Value.Folder != null
+                    && transfer.Value.State == 3 && transfer.Value.Paths.Contains(file))
+                {
+                    using (System.IO.FileStream stream = new System.IO.FileStream(FileTransferItemPath(transfer.Key, file), System.IO.FileMode.Append))
+                    {
+                        stream.Write(data, 0, data.Length);
+                    }
+                }
+            }
         }
     }
 

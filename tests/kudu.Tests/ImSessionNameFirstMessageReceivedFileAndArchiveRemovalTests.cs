@@ -1,13 +1,14 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
 using System.Linq;
 using Xunit;
 
 namespace kudu.Tests
 {
-    // An IM session named by its contact, the far end's first message marked first, and an archive
-    // contact removed with all its items, through the services the started phone holds; the
-    // stand-in's raisers play the far end.
+    // An IM session named by its contact, the far end's first message marked first, a received file
+    // written where the user chose, and an archive contact removed with all its items, through the
+    // services the started phone holds; the stand-in's raisers play the far end.
     public class ImSessionNameFirstMessageReceivedFileAndArchiveRemovalTests
     {
         static PhoneService Phone()
@@ -55,6 +56,29 @@ namespace kudu.Tests
             phone.MyIMService.IMAdded -= added;
 
             Assert.Equal(new[] { true, false }, firsts);
+        }
+
+        [Fact]
+        public void AnAcceptedFileIsWrittenWithTheFarEndsBytesAtTheItemsPathInTheChosenFolder()
+        {
+            FileTransferService transfers = Phone().MyFileTransferService;
+            FileTransferRequest offered = null;
+            FileTransferService.FileTransferDelegate heard = request => offered = request;
+            transfers.IncomingFileTransfer += heard;
+            Module1.RaiseIncomingFileTransfer("uma@example.org", "Uma", "notes.txt");
+            transfers.IncomingFileTransfer -= heard;
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+
+            offered.AcceptCommand.Execute(folder);
+            Module1.RaiseFileTransferData("uma@example.org", "notes.txt", new byte[] { 1, 2 });
+            Module1.RaiseFileTransferData("uma@example.org", "notes.txt", new byte[] { 3 });
+            Module1.RaiseFileTransferEnded("uma@example.org", false);
+
+            Assert.Equal(FileTransferRequest.StateEnum.Finished, offered.State);
+            Assert.Equal(Path.Combine(folder, "notes.txt"), offered.FileTransferItems[0].FilePath);
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(offered.FileTransferItems[0].FilePath));
+            Directory.Delete(folder, true);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ namespace kudu
     public partial class FileTransferItem
     {
         private readonly string mFilePath;
+        private readonly int mTransfer;
 
         /// <summary>
         /// One file of a transfer, at the path given.
@@ -15,6 +16,7 @@ namespace kudu
             selfHelper = new FinalizeHelper();
             mNative = NativeObjectHolder.Hold<NativeFileTransferItem>(Module1.CreateService());
             mFilePath = filePath;
+            mTransfer = transfer;
             eventHandler_t4 = new EventHandler_t4(OnProgressUpdated);
             unmanagedPointer = Module1.ListenService<SurFileTransferItem>(mNative.Native, eventHandler_t4);
             eventHandler_t3 = new EventHandler_t3(OnFinished);
@@ -27,13 +29,14 @@ namespace kudu
         }
 
         /// <summary>
-        /// Where the file is read from, or written to once received.
+        /// Where the file is read from, or, once the transfer is accepted into a folder, where the
+        /// engine writes it.
         /// </summary>
         public string FilePath
         {
             get
             {
-                return mFilePath;
+                return Module1.FileTransferItemPath(mTransfer, mFilePath);
             }
         }
 
