@@ -320,6 +320,26 @@ internal partial class Module1
         }
     }
 
+    /// <summary>
+    /// The presence the presence server last told for the address, whatever scheme names it
+    /// here or there; None when it told none.
+    /// </summary>
+    internal static Client.contacts.PresenceData.StatusEnum KnownContactPresence(string address)
+    {
+        string wanted = address == null ? null : address.Substring(address.IndexOf(':') + 1);
+        lock (contactPresences)
+        {
+            foreach (KeyValuePair<string, Client.contacts.PresenceData.StatusEnum> known in contactPresences)
+            {
+                if (string.Equals(known.Key.Substring(known.Key.IndexOf(':') + 1), wanted, StringComparison.OrdinalIgnoreCase))
+                {
+                    return known.Value;
+                }
+            }
+        }
+        return Client.contacts.PresenceData.StatusEnum.None;
+    }
+
     private static unsafe void TellContactPresence(string address, int protocol, Client.contacts.PresenceData.StatusEnum from, Client.contacts.PresenceData.StatusEnum to, string note, bool force)
     {
         std.NativeString* addressText = NewStartupText(address);

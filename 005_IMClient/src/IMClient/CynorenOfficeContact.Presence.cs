@@ -5,7 +5,8 @@ namespace IMClient
   public partial class CynorenOfficeContact
   {
     /// <summary>
-    /// The entity's status as the presence service last reported it; None until a report arrives.
+    /// The entity's status as the presence service held it when the entity was set, then as it
+    /// reports changes; None while it holds none.
     /// </summary>
     Client.contacts.PresenceData.StatusEnum mPresence = Client.contacts.PresenceData.StatusEnum.None;
 

@@ -198,8 +198,10 @@ namespace IMClient
       if (StartupService.Instance.MyFeaturesService.IsFeatureAvailable("presence_available"))
       {
         StartupService.Instance.MyPhoneService.MyPresenceService.EntityPresenceUpdated += Entity_PresenceUpdated;
-        // Presence is first handled one second after the entity is set, on the program's UI
-        // thread.
+        // The presence the program already holds for the contact is read at once, and handled
+        // again one second after the entity is set, on the program's UI thread.
+        mPresence = StartupService.Instance.MyPhoneService.MyPresenceService.PresenceOf(mUri);
+        HandlePresenceChanged();
         Task.Delay(1000).ContinueWith(_ => IMClient.UiDispatcher.BeginInvoke(new Action(HandlePresenceChanged)));
       }
     }

@@ -161,6 +161,14 @@ namespace kudu
         }
 
         /// <summary>
+        /// The presence last heard for the address, as the engine's flags; None when none was.
+        /// </summary>
+        public Client.contacts.PresenceData.StatusEnum PresenceOf(string address)
+        {
+            return Module1.KnownContactPresence(address);
+        }
+
+        /// <summary>
         /// The note published with the presence while the user is idle.
         /// </summary>
         public string GetIdleAsString()
