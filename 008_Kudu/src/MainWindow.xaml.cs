@@ -430,7 +430,7 @@ namespace Kudu {
             // class objects are served from this thread.
             ApiIntegration officeIntegration = StartupService.Instance.MyPhoneService.MyApiService.StartIntegration("IMClient");
             officeIntegration.MakeCallRequested += OfficeIntegration_MakeCallRequested;
-            officeIntegration.ShowRequested += BringToFront;
+            officeIntegration.ShowRequested += OfficeIntegration_ShowRequested;
             CSExeCOMServer.ExeCOMServer.Instance.Run();
 
             mSystemTrayManager = new SystemTrayManager();
@@ -1872,6 +1872,17 @@ namespace Kudu {
                 this.MinimizeToSysTray();
                 e.Cancel = true;
             }
+        }
+
+        /// <summary>
+        /// Office asks for the window with the recent call history: the window comes back from the
+        /// tray to the front, showing the history panel as the Missed Calls button does.
+        /// </summary>
+        private void OfficeIntegration_ShowRequested()
+        {
+            RestoreFromSysTray();
+            BringToFront();
+            this.PanelManager.DisplayMissedCalls();
         }
 
         private void OfficeIntegration_MakeCallRequested(string address, string displayName, bool video)
