@@ -3,7 +3,7 @@
 // transfer services: plain in-memory state, no network. What the local user does comes back
 // through the callbacks the bridge handed the engine; what only the far end or a server starts
 // (a message, a chat state, a presence, a presence request, a directory's entries, a file
-// transfer's progress or an offered transfer) has a raiser, which a test or a try calls.
+// transfer's progress or bytes, or an offered transfer) has a raiser, which a test or a try calls.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -95,6 +95,7 @@ internal partial class Module1
         internal string Address;
         internal string Name;
         internal bool ViaXmpp;
+        internal bool HeardFrom;
     }
 
     private static readonly Dictionary<IntPtr, EngineIMSession> imSessions = new Dictionary<IntPtr, EngineIMSession>();
@@ -175,7 +176,7 @@ internal partial class Module1
     /// <summary>
     /// Raiser: a message from the address arrives. With no session open with it, the engine
     /// first offers one, started by the far end, to every IM service; then each session with
-    /// the address hears the message.
+    /// the address hears the message, marked first when it is the first the session receives.
     /// </summary>
     internal static unsafe void RaiseIncomingInstantMessage(string address, string name, bool viaXmpp, string plain, string html)
     {
@@ -190,8 +191,14 @@ internal partial class Module1
         long time = DateTime.Now.Ticks;
         foreach (IntPtr session in InstantMessageSessionsWith(address))
         {
+            bool first;
+            lock (imSessions)
+            {
+                first = !imSessions[session].HeardFrom;
+                imSessions[session].HeardFrom = true;
+            }
             RaiseService<kudu.IMSession.MessageReceivedNativeCallback>((void*)session,
-                callback => callback((alu*)session, (cza*)plainText, (cza*)htmlText, time, false, null));
+                callback => callback((alu*)session, (cza*)plainText, (cza*)htmlText, time, first, null));
         }
         FreeStartupText(plainText);
         FreeStartupText(htmlText);
@@ -311,6 +318,26 @@ internal partial class Module1
         {
             RaiseToast(online ? kudu.IToast.TypeEnum.OnlinePresence : kudu.IToast.TypeEnum.OfflinePresence, address);
         }
+    }
+
+    /// <summary>
+    /// The presence the presence server last told for the address, whatever scheme names it
+    /// here or there; None when it told none.
+    /// </summary>
+    internal static Client.contacts.PresenceData.StatusEnum KnownContactPresence(string address)
+    {
+        string wanted = address == null ? null : address.Substring(address.IndexOf(':') + 1);
+        lock (contactPresences)
+        {
+            foreach (KeyValuePair<string, Client.contacts.PresenceData.StatusEnum> known in contactPresences)
+            {
+                if (string.Equals(known.Key.Substring(known.Key.IndexOf(':') + 1), wanted, StringComparison.OrdinalIgnoreCase))
+                {
+                    return known.Value;
+                }
+            }
+        }
+        return Client.contacts.PresenceData.StatusEnum.None;
     }
 
     private static unsafe void TellContactPresence(string address, int protocol, Client.contacts.PresenceData.StatusEnum from, Client.contacts.PresenceData.StatusEnum to, string note, bool force)
@@ -581,6 +608,28 @@ internal partial class Module1
             }
             RaiseService<kudu.FileTransferRequest.EventHandler_t4>((void*)watcher, callback => callback(bytes));
             RaiseService<kudu.FileTransferItem.EventHandler_t4>((void*)watcher, callback => callback(bytes));
+        }
+    }
+
+    /// <summary>
+    /// Raiser: the address sends bytes of one of the files it offered; each accepted transfer of
+    /// that file from the address writes them on at the end of its file in the chosen folder.
+    /// </summary>
+    internal static void RaiseFileTransferData(string address, string file, byte[] data)
+    {
+        lock (fileTransfers)
+        {
+            foreach (KeyValuePair<int, EngineFileTransfer> transfer in fileTransfers)
+            {
+                if (string.Equals(transfer.Value.Address, address, StringComparison.OrdinalIgnoreCase) && transfer.Value.Folder != null
+                    && transfer.Value.State == 3 && transfer.Value.Paths.Contains(file))
+                {
+                    using (System.IO.FileStream stream = new System.IO.FileStream(FileTransferItemPath(transfer.Key, file), System.IO.FileMode.Append))
+                    {
+                        stream.Write(data, 0, data.Length);
+                    }
+                }
+            }
         }
     }
 
