@@ -12,7 +12,7 @@ namespace kudu.Tests
         {
             public readonly List<string> Dialled = new List<string>();
             public override void Execute(string number) { Dialled.Add(number); }
-            public override bool CanExecute(string number) { return number.Length > 0; }
+            public override bool CanExecute(string number) { return number != ""; }
         }
 
         sealed class Retry : BasicCommand
@@ -36,7 +36,7 @@ namespace kudu.Tests
             Assert.True(command.CanExecute("100"));
             Assert.False(command.CanExecute(""));
             Assert.False(command.CanExecute(100));
-            Assert.False(command.CanExecute(null));
+            Assert.True(command.CanExecute(null));
 
             var retry = new Retry();
             ((ICommand)retry).Execute("anything");

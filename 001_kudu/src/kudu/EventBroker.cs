@@ -48,7 +48,8 @@ namespace kudu
         }
 
         /// <summary>
-        /// An argument of another type, or none, leaves the command disabled.
+        /// An argument of another type leaves the command disabled; with none, as a menu asks
+        /// before its entry is given an argument, the command's own guard decides.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         bool ICommand.CanExecute(object parameter_)
@@ -57,7 +58,7 @@ namespace kudu
             {
                 return CanExecute(parm_);
             }
-            return false;
+            return parameter_ == null && CanExecute(default(CmdArgType));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
