@@ -134,6 +134,7 @@ internal partial class Module1
         if (previous == CallIncomingRinging || previous == CallVideoIncomingRinging)
         {
             RemoveToast((std.NativeToast*)call.Toast);
+            call.Toast = IntPtr.Zero;
             RaiseAllIncomingStatus(call);
         }
         if (status == CallVideoConnected && previous != CallOnHold)
@@ -216,7 +217,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The call a call toast tells of, or null.
+    /// The call a call toast tells of, or null; a toast taken down tells of none.
     /// </summary>
     internal static unsafe std.NativeConversation* ToastCall(std.NativeToast* toast)
     {
@@ -503,7 +504,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Ends the recording and writes its file: no media flowed, so it is a silent wave file.
+    /// Ends the recording and writes its file: no media flowed, so it is a silent wave file. It is
+    /// told as its folder ending in a separator, its name and its extension with the dot, so that
+    /// the three joined are its path.
     /// </summary>
     internal static unsafe void StopCallRecording(std.NativeConversation* conversation)
     {
@@ -512,13 +515,13 @@ internal partial class Module1
         {
             return;
         }
-        string folder = call.RecordingFolder;
+        string folder = call.RecordingFolder.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
         string file = call.RecordingFile;
         call.RecordingFolder = call.RecordingFile = null;
-        WriteSilentWave(Path.Combine(folder, file + ".wav"));
+        WriteSilentWave(folder + file + ".wav");
         std.NativeString* first = NewStartupText(folder);
         std.NativeString* second = NewStartupText(file);
-        std.NativeString* third = NewStartupText("wav");
+        std.NativeString* third = NewStartupText(".wav");
         try
         {
             foreach (IntPtr holder in ServiceHolders<kudu.ConversationBase.RecordingStoppedDelegate>(conversation))

@@ -199,7 +199,7 @@ namespace kudu.Tests
             Conversation call = Call("sip:alice@example.com");
             var heard = new List<string>();
             call.RecordingStarted += () => heard.Add("started");
-            call.RecordingStopped += (path, file, extension, screenshare) => heard.Add(Path.Combine(path, file + "." + extension));
+            call.RecordingStopped += (path, file, extension, screenshare) => heard.Add(path + file + extension);
             call.StartRecordingFailed += () => heard.Add("failed");
 
             call.StartRecordingCommand.Execute(folder);
