@@ -3,8 +3,10 @@
 // memory, does no networking and answers through the callbacks the bridge connected: a placed call
 // is announced and goes ringing, then connected (the far end answers at once); ending, holding,
 // resuming, transferring, merging, adding a party, recording and pausing the video each come back
-// the same way. No media flows, so a recording is a silent wave file. An incoming call and a refer
-// come only from the far end: RingIncomingCall and RaiseIncomingRefer play it.
+// the same way, and whether a call's address is a contact's is told from the contacts' addresses
+// the contact list handed the engine. No media flows, so a recording is a silent wave file. An
+// incoming call and a refer come only from the far end: RingIncomingCall and RaiseIncomingRefer
+// play it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -570,6 +572,70 @@ internal partial class Module1
     }
 
     private static bool videoPaused;
+
+    /// <summary>
+    /// The addresses that the bridge's is-a-contact callbacks follow, by the callbacks' holders.
+    /// </summary>
+    private static readonly Dictionary<IntPtr, string> contactAddressWatchers = new Dictionary<IntPtr, string>();
+
+    /// <summary>
+    /// Hands the engine a callback that follows whether the address is one of the contacts' it
+    /// holds: it is told at once, and again when a contact with the address is kept.
+    /// </summary>
+    internal static unsafe kudu.IsContactUpdateHandler* WatchIsContact(string address, Delegate callback)
+    {
+        kudu.IsContactUpdateHandler* holder = ListenService<kudu.IsContactUpdateHandler>(null, callback);
+        bool isContact = false;
+        lock (contactPresences)
+        {
+            contactAddressWatchers[(IntPtr)holder] = address;
+            foreach (string contactAddress in watchedAddresses.Keys)
+            {
+                isContact |= SameAddress(contactAddress, address);
+            }
+        }
+        RaiseIsContactUpdated(holder, isContact);
+        return holder;
+    }
+
+    /// <summary>
+    /// The callbacks that follow the address hear that it is a contact's.
+    /// </summary>
+    private static unsafe void TellIsContact(string address)
+    {
+        List<IntPtr> holders = ServiceHolders<kudu.CallInfo.OnIsContactUpdateDelegate>(null);
+        List<IntPtr> matching = new List<IntPtr>();
+        lock (contactPresences)
+        {
+            foreach (IntPtr holder in new List<IntPtr>(contactAddressWatchers.Keys))
+            {
+                if (!holders.Contains(holder))
+                {
+                    contactAddressWatchers.Remove(holder);
+                }
+                else if (SameAddress(contactAddressWatchers[holder], address))
+                {
+                    matching.Add(holder);
+                }
+            }
+        }
+        foreach (IntPtr holder in matching)
+        {
+            RaiseIsContactUpdated((kudu.IsContactUpdateHandler*)holder, true);
+        }
+    }
+
+    /// <summary>
+    /// Two addresses name the same party when they match, any scheme (sip:, tel:) aside.
+    /// </summary>
+    private static bool SameAddress(string first, string second)
+    {
+        if (first == null || second == null)
+        {
+            return false;
+        }
+        return string.Equals(first.Substring(first.IndexOf(':') + 1), second.Substring(second.IndexOf(':') + 1), StringComparison.OrdinalIgnoreCase);
+    }
 
     /// <summary>
     /// Forgets a call that its conversation let go of.

@@ -280,6 +280,7 @@ internal partial class Module1
         {
             TellContactPresence(address, 0, known, known, string.Empty, true);
         }
+        TellIsContact(address);
     }
 
     /// <summary>

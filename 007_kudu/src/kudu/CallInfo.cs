@@ -25,13 +25,18 @@ namespace kudu
         private CallType mType;
         private bool mIsContact;
 
-        internal CallInfo(string address, string addressToDisplay, AddressTypeEnum addressType, CallType type, System.DateTime timeInitiated)
+        /// <summary>
+        /// The engine is handed the is-a-contact callback, which it answers at once from the
+        /// contacts it holds.
+        /// </summary>
+        internal unsafe CallInfo(string address, string addressToDisplay, AddressTypeEnum addressType, CallType type, System.DateTime timeInitiated)
         {
             mAddress = address;
             mAddressToDisplay = addressToDisplay;
             mAddressType = addressType;
             mType = type;
             mTimeInitiated = timeInitiated;
+            Module1.WatchIsContact(address, new OnIsContactUpdateDelegate(OnIsContactUpdate));
         }
 
         public string Address

@@ -13,10 +13,54 @@ namespace kudu
         /// </summary>
         public event AddToContactsReqDelegate AddToContactsReq;
 
+        private IsContactUpdateDelegate mIsContactUpdate;
+        private unsafe IsContactUpdateHandler* mIsContactHandler;
+
         /// <summary>
-        /// The address became, or stopped being, one of a contact's.
+        /// The address became, or stopped being, one of a contact's. The engine follows the
+        /// address while the event has handlers.
         /// </summary>
-        public event IsContactUpdateDelegate IsContactUpdate;
+        public event IsContactUpdateDelegate IsContactUpdate
+        {
+            add
+            {
+                if (mIsContactUpdate == null)
+                {
+                    WatchIsContact(true);
+                }
+                mIsContactUpdate += value;
+            }
+            remove
+            {
+                mIsContactUpdate -= value;
+                if (mIsContactUpdate == null)
+                {
+                    WatchIsContact(false);
+                }
+            }
+        }
+
+        private unsafe void WatchIsContact([MarshalAs(UnmanagedType.U1)] bool watch)
+        {
+            if (mIsContactHandler != null)
+            {
+                Module1.delete(mIsContactHandler, 0u);
+                mIsContactHandler = null;
+            }
+            if (watch)
+            {
+                mIsContactHandler = Module1.WatchIsContact(Address, new CallInfo.OnIsContactUpdateDelegate(OnIsContactUpdate));
+            }
+        }
+
+        private void OnIsContactUpdate([MarshalAs(UnmanagedType.U1)] bool isContact)
+        {
+            IsContactUpdateDelegate handler = mIsContactUpdate;
+            if (handler != null)
+            {
+                handler(isContact);
+            }
+        }
 
         /// <summary>
         /// The address the engine calls.
