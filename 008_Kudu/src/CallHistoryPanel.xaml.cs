@@ -59,6 +59,8 @@ namespace Kudu  {
                 StartupService.Instance.MyPhoneService.MyCallHistoryService.CallHistoryItemRemoved += new CallHistoryItemRemovedDelegate(historyItemRemoved);
 
                 HistoryDataGrid.InitializeSortOrder += new DragDropDataGrid.InitializeSortOrderDelegate(HistoryDataGrid_InitializeSortOrder);
+                // The grid's view shows the call history, which each ended call adds to.
+                this.DataContext = StartupService.Instance.MyPhoneService.MyCallHistoryService.CallHistory;
             }
         }
         #endregion
