@@ -7,6 +7,10 @@ namespace Kudu
     {
         private VideoWindow mVideoWindow;
 
+        /// <summary>
+        /// A window opened anew sends the own video of a video call again, which the last one's
+        /// close paused.
+        /// </summary>
         public void OpenVideo()
         {
             if (mVideoWindow == null)
@@ -14,6 +18,7 @@ namespace Kudu
                 mVideoWindow = new VideoWindow();
                 mVideoWindow.Closing += (sender, e) => mVideoWindow = null;
                 mVideoWindow.Show();
+                kudu.StartupService.Instance.MyPhoneService.MyConversationService.ResumeVideoCommand.Execute();
             }
             mVideoWindow.Activate();
         }

@@ -562,11 +562,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Stops or restarts sending the own video; the local video service hears of it. A video
-    /// call that connects sends it again.
+    /// Stops or restarts sending the own video; the local video service hears of a change. A
+    /// video call that connects sends it again.
     /// </summary>
     internal static unsafe void PauseVideo(bool paused)
     {
+        if (videoPaused == paused)
+        {
+            return;
+        }
         videoPaused = paused;
         RaiseService<kudu.LocalVideoService.SendingMyVideoDelegate>(null, callback => callback(!paused));
     }

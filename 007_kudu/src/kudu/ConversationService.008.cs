@@ -10,6 +10,7 @@ namespace kudu
         private Command<string> mAudioConversationCommand;
         private Command<string> mVideoConversationCommand;
         private BasicCommand mPauseVideoCommand;
+        private BasicCommand mResumeVideoCommand;
         private CallOptions mOptions;
         private Conversation mConferenceTarget;
 
@@ -57,6 +58,23 @@ namespace kudu
                     mPauseVideoCommand = new GuardedCommand(() => Module1.PauseVideo(true), () => LiveConversation != null);
                 }
                 return mPauseVideoCommand;
+            }
+        }
+
+        /// <summary>
+        /// Sends the own video of the live video call again, as the video window does when it
+        /// opens again after its close paused it.
+        /// </summary>
+        public BasicCommand ResumeVideoCommand
+        {
+            get
+            {
+                if (mResumeVideoCommand == null)
+                {
+                    mResumeVideoCommand = new GuardedCommand(() => Module1.PauseVideo(false),
+                        () => LiveConversation != null && LiveConversation.ConnectionStatus == Conversation.ConnectionStatusEnum.VIDEO_CONNECTED);
+                }
+                return mResumeVideoCommand;
             }
         }
 
