@@ -118,6 +118,17 @@ namespace Kudu
             DataTemplate myDataTemplate = myContentPresenter.ContentTemplate;
 
             mDialAddress = myDataTemplate.FindName("DialAddress", myContentPresenter) as RedialTextBox;
+            // The transfer and invite parts act on the address in the box; a quick-transfer entry
+            // chosen goes into it.
+            mQuickTransferTargets = myDataTemplate.FindName("QuickTransferTargets", myContentPresenter) as ComboBox;
+            mQuickTransferTargets.SelectionChanged -= OnQuickTransferTargetSelected;
+            mQuickTransferTargets.SelectionChanged += OnQuickTransferTargetSelected;
+            Button transferConfirm = myDataTemplate.FindName("TransferConfirm", myContentPresenter) as Button;
+            transferConfirm.Click -= OnTransferConfirmClicked;
+            transferConfirm.Click += OnTransferConfirmClicked;
+            Button inviteConfirm = myDataTemplate.FindName("InviteConfirm", myContentPresenter) as Button;
+            inviteConfirm.Click -= OnInviteConfirmClicked;
+            inviteConfirm.Click += OnInviteConfirmClicked;
             // A call created for conferencing whose first participant is still being called starts
             // out showing the conference buttons.
             UpdatePanelButtonsStartedForConferencing();
@@ -219,12 +230,43 @@ namespace Kudu
 
         /// <summary>
         /// The transfer UI is driven by raising a Click on the template's TransferButton, which
-        /// triggers the storyboards bound in the template.
+        /// triggers the storyboards bound in the template. It offers the quick-transfer entries as
+        /// they stand now, the default one first and chosen.
         /// </summary>
         private void TransferExecuted(object sender,
                                       ExecutedRoutedEventArgs e)
         {
+            kudu.QuickTransferEntryList targets = kudu.QuickTransferEntryList.TransferTargets(StartupService.Instance.MyPhoneService.MyPreferences.Settings);
+            mQuickTransferTargets.ItemsSource = targets;
+            mQuickTransferTargets.SelectedIndex = targets.Count > 0 && targets[0].Default ? 0 : -1;
             ManualStartAnimation("CallControlButtonsHorizontal", "TransferButton", new RoutedEventArgs(Button.ClickEvent));            
+        }
+
+        private void OnQuickTransferTargetSelected(object sender, SelectionChangedEventArgs e)
+        {
+            kudu.QuickTransferEntry entry = mQuickTransferTargets.SelectedItem as kudu.QuickTransferEntry;
+            if (entry != null)
+            {
+                mDialAddress.ClearDialNumber();
+                mDialAddress.Text = entry.Number;
+            }
+        }
+
+        /// <summary>
+        /// Transfers the call to the address in the box.
+        /// </summary>
+        private void OnTransferConfirmClicked(object sender, RoutedEventArgs e)
+        {
+            (this.DataContext as kudu.Conversation).TransferCommand.Execute(mDialAddress.GetDialNumber());
+        }
+
+        /// <summary>
+        /// Calls the address in the box to add its party to the call.
+        /// </summary>
+        private void OnInviteConfirmClicked(object sender, RoutedEventArgs e)
+        {
+            (this.DataContext as kudu.Conversation).CallAndAddParticipantCommand.Execute(mDialAddress.GetDialNumber());
+            mDialAddress.ClearDialNumber();
         }
 
         /// <summary>
@@ -343,6 +385,7 @@ namespace Kudu
         private bool relatedParticipantStatusUpdated = false;
 
         private RedialTextBox mDialAddress;
+        private ComboBox mQuickTransferTargets;
 
         /// <summary>
         /// Moves every event subscription from the old conversation to the new one. Handlers left

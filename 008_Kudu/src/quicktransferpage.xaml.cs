@@ -14,6 +14,24 @@ namespace kudu
         public QuickTransferEntryList() : base()
         {
         }
+
+        /// <summary>
+        /// The entries the Quick Transfer page keeps in the settings, the default one first, as a
+        /// call's transfer offers them.
+        /// </summary>
+        public static QuickTransferEntryList TransferTargets(SettingBlock settings)
+        {
+            SettingBlock quickTransfer = settings["preferences"]["quickTransfer"];
+            ObservableCollection<string> names = quickTransfer["quickTransferNames"].StringListSetting;
+            ObservableCollection<string> addresses = quickTransfer["quickTransferAddresses"].StringListSetting;
+            ObservableCollection<bool> defaults = quickTransfer["quickTransferAsDefault"].BoolListSetting;
+            QuickTransferEntryList targets = new QuickTransferEntryList();
+            for (int i = 0; i < names.Count; i++)
+            {
+                targets.Insert(defaults[i] ? 0 : targets.Count, new QuickTransferEntry(names[i], addresses[i], defaults[i]));
+            }
+            return targets;
+        }
     }
 }
 
