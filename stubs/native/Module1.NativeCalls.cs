@@ -3,8 +3,10 @@
 // memory, does no networking and answers through the callbacks the bridge connected: a placed call
 // is announced and goes ringing, then connected (the far end answers at once); ending, holding,
 // resuming, transferring, merging, adding a party, recording and pausing the video each come back
-// the same way. No media flows, so a recording is a silent wave file. An incoming call and a refer
-// come only from the far end: RingIncomingCall and RaiseIncomingRefer play it.
+// the same way, and whether a call's address is a contact's is told from the contacts' addresses
+// the contact list handed the engine. No media flows, so a recording is a silent wave file. An
+// incoming call and a refer come only from the far end: RingIncomingCall and RaiseIncomingRefer
+// play it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -134,6 +136,7 @@ internal partial class Module1
         if (previous == CallIncomingRinging || previous == CallVideoIncomingRinging)
         {
             RemoveToast((std.NativeToast*)call.Toast);
+            call.Toast = IntPtr.Zero;
             RaiseAllIncomingStatus(call);
         }
         if (status == CallVideoConnected && previous != CallOnHold)
@@ -217,7 +220,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The call a call toast tells of, or null.
+    /// The call a call toast tells of, or null; a toast taken down tells of none.
     /// </summary>
     internal static unsafe std.NativeConversation* ToastCall(std.NativeToast* toast)
     {
@@ -504,7 +507,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Ends the recording and writes its file: no media flowed, so it is a silent wave file.
+    /// Ends the recording and writes its file: no media flowed, so it is a silent wave file. It is
+    /// told as its folder ending in a separator, its name and its extension with the dot, so that
+    /// the three joined are its path.
     /// </summary>
     internal static unsafe void StopCallRecording(std.NativeConversation* conversation)
     {
@@ -513,13 +518,13 @@ internal partial class Module1
         {
             return;
         }
-        string folder = call.RecordingFolder;
+        string folder = call.RecordingFolder.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
         string file = call.RecordingFile;
         call.RecordingFolder = call.RecordingFile = null;
-        WriteSilentWave(Path.Combine(folder, file + ".wav"));
+        WriteSilentWave(folder + file + ".wav");
         std.NativeString* first = NewStartupText(folder);
         std.NativeString* second = NewStartupText(file);
-        std.NativeString* third = NewStartupText("wav");
+        std.NativeString* third = NewStartupText(".wav");
         try
         {
             foreach (IntPtr holder in ServiceHolders<kudu.ConversationBase.RecordingStoppedDelegate>(conversation))
@@ -558,16 +563,84 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Stops or restarts sending the own video; the local video service hears of it. A video
-    /// call that connects sends it again.
+    /// Stops or restarts sending the own video; the local video service hears of a change. A
+    /// video call that connects sends it again.
     /// </summary>
     internal static unsafe void PauseVideo(bool paused)
     {
+        if (videoPaused == paused)
+        {
+            return;
+        }
         videoPaused = paused;
         RaiseService<kudu.LocalVideoService.SendingMyVideoDelegate>(null, callback => callback(!paused));
     }
 
     private static bool videoPaused;
+
+    /// <summary>
+    /// The addresses that the bridge's is-a-contact callbacks follow, by the callbacks' holders.
+    /// </summary>
+    private static readonly Dictionary<IntPtr, string> contactAddressWatchers = new Dictionary<IntPtr, string>();
+
+    /// <summary>
+    /// Hands the engine a callback that follows whether the address is one of the contacts' it
+    /// holds: it is told at once, and again when a contact with the address is kept.
+    /// </summary>
+    internal static unsafe kudu.IsContactUpdateHandler* WatchIsContact(string address, Delegate callback)
+    {
+        kudu.IsContactUpdateHandler* holder = ListenService<kudu.IsContactUpdateHandler>(null, callback);
+        bool isContact = false;
+        lock (contactPresences)
+        {
+            contactAddressWatchers[(IntPtr)holder] = address;
+            foreach (string contactAddress in watchedAddresses.Keys)
+            {
+                isContact |= SameAddress(contactAddress, address);
+            }
+        }
+        RaiseIsContactUpdated(holder, isContact);
+        return holder;
+    }
+
+    /// <summary>
+    /// The callbacks that follow the address hear that it is a contact's.
+    /// </summary>
+    private static unsafe void TellIsContact(string address)
+    {
+        List<IntPtr> holders = ServiceHolders<kudu.CallInfo.OnIsContactUpdateDelegate>(null);
+        List<IntPtr> matching = new List<IntPtr>();
+        lock (contactPresences)
+        {
+            foreach (IntPtr holder in new List<IntPtr>(contactAddressWatchers.Keys))
+            {
+                if (!holders.Contains(holder))
+                {
+                    contactAddressWatchers.Remove(holder);
+                }
+                else if (SameAddress(contactAddressWatchers[holder], address))
+                {
+                    matching.Add(holder);
+                }
+            }
+        }
+        foreach (IntPtr holder in matching)
+        {
+            RaiseIsContactUpdated((kudu.IsContactUpdateHandler*)holder, true);
+        }
+    }
+
+    /// <summary>
+    /// Two addresses name the same party when they match, any scheme (sip:, tel:) aside.
+    /// </summary>
+    private static bool SameAddress(string first, string second)
+    {
+        if (first == null || second == null)
+        {
+            return false;
+        }
+        return string.Equals(first.Substring(first.IndexOf(':') + 1), second.Substring(second.IndexOf(':') + 1), StringComparison.OrdinalIgnoreCase);
+    }
 
     /// <summary>
     /// Forgets a call that its conversation let go of.
