@@ -6,22 +6,12 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Xunit;
+using static kudu.Tests.StartedPhone;
 
 namespace kudu.Tests
 {
     public class AccountTabsStatusAndResetTests
     {
-        private static PhoneService Phone()
-        {
-            StartupService service = StartupService.Instance;
-            if (service.State != StartupService.StateEnum.Started)
-            {
-                service.initialize();
-                service.start("someone");
-            }
-            return service.MyPhoneService;
-        }
-
         /// <summary>
         /// What a SIP account tab binds, read from its XAML and code: for each box, the setting
         /// node its constructor hands it, the node's property its binding names, and the binding.

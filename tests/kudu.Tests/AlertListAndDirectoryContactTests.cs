@@ -6,30 +6,17 @@ using System.Linq;
 using System.Reflection;
 using kudu;
 using Xunit;
+using static kudu.Tests.StartedPhone;
 
 namespace kudu.Tests
 {
     // The contact menu's alert list entries and the directory's "Add as contact", as Kudu.exe runs
-    // them on the started phone's contacts. Kudu.exe is loaded from its bytes: its name differs
-    // from the bridge's kudu.dll only in case.
+    // them on the started phone's contacts.
     public class AlertListAndDirectoryContactTests
     {
-        static readonly Assembly Kudu = Assembly.Load(File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(AlertListAndDirectoryContactTests).Assembly.Location), "Kudu.exe")));
-
-        static PhoneService Phone()
-        {
-            StartupService service = StartupService.Instance;
-            if (service.State != StartupService.StateEnum.Started)
-            {
-                service.initialize();
-                service.start("someone");
-            }
-            return service.MyPhoneService;
-        }
-
         static object Call(string type, string method, params object[] arguments)
         {
-            return Kudu.GetType(type, true).GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, arguments);
+            return KuduExe.GetType(type, true).GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, arguments);
         }
 
         [Fact]

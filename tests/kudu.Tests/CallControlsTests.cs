@@ -6,6 +6,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Input;
 using Xunit;
+using static kudu.Tests.StartedPhone;
 
 namespace kudu.Tests
 {
@@ -13,17 +14,6 @@ namespace kudu.Tests
     // quick-transfer entry, the names in the history and the video window reopened.
     public class CallControlsTests
     {
-        static PhoneService Phone()
-        {
-            StartupService service = StartupService.Instance;
-            if (service.State != StartupService.StateEnum.Started)
-            {
-                service.initialize();
-                service.start("someone");
-            }
-            return service.MyPhoneService;
-        }
-
         static Contact SaveContact(PhoneService phone, string name, string address)
         {
             ContactModifier modifier = phone.MyContactService.NewContact;
@@ -72,8 +62,7 @@ namespace kudu.Tests
             quickTransfer["quickTransferNames"].StringListSetting = new ObservableCollection<string> { "Desk", "Reception" };
             quickTransfer["quickTransferAddresses"].StringListSetting = new ObservableCollection<string> { "sip:desk@example.com", "sip:reception@example.com" };
             quickTransfer["quickTransferAsDefault"].BoolListSetting = new ObservableCollection<bool> { false, true };
-            Assembly kuduExe = Assembly.Load(File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(typeof(CallControlsTests).Assembly.Location), "Kudu.exe")));
-            IList targets = (IList)kuduExe.GetType("kudu.QuickTransferEntryList", true).GetMethod("TransferTargets").Invoke(null, new object[] { phone.MyPreferences.Settings });
+            IList targets = (IList)KuduExe.GetType("kudu.QuickTransferEntryList", true).GetMethod("TransferTargets").Invoke(null, new object[] { phone.MyPreferences.Settings });
             Func<int, string> number = i => (string)targets[i].GetType().GetProperty("Number").GetValue(targets[i]);
             Assert.Equal(new[] { "sip:reception@example.com", "sip:desk@example.com" }, new[] { number(0), number(1) });
 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using Client.contacts;
 using Xunit;
+using static kudu.Tests.StartedPhone;
 
 namespace kudu.Tests
 {
@@ -12,17 +13,6 @@ namespace kudu.Tests
     // phone holds; the stand-in's raisers play the far end and the servers.
     public class ImPresenceContactTests
     {
-        static PhoneService Phone()
-        {
-            StartupService service = StartupService.Instance;
-            if (service.State != StartupService.StateEnum.Started)
-            {
-                service.initialize();
-                service.start("someone");
-            }
-            return service.MyPhoneService;
-        }
-
         static Account XmppAccount(PhoneService phone)
         {
             Account account = phone.MyAccountService.Accounts.FirstOrDefault(a => a.AccountProtocol == Account.AccountProtocolEnum.XMPP);

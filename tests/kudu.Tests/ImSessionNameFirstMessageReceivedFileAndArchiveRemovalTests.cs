@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using Xunit;
+using static kudu.Tests.StartedPhone;
 
 namespace kudu.Tests
 {
@@ -11,17 +12,6 @@ namespace kudu.Tests
     // services the started phone holds; the stand-in's raisers play the far end.
     public class ImSessionNameFirstMessageReceivedFileAndArchiveRemovalTests
     {
-        static PhoneService Phone()
-        {
-            StartupService service = StartupService.Instance;
-            if (service.State != StartupService.StateEnum.Started)
-            {
-                service.initialize();
-                service.start("someone");
-            }
-            return service.MyPhoneService;
-        }
-
         static IMSession Open(PhoneService phone, string address)
         {
             IMSession session = null;
