@@ -19,6 +19,7 @@ namespace MeltaFen.ExternalContactFactories.Tests
     public class FormatPagesExportAndOutlookStorageTests : IDisposable
     {
         private static readonly string Here = Path.GetDirectoryName(typeof(FormatPagesExportAndOutlookStorageTests).Assembly.Location);
+        private static readonly Assembly KuduExe = Assembly.Load(File.ReadAllBytes(Path.Combine(Here, "Kudu.exe")));
         private static object sFactories;
         private readonly string mDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "formats-" + Guid.NewGuid().ToString("N"))).FullName;
 
@@ -64,15 +65,15 @@ namespace MeltaFen.ExternalContactFactories.Tests
         {
             XNamespace ns = "http://schemas.microsoft.com/winfx/2006/xaml/presentation";
             int index = Page(wizard + "SelectFormat").Descendants(ns + "ListBoxItem").Select(e => (string)e.Attribute("Content")).ToList().IndexOf(label);
-            Assembly kudu = Assembly.Load(File.ReadAllBytes(Path.Combine(Here, "Kudu.exe")));
-            Type formats = kudu.GetType("Kudu." + wizard + "Contacts." + wizard + "Formats", true);
+            Type formats = KuduExe.GetType("Kudu." + wizard + "Contacts." + wizard + "Formats", true);
             return (T)formats.GetMethod("FormatOf", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { index });
         }
 
-        // The Outlook field the file page chooses when the user chooses none.
-        private static string DefaultOutlookField()
+        // The Outlook field the file page offers and chooses when the user chooses none.
+        private static string DefaultOutlookField(string page)
         {
-            XElement fields = Page("ImportSelectFile").Descendants().Single(e => (string)e.Attribute(XName.Get("Name", "http://schemas.microsoft.com/winfx/2006/xaml")) == "OutlookFields");
+            XElement fields = Page(page).Descendants().Single(e => (string)e.Attribute(XName.Get("Name", "http://schemas.microsoft.com/winfx/2006/xaml")) == "OutlookFields");
+            Assert.Equal("{x:Static factories:Utilities.AddressableOutlookFields}", (string)fields.Attribute("ItemsSource"));
             return Utilities.AddressableOutlookFields[(int)fields.Attribute("SelectedIndex")].ToString();
         }
 
@@ -142,7 +143,7 @@ namespace MeltaFen.ExternalContactFactories.Tests
             Assert.Contains("Vera Lind", VCardNames(vCards));
             vera.RemoveCommand.Execute(false);
             Assert.Equal("True 1", Import(contacts, "vCard", Path.Combine(vCards, "Vera Lind.vcf"), ""));
-            Assert.Equal("Vera Lind", contacts.lookup("5558001", false).DisplayName);
+            Assert.Equal("Vera Lind", Assert.Single(contacts.lookupMultiple("5558001", false)).DisplayName);
             Assert.Equal(ImportContactsCommandArg.FormatEnum.CSV, FormatOf<ImportContactsCommandArg.FormatEnum>("Import", "Comma separated values (CSV)"));
 
             Store profile = new Application().GetNamespace("MAPI").Stores.Cast<Store>().Single(s => s.FilePath == null);
@@ -150,11 +151,11 @@ namespace MeltaFen.ExternalContactFactories.Tests
             otto.FullName = "Otto Berg";
             otto.BusinessTelephoneNumber = "5558002";
             otto.Save();
-            Assert.StartsWith("True", Import(contacts, "Microsoft Outlook", profile.StoreID, DefaultOutlookField()));
+            Assert.StartsWith("True", Import(contacts, "Microsoft Outlook", profile.StoreID, DefaultOutlookField("ImportSelectFile")));
             Assert.Equal("Otto Berg", contacts.lookup("5558002", false).DisplayName);
 
             string pst = Path.Combine(mDir, "out.pst");
-            Assert.StartsWith("True", Export(contacts, "Microsoft Outlook", pst, DefaultOutlookField()));
+            Assert.StartsWith("True", Export(contacts, "Microsoft Outlook", pst, DefaultOutlookField("ExportSelectFile")));
             Store written = new Application().GetNamespace("MAPI").Stores.Cast<Store>().Single(s => s.FilePath == pst);
             string[] names = written.GetRootFolder().Folders.Cast<MAPIFolder>().Single().Items.Cast<ContactItem>().Select(c => c.FullName).ToArray();
             Assert.Contains("Vera Lind", names);
@@ -170,12 +171,12 @@ namespace MeltaFen.ExternalContactFactories.Tests
             Assert.StartsWith("True", Export(contacts, "vCard", Directory.CreateDirectory(Path.Combine(mDir, "first")).FullName, ""));
 
             kai.RemoveCommand.Execute(false);
+            Assert.Null(contacts.lookup("5558200", false));
             string second = Directory.CreateDirectory(Path.Combine(mDir, "second")).FullName;
             Assert.StartsWith("True", Export(contacts, "vCard", second, ""));
 
             Assert.Contains("Ida Ros", VCardNames(second));
             Assert.DoesNotContain("Kai Moss", VCardNames(second));
-            Assert.Null(contacts.lookup("5558200", false));
         }
 
         // Outlook's contacts reach the Outlook source through 004's MAPI index, which runs on
@@ -201,6 +202,7 @@ namespace MeltaFen.ExternalContactFactories.Tests
             OutlookUpdates(outlook, () => outlook.addContact("olga", entry));
             Contact olga = contacts.lookup("5558100", false);
             Assert.Contains(olga, contacts.MyFlatContacts.Contacts);
+            Assert.Equal("olga", olga.Id);
             OutlookUpdates(outlook, () => entry.setStringProperty(DbContact.StringPropertyEnum.CONTACT_SORT_KEY, "Olga Sandberg"));
             Assert.Equal("Olga Sandberg", olga.DisplayName);
 

@@ -377,14 +377,17 @@ namespace kudu
                         listed = null;
                     }
                 }
-                SaveContact(ModifierOf(dbContact, listed), true);
                 if (listed == null)
                 {
+                    // A contact of the storage is known by its handle there, as the Outlook item is.
+                    listed = new Contact(this, handle);
+                    MyFlatContacts.AddContact(listed);
                     lock (m_sourceContacts)
                     {
-                        m_sourceContacts[handle] = MyFlatContacts.Contacts[MyFlatContacts.Contacts.Count - 1];
+                        m_sourceContacts[handle] = listed;
                     }
                 }
+                SaveContact(ModifierOf(dbContact, listed), true);
             }
             List<string> previous;
             lock (m_updatedHandles)
@@ -413,17 +416,7 @@ namespace kudu
         /// </summary>
         internal void SyncSourceContact(Contact contact)
         {
-            List<string> handles = new List<string>();
-            lock (m_sourceContacts)
-            {
-                foreach (KeyValuePair<string, Contact> fromSource in m_sourceContacts)
-                {
-                    if (ReferenceEquals(fromSource.Value, contact))
-                    {
-                        handles.Add(fromSource.Key);
-                    }
-                }
-            }
+            List<string> handles = HandlesOf(contact);
             List<DbContactSource> sources;
             lock (m_contactSources)
             {
@@ -448,6 +441,25 @@ namespace kudu
                     source.RequestSync();
                 }
             }
+        }
+
+        /// <summary>
+        /// The handles under which the sources hold the list's contact.
+        /// </summary>
+        private List<string> HandlesOf(Contact contact)
+        {
+            List<string> handles = new List<string>();
+            lock (m_sourceContacts)
+            {
+                foreach (KeyValuePair<string, Contact> fromSource in m_sourceContacts)
+                {
+                    if (ReferenceEquals(fromSource.Value, contact))
+                    {
+                        handles.Add(fromSource.Key);
+                    }
+                }
+            }
+            return handles;
         }
 
         private void NewGroup(string name)
@@ -518,6 +530,12 @@ namespace kudu
 
         internal void RemoveContact(Contact contact, [MarshalAs(UnmanagedType.U1)] bool moreToFollow)
         {
+            // The copies an export left in the file formats' sources go with it, so no lookup names it.
+            foreach (string handle in HandlesOf(contact))
+            {
+                getContactSource(ContactFactorySourceEnum.CSV).removeContact(handle);
+                getContactSource(ContactFactorySourceEnum.VCARD).removeContact(handle);
+            }
             foreach (ContactGroup group in MyContactTree.Groups)
             {
                 group.RemoveContact(contact);
