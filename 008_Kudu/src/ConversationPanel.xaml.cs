@@ -266,7 +266,6 @@ namespace Kudu
         private void OnInviteConfirmClicked(object sender, RoutedEventArgs e)
         {
             (this.DataContext as kudu.Conversation).CallAndAddParticipantCommand.Execute(mDialAddress.GetDialNumber());
-            mDialAddress.ClearDialNumber();
         }
 
         /// <summary>

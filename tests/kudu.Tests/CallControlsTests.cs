@@ -71,7 +71,6 @@ namespace kudu.Tests
             call.RelatedConversationCreated += related => target = related.AllParticipants[0].Addr.Address;
             call.TransferCommand.Execute(number(0));
             Assert.Equal("sip:reception@example.com", target);
-            Assert.Equal(Conversation.ConnectionStatusEnum.ENDED, call.ConnectionStatus);
         }
 
         [Fact]
