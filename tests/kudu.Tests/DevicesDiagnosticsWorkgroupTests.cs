@@ -45,8 +45,10 @@ namespace kudu.Tests
                 Assert.Contains("Desk Speakerphone", Devices()[list].StringListSetting);
             }
 
+            Phone().MyHidService.HidControlsDevice.add(9u, "Mute", HidControl.Action.MuteOn);
             Choose("speakerPhoneHidDeviceChoice", "Desk Speakerphone");
             Assert.Equal("Desk Speakerphone", Phone().MyHidService.HidControlsDevice.Name);
+            Assert.Empty(Phone().MyHidService.HidControlsDevice.Controls);
             Assert.True(Phone().MyHidService.IsInSpeakerPhoneMode);
             Assert.True(Phone().IsSpeakerEnabled);
 
@@ -83,6 +85,8 @@ namespace kudu.Tests
         public void SendingDiagnosticsCopiesTheLogFilesToTheSupportServerAndFailsWithNone()
         {
             DiagnosticService diagnostics = Phone().MyDiagnosticService;
+            if (Directory.Exists(Module1.SupportServerFolder))
+                Directory.Delete(Module1.SupportServerFolder, true);
             var results = new List<string>();
             LogFileUploadCompleteDelegate complete = (success, result) => results.Add(success + " " + result);
             diagnostics.LogFileUploadComplete += complete;

@@ -11,7 +11,7 @@ namespace kudu
         private string mLoadedDevice;
 
         /// <summary>
-        /// The button mappings of the device connected, as saved last.
+        /// The button mappings of the device in use, as saved last.
         /// </summary>
         internal HidControls()
         {
@@ -23,7 +23,7 @@ namespace kudu
         }
 
         /// <summary>
-        /// The name of the device connected; empty when none is.
+        /// The name of the device in use; empty when none is.
         /// </summary>
         public string Name
         {
