@@ -327,12 +327,11 @@ internal partial class Module1
     /// </summary>
     internal static Client.contacts.PresenceData.StatusEnum KnownContactPresence(string address)
     {
-        string wanted = address == null ? null : address.Substring(address.IndexOf(':') + 1);
         lock (contactPresences)
         {
             foreach (KeyValuePair<string, Client.contacts.PresenceData.StatusEnum> known in contactPresences)
             {
-                if (string.Equals(known.Key.Substring(known.Key.IndexOf(':') + 1), wanted, StringComparison.OrdinalIgnoreCase))
+                if (SameAddress(known.Key, address))
                 {
                     return known.Value;
                 }

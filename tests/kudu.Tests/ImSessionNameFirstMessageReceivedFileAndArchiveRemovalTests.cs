@@ -12,12 +12,12 @@ namespace kudu.Tests
     // services the started phone holds; the stand-in's raisers play the far end.
     public class ImSessionNameFirstMessageReceivedFileAndArchiveRemovalTests
     {
-        static IMSession Open(PhoneService phone, string address)
+        static IMSession Open(PhoneService phone, Command<NewImSessionCommandArg> command, string address)
         {
             IMSession session = null;
             IMService.IMAddedDelegate added = s => session = s;
             phone.MyIMService.IMAdded += added;
-            phone.MyIMService.NewIMSessionCommand.Execute(new NewImSessionCommandArg(address, true));
+            command.Execute(new NewImSessionCommandArg(address, true));
             phone.MyIMService.IMAdded -= added;
             return session;
         }
@@ -31,7 +31,7 @@ namespace kudu.Tests
             olga.Addresses = new ReadOnlyObservableCollection<ContactAddress>(new ObservableCollection<ContactAddress> { new ContactAddress(AddressTypeEnum.JidAddress, "olga@chat.example") });
             olga.SaveCommand.Execute(false);
 
-            Assert.Equal("Olga Berg", Open(phone, "olga@chat.example").RemoteDisplayName);
+            Assert.Equal("Olga Berg", Open(phone, phone.MyContactService.lookup("olga@chat.example", false).MessageCommand, "olga@chat.example").RemoteDisplayName);
         }
 
         [Fact]
@@ -59,6 +59,7 @@ namespace kudu.Tests
             transfers.IncomingFileTransfer -= heard;
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "notes.txt"), new byte[] { 9 });
 
             offered.AcceptCommand.Execute(folder);
             Module1.RaiseFileTransferData("uma@example.org", "notes.txt", new byte[] { 1, 2 });
@@ -75,7 +76,7 @@ namespace kudu.Tests
         public void RemovingAnArchiveContactRemovesEveryItemAlsoOneSavedAfterItWasSelected()
         {
             PhoneService phone = Phone();
-            IMSession session = Open(phone, "vic@example.org");
+            IMSession session = Open(phone, phone.MyIMService.NewIMSessionCommand, "vic@example.org");
             session.SaveCommand.Execute("<p>one</p>");
             ArchiveContact archived = phone.MyIMArchiveService.ArchiveContacts.Single(c => c.NameToDisplay == "vic@example.org");
             archived.QueryItemsCommand.Execute();
