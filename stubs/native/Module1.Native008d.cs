@@ -169,8 +169,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Starts the phone for the user once the service is initialised, and Office integration is
-    /// ready; from any other state the start fails.
+    /// Starts the phone for the user once the service is initialised, reports the phone's status,
+    /// and Office integration is ready; from any other state the start fails.
     /// </summary>
     internal static unsafe void StartStartupService(dqm* service, string user)
     {
@@ -187,6 +187,7 @@ internal partial class Module1
         if (started)
         {
             RaiseService<kudu.PhoneService.StartedCallback>(null, callback => callback());
+            ReportPhoneStatus();
             LoadContactsAndPresences();
             RaiseStartup<kudu.StartupService.StartedCallback>(engine, callback => callback());
             OfficeIntegrationStateChanged(true);

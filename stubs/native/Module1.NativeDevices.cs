@@ -109,7 +109,8 @@ internal partial class Module1
 
     /// <summary>
     /// Writes the plugged devices into each device list of the settings and the devices in use
-    /// into their choices, as values kept (committed), so a rollback reads them.
+    /// into their choices, as values kept (committed) and as the engine's own, so a rollback and
+    /// Reset to Default read them.
     /// </summary>
     private static void PublishDevices()
     {
@@ -131,12 +132,12 @@ internal partial class Module1
             foreach (string list in deviceLists)
             {
                 devices[list].StringListSetting = new System.Collections.ObjectModel.ObservableCollection<string>(names);
-                devices[list].CommitCommand.Execute();
+                devices[list].CommitAsDefault();
             }
             foreach (KeyValuePair<string, string> choice in choices)
             {
                 devices[choice.Key].StringSetting = choice.Value;
-                devices[choice.Key].CommitCommand.Execute();
+                devices[choice.Key].CommitAsDefault();
             }
         }
     }

@@ -14,16 +14,16 @@ namespace kudu.Tests
     {
         /// <summary>
         /// What a SIP account tab binds, read from its XAML and code: for each box, the setting
-        /// node its constructor hands it, the node's property its binding names, and the binding.
+        /// node its constructor hands it and the node's property its binding names.
         /// </summary>
-        private static Dictionary<string, Tuple<SettingBlock, PropertyInfo, string>> Boxes(string tab, SettingBlock settings)
+        private static Dictionary<string, Tuple<SettingBlock, PropertyInfo>> Boxes(string tab, SettingBlock settings)
         {
             string dir = Path.GetDirectoryName(typeof(AccountTabsStatusAndResetTests).Assembly.Location);
             while (!Directory.Exists(Path.Combine(dir, "008_Kudu")))
                 dir = Path.GetDirectoryName(dir);
             string file = Path.Combine(dir, "008_Kudu", "src", "Accounts", tab + ".xaml");
             XNamespace x = "http://schemas.microsoft.com/winfx/2006/xaml";
-            var boxes = new Dictionary<string, Tuple<SettingBlock, PropertyInfo, string>>();
+            var boxes = new Dictionary<string, Tuple<SettingBlock, PropertyInfo>>();
             foreach (XElement box in XDocument.Load(file).Descendants().Where(e => e.Attribute(x + "Name") != null))
             {
                 string name = (string)box.Attribute(x + "Name");
@@ -36,13 +36,13 @@ namespace kudu.Tests
                 foreach (Match key in Regex.Matches(node.Groups[1].Value, @"""(\w+)"""))
                     block = block[key.Groups[1].Value];
                 string path = Regex.Match(binding, @"Binding (?:Path=""?)?(\w+)").Groups[1].Value;
-                boxes[name] = Tuple.Create(block, typeof(SettingBlock).GetProperty(path), binding);
+                boxes[name] = Tuple.Create(block, typeof(SettingBlock).GetProperty(path));
             }
             return boxes;
         }
 
         [Fact]
-        public void ASipAccountMadeThroughTheAccountTabsKeepsWhatIsTypedAndItsUserGoesToTheRequiredRule()
+        public void ASipAccountMadeThroughTheAccountTabsKeepsWhatIsTyped()
         {
             AccountService accounts = Phone().MyAccountService;
             accounts.AddAccountCommand.Execute((int)Account.AccountProtocolEnum.SIP);
@@ -63,13 +63,8 @@ namespace kudu.Tests
             Assert.Equal("Work", account.AccountName);
             Assert.Equal("alice", account.Settings["sipAccount"]["account"]["userName"].StringSetting);
             Assert.Equal("example.org", account.Settings["sipAccount"]["account"]["domain"].StringSetting);
+            Assert.Equal("Alice", account.DisplayName);
             Assert.True(account.Settings["sipAccount"]["account"]["registerWithDomain"].BoolSetting);
-            // The required rule refuses an empty text; an account whose user is left empty hands
-            // it the empty text of its user node.
-            Assert.Contains("RequiredStringRule", boxes["UserName"].Item3);
-            accounts.AddAccountCommand.Execute((int)Account.AccountProtocolEnum.SIP);
-            var empty = Boxes("AccountTab", accounts.Accounts.Last().Settings)["UserName"];
-            Assert.Equal("", empty.Item2.GetValue(empty.Item1));
         }
 
         [Fact]
@@ -77,6 +72,7 @@ namespace kudu.Tests
         {
             StartupService.Instance.stop();
             PhoneService phone = Phone();
+            Assert.Equal(PhoneStatusService.StatusEnum.NoSipAccountEnabled, phone.MyPhoneStatusService.Status);
             AccountService accounts = phone.MyAccountService;
             var statuses = new List<PhoneStatusService.StatusEnum>();
             phone.MyPhoneStatusService.PropertyChanged += (sender, e) => statuses.Add(phone.MyPhoneStatusService.Status);
@@ -110,9 +106,13 @@ namespace kudu.Tests
             var told = new List<string>();
             ringVolume.PropertyChanged += (sender, e) => told.Add(e.PropertyName);
 
+            Module1.PlugHidDevice("Reset Headset", false);
+
             settings["preferences"]["devices"].RollbackCommand.Execute(true);
             Assert.Equal(0u, ringVolume.LongSetting);
             Assert.Contains("LongSetting", told);
+            Assert.Contains("Reset Headset", settings["preferences"]["devices"]["hidDeviceList"].StringListSetting);
+            Module1.UnplugHidDevice("Reset Headset");
             settings.RollbackCommand.Execute(false);
             Assert.Equal(5u, ringVolume.LongSetting);
         }

@@ -7,6 +7,7 @@ namespace kudu
     private string stringSetting = "";
     private bool boolSetting;
     private SettingBlock.CommittedValues committed = new SettingBlock.CommittedValues();
+    private SettingBlock.CommittedValues defaults = new SettingBlock.CommittedValues();
     private BasicCommand commitCommand;
     private Command<bool> rollbackCommand;
 
@@ -102,8 +103,8 @@ namespace kudu
     /// <summary>
     /// With false, returns this block and every block below it to the values last committed (empty
     /// or zero where none was), unseen by the views. With true (Reset to Default), brings back the
-    /// values the tree starts with, empty or zero, and tells the views of every value; the last
-    /// commit stays, for a later rollback.
+    /// values the tree starts with (empty or zero, or what the engine gave as its own) and tells the
+    /// views of every value; the last commit stays, for a later rollback.
     /// </summary>
     public Command<bool> RollbackCommand {
       get {
@@ -122,9 +123,17 @@ namespace kudu
       Module1.SettingsCommitted(this);
     }
 
+    /// <summary>
+    /// Commits the block's values as the engine's own, which Reset to Default brings back.
+    /// </summary>
+    internal void CommitAsDefault() {
+      Commit();
+      this.defaults = this.committed;
+    }
+
     private void Rollback(bool toDefaults) {
       if (toDefaults) {
-        new SettingBlock.CommittedValues().Restore(this);
+        this.defaults.Restore(this);
         NotifyAllSettingsChanged();
       }
       else {
