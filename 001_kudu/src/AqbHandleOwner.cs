@@ -17,11 +17,12 @@ internal class AqbHandleOwner : IDisposable
 	{
 		CopyableFrameValue* ptr = this.nativeFrame;
 		void* ptr2;
-		// nativeFrame is not nulled afterwards, so disposing twice passes the same pointer to
+		// nativeFrame is nulled afterwards, so disposing twice does not pass the same pointer to
 		// Module1.a again.
 		if (ptr != null)
 		{
 			ptr2 = Module1.a((void*)ptr, 1U);
+			this.nativeFrame = null;
 		}
 		else
 		{
@@ -30,7 +31,7 @@ internal class AqbHandleOwner : IDisposable
 	}
 
 	/// <summary>
-	/// Call only before Dispose, since nativeFrame still holds the pointer after it is freed.
+	/// Call only before Dispose, since nativeFrame is null after it is freed.
 	/// </summary>
 	public static unsafe NativeAs6* ToAs6Pointer(AqbHandleOwner owner)
 	{
