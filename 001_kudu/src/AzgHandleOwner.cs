@@ -17,9 +17,10 @@ internal class AzgHandleOwner : IDisposable
 	{
 		CopyableSpanValue* ptr = this.nativeSpan;
 		void* ptr2;
-		// nativeSpan is never cleared, so each further Dispose passes it to Module1.a again.
+		// nativeSpan is cleared once freed, so a further Dispose does not pass it to Module1.a again.
 		if (ptr != null)
 		{
+			this.nativeSpan = null;
 			ptr2 = Module1.a((void*)ptr, 1U);
 		}
 		else
@@ -29,7 +30,7 @@ internal class AzgHandleOwner : IDisposable
 	}
 
 	/// <summary>
-	/// Call only before Dispose, since nativeSpan still holds the pointer after it is freed.
+	/// Call only before Dispose, since nativeSpan is null after it is freed.
 	/// </summary>
 	public static unsafe NativeAne* ToAneHandle(AzgHandleOwner owner)
 	{
