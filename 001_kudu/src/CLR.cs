@@ -98,6 +98,7 @@ internal class CursorHolder : IDisposable
         NativeCursor4* current = this.cursor;
         if (current != null)
         {
+            this.cursor = null;
             Module1.a(current, 1u);
         }
     }
@@ -421,6 +422,7 @@ internal class IteratorHolder : IDisposable
         NativeIterator* current = this.iterator;
         if (current != null)
         {
+            this.iterator = null;
             Module1.a(current, 1u);
         }
     }
@@ -567,6 +569,7 @@ internal class ContextWrapper : IDisposable
         NativeContext2* current = this.context;
         if (current != null)
         {
+            this.context = null;
             Module1.a(current, 1u);
         }
     }
@@ -644,6 +647,7 @@ internal class ResultWrapper : IDisposable
         NativeSlot4* current = this.slot;
         if (current != null)
         {
+            this.slot = null;
             Module1.a(current, 1u);
         }
     }
