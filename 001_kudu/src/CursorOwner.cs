@@ -18,6 +18,7 @@ internal class CursorOwner : IDisposable
         if (handle != null)
         {
             Module1.a(handle, 1u);
+            cursorHandle = null;
         }
     }
 
