@@ -60,8 +60,9 @@ class NativeContextWrapper : System.IDisposable
         NativeValueC * ownedValue = nativeValue;
         if (ownedValue != null)
         {
-            // The pointer is not cleared afterwards, so this free runs again on a second dispose.
+            // The pointer is cleared afterwards, so a second dispose does not free it again.
             Module1.a(ownedValue, 1u);
+            nativeValue = null;
         }
     }
 
