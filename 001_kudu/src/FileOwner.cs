@@ -10,7 +10,7 @@ internal class FileOwner : IDisposable
     }
 
     /// <summary>
-    /// The field is not cleared after freeing.
+    /// The field is cleared after freeing.
     /// </summary>
     private unsafe void ReleaseNative()
     {
@@ -18,6 +18,7 @@ internal class FileOwner : IDisposable
         if (handle != null)
         {
             Module1.a(handle, 1u);
+            fileHandle = null;
         }
     }
 
