@@ -40,8 +40,8 @@ internal class NativeResource : IDisposable
     }
 
     /// <summary>
-    /// Releases the native cell only when the pointer is set. The field is not reset here, so this
-    /// wrapper should not release the cell a second time.
+    /// Releases the native cell only when the pointer is set. The field is reset after release, so a
+    /// second call releases nothing.
     /// </summary>
     private unsafe void ReleaseNative()
     {
@@ -52,6 +52,7 @@ internal class NativeResource : IDisposable
             // The second argument of 1 is passed through to the native release call unchanged. The
             // return value is not used.
             result = Module1.a(pointer, 1u);
+            cell = null;
         }
         else
         {
@@ -133,6 +134,7 @@ internal class NativeStream3 : IDisposable
         if (pointer != null)
         {
             result = Module1.a(pointer, 1u);
+            tag = null;
         }
         else
         {
@@ -357,6 +359,7 @@ internal class NativeGroup : IDisposable
         if (pointer != null)
         {
             result = Module1.a(pointer, 1u);
+            key = null;
         }
         else
         {
@@ -413,6 +416,7 @@ internal class NativeQuery : IDisposable
         if (pointer != null)
         {
             result = Module1.a(pointer, 1u);
+            reference = null;
         }
         else
         {
@@ -522,6 +526,7 @@ internal class NativeCursor5 : IDisposable
         if (pointer != null)
         {
             result = Module1.a(pointer, 1u);
+            handle = null;
         }
         else
         {
@@ -627,6 +632,7 @@ internal class NativeSocket : IDisposable
         if (pointer != null)
         {
             result = Module1.a(pointer, 1u);
+            record = null;
         }
         else
         {
@@ -723,6 +729,7 @@ internal class NativeMapping : IDisposable
         if (pointer != null)
         {
             result = Module1.a(pointer, 1u);
+            slot = null;
         }
         else
         {
@@ -928,6 +935,7 @@ internal class NativeHeap : IDisposable
         if (pointer != null)
         {
             result = Module1.a(pointer, 1u);
+            block = null;
         }
         else
         {
