@@ -119,9 +119,8 @@ internal class NativeResourceQt : IDisposable
 
     private unsafe void FreeNative()
     {
-        // FreeNative here never clears the field after deleting, so it is only safe to call once
-        // per instance. A second Dispose would pass the already freed pointer to the delete call
-        // again.
+        // FreeNative here clears the field after deleting, so a second Dispose finds it null and
+        // does not pass the already freed pointer to the delete call again.
         NativeHandleSmall* handle = nativeObject;
         void* result;
 
@@ -129,6 +128,8 @@ internal class NativeResourceQt : IDisposable
             result = Module1.a(handle, 1u);
         else
             result = null;
+
+        nativeObject = null;
     }
 
     [SpecialName]
@@ -197,6 +198,8 @@ internal class NativeResourceJo : IDisposable
             result = Module1.a(handle, 1u);
         else
             result = null;
+
+        nativeObject = null;
     }
 
     [SpecialName]
