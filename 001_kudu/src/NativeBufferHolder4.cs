@@ -1,6 +1,6 @@
 /// <summary>
-/// Wraps a native pointer and hands it back to native code on dispose. The pointer field is never
-/// cleared, so a second Dispose passes the same pointer again.
+/// Wraps a native pointer and hands it back to native code on dispose. The pointer field is
+/// cleared after release, so a second Dispose passes nothing again.
 /// </summary>
 internal class NativeBufferHolder4 : System.IDisposable {
     private unsafe NativeCellSeven* native;
@@ -15,6 +15,7 @@ internal class NativeBufferHolder4 : System.IDisposable {
         void* result;
         if (pointer != null) {
             result = Module1.a(pointer, 1u);
+            native = null;
         } else {
             result = null;
         }
