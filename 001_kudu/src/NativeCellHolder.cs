@@ -19,6 +19,7 @@ internal class NativeCellHolder : IDisposable {
 		// A null cell skips the native call.
 		if (current != null)
 		{
+			this.cell = null;
 			released = Module1.a(current, 1u);
 		}
 		else
