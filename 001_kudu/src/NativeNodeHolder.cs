@@ -1,5 +1,5 @@
 /// <summary>
-/// Holds a node handle. The field is never cleared, so each Dispose repeats the release.
+/// Holds a node handle. The field is cleared on release, so a repeated Dispose releases nothing.
 /// </summary>
 internal class NativeNodeHolder : System.IDisposable {
     private unsafe NativeNodeHandleA* native;
@@ -13,6 +13,7 @@ internal class NativeNodeHolder : System.IDisposable {
         NativeNodeHandleA* pointer = native;
         void* result;
         if (pointer != null) {
+            native = null;
             result = Module1.a(pointer, 1u);
         } else {
             result = null;
