@@ -25,9 +25,9 @@ internal class NativeNodeOwner : IDisposable
 		NativePointValue* value = this.nativePoint;
 		if (value != null)
 		{
-			// Frees the point; the field is not cleared, so a second Dispose would pass the same
-			// pointer again.
+			// Frees the point and clears the field, so a second Dispose finds nothing to free.
 			Module1.a(value, 1u);
+			this.nativePoint = null;
 		}
 	}
 
