@@ -1,6 +1,6 @@
 /// <summary>
-/// Holds a table cell pointer. It has no det call and no null reset, so each Dispose repeats the
-/// release.
+/// Holds a table cell pointer. It has no det call; the release resets the pointer to null, so a
+/// repeated Dispose skips the release.
 /// </summary>
 internal class NativeTableHolder : System.IDisposable {
     private unsafe NativeCellTen* native;
@@ -14,6 +14,7 @@ internal class NativeTableHolder : System.IDisposable {
         NativeCellTen* pointer = native;
         void* result;
         if (pointer != null) {
+            native = null;
             result = Module1.a(pointer, 1u);
         } else {
             result = null;
