@@ -20,6 +20,7 @@ internal class NativeTokenWrapper : IDisposable {
 		if (current != null)
 		{
 			released = Module1.a(current, 1u);
+			this.token = null;
 		}
 		else
 		{
