@@ -13,7 +13,7 @@ internal class NativeTreeHandle : IDisposable
     }
 
     /// <summary>
-    /// The pointer is not cleared afterwards, so repeat calls pass the same pointer again.
+    /// The pointer is cleared afterwards, so repeat calls do nothing.
     /// </summary>
     private unsafe void ReleaseNative()
     {
@@ -21,6 +21,7 @@ internal class NativeTreeHandle : IDisposable
         void* ptr2;
         ptr1 = this.m_nativePtr;
         ptr2 = (ptr1 == null) ? null : ((void*)Module1.aq(ptr1, 1U));
+        this.m_nativePtr = null;
         return;
     }
 
