@@ -19,6 +19,7 @@ internal class PageHandleOwner : IDisposable
         StoreHandle* handle = storeHandle;
         if (handle != null)
         {
+            storeHandle = null;
             Module1.a(handle, 1u);
         }
     }
