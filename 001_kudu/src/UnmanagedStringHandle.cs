@@ -26,6 +26,7 @@ unsafe public UnmanagedStringHandle (char** nativeText, string text) : base()
         if (stringHandle != IntPtr.Zero)
         {
             Marshal.FreeHGlobal(stringHandle);
+            stringHandle = IntPtr.Zero;
         }
     }
 
