@@ -55,7 +55,7 @@ namespace kudu.Tests
             Assert.True(group.IsEmptyGroup);
 
             group.AddContact(b);
-            Assert.True(group.IsEmptyGroup);
+            Assert.False(group.IsEmptyGroup);
         }
 
         [Fact]

@@ -164,6 +164,10 @@ namespace kudu
         {
             item.ParentGroup = Name;
             this.contacts.Add(item);
+            if (this.isEmptyGroup)
+            {
+                IsEmptyGroup = false;
+            }
         }
 
         internal void RemoveContact(Contact item)
@@ -172,7 +176,7 @@ namespace kudu
             this.contacts.Remove(item);
 
             int count = this.contacts.Count;
-            // The flag is only ever set to true here; adding a contact does not clear it.
+            // The flag is set to true here; adding a contact clears it.
             if (count.Equals(0))
             {
                 IsEmptyGroup = true;
