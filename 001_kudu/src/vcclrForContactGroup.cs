@@ -23,6 +23,7 @@ internal class GroupHolder : IDisposable
         if (target != null)
         {
             Module1.a(target, 1u);
+            this.pointer = null;
         }
     }
 
@@ -73,6 +74,7 @@ internal class DeviceHolder : IDisposable
         if (target != null)
         {
             Module1.a(target, 1u);
+            this.pointer = null;
         }
     }
 
