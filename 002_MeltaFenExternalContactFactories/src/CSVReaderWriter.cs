@@ -74,10 +74,10 @@ namespace MeltaFen.ExternalContactFactories
                 headings.Add(header.Replace("\"", ""));
             }
 
-            // Matches a quoted value holding commas, such as "Friends,Work". That value's commas
-            // are swapped for the delimiter constant before the line is split, so it stays a
-            // single field.
-            Regex quotedAttrRegex = new Regex("(?<strAttr>(  \" ([^,\"]+) (,([^,\"]+))+  \" ))", RegexOptions.IgnorePatternWhitespace);
+            // Matches a quoted value holding commas, such as "Friends,Work". Each such value's
+            // commas are swapped for the delimiter constant before the line is split, so it stays
+            // a single field.
+            Regex quotedAttrRegex = new Regex("(?<=^|,)(?<strAttr>(  \" ([^,\"]*) (,([^,\"]*))+  \" ))(?=,|$)", RegexOptions.IgnorePatternWhitespace);
             // A field that begins with a quote but does not end with one opens a value that
             // carries on into the following fields.
             Regex openQuoteRegex = new Regex("^\"{1}[^\"]+$", RegexOptions.IgnorePatternWhitespace);
@@ -98,12 +98,10 @@ namespace MeltaFen.ExternalContactFactories
                     Match attrMatch = quotedAttrRegex.Match(line);
                     if (attrMatch.Success)
                     {
-                        string attr = attrMatch.Groups["strAttr"].Value;
                         // For example, "Friends,Work" becomes "Friends" + delimiter + "Work". The
                         // group split in CreateAndPopulateDbContact later turns this back into two
                         // groups.
-                        string escapedAttr = attr.Replace(",", SPECIAL_DELIMITER);
-                        line = line.Replace(attr, escapedAttr);
+                        line = quotedAttrRegex.Replace(line, m => m.Groups["strAttr"].Value.Replace(",", SPECIAL_DELIMITER));
                     }
                 }
 
@@ -152,6 +150,11 @@ namespace MeltaFen.ExternalContactFactories
                     CreateAndPopulateDbContact(headings, values);
                     values.Clear();
                 }
+            }
+            // A short final record has no later line to complete it, so it is emitted as is.
+            if (values.Exists(v => v != ""))
+            {
+                CreateAndPopulateDbContact(headings, values);
             }
         }
 

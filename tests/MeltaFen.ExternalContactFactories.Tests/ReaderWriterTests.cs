@@ -155,12 +155,14 @@ namespace MeltaFen.ExternalContactFactories.Tests
                 "given_name,surname,categories,pres_subscription,default_address,default_address_type,default_address_comm",
                 "Jane,\"Doe",
                 " Smith\",\"Friends,Work\",True,sip:jane@example.org,sip,im",
+                "John,\"Roe,Jr\",\"Family,,Golf\"",
             });
 
             CSVReaderWriter reader = new CSVReaderWriter();
             reader.DoRead(file);
 
-            DbContact jane = Assert.Single(reader.Contacts);
+            Assert.Equal(2, reader.Contacts.Count);
+            DbContact jane = reader.Contacts[0];
             Assert.Equal("Jane", jane.getStringProperty(StringProperty.CONTACT_FIRST_NAME));
             // A value broken over fields is joined without the commas that split it.
             Assert.Equal("Doe Smith", jane.getStringProperty(StringProperty.CONTACT_LAST_NAME));
@@ -168,6 +170,9 @@ namespace MeltaFen.ExternalContactFactories.Tests
             Assert.True(jane.getBoolProperty(DbContact.BoolPropertyEnum.CONTACT_IS_PRESENCE_SUBSCRIBED));
             Assert.Equal(AddressType.ADDRESS_TYPE_SIP, jane.DefaultAddress.AddressType);
             Assert.Equal(CommType.TYPE_IM, jane.DefaultAddress.CommunicationType);
+            // The last record, short of fields, still counts, and each of its quoted values keeps
+            // its commas.
+            Assert.Equal(new[] { "Family", "Golf" }, reader.Contacts[1].Groups);
         }
 
         [Fact]
