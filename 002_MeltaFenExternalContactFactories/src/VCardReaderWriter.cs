@@ -244,7 +244,7 @@ namespace MeltaFen.ExternalContactFactories
             }
 
             Regex regexOtherUrl = new Regex(
-                "((?<strElement>([^-]+" + VCARD_PROPERTY_URL + "))" +
+                "((?<strElement>((?<!-)" + VCARD_PROPERTY_URL + "))" +
                 " [^:]*  (:(?<strValue>[^\\n\\r]*)))", options);
             Match matchOtherUrl = regexOtherUrl.Match(content);
             if (matchOtherUrl.Success)
@@ -402,6 +402,11 @@ namespace MeltaFen.ExternalContactFactories
             Match matchWeb = regexWeb.Match(content);
             if (matchWeb.Success)
             {
+                string webValue = matchWeb.Groups["strValue"].Value;
+                if (addresses.Exists(a => a.AddressType == DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_URL && a.Address == webValue))
+                {
+                    return;
+                }
                 addresses.Add(new DbContactAddress(matchWeb.Groups["strValue"].Value,
                                  DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL,
                                  DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_URL));
@@ -409,13 +414,18 @@ namespace MeltaFen.ExternalContactFactories
             }
 
             // X-CP-OTHER-ADDRESS lines are read as OTHER/OTHER. The export writes both a TEL;VOICE
-            // line and this line for every OTHER address, and each of them is read back as its own
-            // entry.
+            // line and this line for every OTHER address, and this line is skipped when the TEL;VOICE
+            // line before it gave the same address.
             Regex regexOther = new Regex("((?<strElement>(" + VCARD_PROPERTY_OTHER_ADDRESS + "))" +
                                 " (:(?<strValue>[^\\n\\r]*)))", options);
             Match matchOther = regexOther.Match(content);
             if( matchOther.Success )
             {
+                string otherValue = matchOther.Groups["strValue"].Value;
+                if (addresses.Exists(a => a.AddressType == DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER && a.Address == otherValue))
+                {
+                    return;
+                }
                 addresses.Add(new DbContactAddress(matchOther.Groups["strValue"].Value, 
                                 DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL,
                                 DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER));

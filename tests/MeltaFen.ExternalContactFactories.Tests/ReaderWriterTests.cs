@@ -43,6 +43,7 @@ namespace MeltaFen.ExternalContactFactories.Tests
                 new DbContactAddress("http://example.org/jane", CommType.TYPE_EMAIL, AddressType.ADDRESS_TYPE_URL),
                 new DbContactAddress("jane@xmpp.example.org", CommType.TYPE_IM, AddressType.ADDRESS_TYPE_XMPP),
                 new DbContactAddress("sip:jd@example.org", CommType.TYPE_PHONE, AddressType.ADDRESS_TYPE_SIP),
+                new DbContactAddress("5551008", CommType.TYPE_PHONE, AddressType.ADDRESS_TYPE_OTHER),
             });
             contact.DefaultAddress = new DbContactAddress("jane@xmpp.example.org", CommType.TYPE_IM, AddressType.ADDRESS_TYPE_XMPP);
             return contact;
@@ -191,6 +192,7 @@ namespace MeltaFen.ExternalContactFactories.Tests
                 "TEL;CAR:6",
                 "X-MS-TEL;VOICE:7",
                 "X-MS-IMADDRESS:jane@im.example.org",
+                "URL:http://example.org/jane",
                 "X-CP-PRES-SUBSCRIPTION:TRUE",
                 "X-CP-DEFAULT-ADDRESS:1",
                 "END:VCARD",
@@ -208,6 +210,7 @@ namespace MeltaFen.ExternalContactFactories.Tests
                 "ADDRESS_TYPE_OTHER/TYPE_EMAIL/5",
                 "ADDRESS_TYPE_OTHER/TYPE_PHONE/3",
                 "ADDRESS_TYPE_OTHER/TYPE_PHONE/7",
+                "ADDRESS_TYPE_URL/TYPE_EMAIL/http://example.org/jane",
                 "ADDRESS_TYPE_WORK/TYPE_PHONE/1",
                 "ADDRESS_TYPE_XMPP/TYPE_IM/jane@im.example.org",
             }, Addresses(contact));
