@@ -128,12 +128,11 @@ namespace MeltaFen.InteropServices.MAPI
 		}
 
 		/// <summary>
-		/// Raises EventReceived directly, without going through OnEventReceived.
+		/// Raises EventReceived through OnEventReceived.
 		/// </summary>
 		internal void ProcessEvent(MAPIEventArgs e)
 		{
-			if (EventReceived != null)
-				EventReceived(this, e);
+			OnEventReceived(e);
 		}
 #endregion
 
