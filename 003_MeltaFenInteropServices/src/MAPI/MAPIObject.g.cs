@@ -39,7 +39,7 @@ namespace MeltaFen.InteropServices.MAPI
 			{
 				MAPIERROR* error;
 				int result = this.pGetLastError(this.ObjectPtr, hresult, Int32.MinValue, &error);
-				if (result == Tools.NOERROR)
+				if (result == Tools.NOERROR && error != null)
 				{
 					String message = Tools.PtrToString(error->Error, Int32.MinValue);
 					this.module.FreeBuffer(error);
