@@ -296,7 +296,7 @@ namespace MeltaFen.Search {
         internal void HandleException(Exception ex) {
             if (ErrorOccurred != null) {
                 lastException = ex;
-                ErrorOccurred(this, new EventArgs());
+                Fire(ErrorOccurred);
             }
         }
         public void TriggerUpdate() {
