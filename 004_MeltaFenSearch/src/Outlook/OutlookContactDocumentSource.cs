@@ -170,7 +170,7 @@ namespace MeltaFen.Search.Outlook {
                     }
                 }
 
-                if (e.ObjectType == /* MAPI_FOLDER */ 3 &&
+                if (e.ObjectType == /* MAPI_FOLDER */ 3 ||
                     e.ObjectType == /* MAPI_DISTLIST */ 8) {
                     TriggerUpdate();
                 }
@@ -517,7 +517,7 @@ namespace MeltaFen.Search.Outlook {
                 Interop.IMAPIMessage msg = obj as Interop.IMAPIMessage;
 
                 if (msg != null) {
-                    Interop.IMAPITable attachTable = msg.GetAttachmentTable(0);
+                    using (Interop.IMAPITable attachTable = msg.GetAttachmentTable(0)) {
                     int[] tags = new int[] { /* PR_ATTACHMENT_CONTACTPHOTO */ 0x7FFF000B,
                                              /* PR_ATTACH_DATA_BIN */ 0x37010102 };
                     attachTable.SetColumns(tags, 0);
@@ -543,6 +543,7 @@ namespace MeltaFen.Search.Outlook {
                             }
                         }
                     }                
+                    }
                 }
             } catch (Exception) {
             }
