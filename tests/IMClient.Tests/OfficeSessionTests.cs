@@ -76,6 +76,8 @@ namespace IMClient.Tests
             // 008's part: a call asked for through the integration is placed as the dial pad does.
             phone.MyApiService.StartIntegration("IMClient").MakeCallRequested +=
                 (address, name, video) => phone.MyConversationService.AudioConversationCommand.Execute(address);
+            bool historyShown = false;
+            phone.MyApiService.StartIntegration("IMClient").ShowRequested += () => historyShown = true;
 
             var office = new IMClient();
             var client = (CynorenOfficeImClient)GetInterface(office, 1);
@@ -98,6 +100,10 @@ namespace IMClient.Tests
             automation.StartConversation(AutomationModalities.uiaConversationModeAudio, new[] { "bob@example.com" },
                 new[] { AutomationModalitySettings.uiaConversationContextRemoteEndpointUri }, new object[] { "sip:bob@example.com" });
             Assert.Equal(calls + 1, phone.MyConversationService.AllConversations.Count);
+            // No endpoint asks for the recent call history.
+            automation.StartConversation(AutomationModalities.uiaConversationModeAudio, new[] { "bob@example.com" },
+                new[] { AutomationModalitySettings.uiaConversationContextRemoteEndpointUri }, new object[] { null });
+            Assert.True(historyShown);
 
             // The program exits: Office hears that the provider shuts down, and is signed out.
             bool shuttingDown = false;

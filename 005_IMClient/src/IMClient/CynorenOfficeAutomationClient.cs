@@ -67,7 +67,7 @@ namespace IMClient
         public ConversationWindow StartConversation(AutomationModalities _conversationModes, [MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_BSTR)] string[] _participantUris, [MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_I4)] AutomationModalitySettings[] _contextTypes, [MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_VARIANT)] object[] _contextDatas)
         {
             
-            // A null element in _contextDatas makes val.ToString() throw while this log line is
+            // A null element in _contextDatas is logged as an empty value while this log line is
             // being built, before anything is dispatched.
             string s = "CynorenOfficeAutomation::StartConversation(" + _conversationModes.ToString() + ", [";
             {
@@ -99,7 +99,7 @@ namespace IMClient
                     if ( !first )
                         s += ", ";
                     first = false;
-                    s += val.ToString();
+                    s += Convert.ToString( val );
                 }
             }
             s += "])";
@@ -271,6 +271,10 @@ namespace IMClient
                         // by the contactQuery, ignoring the XMPP call.
                         if ( protocolTarget != "" )
                         {
+                            string target = protocolTarget;
+                            int tc = target.IndexOf(":");
+                            if (tc >= 0)
+                                target = target.Substring(tc + 1);
                             // Each matching field overwrites lookupContact, so the last match
                             // decides. A Softphone field gives false and any other field gives
                             // true. No match leaves it unchanged.
@@ -280,7 +284,7 @@ namespace IMClient
                                 int cc = str.IndexOf(":");
                                 if (cc >= 0)
                                     str = str.Substring(cc + 1);
-                                if ( str.ToLower() == protocolTarget.ToLower() )
+                                if ( str.ToLower() == target.ToLower() )
                                 {
                                     lookupContact = (fcField.name != ContactFieldNames.Softphone);
                                 }
