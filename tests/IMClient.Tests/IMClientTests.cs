@@ -134,7 +134,7 @@ namespace IMClient.Tests
         {
             var groups = (CynorenOfficeGroupCollection)new CynorenOfficeContactManager().Groups;
 
-            Assert.Equal(new object[] { null }, groups.Cast<object>().ToArray());
+            Assert.IsType<CynorenOfficeGroup>(Assert.Single(groups.Cast<object>()));
             Assert.Empty(groups.Cast<object>());
             groups.Reset();
             Assert.Single(groups.Cast<object>());

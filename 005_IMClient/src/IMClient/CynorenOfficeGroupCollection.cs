@@ -8,8 +8,8 @@ namespace IMClient
 {
     /// <summary>
     /// Group collection that is its own enumerator. It reports Count 0, yet MoveNext yields exactly
-    /// one step with Current null. Callers that trust Count see no groups, while a foreach sees a
-    /// single null entry.
+    /// one step with Current set to the single group. Callers that trust Count see no groups, while
+    /// a foreach sees that single group.
     /// </summary>
     [ComVisibleAttribute(true)]
     public class CynorenOfficeGroupCollection : IGroupCollection, IEnumerable, GroupCollection, IEnumerator
@@ -60,7 +60,7 @@ namespace IMClient
 
         public object Current
         {
-            get { return null; }
+            get { return mGroup; }
         }
 
         /// <summary>
