@@ -104,12 +104,12 @@ namespace IMClient
         }
 
         /// <summary>
-        /// The values here differ from the indexer for two keys: the entry id comes back as 0, not
-        /// mID. Tagged yields true and the method returns false.
+        /// The values here differ from the indexer for one key: Tagged yields true and the method
+        /// returns false.
         /// </summary>
         public bool TryGetValue(ContactSetting _key, out object _value)
         {
-            // An out parameter must be assigned on every path, including the throwing default.
+            // An out parameter must be assigned on every path, including the default.
             _value = AccessLevel.ucAccessLevelDefault;
             switch (_key)
             {
@@ -120,7 +120,7 @@ namespace IMClient
                     _value = mDefaultEp;
                     return true;
                 case ContactSetting.ucContactExchangeServiceEntryId:
-                    _value = 0;
+                    _value = mID;
                     return true;
                 case ContactSetting.ucContactSource:
                     _value = ContactSourceTypes.ucContactSourceExchangeService;
@@ -129,7 +129,7 @@ namespace IMClient
                     _value = true;
                     return false;
                 default:
-                    throw new NotImplementedException();
+                    return false;
             }
         }
     }
