@@ -141,7 +141,7 @@ namespace IMClient.Tests
         }
 
         [Fact]
-        public void APhotoIsReadFromItsStartEveryTime()
+        public void APhotoIsReadOnFromWhereTheLastReadOrSeekLeftIt()
         {
             var photo = new StreamWrapper(new MemoryStream(new byte[] { 1, 2, 3 }));
             IntPtr read = Marshal.AllocHGlobal(4);
@@ -150,8 +150,12 @@ namespace IMClient.Tests
                 var buffer = new byte[2];
                 photo.Read(buffer, 2, read);
                 photo.Read(buffer, 2, read);
+                Assert.Equal(new byte[] { 3, 2 }, buffer);
+                Assert.Equal(1, Marshal.ReadInt32(read));
+
+                photo.Seek(0, 0, IntPtr.Zero);
+                photo.Read(buffer, 2, IntPtr.Zero);
                 Assert.Equal(new byte[] { 1, 2 }, buffer);
-                Assert.Equal(2, Marshal.ReadInt32(read));
             }
             finally
             {

@@ -32,19 +32,20 @@ namespace IMClient
         /// </summary>
         public void Read(byte[] pv, int cb, IntPtr pcbRead)
         {
-            // Every Read rewinds to the start, so repeated reads return the same leading bytes and
-            // position set by Seek is ignored. The byte count written to pcbRead is never more
-            // than cb.
-            stream.Seek(0, SeekOrigin.Begin);
-            System.Runtime.InteropServices.Marshal.WriteInt32(pcbRead, (Int32)stream.Read(pv, 0, cb));
+            // Each Read continues from the current position, which Seek sets. The byte count
+            // written to pcbRead, when it is given, is never more than cb.
+            Int32 bytesRead = (Int32)stream.Read(pv, 0, cb);
+            if (pcbRead != IntPtr.Zero)
+                System.Runtime.InteropServices.Marshal.WriteInt32(pcbRead, bytesRead);
         }
 
         public void Seek(long dlibMove, int dwOrigin, IntPtr plibNewPosition)
         {
             // dwOrigin is cast straight to SeekOrigin, which lines up with the COM values 0, 1 and
-            // 2. The new position is truncated to 32 bits when written back.
-            System.Runtime.InteropServices.Marshal.WriteInt32(plibNewPosition,
-                (Int32)stream.Seek(dlibMove, (SeekOrigin)dwOrigin));
+            // 2. The new position is written back as 64 bits when a pointer is given.
+            long newPosition = stream.Seek(dlibMove, (SeekOrigin)dwOrigin);
+            if (plibNewPosition != IntPtr.Zero)
+                System.Runtime.InteropServices.Marshal.WriteInt64(plibNewPosition, newPosition);
         }
 
         public void Write(byte[] pv, int cb, IntPtr pcbWritten)
