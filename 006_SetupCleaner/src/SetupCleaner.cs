@@ -49,11 +49,14 @@ namespace SetupCleaner
             string autorenewed = list[14];
             string brand = list[15];
 
-            // The all-users desktop is tried first; only when that delete throws does the per-user
-            // desktop get tried.
+            // The all-users desktop is tried first; only when that shortcut is missing or its delete
+            // throws does the per-user desktop get tried.
             try
             {
-                System.IO.File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory), ProtocolHandlerName + ".lnk"));
+                string commonDesktopLink = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory), ProtocolHandlerName + ".lnk");
+                if (!System.IO.File.Exists(commonDesktopLink))
+                    throw new FileNotFoundException(commonDesktopLink);
+                System.IO.File.Delete(commonDesktopLink);
             }
             catch
             {
@@ -77,7 +80,7 @@ namespace SetupCleaner
                 try
                 {
                     string user_name = Path.GetFileNameWithoutExtension(System.Security.Principal.WindowsIdentity.GetCurrent().Name);
-                    System.IO.File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonStartMenu), "Programs", brand + " " + ProtocolHandlerName, ProtocolHandlerName + ".lnk").Replace(user_name, GetCurrentMachineUser()));
+                    System.IO.File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu), "Programs", brand + " " + ProtocolHandlerName, ProtocolHandlerName + ".lnk").Replace(user_name, GetCurrentMachineUser()));
                 }
                 catch
                 { }
