@@ -59,7 +59,11 @@ namespace kudu
         private unsafe void ReleaseNativeResources()
         {
             // Posts the pointer for deferred release rather than freeing it here.
-            mFinalizeHelper.PostFinalize043(mSharedPtr);
+            if (mSharedPtr != null)
+            {
+                mFinalizeHelper.PostFinalize043(mSharedPtr);
+                mSharedPtr = null;
+            }
         }
 
         /// <summary>
