@@ -102,7 +102,6 @@ namespace kudu.viewModel
 
         private void DisposeManaged()
         {
-          ((IDisposable)this).Dispose();
         }
 
         private void ReleaseNative()
