@@ -14,8 +14,12 @@ namespace Kudu
         {
             string ret = Kudu.Strings.Strings.account_failure_unknown;
 
-            // A null value, or one of another type, leaves cause null, and the next line throws.
+            // A null value, or one of another type, leaves cause null and keeps the unknown-failure text.
             Account.FailureCause cause = value as Account.FailureCause;
+            if (cause == null)
+            {
+                return ret;
+            }
 
             // For a SIP error, 401 means bad credentials, 476 means a network problem, and 500, 503
             // and 504 mean a timeout shown with the code. Other codes stay unknown.
