@@ -56,7 +56,7 @@ namespace Kudu
 		private void mShowTimer_Tick(object sender, EventArgs e)
 		{
 			HTMLDocumentClass doc = (HTMLDocumentClass)browser.Document;
-			string s = doc.title;
+			string s = doc != null ? doc.title : null;
 			if (!string.IsNullOrEmpty(s))
 			{
 				s = s.ToLower();
