@@ -9,6 +9,7 @@ namespace Kudu
 	class AutoUpdate
 	{
 		bool mShowingDialog;
+		bool mShowingModal;
 		Dialogs.AutoUpdateDialog mDialog;
 		
 		public AutoUpdate()
@@ -46,16 +47,21 @@ namespace Kudu
 		
 		/// <summary>
 		/// While a dialog is open, its type is changed in place instead of opening a second one.
-		/// The modal flag then has no effect.
+		/// A modal request replaces an open non-modal dialog; otherwise the modal flag has no effect.
 		/// </summary>
 		void ShowAutoUpdateDialog(Dialogs.AutoUpdateDialog.Type t, bool modal)
 		{
-			if (mShowingDialog)
+			if (mShowingDialog && (mShowingModal || !modal))
 			{
 				UpdateAutoUpdateDialog(t);
 			}
 			else
 			{
+				if (mShowingDialog)
+				{
+					mDialog.Closed -= OnAutoUpdateDialogClosed;
+					mDialog.Close();
+				}
 				CreateAutoUpdateDialog(t, modal);
 			}
 		}
@@ -72,7 +78,9 @@ namespace Kudu
 			if (modal)
 			{
 				mShowingDialog = true;
+				mShowingModal = true;
 				Utils.Windows.ShowDialog(mDialog);
+				mShowingModal = false;
 				mShowingDialog = false;
 				
 				StartupService.Instance.MyPhoneService.MyAutoUpdateService.InstallUpdatesCommand.Execute();
