@@ -53,10 +53,10 @@ namespace Kudu
 			}
 			else if (element is ItemsControl)
 			{
-				// Walks Items, not generated containers, so this suits only controls whose items
-				// are elements.
-				foreach (FrameworkElement fe in (element as ItemsControl).Items)
-					UpdateAllBindings(fe);
+				// Walks Items, not generated containers, so only items that are elements are
+				// reached; data items are skipped.
+				foreach (object item in (element as ItemsControl).Items)
+					UpdateAllBindings(item as FrameworkElement);
 			}
 			else if (element is Slider)
 			{
