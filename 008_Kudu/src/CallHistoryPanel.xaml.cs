@@ -183,9 +183,9 @@ namespace Kudu  {
         }
 
         private void DeleteAllSelectedCalls(object sender, RoutedEventArgs e) {
-            // Each RemoveCommand changes the selection, so the loop runs over a collection that
-            // shrinks while it is being enumerated.
-            foreach( CallHistoryItem selected in HistoryDataGrid.SelectedItems ){
+            // Each RemoveCommand changes the selection, so the loop runs over a copy taken before
+            // any removal.
+            foreach( CallHistoryItem selected in new System.Collections.ArrayList(HistoryDataGrid.SelectedItems) ){
                 selected.RemoveCommand.Execute();
             }
         }
@@ -193,7 +193,7 @@ namespace Kudu  {
         private void DeleteAllFilteredCalls(object sender, RoutedEventArgs e) {
             // Items already holds the filtered view; the type test below checks again against the
             // combo selection before removing.
-            foreach (CallHistoryItem item in HistoryDataGrid.Items) {
+            foreach (CallHistoryItem item in new System.Collections.ArrayList(HistoryDataGrid.Items)) {
 
                 // With All Calls selected no item is skipped.
                 if (AllCalls.IsSelected) {
