@@ -88,8 +88,8 @@ namespace Kudu.CmdLine
 
         /// <summary>
         /// Serves one client at a time and reads one argument per line until the client closes its
-        /// end. The finally block re-enters after every connection, including a failed one, so a
-        /// new pipe instance is always opened for the next launch.
+        /// end. The finally block queues the next listen after every connection, including a failed
+        /// one, so a new pipe instance is always opened for the next launch.
         /// </summary>
         private void ListenForArguments(object state)
         {
@@ -124,7 +124,7 @@ namespace Kudu.CmdLine
             }
             finally
             {
-                this.ListenForArguments(null);
+                ThreadPool.QueueUserWorkItem(this.ListenForArguments);
             }
         }
 
