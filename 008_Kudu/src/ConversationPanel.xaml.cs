@@ -419,6 +419,9 @@ namespace Kudu
                     conv.StartRecordingFailed -= OnStartRecordingFailed;
                     conv.RecordingStopped -= OnRecordingStopped;
 
+                    conv.JoinConversationCreated -= onJoinConversationCreated;
+                    conv.JoinConversationRemoved -= onJoinConversationRemoved;
+
                     // This unsubscribes from the shared conversation service, which outlives the
                     // panel. Leaving it subscribed would keep the panel alive.
                     StartupService.Instance.MyPhoneService.MyConversationService.NewConversationAllowedUpdate -= OnNewConversationAllowedUpdate;
@@ -441,8 +444,8 @@ namespace Kudu
                 conv.StartRecordingFailed += OnStartRecordingFailed;
                 conv.RecordingStopped += OnRecordingStopped;
 
-                // JoinConversationCreated and JoinConversationRemoved are subscribed here but are
-                // not removed in the old-value branch above.
+                // JoinConversationCreated and JoinConversationRemoved are subscribed here and are
+                // removed in the old-value branch above.
                 conv.JoinConversationCreated += onJoinConversationCreated;
                 conv.JoinConversationRemoved += onJoinConversationRemoved;
                  
