@@ -49,7 +49,7 @@ namespace Microsoft.DirectX.DirectSound
     /// A capture buffer on an open capture device. It is circular: a read that runs past the end
     /// goes on at the start.
     /// </summary>
-    public class CaptureBuffer
+    public class CaptureBuffer : IDisposable
     {
         private readonly byte[] mData;
 
@@ -75,6 +75,20 @@ namespace Microsoft.DirectX.DirectSound
         /// stay silent and the write cursor stays where it is.
         /// </summary>
         public void Start(bool looping)
+        {
+        }
+
+        /// <summary>
+        /// Stops capturing. Nothing writes into the buffer here, so there is nothing to stop.
+        /// </summary>
+        public void Stop()
+        {
+        }
+
+        /// <summary>
+        /// Releases the buffer. It holds no native memory here.
+        /// </summary>
+        public void Dispose()
         {
         }
 

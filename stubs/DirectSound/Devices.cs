@@ -57,7 +57,7 @@ namespace Microsoft.DirectX.DirectSound
     /// <summary>
     /// An open capture device, found by its driver GUID among the capture devices present.
     /// </summary>
-    public class Capture
+    public class Capture : IDisposable
     {
         public Capture(Guid driverGuid)
         {
@@ -69,6 +69,13 @@ namespace Microsoft.DirectX.DirectSound
                 }
             }
             throw new ArgumentException("No capture device has the driver GUID " + driverGuid + ".", "driverGuid");
+        }
+
+        /// <summary>
+        /// Closes the device. No device is held open here.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }

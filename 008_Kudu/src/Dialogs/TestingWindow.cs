@@ -54,6 +54,7 @@ namespace Kudu.Dialogs
         private System.Collections.Specialized.StringCollection mInputDeviceNames = new System.Collections.Specialized.StringCollection();
 
         private CaptureBuffer mMicInputCaptureBuffer = null;
+        private Microsoft.DirectX.DirectSound.Capture mMicCapture = null;
         private DispatcherTimer mMicSamplingTimer = null;
         private DispatcherTimer mTestSpeakerPlayTimer = null;
 
@@ -338,7 +339,20 @@ namespace Kudu.Dialogs
             }
 
             if (mMicSamplingTimer != null)
+            {
+                mMicSamplingTimer.Stop();
                 mMicSamplingTimer.Tick -= new EventHandler(DispatchTimer_Tick);
+            }
+            if (mMicInputCaptureBuffer != null)
+            {
+                mMicInputCaptureBuffer.Stop();
+                mMicInputCaptureBuffer.Dispose();
+            }
+            if (mMicCapture != null)
+            {
+                mMicCapture.Dispose();
+                mMicCapture = null;
+            }
 
             // Never null here: setupDevices, called from the constructor, always creates this
             // timer.
@@ -375,6 +389,8 @@ namespace Kudu.Dialogs
                 DispatcherPriority.ApplicationIdle,
                 TestSpeakerPlayTimerTick,
                 System.Windows.Application.Current.Dispatcher);
+            // This constructor starts the timer; it must only run once Play is pressed.
+            mTestSpeakerPlayTimer.Stop();
 
             kudu.Preferences preferences = StartupService.Instance.MyPhoneService.MyPreferences;
             SettingBlock settings = preferences.Settings;
@@ -385,9 +401,21 @@ namespace Kudu.Dialogs
             // Cleanly (or at least as cleanly as we can get it) shutdown the previous instance
             if (mMicSamplingTimer != null)
             {
-                // Only the handler is detached, so ticks of an earlier timer no longer read the
+                // The earlier timer is stopped and its handler detached, so it no longer reads the
                 // buffer that is about to be replaced.
+                mMicSamplingTimer.Stop();
                 mMicSamplingTimer.Tick -= new EventHandler(DispatchTimer_Tick);
+            }
+            if (mMicInputCaptureBuffer != null)
+            {
+                mMicInputCaptureBuffer.Stop();
+                mMicInputCaptureBuffer.Dispose();
+                mMicInputCaptureBuffer = null;
+            }
+            if (mMicCapture != null)
+            {
+                mMicCapture.Dispose();
+                mMicCapture = null;
             }
 
             // With no capture devices there is no sampling timer, and the mic bar stays empty.
@@ -413,6 +441,7 @@ namespace Kudu.Dialogs
                     }
 
                     Microsoft.DirectX.DirectSound.Capture capture = new Microsoft.DirectX.DirectSound.Capture(mAudioDevices[preferredInputIndex].DriverGuid);
+                    mMicCapture = capture;
 
                     CaptureBufferDescription bufferDescription = new Microsoft.DirectX.DirectSound.CaptureBufferDescription();
 
