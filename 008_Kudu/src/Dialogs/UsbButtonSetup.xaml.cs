@@ -27,6 +27,7 @@ namespace Kudu.Dialogs
             // Each press on the device while this dialog is open arrives here as a control id and
             // becomes a mapping.
             kudu.StartupService.Instance.MyPhoneService.MyHidService.HidControlSelectedEvent += new kudu.HidControlSelectedDelegate(OnHidControlSelected);
+            Closed += delegate { kudu.StartupService.Instance.MyPhoneService.MyHidService.HidControlSelectedEvent -= new kudu.HidControlSelectedDelegate(OnHidControlSelected); };
             // The configuring flag stays set for the whole life of the dialog and is cleared by
             // both OK and Cancel.
             EnableConfigure();
