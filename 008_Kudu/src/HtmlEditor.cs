@@ -400,8 +400,8 @@ namespace Kudu {
 				if (e.ctrlKey == true) {
 					// The enterAction preference set to true means plain Enter sends and
 					// Ctrl+Enter inserts a line break. Set to false, the roles swap. OnKeyDown
-					// must use the same mapping so that the default newline is suppressed exactly
-					// when sending.
+					// must use the same mapping so that the default newline is suppressed when
+					// sending and when plain Enter inserts a line break.
 					if (kudu.StartupService.Instance.MyPhoneService.MyPreferences.Settings["preferences"]["application"]["enterAction"].BoolSetting == true) {
 						bLineBreak = true;
 					} else {
@@ -421,7 +421,6 @@ namespace Kudu {
 				if (e.ctrlKey == true) {
 					_bold = !_bold;
 					ccMenu.SetBold(_bold);
-					ExecuteCommand("Bold");
 				}
 			}
 			if (e.keyCode == VK_I) {
@@ -478,7 +477,7 @@ namespace Kudu {
 		}
 
 		/// <summary>
-		/// Suppresses the default Enter key behaviour when Enter is set to send the message.
+		/// Suppresses the default Enter key behaviour when Enter sends the message or inserts a line break on key-up.
 		/// </summary>
 		private void OnKeyDown(IHTMLEventObj e) {
 			// Logic to determine whether enterAction is set to Send or Line Break and set the return value
@@ -490,9 +489,9 @@ namespace Kudu {
 						e.returnValue = false;
 					}
 				} else {
-					if (kudu.StartupService.Instance.MyPhoneService.MyPreferences.Settings["preferences"]["application"]["enterAction"].BoolSetting == true) {
-						e.returnValue = false;
-					}
+					// Plain Enter either sends or, with enterAction false, gets its line break on
+					// key-up.
+					e.returnValue = false;
 				}
 			}
 		}
@@ -517,7 +516,10 @@ namespace Kudu {
 				_bold = (bool)doc.queryCommandValue("Bold");
 				_italic = (bool)doc.queryCommandValue("Italic");
 				_underline = (bool)doc.queryCommandValue("Underline");
-				_fontsize = (int)doc.queryCommandValue("FontSize");
+				object size = doc.queryCommandValue("FontSize");
+				if (size is int) {
+					_fontsize = (int)size;
+				}
 				string temp = doc.queryCommandValue("FontName").ToString();
 				// An empty font name, which can occur when the selection spans several fonts,
 				// keeps the previous family.
