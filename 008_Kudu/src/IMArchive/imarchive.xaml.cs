@@ -72,6 +72,7 @@ namespace Kudu.IMArchive
         private void CloseWindow(object sender, RoutedEventArgs e)
         {
             StartupService.Instance.MyPhoneService.MyIMArchiveService.ArchiveContactRemoved -= new ArchiveContactRemovedDelegate(MyIMArchiveService_ArchiveContactRemoved);
+            selectTimer.Stop();
             selectTimer = null;
             Close();
         }
