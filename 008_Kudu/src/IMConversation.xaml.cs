@@ -76,8 +76,8 @@ namespace Kudu
                 double height = Kudu.Properties.Settings.Default.IMWindowSize.height;
                 double width = Kudu.Properties.Settings.Default.IMWindowSize.width;
 
-                this.Height = height;
-                this.Width = width;
+                this.Height = height / Kudu.Properties.Settings.Default.ZoomFactor;
+                this.Width = width / Kudu.Properties.Settings.Default.ZoomFactor;
             }
             catch
             {
@@ -249,6 +249,43 @@ namespace Kudu
             return text;
         }
 
+        private static readonly string[] sFormattingElements = { "b", "i", "u", "em", "strong", "font", "span", "br", "p", "div", "a" };
+        private static readonly string[] sFormattingAttributes = { "face", "size", "color", "href" };
+
+        /// <summary>
+        /// Keeps a received message's text and formatting and drops what could run in the
+        /// conversation view: comments, scripts and styles go, other elements keep only their
+        /// content, other attributes go, and so do links that are not web or mail addresses.
+        /// </summary>
+        private static string KeepFormattingOnly(string html)
+        {
+            HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
+            doc.LoadHtml(html);
+            foreach (HtmlAgilityPack.HtmlNode node in new List<HtmlAgilityPack.HtmlNode>(doc.DocumentNode.Descendants()))
+            {
+                if (node.NodeType == HtmlAgilityPack.HtmlNodeType.Comment)
+                {
+                    node.Remove();
+                }
+                else if (node.NodeType == HtmlAgilityPack.HtmlNodeType.Element && Array.IndexOf(sFormattingElements, node.Name) < 0)
+                {
+                    node.ParentNode.RemoveChild(node, node.Name != "script" && node.Name != "style");
+                }
+                else
+                {
+                    foreach (HtmlAgilityPack.HtmlAttribute attribute in new List<HtmlAgilityPack.HtmlAttribute>(node.Attributes))
+                    {
+                        if (Array.IndexOf(sFormattingAttributes, attribute.Name) < 0 ||
+                            (attribute.Name == "href" && !Regex.IsMatch(attribute.Value.Trim(), "^(https?|mailto):", RegexOptions.IgnoreCase)))
+                        {
+                            attribute.Remove();
+                        }
+                    }
+                }
+            }
+            return doc.DocumentNode.OuterHtml;
+        }
+
         private bool ShowIMAlert()
         {
             SettingBlock settings = StartupService.Instance.MyPhoneService.MyPreferences.Settings;
@@ -343,7 +380,7 @@ namespace Kudu
             sb.Append("'><b>");
             sb.Append(System.Net.WebUtility.HtmlEncode(RemoteName));
             sb.Append(": </b>");
-            sb.Append(ReplaceEmoticonsWithImageLinks(original));
+            sb.Append(ReplaceEmoticonsWithImageLinks(KeepFormattingOnly(original)));
             sb.Append("</span><br>");
 
             return sb.ToString();
