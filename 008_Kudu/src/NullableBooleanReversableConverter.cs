@@ -21,7 +21,7 @@ namespace Kudu
             
             // Equals value when reverse is false, its negation when true: value true and reverse
             // true gives false.
-            return !((bool)value ^ reverse);
+            return (bool)value ^ reverse;
 
         }
 
@@ -32,7 +32,7 @@ namespace Kudu
 
             // Applying the same XOR again restores the original, so ConvertBack undoes Convert; a
             // null value throws here.
-            return !((bool)value ^ reverse);
+            return (bool)value ^ reverse;
 
         }
 
