@@ -218,8 +218,9 @@ namespace Kudu
 
 				if (mDirectoryPopoutWindow != null)
 				{
-					mDirectoryPopoutWindow.Close();
+					DirectoryPopoutWindow directoryPopoutWindow = mDirectoryPopoutWindow;
 					mDirectoryPopoutWindow = null;
+					directoryPopoutWindow.Close();
 				}
 			}
 		}
@@ -340,7 +341,7 @@ namespace Kudu
 				mDirectoryPopoutWindow = new DirectoryPopoutWindow();
 				mDirectoryPopoutWindow.Closed += delegate(object o, EventArgs e)
 				{
-					if (MainWindow.Self.SelfCloseFlag == false)
+					if (MainWindow.Self.SelfCloseFlag == false && mDirectoryPopoutWindow == o)
 					{
 						//If it is not a self close, it must be a real close from click on x.
 						ToggleDirectoryPanelPopout();
