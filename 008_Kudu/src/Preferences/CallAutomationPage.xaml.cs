@@ -79,7 +79,7 @@ namespace Kudu.Preferences
         public Object ConvertBack(Object value, Type targetType, Object parameter, CultureInfo culture)
         {
             // A combo index goes back to milliseconds, for example index 2 gives 2000.
-            return (int)value * 1000;
+            return (uint)((int)value * 1000);
         }
     }
 }
