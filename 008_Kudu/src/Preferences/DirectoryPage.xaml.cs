@@ -61,16 +61,17 @@ namespace Kudu.Preferences
             SettingBlock adsi = pref.Settings["preferences"]["activeDirectory"];
 
             // Values are copied only when the new choice is a directory, since switching to "None"
-            // leaves the bindings in place. uint.Parse throws on empty, negative or non-numeric
-            // text in the three numeric boxes.
+            // leaves the bindings in place. Empty, negative or non-numeric text in the three
+            // numeric boxes is not copied.
             if (DirectorySelection.SelectedIndex == 1 || DirectorySelection.SelectedIndex == 2)
             {
+                uint parsed;
                 if (mPreviousSelectedIndex == 1)
                 {
-                    adsi["sizeLimit"].LongSetting = uint.Parse(MaxSearchResults.Text);
-                    adsi["timeout"].LongSetting = uint.Parse(SearchTimeout.Text);
+                    if (uint.TryParse(MaxSearchResults.Text, out parsed)) adsi["sizeLimit"].LongSetting = parsed;
+                    if (uint.TryParse(SearchTimeout.Text, out parsed)) adsi["timeout"].LongSetting = parsed;
                     adsi["searchOnDemand"].BoolSetting = SearchOnDemand.IsChecked.Value;
-                    adsi["pollTime"].LongSetting = uint.Parse(SearchPolltime.Text);
+                    if (uint.TryParse(SearchPolltime.Text, out parsed)) adsi["pollTime"].LongSetting = parsed;
 
                     adsi["displayNameKey"].StringSetting = DisplayNameKey.Text;
                     adsi["firstNameKey"].StringSetting = FirstNameKey.Text;
@@ -87,10 +88,10 @@ namespace Kudu.Preferences
                 }
                 else if (mPreviousSelectedIndex == 2)
                 {
-                    ldap["querySizeLimit"].LongSetting = uint.Parse(MaxSearchResults.Text);
-                    ldap["queryTimeout"].LongSetting = uint.Parse(SearchTimeout.Text);
+                    if (uint.TryParse(MaxSearchResults.Text, out parsed)) ldap["querySizeLimit"].LongSetting = parsed;
+                    if (uint.TryParse(SearchTimeout.Text, out parsed)) ldap["queryTimeout"].LongSetting = parsed;
                     ldap["searchOnDemand"].BoolSetting = SearchOnDemand.IsChecked.Value;
-                    ldap["queryPolltime"].LongSetting = uint.Parse(SearchPolltime.Text);
+                    if (uint.TryParse(SearchPolltime.Text, out parsed)) ldap["queryPolltime"].LongSetting = parsed;
 
                     ldap["displayNameKey"].StringSetting = DisplayNameKey.Text;
                     ldap["firstNameKey"].StringSetting = FirstNameKey.Text;
