@@ -30,6 +30,8 @@ namespace Kudu.Preferences {
 
         private kudu.SettingBlock mSettings;
 
+        private bool mUpdatingSliders;
+
         public NetworkPage() {
             if (!System.ComponentModel.DesignerProperties.GetIsInDesignMode(this)) {
                 kudu.Preferences prefs = kudu.StartupService.Instance.MyPhoneService.MyPreferences;
@@ -151,8 +153,13 @@ namespace Kudu.Preferences {
         }
 
         private void UpdateSliders() {
-            UpdateSlider(mSettings["preferences"]["network"]["upstreamBandwidth"].LongSetting, UpBandSlider);
-            UpdateSlider(mSettings["preferences"]["network"]["downstreamBandwidth"].LongSetting, DownBandSlider);
+            mUpdatingSliders = true;
+            try {
+                UpdateSlider(mSettings["preferences"]["network"]["upstreamBandwidth"].LongSetting, UpBandSlider);
+                UpdateSlider(mSettings["preferences"]["network"]["downstreamBandwidth"].LongSetting, DownBandSlider);
+            } finally {
+                mUpdatingSliders = false;
+            }
         }
 
         /// <summary>
@@ -164,18 +171,18 @@ namespace Kudu.Preferences {
         }
 
         /// <summary>
-        /// Works only after loading, so the slider moves done by UpdateSliders while building do
-        /// not store anything; the cast cuts off any fraction of the value.
+        /// Works only after loading and not for the moves UpdateSliders makes, so those store
+        /// nothing; the cast cuts off any fraction of the value.
         /// </summary>
         private void OnSendValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e) {
-            if (this.IsLoaded) {
+            if (this.IsLoaded && !mUpdatingSliders) {
                 upband = (uint)e.NewValue;
                 mSettings["preferences"]["network"]["upstreamBandwidth"].LongSetting = upband;
             }
         }
 
         private void OnDownloadValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e) {
-            if (this.IsLoaded) {
+            if (this.IsLoaded && !mUpdatingSliders) {
                 downband = (uint)e.NewValue;
                 mSettings["preferences"]["network"]["downstreamBandwidth"].LongSetting = downband;
             }
