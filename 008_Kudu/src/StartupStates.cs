@@ -207,6 +207,11 @@ namespace Kudu
             base.CancelLogin(m);
         }
 
+        public override void OnStopped(StartupMachine m)
+        {
+            m.State = PreInitState.Instance;
+        }
+
         /// <summary>
         /// Cancel, failure and success all return to Init. The login outcome is not recorded in the
         /// state.
