@@ -245,6 +245,9 @@ namespace Kudu.Utils
             // This repeats the match check because the directory entry could have changed since
             // the menu was built.
             Contact contactToUpdate = IsUpdatableContact(directoryItem);
+            if (contactToUpdate == null) {
+                return;
+            }
             if (MainWindow.Self.IsUsingOutlookContacts)
             {
                 // we are using outlook so cons creating and update
