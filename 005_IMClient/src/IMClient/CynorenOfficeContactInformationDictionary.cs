@@ -784,7 +784,16 @@ namespace IMClient
         {
             int id = (int) _key;
 
-            _value = GetValueAt(id);
+            try
+            {
+                _value = GetValueAt(id);
+            }
+            catch (NotImplementedException)
+            {
+                // A key that GetValueAt does not hold is absent.
+                _value = null;
+                return false;
+            }
             return true;
         }
 
