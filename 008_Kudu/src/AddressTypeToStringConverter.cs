@@ -67,8 +67,11 @@ namespace Kudu {
         public object Convert(object value, Type targetType, object parameter,
             System.Globalization.CultureInfo culture) {
 
-            // A null or non-ContactAddress value makes ca null and throws on the next line.
+            // A null or non-ContactAddress value makes ca null and shows as "?".
             ContactAddress ca = value as ContactAddress;
+            if (ca == null) {
+                return "?";
+            }
             AddressTypeEnum addressType = ca.AddressType;
             CommunicationTypeEnum communicationType = ca.CommunicationType;
 
