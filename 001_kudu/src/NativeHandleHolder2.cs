@@ -15,14 +15,15 @@ internal class NativeHandleHolder2 : IDisposable
     }
 
     /// <summary>
-    /// The pointer is not cleared after release, so calling Dispose twice passes the same pointer
-    /// to Module1.a again.
+    /// The pointer is cleared after release, so calling Dispose twice does not pass the same
+    /// pointer to Module1.a again.
     /// </summary>
     private unsafe void ReleaseNative()
     {
         var obj = this._value;
         if (obj != null)
             Module1.a(obj, 1u);
+        this._value = null;
     }
 
     [SpecialName]
