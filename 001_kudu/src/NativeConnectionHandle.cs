@@ -12,13 +12,14 @@ class NativeConnectionHandle: IDisposable
     }
 
     /// <summary>
-    /// The pointer is not cleared after release, so Dispose should be called only once.
+    /// The pointer is cleared after release, so Dispose may be called more than once.
     /// </summary>
     unsafe void ReleaseNative()
     {
         PageHandle* tempPtr = handle;
         if (tempPtr != null)
             Module1.a(tempPtr, 1u);
+        handle = null;
     }
 
     public static unsafe NativeConnectionInfo* ToConnectionInfo(NativeConnectionHandle connection)
