@@ -1,6 +1,6 @@
 /// <summary>
 /// Wraps a native context pointer, released through the same call pattern as the other holders. The
-/// field is not reset after release.
+/// field is reset after release.
 /// </summary>
 internal class NativeContextHolder : System.IDisposable {
     private unsafe NativeCellEight* native;
@@ -15,6 +15,7 @@ internal class NativeContextHolder : System.IDisposable {
         void* result;
         if (pointer != null) {
             result = Module1.a(pointer, 1u);
+            native = null;
         } else {
             result = null;
         }
