@@ -25,9 +25,9 @@ internal class NativeSessionOwner : IDisposable
 		NativeTokenValue2* value = this.nativeToken;
 		if (value != null)
 		{
-			// Frees the token; the field is not cleared, so a second Dispose would pass the same
-			// pointer again.
+			// Frees the token and clears the field, so a second Dispose finds nothing to free.
 			Module1.a(value, 1u);
+			this.nativeToken = null;
 		}
 	}
 
