@@ -25,9 +25,9 @@ internal class NativeContextOwner : IDisposable
 		NativeBufferValue* value = this.nativeBuffer;
 		if (value != null)
 		{
-			// Frees the buffer; the field is not cleared, so a second Dispose would pass the same
-			// pointer again.
+			// Frees the buffer and clears the field, so a second Dispose finds nothing to free.
 			Module1.a(value, 1u);
+			this.nativeBuffer = null;
 		}
 	}
 
