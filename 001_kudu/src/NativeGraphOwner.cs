@@ -25,9 +25,9 @@ internal class NativeGraphOwner : IDisposable
 		NativeSmallValue* value = this.nativeValue;
 		if (value != null)
 		{
-			// Frees the value; the field is not cleared, so a second Dispose would pass the same
-			// pointer again.
+			// Frees the value and clears the field, so a second Dispose finds nothing to free.
 			Module1.a(value, 1u);
+			this.nativeValue = null;
 		}
 	}
 
