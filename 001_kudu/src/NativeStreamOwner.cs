@@ -25,9 +25,9 @@ internal class NativeStreamOwner : IDisposable
 		NativeRefValue* value = this.nativeRef;
 		if (value != null)
 		{
-			// Frees the reference; the field is not cleared, so a second Dispose would pass the
-			// same pointer again.
+			// Frees the reference and clears the field, so a second Dispose finds nothing to free.
 			Module1.a(value, 1u);
+			this.nativeRef = null;
 		}
 	}
 
