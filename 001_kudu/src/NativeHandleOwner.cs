@@ -28,6 +28,7 @@ internal class NativeHandleOwner : IDisposable
 		{
 			// The second argument 1 is passed to the native helper along with the pointer.
 			Module1.a(value, 1u);
+			this.nativeObject = null;
 		}
 	}
 
