@@ -17,11 +17,12 @@ internal class PjHandleOwner : IDisposable
 	{
 		CopyablePairValue* ptr = this.nativePair;
 		void* ptr2;
-		// The field is never cleared, so repeated Dispose calls reach Module1.a with the same
-		// pointer.
+		// The field is cleared once freed, so repeated Dispose calls do not reach Module1.a with
+		// the same pointer.
 		if (ptr != null)
 		{
 			ptr2 = Module1.a((void*)ptr, 1U);
+			this.nativePair = null;
 		}
 		else
 		{
@@ -30,7 +31,7 @@ internal class PjHandleOwner : IDisposable
 	}
 
 	/// <summary>
-	/// Call only before Dispose, since nativePair stays stored after it is freed.
+	/// Call only before Dispose, since nativePair is null after it is freed.
 	/// </summary>
 	public static unsafe NativeXh* ToXhPointer(PjHandleOwner owner)
 	{
