@@ -17,11 +17,12 @@ internal class QrHandleOwner : IDisposable
 	{
 		CopyableTokenValue* ptr = this.nativeToken;
 		void* ptr2;
-		// The field is never cleared, so each further Dispose passes the same pointer to Module1.a
-		// again.
+		// The field is cleared once freed, so a further Dispose does not pass the same pointer to
+		// Module1.a again.
 		if (ptr != null)
 		{
 			ptr2 = Module1.a((void*)ptr, 1U);
+			this.nativeToken = null;
 		}
 		else
 		{
@@ -48,7 +49,7 @@ internal class QrHandleOwner : IDisposable
 	}
 
 	/// <summary>
-	/// Only valid before Dispose, since the token stays stored after it is freed.
+	/// Only valid before Dispose, since the token is null after it is freed.
 	/// </summary>
 	public static unsafe NativeM* ToMPointer(QrHandleOwner owner)
 	{
