@@ -25,6 +25,7 @@ internal class ReaderHandle : IDisposable
 		if (ptr != null)
 		{
 			ptr2 = Module1.a(ptr, 1u);
+			this.nativePtr = null;
 		}
 		else
 		{
