@@ -18,6 +18,7 @@ internal class PolicyHolder : IDisposable
     private unsafe void ReleaseNative()
     {
         var result = this.native != null ? Module1.a(this.native, 1u) : null;
+        this.native = null;
     }
 
     [SpecialName]
