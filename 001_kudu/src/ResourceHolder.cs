@@ -15,6 +15,7 @@ internal class ResourceHolder : IDisposable
     private unsafe void ReleaseNative()
     {
         var result = this.native != null ? Module1.a(this.native, 1u) : null;
+        this.native = null;
     }
 
     [SpecialName]
