@@ -21,6 +21,7 @@ internal class NativeHandleWrapper : IDisposable {
 		if (current != null)
 		{
 			released = Module1.a(current, 1u);
+			this.handle = null;
 		}
 		else
 		{
