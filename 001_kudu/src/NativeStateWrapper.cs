@@ -20,6 +20,7 @@ internal class NativeStateWrapper : IDisposable {
 		if (current != null)
 		{
 			released = Module1.a(current, 1u);
+			this.state = null;
 		}
 		else
 		{
