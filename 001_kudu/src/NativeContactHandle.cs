@@ -13,7 +13,7 @@ internal class NativeContactHandle : IDisposable
     }
 
     /// <summary>
-    /// Unlike the other handles, this does not null the pointer, so a second call passes the same
+    /// Like the other handles, this nulls the pointer, so a second call does not pass the same
     /// pointer again.
     /// </summary>
     private unsafe void ReleaseNative()
@@ -22,6 +22,7 @@ internal class NativeContactHandle : IDisposable
         void* ptr2;
         ptr1 = this.m_nativePtr;
         ptr2 = (ptr1 == null) ? null : ((void*)Module1.aq(ptr1, 1U));
+        this.m_nativePtr = null;
         return;
     }
 
