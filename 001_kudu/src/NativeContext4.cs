@@ -19,6 +19,7 @@ internal class NativeContext4 : IDisposable
     {
         // Skips the delete when the pointer is null.
         if (nativeKey != null) Module1.a(nativeKey, 1u);
+        nativeKey = null;
     }
 
     public static unsafe NativeKeyData* ToNativePointer(NativeContext4 context)
