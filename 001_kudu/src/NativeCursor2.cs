@@ -19,6 +19,7 @@ internal class NativeCursor2 : IDisposable
     {
         // Skips the delete when the pointer is null.
         if (nativeNode != null) Module1.a(nativeNode, 1u);
+        nativeNode = null;
     }
 
     public static unsafe NativeNodeData* ToNativePointer(NativeCursor2 cursor)
