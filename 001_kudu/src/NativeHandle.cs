@@ -19,6 +19,7 @@ internal class NativeHandle : IDisposable
     {
         // A null pointer means there is nothing to free, so the delete call is skipped.
         if (nativeItem != null) Module1.a(nativeItem, 1u);
+        nativeItem = null;
         return;
     }
 
