@@ -19,6 +19,7 @@ internal class NativeStream2 : IDisposable
     {
         // Skips the delete when the pointer is null.
         if (nativeLink != null) Module1.a(nativeLink, 1u);
+        nativeLink = null;
     }
 
     /// <summary>
