@@ -12,13 +12,14 @@ internal class NativeStreamHolder4 : IDisposable
     }
 
     /// <summary>
-    /// The pointer stays set after release, so this holder must be disposed at most once.
+    /// The pointer is cleared after release, so this holder may be disposed more than once.
     /// </summary>
     private unsafe void ReleaseNative()
     {
         var obj = this._value;
         if (obj != null)
             Module1.a(obj, 1u);
+        this._value = null;
     }
 
     [SpecialName]
