@@ -16,6 +16,7 @@ internal class ScanOwner : IDisposable
         if (handle != null)
         {
             Module1.a(handle, 1u);
+            handleRef = null;
         }
     }
 
