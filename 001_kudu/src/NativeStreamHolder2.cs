@@ -1,6 +1,6 @@
 /// <summary>
-/// Holds a native stream cell pointer. Dispose passes it on without clearing the field, so repeated
-/// Dispose calls repeat the native call.
+/// Holds a native stream cell pointer. Dispose passes it on and clears the field, so repeated
+/// Dispose calls skip the native call.
 /// </summary>
 internal class NativeStreamHolder2 : System.IDisposable {
     private unsafe NativeCellNine* native;
@@ -15,6 +15,7 @@ internal class NativeStreamHolder2 : System.IDisposable {
         void* result;
         if (pointer != null) {
             result = Module1.a(pointer, 1u);
+            native = null;
         } else {
             result = null;
         }
