@@ -344,6 +344,8 @@ internal class NativeResourceArn : IDisposable
             result = Module1.a(handle, 1u);
         else
             result = null;
+
+        nativeObject = null;
     }
 
     [SpecialName]
@@ -401,6 +403,8 @@ internal class NativeResourceAsq : IDisposable
             result = Module1.a(handle, 1u);
         else
             result = null;
+
+        nativeObject = null;
     }
 
     [SpecialName]
@@ -591,6 +595,8 @@ internal class NativeResourceG0 : IDisposable
             result = Module1.a(handle, 1u);
         else
             result = null;
+
+        nativeObject = null;
     }
 
     [SpecialName]
