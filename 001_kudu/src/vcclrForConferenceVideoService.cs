@@ -23,7 +23,7 @@ internal class TrackHolder : IDisposable
     }
 
     /// <summary>
-    /// Only a non-null pointer is passed to Module1.a; the field is left as it is afterwards.
+    /// Only a non-null pointer is passed to Module1.a; the field is cleared afterwards.
     /// </summary>
     private unsafe void Release()
     {
@@ -31,6 +31,7 @@ internal class TrackHolder : IDisposable
         if (target != null)
         {
             Module1.a(target, 1u);
+            this.pointer = null;
         }
     }
 
@@ -90,6 +91,7 @@ internal class SessionHolder : IDisposable
         if (target != null)
         {
             Module1.a(target, 1u);
+            this.pointer = null;
         }
     }
 
@@ -140,6 +142,7 @@ internal class StreamHolder : IDisposable
         if (target != null)
         {
             Module1.a(target, 1u);
+            this.pointer = null;
         }
     }
 
@@ -190,6 +193,7 @@ internal class MeterHolder : IDisposable
         if (target != null)
         {
             Module1.a(target, 1u);
+            this.pointer = null;
         }
     }
 
@@ -240,6 +244,7 @@ internal class ClockHolder : IDisposable
         if (target != null)
         {
             Module1.a(target, 1u);
+            this.pointer = null;
         }
     }
 
@@ -290,6 +295,7 @@ internal class ChannelHolder : IDisposable
         if (target != null)
         {
             Module1.a(target, 1u);
+            this.pointer = null;
         }
     }
 
