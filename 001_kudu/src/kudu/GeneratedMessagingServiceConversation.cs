@@ -12,7 +12,7 @@ class NativeQueueHandle: IDisposable
     }
 
     /// <summary>
-    /// The pointer is never cleared here, so a second call reaches the native release again with
+    /// The pointer is cleared here, so a second call does not reach the native release again with
     /// the same pointer.
     /// </summary>
     unsafe void ReleaseNative()
@@ -20,6 +20,7 @@ class NativeQueueHandle: IDisposable
         NativeQueue3* tempPtr = queue;
         if (tempPtr != null)
             Module1.a(tempPtr, 1u);
+        queue = null;
     }
 
     /// <summary>
