@@ -12,13 +12,14 @@ class NativeSessionHandle: IDisposable
     }
 
     /// <summary>
-    /// The field keeps its value after release, so repeated Dispose calls repeat the native call.
+    /// The field is cleared after release, so repeated Dispose calls skip the native call.
     /// </summary>
     unsafe void ReleaseNative()
     {
         NativeSession6* tempPtr = session;
         if (tempPtr != null)
             Module1.a(tempPtr, 1u);
+        session = null;
     }
 
     /// <summary>
