@@ -53,6 +53,7 @@ namespace kudu.viewModel
 			if ((tmp0 != null))
 			{
 				tmp1 = Module1.cgko(tmp0, 1u);
+				this.mShowCallHistoryConn = null;
 			}
 			else
 			{
