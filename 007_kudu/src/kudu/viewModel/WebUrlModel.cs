@@ -162,9 +162,12 @@ namespace kudu.viewModel
 
         unsafe void Dispose_unmanaged()
         {
-            // The handler pointer is static, so any instance's disposal posts the handler that all
-            // instances share.
+            // The handler pointer is static and shared by all instances, so it is posted only once,
+            // and only by the singleton instance when one is set.
+            if (mNativeWindowServiceEventHandler == null || (mInstance != null && mInstance != this))
+                return;
             this.mFinalizeHelper.PostFinalize092(mNativeWindowServiceEventHandler);
+            mNativeWindowServiceEventHandler = null;
         }
 
         #endregion Dispose_managed/unmanaged
