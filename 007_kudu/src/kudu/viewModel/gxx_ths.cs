@@ -52,9 +52,12 @@ namespace kudu.viewModel
         /// </summary>
         private unsafe void ReleaseNative()
         {
-            // The handler pointer is static and shared by every instance, so releasing it through
-            // one instance affects them all.
+            // The handler pointer is static and shared by all instances, so it is posted only once,
+            // and only by the singleton instance when one is set.
+            if (mNativeWindowServiceEventHandler == null || (mInstance != null && mInstance != this))
+                return;
             mFinalizeHelper.PostFinalize175(mNativeWindowServiceEventHandler);
+            mNativeWindowServiceEventHandler = null;
         }
         #endregion
     
