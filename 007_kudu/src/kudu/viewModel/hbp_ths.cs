@@ -51,8 +51,12 @@ namespace kudu.viewModel
         /// </summary>
         private unsafe void ReleaseNative()
         {
-            // The handler is static and shared across instances.
+            // The handler pointer is static and shared by all instances, so it is posted only once,
+            // and only by the singleton instance when one is set.
+            if (mNativeWindowServiceEventHandler == null || (mInstance != null && mInstance != this))
+                return;
             mFinalizeHelper.PostFinalize186(mNativeWindowServiceEventHandler);
+            mNativeWindowServiceEventHandler = null;
         }
         #endregion
     
