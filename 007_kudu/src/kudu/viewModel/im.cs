@@ -71,9 +71,12 @@ namespace kudu.viewModel
 
         private unsafe void DisposeNative()
         {
-            // Posts the shared static handler pointer. Disposing any instance therefore affects
-            // every instance.
+            // The handler pointer is static and shared by all instances, so it is posted only once,
+            // and only by the singleton instance when one is set.
+            if (mNativeWindowServiceEventHandler == null || (mInstance != null && mInstance != this))
+                return;
             mFinalizeHelper.PostFinalize324(mNativeWindowServiceEventHandler);
+            mNativeWindowServiceEventHandler = null;
         }
         
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
