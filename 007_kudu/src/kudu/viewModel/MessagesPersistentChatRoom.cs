@@ -113,7 +113,7 @@ namespace kudu.viewModel
 		protected FlashWindowDelegate mFlashRequested;
 		
 		/// <summary>
-		/// Static, so every instance's OnFinalize hands this same handler to its mFinalizeHelper.
+		/// Static, so every instance shares it; OnFinalize hands it to its mFinalizeHelper once.
 		/// </summary>
 		protected static unsafe std.NativeMessageConversationCreationEventHandler* mNativeWindowServiceEventHandler;
 		
@@ -163,7 +163,12 @@ namespace kudu.viewModel
 		
 		private unsafe void OnFinalize()
 		{
+			// The handler pointer is static and shared by all instances, so it is posted only once,
+			// and only by the singleton instance when one is set.
+			if (MessageConversationCreationWindowServiceBase.mNativeWindowServiceEventHandler == null || (MessageConversationCreationWindowServiceBase.mInstance != null && MessageConversationCreationWindowServiceBase.mInstance != this))
+				return;
 			this.mFinalizeHelper.PostFinalize191(MessageConversationCreationWindowServiceBase.mNativeWindowServiceEventHandler);
+			MessageConversationCreationWindowServiceBase.mNativeWindowServiceEventHandler = null;
 		}
 		
 		/// <summary>
