@@ -43,7 +43,7 @@ namespace kudu.viewModel
 		protected FlashWindowDelegate mFlashRequested;
 		
 		/// <summary>
-		/// Static, so every instance's OnFinalize hands this same handler to its mFinalizeHelper.
+		/// Static, so every instance shares it; OnFinalize hands it to its mFinalizeHelper once.
 		/// </summary>
 		protected static unsafe std.NativeWindowServiceEventHandler2* mNativeWindowServiceEventHandler;
 		
@@ -93,7 +93,12 @@ namespace kudu.viewModel
 		
 		private unsafe void OnFinalize()
 		{
+			// The handler pointer is static and shared by all instances, so it is posted only once,
+			// and only by the singleton instance when one is set.
+			if (WindowServiceBase.mNativeWindowServiceEventHandler == null || (WindowServiceBase.mInstance != null && WindowServiceBase.mInstance != this))
+				return;
 			this.mFinalizeHelper.PostFinalize188(WindowServiceBase.mNativeWindowServiceEventHandler);
+			WindowServiceBase.mNativeWindowServiceEventHandler = null;
 		}
 		
 		/// <summary>
