@@ -65,6 +65,7 @@ namespace kudu
         unsafe void Dispose_unmanaged()
         {
             mFinalizeHelper.PostFinalize090(mSharedPtr);
+            mSharedPtr = null;
         }
 
 
