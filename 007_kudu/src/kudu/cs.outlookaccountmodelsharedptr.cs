@@ -53,6 +53,7 @@ namespace kudu
         unsafe void Dispose_unmanaged()
         {
             mFinalizeHelper.PostFinalize080(mSharedPtr);
+            mSharedPtr = null;
         }
 
 
