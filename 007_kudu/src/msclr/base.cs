@@ -45,6 +45,7 @@ namespace kudu
             // The release is posted through the helper rather than done here, so the same path
             // works from Dispose and from the finalizer thread.
             mFinalizeHelper.PostFinalize009(mSharedPtr);
+            mSharedPtr = null;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
