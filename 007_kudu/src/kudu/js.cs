@@ -25,6 +25,7 @@ namespace kudu
         private unsafe void DisposeNative()
         {
             mFinalizeHelper.PostFinalize319(mSharedPtr);
+            mSharedPtr = null;
         }
 
         /// <summary>
