@@ -20,6 +20,7 @@ namespace kudu
         private unsafe void DisposeNative()
         {
             mFinalizeHelper.PostFinalize323(mSharedPtr);
+            mSharedPtr = null;
         }
 
         /// <summary>
