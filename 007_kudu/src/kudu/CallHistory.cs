@@ -26,6 +26,7 @@ namespace kudu
     private void ReleaseNative()
     {
       mFinalizeHelper.PostFinalize057(mSharedPtr);
+      mSharedPtr = null;
     }
 
     /// <summary>
