@@ -67,6 +67,7 @@ namespace kudu
     private void ReleaseNative()
     {
       mFinalizeHelper.PostFinalize052(mSharedPtr);
+      mSharedPtr = null;
     }
 
     /// <summary>
