@@ -26,6 +26,7 @@ namespace kudu
     private void ReleaseNative()
     {
       mFinalizeHelper.PostFinalize058(mSharedPtr);
+      mSharedPtr = null;
     }
 
     /// <summary>
