@@ -30,6 +30,7 @@ namespace kudu
         private void ReleaseNative()
         {
             mFinalizeHelper.PostFinalize061(mSharedPtr);
+            mSharedPtr = null;
         }
 
         /// <summary>
