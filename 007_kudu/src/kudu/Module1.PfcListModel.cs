@@ -29,6 +29,7 @@ namespace kudu
     private void ReleaseNative()
     {
       mFinalizeHelper.PostFinalize055(mSharedPtr);
+      mSharedPtr = null;
     }
 
     /// <summary>
@@ -101,6 +102,7 @@ namespace kudu
     private void ReleaseNative()
     {
       mFinalizeHelper.PostFinalize054(mSharedPtr);
+      mSharedPtr = null;
     }
 
     /// <summary>
@@ -321,6 +323,7 @@ namespace Client
                 // Releases only the native change subscription. mCol is not released by this
                 // class.
                 mFinalizeHelper.PostFinalize053(mChangeHandler);
+                mChangeHandler = null;
             }
 
             [HandleProcessCorruptedStateExceptions]
