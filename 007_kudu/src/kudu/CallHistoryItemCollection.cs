@@ -29,6 +29,7 @@ namespace kudu
     private void ReleaseNative()
     {
       mFinalizeHelper.PostFinalize051(mSharedPtr);
+      mSharedPtr = null;
     }
 
     /// <summary>
@@ -100,6 +101,7 @@ namespace kudu
     private void ReleaseNative()
     {
       mFinalizeHelper.PostFinalize050(mSharedPtr);
+      mSharedPtr = null;
     }
 
     /// <summary>
@@ -343,6 +345,7 @@ namespace Client.contacts
     {
       // Releases only the native change subscription. mCol is not released here.
       mFinalizeHelper.PostFinalize049(mChangeHandler);
+      mChangeHandler = null;
     }
 
     /// <summary>
@@ -411,6 +414,7 @@ namespace Client.contacts
     {
       // Releases only the native change subscription. The collection pointer is not released here.
       mFinalizeHelper.PostFinalize048(mChangeHandler);
+      mChangeHandler = null;
     }
 
     /// <summary>
