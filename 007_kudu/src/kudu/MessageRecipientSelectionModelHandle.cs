@@ -25,6 +25,7 @@ namespace kudu
 		private unsafe void OnFinalize()
 		{
 			this.mFinalizeHelper.PostFinalize196(mSharedPtr);
+			mSharedPtr = null;
 		}
 		
 		/// <summary>
