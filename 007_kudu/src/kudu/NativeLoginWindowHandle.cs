@@ -39,6 +39,7 @@ namespace kudu
         {
             // The native shared state is released through the helper on both dispose paths.
             mFinalizeHelper.PostFinalize185(mSharedPtr);
+            mSharedPtr = null;
         }
         /// <summary>
         /// Resolve a member of <see cref="model.ILoginWindowModel"/>.
