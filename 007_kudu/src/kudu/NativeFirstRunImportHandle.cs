@@ -41,6 +41,7 @@ namespace kudu
             // The native storage is released through the helper, and this happens on both the
             // Dispose and the finalizer paths.
             mFinalizeHelper.PostFinalize174(mSharedPtr);
+            mSharedPtr = null;
         }
         /// <summary>
         /// Resolve a member of <see cref="model.IFirstRunImportWindowModel"/>.
