@@ -24,6 +24,7 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             mFinalizeHelper.PostFinalize172(mSharedPtr);
+            mSharedPtr = null;
         }
 
         /// <summary>
