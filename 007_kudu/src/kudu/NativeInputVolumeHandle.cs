@@ -40,6 +40,7 @@ namespace kudu
             // The native storage is released through the helper on both the Dispose and finalizer
             // paths.
             mFinalizeHelper.PostFinalize176(mSharedPtr);
+            mSharedPtr = null;
         }
         /// <summary>
         /// Resolve a member of <see cref="model.IInputVolumeModel"/>.
