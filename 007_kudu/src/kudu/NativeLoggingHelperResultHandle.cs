@@ -39,6 +39,7 @@ namespace kudu
         {
             // The result storage is released through the helper on both dispose paths.
             mFinalizeHelper.PostFinalize183(mSharedPtr);
+            mSharedPtr = null;
         }
         /// <summary>
         /// Resolve a member of <see cref="model.ILoggingHelperResultWindow"/>.
