@@ -15,7 +15,10 @@ namespace kudu {
 		}
 
 		private unsafe void OnFinalize() {
-			this.mFinalizeHelper.PostFinalize280(this.mSharedPtr);
+			if (this.mSharedPtr != null) {
+				this.mFinalizeHelper.PostFinalize280(this.mSharedPtr);
+				this.mSharedPtr = null;
+			}
 		}
 
 		#region Dispose
