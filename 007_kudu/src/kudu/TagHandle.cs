@@ -18,6 +18,7 @@ namespace kudu
         private unsafe void OnFinalize()
         {
             mFinalizeHelper.PostFinalize008(mSharedPtr);
+            mSharedPtr = null;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
