@@ -18,6 +18,7 @@ namespace kudu
         private unsafe void OnFinalize()
         {
             mFinalizeHelper.PostFinalize003(mSharedPtr);
+            mSharedPtr = null;
         }
 
         /// <summary>
