@@ -19,6 +19,7 @@ namespace kudu
         private unsafe void OnFinalize()
         {
             mFinalizeHelper.PostFinalize002(mSharedPtr);
+            mSharedPtr = null;
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
