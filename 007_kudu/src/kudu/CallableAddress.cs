@@ -68,6 +68,7 @@ namespace kudu
         {
             // Posts the pointer for deferred release instead of freeing it inline.
             mFinalizeHelper.PostFinalize062(mSharedPtr);
+            mSharedPtr = null;
         }
 
         
