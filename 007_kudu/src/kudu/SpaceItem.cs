@@ -28,6 +28,7 @@ namespace kudu
     private void ReleaseNative()
     {
       mFinalizeHelper.PostFinalize059(mSharedPtr);
+      mSharedPtr = null;
     }
 
     /// <summary>
