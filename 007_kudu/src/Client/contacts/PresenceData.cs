@@ -28,7 +28,9 @@ namespace Client.contacts
             // The change subscription is released before the presence pointer it observes, so no
             // notification can arrive for a released object.
             mFinalizeHelper.PostFinalize014(mNativePropChanged);
+            mNativePropChanged = null;
             mFinalizeHelper.PostFinalize015(mNativePtr);
+            mNativePtr = null;
         }
 
         public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
