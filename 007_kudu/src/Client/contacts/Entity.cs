@@ -35,7 +35,9 @@ namespace Client.contacts
         private unsafe void OnFinalize()
         {
             mFinalizeHelper.PostFinalize010(mNativePropChanged);
+            mNativePropChanged = null;
             mFinalizeHelper.PostFinalize011(mNativePtr);
+            mNativePtr = null;
         }
 
         /// <summary>
