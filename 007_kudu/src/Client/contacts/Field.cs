@@ -30,7 +30,9 @@ namespace Client.contacts
             // Releases the change subscription before the field pointer it watches, so no callback
             // outlives the field.
             mFinalizeHelper.PostFinalize012(mNativePropChanged);
+            mNativePropChanged = null;
             mFinalizeHelper.PostFinalize013(mNativePtr);
+            mNativePtr = null;
         }
 
         public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
