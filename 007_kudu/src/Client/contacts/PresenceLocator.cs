@@ -24,6 +24,7 @@ namespace Client.contacts
             // The presence data field is not disposed here, so its owner must release it
             // separately.
             mFinalizeHelper.PostFinalize016(mNativePtr);
+            mNativePtr = null;
         }
 
         /// <summary>
