@@ -29,6 +29,7 @@ namespace Client.contacts
             // Releases the change subscription only; the native collection pointer is not released
             // here.
             mFinalizeHelper.PostFinalize004(mChangeHandler);
+            mChangeHandler = null;
         }
 
         /// <summary>
