@@ -35,6 +35,7 @@ namespace Client.contacts
 		private unsafe void OnFinalize()
 		{
 			this.mFinalizeHelper.PostFinalize193(mChangeHandler);
+			mChangeHandler = null;
 		}
 		
 		/// <summary>
