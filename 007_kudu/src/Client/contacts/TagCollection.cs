@@ -33,6 +33,7 @@ namespace Client.contacts
             // Only the change subscription is released; the native collection pointer is not freed
             // by this class.
             mFinalizeHelper.PostFinalize007(mChangeHandler);
+            mChangeHandler = null;
         }
 
         /// <summary>
