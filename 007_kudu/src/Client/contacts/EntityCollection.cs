@@ -28,6 +28,7 @@ namespace Client.contacts
         {
             // Only the change subscription is released; the native collection is not freed here.
             mFinalizeHelper.PostFinalize006(mChangeHandler);
+            mChangeHandler = null;
         }
 
         /// <summary>
