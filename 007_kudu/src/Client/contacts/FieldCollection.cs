@@ -29,6 +29,7 @@ namespace Client.contacts
             // Only the change subscription is released; the native collection itself is not freed
             // here.
             mFinalizeHelper.PostFinalize005(mChangeHandler);
+            mChangeHandler = null;
         }
 
         /// <summary>
