@@ -34,6 +34,7 @@ namespace Client.contacts
       {
         // Only the change handler is posted for release here. mCol is not released by this class.
         mFinalizeHelper.PostFinalize060(mChangeHandler);
+        mChangeHandler = null;
       }
 
       [HandleProcessCorruptedStateExceptions]
