@@ -116,6 +116,7 @@ namespace Client
         // Releases the native change subscription. The native collection pointer itself is not
         // released here.
         mFinalizeHelper.PostFinalize056(mChangeHandler);
+        mChangeHandler = null;
       }
 
       [HandleProcessCorruptedStateExceptions]
