@@ -32,8 +32,14 @@ namespace kudu
     /// check, so the helper must be set for every instance.
     /// </summary>
     private unsafe void CleanupNative() {
-      this.finalizeHelper.PostFinalize334(this.statusCallbackThunk);
-      this.finalizeHelper.PostFinalize335(this.accountCallbackThunk);
+      if (this.statusCallbackThunk != null) {
+        this.finalizeHelper.PostFinalize334(this.statusCallbackThunk);
+        this.statusCallbackThunk = null;
+      }
+      if (this.accountCallbackThunk != null) {
+        this.finalizeHelper.PostFinalize335(this.accountCallbackThunk);
+        this.accountCallbackThunk = null;
+      }
     }
     #endregion
 
