@@ -120,9 +120,21 @@ namespace kudu
         /// </summary>
         private unsafe void FreeUnmanaged()
         {
-            _finalizer.PostFinalize400(_IsSignedUpCallbackHandle);
-            _finalizer.PostFinalize401(_IsConnectedCallbackHandle);
-            _finalizer.PostFinalize402(_WebTokenChangedCallbackHandle);
+            if (_IsSignedUpCallbackHandle != IntPtr.Zero)
+            {
+                _finalizer.PostFinalize400(_IsSignedUpCallbackHandle);
+                _IsSignedUpCallbackHandle = IntPtr.Zero;
+            }
+            if (_IsConnectedCallbackHandle != IntPtr.Zero)
+            {
+                _finalizer.PostFinalize401(_IsConnectedCallbackHandle);
+                _IsConnectedCallbackHandle = IntPtr.Zero;
+            }
+            if (_WebTokenChangedCallbackHandle != IntPtr.Zero)
+            {
+                _finalizer.PostFinalize402(_WebTokenChangedCallbackHandle);
+                _WebTokenChangedCallbackHandle = IntPtr.Zero;
+            }
         }
 
         /// <summary>
