@@ -165,9 +165,21 @@ namespace kudu
         /// </summary>
         private unsafe void FreeUnmanaged()
         {
-            _finalizer.PostFinalize403(_queryCompleteCallbackHandle);
-            _finalizer.PostFinalize404(_searchCompleteCallbackHandle);
-            _finalizer.PostFinalize405(_addOrUpdateCompleteCallbackHandle);
+            if (_queryCompleteCallbackHandle != IntPtr.Zero)
+            {
+                _finalizer.PostFinalize403(_queryCompleteCallbackHandle);
+                _queryCompleteCallbackHandle = IntPtr.Zero;
+            }
+            if (_searchCompleteCallbackHandle != IntPtr.Zero)
+            {
+                _finalizer.PostFinalize404(_searchCompleteCallbackHandle);
+                _searchCompleteCallbackHandle = IntPtr.Zero;
+            }
+            if (_addOrUpdateCompleteCallbackHandle != IntPtr.Zero)
+            {
+                _finalizer.PostFinalize405(_addOrUpdateCompleteCallbackHandle);
+                _addOrUpdateCompleteCallbackHandle = IntPtr.Zero;
+            }
         }
 
         #region IDisposable Members
