@@ -105,8 +105,16 @@ namespace kudu
         /// </summary>
         private unsafe void FreeUnmanaged()
         {
-            _finalizer.PostFinalize406(_addressListCallbackHandle);
-            _finalizer.PostFinalize407(_statusCallbackHandle);
+            if (_addressListCallbackHandle != IntPtr.Zero)
+            {
+                _finalizer.PostFinalize406(_addressListCallbackHandle);
+                _addressListCallbackHandle = IntPtr.Zero;
+            }
+            if (_statusCallbackHandle != IntPtr.Zero)
+            {
+                _finalizer.PostFinalize407(_statusCallbackHandle);
+                _statusCallbackHandle = IntPtr.Zero;
+            }
         }
 
         #region IDisposable Members
