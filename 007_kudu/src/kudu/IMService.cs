@@ -136,7 +136,11 @@ namespace kudu
         /// </summary>
         private unsafe void FreeUnmanaged()
         {
-            _finalizer.PostFinalize431(_IMAddedCallbackHandle);
+            if (_IMAddedCallbackHandle != IntPtr.Zero)
+            {
+                _finalizer.PostFinalize431(_IMAddedCallbackHandle);
+                _IMAddedCallbackHandle = IntPtr.Zero;
+            }
         }
 
         #region IDisposable Members
