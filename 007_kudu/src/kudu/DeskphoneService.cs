@@ -138,8 +138,11 @@ namespace kudu
         private unsafe void ReleaseUnmanaged()
         {
             this.__lifetimeScope.PostFinalize388(this.statusManagerInstance);
+            this.statusManagerInstance = null;
             this.__lifetimeScope.PostFinalize389(this.buddyServiceInstance);
+            this.buddyServiceInstance = null;
             this.__lifetimeScope.PostFinalize390(this.userAvailabilityServiceInstance);
+            this.userAvailabilityServiceInstance = null;
         }
 
         [HandleProcessCorruptedStateExceptions()]
