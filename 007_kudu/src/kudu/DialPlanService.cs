@@ -80,6 +80,7 @@ namespace kudu
         private unsafe void ReleaseUnmanaged()
         {
             this.__lifetimeScope.PostFinalize399(this.telephonyServiceInstance);
+            this.telephonyServiceInstance = null;
         }
 
         [HandleProcessCorruptedStateExceptions()]
