@@ -56,6 +56,7 @@ namespace kudu
 		private unsafe void ReleaseNative()
 		{
 			this.finalizeHelper.PostFinalize325(this.nativeState);
+			this.nativeState = null;
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
