@@ -414,13 +414,21 @@ namespace kudu
         private unsafe void ReleaseUnmanaged()
         {
             this.__lifetimeScope.PostFinalize391(this.logUploadingServiceInstance);
+            this.logUploadingServiceInstance = null;
             this.__lifetimeScope.PostFinalize392(this.networkDiagnosticServiceInstance);
+            this.networkDiagnosticServiceInstance = null;
             this.__lifetimeScope.PostFinalize393(this.apiServiceInstance);
+            this.apiServiceInstance = null;
             this.__lifetimeScope.PostFinalize394(this.videoServiceInstance);
+            this.videoServiceInstance = null;
             this.__lifetimeScope.PostFinalize395(this.logCaptureServiceInstance);
+            this.logCaptureServiceInstance = null;
             this.__lifetimeScope.PostFinalize396(this.audioServiceInstance);
+            this.audioServiceInstance = null;
             this.__lifetimeScope.PostFinalize397(this.callServiceInstance);
+            this.callServiceInstance = null;
             this.__lifetimeScope.PostFinalize398(this.accountServiceInstance);
+            this.accountServiceInstance = null;
         }
 
         [HandleProcessCorruptedStateExceptions()]
