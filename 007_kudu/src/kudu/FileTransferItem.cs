@@ -52,9 +52,13 @@ namespace kudu
         private unsafe void Cleanup()
         {
             selfHelper.PostFinalize408(unmanagedPointer);
+            unmanagedPointer = null;
             selfHelper.PostFinalize409(unmanagedDLUPointer0);
+            unmanagedDLUPointer0 = null;
             selfHelper.PostFinalize410(unmanagedULUPointer);
+            unmanagedULUPointer = null;
             selfHelper.PostFinalize411(unmanagedDLUPointer1);
+            unmanagedDLUPointer1 = null;
         }
 
         public event ProgressUpdatedDelegate ProgressUpdated
