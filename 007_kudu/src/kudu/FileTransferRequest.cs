@@ -54,7 +54,9 @@ namespace kudu
         private unsafe void Cleanup()
         {
             mFinalizeHelper.PostFinalize412(unmanagedPointer);
+            unmanagedPointer = null;
             mFinalizeHelper.PostFinalize413(unmanagedStateChangedPointer);
+            unmanagedStateChangedPointer = null;
         }
 
         public event TotalProgressUpdatedDelegate TotalProgressUpdated
