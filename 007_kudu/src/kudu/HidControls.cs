@@ -37,14 +37,18 @@ namespace kudu
         private readonly FinalizeHelper mFinalizeHelper;
 
         /// <summary>
-        /// All four callback registrations are removed, whether or not each one was set.
+        /// Each callback registration that is set is removed once, and its field cleared.
         /// </summary>
         private unsafe void Cleanup()
         {
             mFinalizeHelper.PostFinalize414(unmanagedPointerRemoved);
+            unmanagedPointerRemoved = null;
             mFinalizeHelper.PostFinalize415(unmanagedPointerUpdated);
+            unmanagedPointerUpdated = null;
             mFinalizeHelper.PostFinalize416(unmanagedPointerUpdate);
+            unmanagedPointerUpdate = null;
             mFinalizeHelper.PostFinalize417(unmanagedPointerAdded);
+            unmanagedPointerAdded = null;
         }
 
         /// <summary>
