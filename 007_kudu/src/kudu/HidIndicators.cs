@@ -39,14 +39,18 @@ namespace kudu
         internal unsafe delegate void EventHandler_t1(SurUIHidIndicator* indicator);
 
         /// <summary>
-        /// Deregisters all four indicator callbacks, whether or not each one was set.
+        /// Deregisters each indicator callback that is set, once, and clears its field.
         /// </summary>
         private unsafe void Cleanup()
         {
             FinalizeHelper.PostFinalize418(unmanagedPointerRemoved);
+            unmanagedPointerRemoved = null;
             FinalizeHelper.PostFinalize419(unmanagedPointerUpdated);
+            unmanagedPointerUpdated = null;
             FinalizeHelper.PostFinalize420(unmanagedPointerUpdate);
+            unmanagedPointerUpdate = null;
             FinalizeHelper.PostFinalize421(unmanagedPointerAdded);
+            unmanagedPointerAdded = null;
         }
 
         /// <summary>
