@@ -116,13 +116,21 @@ namespace kudu
             unmanagedPointerHidResumeEvent = null;
             Module1.delete(resume, 0u);
             mFinalizeHelper.PostFinalize422(unmanagedPointerHidOnHookEvent);
+            unmanagedPointerHidOnHookEvent = null;
             mFinalizeHelper.PostFinalize423(unmanagedPointerHidOffHookEvent);
+            unmanagedPointerHidOffHookEvent = null;
             mFinalizeHelper.PostFinalize424(unmanagedPointerHidDisconnectCallEvent);
+            unmanagedPointerHidDisconnectCallEvent = null;
             mFinalizeHelper.PostFinalize425(unmanagedPointerHidDialEvent);
+            unmanagedPointerHidDialEvent = null;
             mFinalizeHelper.PostFinalize426(unmanagedPointerHidKeyPressEvent);
+            unmanagedPointerHidKeyPressEvent = null;
             mFinalizeHelper.PostFinalize427(unmanagedPointerHidControlSelectedEvent);
+            unmanagedPointerHidControlSelectedEvent = null;
             mFinalizeHelper.PostFinalize428(unmanagedPointerHidRedialEvent);
+            unmanagedPointerHidRedialEvent = null;
             mFinalizeHelper.PostFinalize429(unmanagedPointerHidBackspaceEvent);
+            unmanagedPointerHidBackspaceEvent = null;
         }
 
         public event HidOnHookEventDelegate HidOnHookEvent
