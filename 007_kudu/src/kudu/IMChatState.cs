@@ -34,6 +34,7 @@ namespace kudu
         private unsafe void Cleanup()
         {
             eventCallerFinalizeHelper.PostFinalize430(unmanagedPointer);
+            unmanagedPointer = null;
         }
 
         public event IMChatState.RemoteChatStateUpdateDelegate RemoteChatStateUpdate
