@@ -257,21 +257,46 @@ namespace kudu
     }
 
     /// <summary>
-    /// Releases eight thunks unconditionally; the history thunk is released only when set, so it
-    /// may be absent for some sessions.
+    /// Releases each thunk only when set and clears it, so a second call releases nothing; the
+    /// history thunk may be absent for some sessions.
     /// </summary>
     private unsafe void CleanupNative() {
-      this.finalizeHelper.PostFinalize350(this.messageReceivedThunk);
-      this.finalizeHelper.PostFinalize351(this.remoteNotSupportHtmlThunk);
-      this.finalizeHelper.PostFinalize352(this.sendMessageFailureThunk);
-      this.finalizeHelper.PostFinalize353(this.participantAddedThunk);
-      this.finalizeHelper.PostFinalize354(this.participantRemovedThunk);
-      this.finalizeHelper.PostFinalize355(this.participantPresenceThunk);
-      this.finalizeHelper.PostFinalize356(this.chatStatusThunk);
-      this.finalizeHelper.PostFinalize357(this.passwordReqThunk);
+      if (this.messageReceivedThunk != null) {
+        this.finalizeHelper.PostFinalize350(this.messageReceivedThunk);
+        this.messageReceivedThunk = null;
+      }
+      if (this.remoteNotSupportHtmlThunk != null) {
+        this.finalizeHelper.PostFinalize351(this.remoteNotSupportHtmlThunk);
+        this.remoteNotSupportHtmlThunk = null;
+      }
+      if (this.sendMessageFailureThunk != null) {
+        this.finalizeHelper.PostFinalize352(this.sendMessageFailureThunk);
+        this.sendMessageFailureThunk = null;
+      }
+      if (this.participantAddedThunk != null) {
+        this.finalizeHelper.PostFinalize353(this.participantAddedThunk);
+        this.participantAddedThunk = null;
+      }
+      if (this.participantRemovedThunk != null) {
+        this.finalizeHelper.PostFinalize354(this.participantRemovedThunk);
+        this.participantRemovedThunk = null;
+      }
+      if (this.participantPresenceThunk != null) {
+        this.finalizeHelper.PostFinalize355(this.participantPresenceThunk);
+        this.participantPresenceThunk = null;
+      }
+      if (this.chatStatusThunk != null) {
+        this.finalizeHelper.PostFinalize356(this.chatStatusThunk);
+        this.chatStatusThunk = null;
+      }
+      if (this.passwordReqThunk != null) {
+        this.finalizeHelper.PostFinalize357(this.passwordReqThunk);
+        this.passwordReqThunk = null;
+      }
       // The null check guards the release for a session that never registered a history callback.
       if (this.historyThunk != null) {
         this.finalizeHelper.PostFinalize358(this.historyThunk);
+        this.historyThunk = null;
       }
     }
     #endregion
