@@ -84,8 +84,11 @@ namespace kudu
         unsafe private void OnFinalize()
         {
             this.finalizeHelper.PostFinalize328(this.itemsReturnedThunk);
+            this.itemsReturnedThunk = null;
             this.finalizeHelper.PostFinalize329(this.queryCompleteThunk);
+            this.queryCompleteThunk = null;
             this.finalizeHelper.PostFinalize330(this.queryCancelledThunk);
+            this.queryCancelledThunk = null;
         }
 
         /// <remarks />
