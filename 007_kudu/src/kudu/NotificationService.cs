@@ -40,6 +40,7 @@ namespace kudu
         private unsafe void Cleanup()
         {
             finalizeHelper.PostFinalize432(unmanagedPointer);
+            unmanagedPointer = null;
         }
 
         public event NotificationService.NewNotificationDelegate NewNotification
