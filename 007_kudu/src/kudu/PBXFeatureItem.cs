@@ -22,6 +22,7 @@ namespace kudu
         private unsafe void Cleanup()
         {
             mFinalizeHelper.PostFinalize433(unmanagedPointer);
+            unmanagedPointer = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
