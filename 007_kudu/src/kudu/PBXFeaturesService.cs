@@ -83,6 +83,7 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             this.finalizeHelper.PostFinalize359(this.nativeHandler);
+            this.nativeHandler = null;
         }
     }
 }
