@@ -101,6 +101,7 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             this.finalizeHelper.PostFinalize369(this.nativeStatusHandler);
+            this.nativeStatusHandler = null;
         }
         /// <summary>
         /// The status argument is ignored; listeners re-read the Status property after the
