@@ -45,7 +45,9 @@ namespace kudu
         unsafe private void OnFinalize()
         {
             this.finalizeHelper.PostFinalize331(this.itemCallbackThunk);
+            this.itemCallbackThunk = null;
             this.finalizeHelper.PostFinalize332(this.statusChangedThunk);
+            this.statusChangedThunk = null;
         }
 
         /// <remarks />
