@@ -37,6 +37,7 @@ namespace kudu
         unsafe private void OnFinalize()
         {
             this.finalizeHelper.PostFinalize333(this.nativeCallbackThunk);
+            this.nativeCallbackThunk = null;
         }
 
         /// <remarks />
