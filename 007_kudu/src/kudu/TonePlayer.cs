@@ -95,6 +95,7 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             this.finalizeHelper.PostFinalize372(this.nativeToneHandler);
+            this.nativeToneHandler = null;
         }
         /// <summary>
         /// Forwards the raw tone number; it is not checked against AlertToneTypeEnum, so listeners
