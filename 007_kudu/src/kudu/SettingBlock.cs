@@ -36,11 +36,12 @@ namespace kudu
 
     /// <summary>
     /// Safe on the finalizer path because it touches only the helper and the thunk pointer; the
-    /// null check covers a helper never set.
+    /// null checks cover a helper never set and a thunk already released.
     /// </summary>
     private unsafe void CleanupNative() {
-      if (this.finalizeHelper != null) {
+      if (this.finalizeHelper != null && this.changedCallbackThunk != null) {
         this.finalizeHelper.PostFinalize371(this.changedCallbackThunk);
+        this.changedCallbackThunk = null;
       }
     }
     /// <summary>
