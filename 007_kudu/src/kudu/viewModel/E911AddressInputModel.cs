@@ -57,6 +57,7 @@ namespace kudu.viewModel
         private unsafe void FreeUnmanaged()
         {
             _finalizer.PostFinalize434(_value);
+            _value = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
