@@ -68,6 +68,7 @@ namespace kudu.viewModel
         private unsafe void FreeUnmanaged()
         {
             _finalizer.PostFinalize435(_value);
+            _value = null;
         }
 
         [HandleProcessCorruptedStateExceptions]
