@@ -25,7 +25,9 @@ namespace kudu.viewModel
         unsafe private void ReleaseCallbacks()
         {
             this.finalizeHelper.PostFinalize326(this.firstCallbackThunk);
+            this.firstCallbackThunk = null;
             this.finalizeHelper.PostFinalize327(this.secondCallbackThunk);
+            this.secondCallbackThunk = null;
         }
 
         /// <remarks />
