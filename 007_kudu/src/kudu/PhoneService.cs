@@ -205,14 +205,23 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             this.finalizeHelper.PostFinalize360(this.speakerEnabledNative);
+            this.speakerEnabledNative = null;
             this.finalizeHelper.PostFinalize361(this.micMutedNative);
+            this.micMutedNative = null;
             this.finalizeHelper.PostFinalize362(this.speakerMutedNative);
+            this.speakerMutedNative = null;
             this.finalizeHelper.PostFinalize363(this.speakerVolumeNative);
+            this.speakerVolumeNative = null;
             this.finalizeHelper.PostFinalize364(this.micVolumeNative);
+            this.micVolumeNative = null;
             this.finalizeHelper.PostFinalize365(this.outputLevelNative);
+            this.outputLevelNative = null;
             this.finalizeHelper.PostFinalize366(this.inputLevelNative);
+            this.inputLevelNative = null;
             this.finalizeHelper.PostFinalize367(this.userNameNative);
+            this.userNameNative = null;
             this.finalizeHelper.PostFinalize368(this.mediaDevicesChangedNative);
+            this.mediaDevicesChangedNative = null;
             this.DisposeServices();
         }
         /// <summary>
