@@ -101,17 +101,50 @@ namespace kudu {
         private void ReleaseNative() {
             // Only eleven connections are released here; mCurrentVideoUpdatedConn is never handed
             // to the helper in this method.
-            mFinalizeHelper.PostFinalize375(mRemoteVideoStoppedConn);
-            mFinalizeHelper.PostFinalize376(mWaitingForRemoteVideoConn);
-            mFinalizeHelper.PostFinalize377(mRemoteVideoReceivedConn);
-            mFinalizeHelper.PostFinalize378(mRemoteDisplayNameUpdateConn);
-            mFinalizeHelper.PostFinalize379(mWaitingForInitialVideoNegociationResultConn);
-            mFinalizeHelper.PostFinalize380(mInitialVideoNegociationSucceededConn);
-            mFinalizeHelper.PostFinalize381(mVideoRequestAcceptedByRemoteConn);
-            mFinalizeHelper.PostFinalize382(mVideoRequestFailedConn);
-            mFinalizeHelper.PostFinalize383(mVideoDroppedByRemoteConn);
-            mFinalizeHelper.PostFinalize384(mVideoRequestedByRemoteConn);
-            mFinalizeHelper.PostFinalize385(mIncomingVideoCallAcceptedConn);
+            if (mRemoteVideoStoppedConn != null) {
+                mFinalizeHelper.PostFinalize375(mRemoteVideoStoppedConn);
+                mRemoteVideoStoppedConn = null;
+            }
+            if (mWaitingForRemoteVideoConn != null) {
+                mFinalizeHelper.PostFinalize376(mWaitingForRemoteVideoConn);
+                mWaitingForRemoteVideoConn = null;
+            }
+            if (mRemoteVideoReceivedConn != null) {
+                mFinalizeHelper.PostFinalize377(mRemoteVideoReceivedConn);
+                mRemoteVideoReceivedConn = null;
+            }
+            if (mRemoteDisplayNameUpdateConn != null) {
+                mFinalizeHelper.PostFinalize378(mRemoteDisplayNameUpdateConn);
+                mRemoteDisplayNameUpdateConn = null;
+            }
+            if (mWaitingForInitialVideoNegociationResultConn != null) {
+                mFinalizeHelper.PostFinalize379(mWaitingForInitialVideoNegociationResultConn);
+                mWaitingForInitialVideoNegociationResultConn = null;
+            }
+            if (mInitialVideoNegociationSucceededConn != null) {
+                mFinalizeHelper.PostFinalize380(mInitialVideoNegociationSucceededConn);
+                mInitialVideoNegociationSucceededConn = null;
+            }
+            if (mVideoRequestAcceptedByRemoteConn != null) {
+                mFinalizeHelper.PostFinalize381(mVideoRequestAcceptedByRemoteConn);
+                mVideoRequestAcceptedByRemoteConn = null;
+            }
+            if (mVideoRequestFailedConn != null) {
+                mFinalizeHelper.PostFinalize382(mVideoRequestFailedConn);
+                mVideoRequestFailedConn = null;
+            }
+            if (mVideoDroppedByRemoteConn != null) {
+                mFinalizeHelper.PostFinalize383(mVideoDroppedByRemoteConn);
+                mVideoDroppedByRemoteConn = null;
+            }
+            if (mVideoRequestedByRemoteConn != null) {
+                mFinalizeHelper.PostFinalize384(mVideoRequestedByRemoteConn);
+                mVideoRequestedByRemoteConn = null;
+            }
+            if (mIncomingVideoCallAcceptedConn != null) {
+                mFinalizeHelper.PostFinalize385(mIncomingVideoCallAcceptedConn);
+                mIncomingVideoCallAcceptedConn = null;
+            }
         }
 
 		/// <summary>
@@ -503,8 +536,14 @@ internal delegate void CurrentVideoUpdatedDelegate();
         /// other managed objects.
         /// </summary>
         private void ReleaseNative() {
-            mFinalizeHelper.PostFinalize386(mSendingMyVideoConn);
-            mFinalizeHelper.PostFinalize387(mStateChangedConn);
+            if (mSendingMyVideoConn != null) {
+                mFinalizeHelper.PostFinalize386(mSendingMyVideoConn);
+                mSendingMyVideoConn = null;
+            }
+            if (mStateChangedConn != null) {
+                mFinalizeHelper.PostFinalize387(mStateChangedConn);
+                mStateChangedConn = null;
+            }
         }
 
 		internal delegate void ResolutionChangedDelegate(int width, int height);
