@@ -70,11 +70,17 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             mFinalizeHelper.PostFinalize307(mLinesInUseConn);
+            mLinesInUseConn = null;
             mFinalizeHelper.PostFinalize308(mNewConversationAllowedConn);
+            mNewConversationAllowedConn = null;
             mFinalizeHelper.PostFinalize309(mConversationAddedConn);
+            mConversationAddedConn = null;
             mFinalizeHelper.PostFinalize310(mConversationRemovedConn);
+            mConversationRemovedConn = null;
             mFinalizeHelper.PostFinalize311(mAllIncomingConveStatusChangedConn);
+            mAllIncomingConveStatusChangedConn = null;
             mFinalizeHelper.PostFinalize312(mIncomingReferConn);
+            mIncomingReferConn = null;
         }
         /// <summary>
         /// Only raises the change notification; the new value is read back through the property.
@@ -323,6 +329,7 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             mFinalizeHelper.PostFinalize313(mFeaturesChangedConn);
+            mFeaturesChangedConn = null;
         }
     }
     internal class ToastHandle : IDisposable
@@ -380,6 +387,7 @@ namespace kudu
         {
             // Releases this handle's share of the native toast object through the helper.
             mFinalizeHelper.PostFinalize284(mSharedPtr);
+            mSharedPtr = null;
         }
     }
     public class ToastService : IDisposable
@@ -533,7 +541,9 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             mFinalizeHelper.PostFinalize320(mToastAddedConn);
+            mToastAddedConn = null;
             mFinalizeHelper.PostFinalize321(mToastRemovedConn);
+            mToastRemovedConn = null;
         }
     }
     internal class OutlookProviderHandle : IDisposable
@@ -547,6 +557,7 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             mFinalizeHelper.PostFinalize283(mSharedPtr);
+            mSharedPtr = null;
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
@@ -668,7 +679,9 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             mFinalizeHelper.PostFinalize278(mStartProviderConn);
+            mStartProviderConn = null;
             mFinalizeHelper.PostFinalize279(mStopProviderConn);
+            mStopProviderConn = null;
         }
     }
     public class SettingsService : IDisposable
@@ -724,6 +737,7 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             mFinalizeHelper.PostFinalize295(mNativeSettingsEventHandler);
+            mNativeSettingsEventHandler = null;
         }
         /// <summary>
         /// Here the helper is disposed before the native settings handle, which is the reverse of
@@ -782,6 +796,7 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             mFinalizeHelper.PostFinalize282(mSharedPtr);
+            mSharedPtr = null;
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
@@ -820,6 +835,7 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             mFinalizeHelper.PostFinalize322(mNativeVideoServiceHandler);
+            mNativeVideoServiceHandler = null;
         }
         /// <summary>
         /// Raises only the change notification for HasDevices; readers get the value through the
@@ -893,6 +909,7 @@ namespace kudu
         private unsafe void ReleaseNative()
         {
             mFinalizeHelper.PostFinalize281(mSharedPtr);
+            mSharedPtr = null;
         }
         /// <summary>
         /// Resolves the native video service interface from the shared pointer on each access. It
