@@ -85,11 +85,17 @@ namespace kudu
             // Each adapter is released through its own helper method because the adapter pointers
             // have different native types. Release them here before finalizeHelper is disposed.
             finalizeHelper.PostFinalize336(notifyAdapterA);
+            notifyAdapterA = null;
             finalizeHelper.PostFinalize337(notifyAdapterB);
+            notifyAdapterB = null;
             finalizeHelper.PostFinalize338(accountAdapterA);
+            accountAdapterA = null;
             finalizeHelper.PostFinalize338(accountAdapterB);
+            accountAdapterB = null;
             finalizeHelper.PostFinalize339(accountStatusAdapter);
+            accountStatusAdapter = null;
             finalizeHelper.PostFinalize340(notifyAdapterC);
+            notifyAdapterC = null;
         }
 
         public event AccountStatusChangedDelegate AccountStatusChanged
@@ -291,12 +297,19 @@ namespace kudu
         private unsafe void FirstPhaseDestruct()
         {
             finalizeHelper.PostFinalize341(updateAdapterA);
+            updateAdapterA = null;
             finalizeHelper.PostFinalize342(updateAdapterB);
+            updateAdapterB = null;
             finalizeHelper.PostFinalize343(notifyAdapterA);
+            notifyAdapterA = null;
             finalizeHelper.PostFinalize344(notifyAdapterB);
+            notifyAdapterB = null;
             finalizeHelper.PostFinalize345(notifyAdapterC);
+            notifyAdapterC = null;
             finalizeHelper.PostFinalize346(updateAdapterC);
+            updateAdapterC = null;
             finalizeHelper.PostFinalize347(updateAdapterD);
+            updateAdapterD = null;
         }
 
         public event UpdatesAvailableToDownloadDelegate UpdatesAvailableToDownload
@@ -810,6 +823,7 @@ namespace kudu
         private unsafe void FirstPhaseDestruct()
         {
             finalizeHelper.PostFinalize370(availabilityAdapter);
+            availabilityAdapter = null;
         }
 
         public event AvailabilityChangedDelegate AvailabilityChanged
@@ -1001,7 +1015,9 @@ namespace kudu
         {
             // Both transfer adapters must be released before finalizeHelper itself is disposed.
             finalizeHelper.PostFinalize348(transferAdapterA);
+            transferAdapterA = null;
             finalizeHelper.PostFinalize349(transferAdapterB);
+            transferAdapterB = null;
         }
 
         /// <summary>
@@ -1162,8 +1178,11 @@ namespace kudu
             // Both item adapters have the same native type, so the same helper method releases
             // each of them. The contact adapter is released last.
             finalizeHelper.PostFinalize373(itemAdapterA);
+            itemAdapterA = null;
             finalizeHelper.PostFinalize373(itemAdapterB);
+            itemAdapterB = null;
             finalizeHelper.PostFinalize374(contactAdapter);
+            contactAdapter = null;
         }
 
         /// <summary>
