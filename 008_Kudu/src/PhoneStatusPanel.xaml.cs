@@ -308,13 +308,13 @@ namespace Kudu {
         /// The event is backed by an explicit delegate field that NotifyPropertyChanged raises; the
         /// bindings in the XAML listen to this event.
         /// </summary>
-        private PropertyChangedEventHandler em;
+        private PropertyChangedEventHandler mPropertyChanged;
         public event PropertyChangedEventHandler PropertyChanged {
             add {
-                em += value;
+                mPropertyChanged += value;
             } 
             remove {
-                em -= value;
+                mPropertyChanged -= value;
             }
         }
 
@@ -415,8 +415,8 @@ namespace Kudu {
         private DispatcherTimer mTimer;
        
         private void NotifyPropertyChanged(String info) {
-            if(em != null) {
-                em(this, new PropertyChangedEventArgs(info));
+            if(mPropertyChanged != null) {
+                mPropertyChanged(this, new PropertyChangedEventArgs(info));
             }
         }
 

@@ -43,21 +43,21 @@ namespace kudu {
 			}
 		}
 
-		private PropertyChangedEventHandler eq; 
+		private PropertyChangedEventHandler mPropertyChanged; 
 		/// <summary>
-		/// Handlers are stored in eq, and adding or removing one locks on this instance.
+		/// Handlers are stored in mPropertyChanged, and adding or removing one locks on this instance.
 		/// </summary>
 		public event PropertyChangedEventHandler PropertyChanged { 
-			add { lock( this ) { eq += value; } }
-			remove { lock( this ) { eq -= value; } }
+			add { lock( this ) { mPropertyChanged += value; } }
+			remove { lock( this ) { mPropertyChanged -= value; } }
 		}
 		/// <summary>
 		/// Setters call this even when the value is unchanged, so every assignment raises
 		/// PropertyChanged.
 		/// </summary>
 		protected void Notify( string name ){
-			if( eq != null )
-    			eq( this, new PropertyChangedEventArgs( name ) );
+			if( mPropertyChanged != null )
+    			mPropertyChanged( this, new PropertyChangedEventArgs( name ) );
 		}
 	}
 }
