@@ -271,13 +271,13 @@ namespace Kudu
         /// <summary>
         /// Depth-first search that returns the first descendant of type T, or null if none exists.
         /// </summary>
-        private T GetObjectOfTypeInVisualTree<T>(DependencyObject dpob) where T : DependencyObject
+        private T GetObjectOfTypeInVisualTree<T>(DependencyObject parent) where T : DependencyObject
         {
-            int childrenCount = VisualTreeHelper.GetChildrenCount(dpob);
+            int childrenCount = VisualTreeHelper.GetChildrenCount(parent);
 
             for (int i = 0; i < childrenCount; i++)
             {
-                DependencyObject child = VisualTreeHelper.GetChild(dpob, i);
+                DependencyObject child = VisualTreeHelper.GetChild(parent, i);
                 if (child is T)
                     return child as T;
 

@@ -1160,12 +1160,12 @@ namespace Kudu {
             }
         }
 
-        private T GetObjectOfTypeInVisualTree<T>(DependencyObject dpob) where T : DependencyObject
+        private T GetObjectOfTypeInVisualTree<T>(DependencyObject parent) where T : DependencyObject
         {
-            int count = VisualTreeHelper.GetChildrenCount(dpob);
+            int count = VisualTreeHelper.GetChildrenCount(parent);
             for (int i = 0; i < count; i++)
             {
-                DependencyObject obj = VisualTreeHelper.GetChild(dpob, i);
+                DependencyObject obj = VisualTreeHelper.GetChild(parent, i);
                 T foundObj = obj as T;
                 if (foundObj != null)
                 {
@@ -1385,9 +1385,9 @@ namespace Kudu {
             }
         }
 
-        private Collection<DbContact> MatchContactsOutlook(string addy, bool ignoreDomains)
+        private Collection<DbContact> MatchContactsOutlook(string address, bool ignoreDomains)
         {
-            return mContactFactoryOutlook.MatchContacts(addy, ignoreDomains);
+            return mContactFactoryOutlook.MatchContacts(address, ignoreDomains);
         }
 
         #endregion // Contact Factory Outlook
@@ -1407,9 +1407,9 @@ namespace Kudu {
             mContactFactoryCSV.Init();
         }
 
-        private Collection<DbContact> MatchContactsCSV(string addy, bool ignoreDomains)
+        private Collection<DbContact> MatchContactsCSV(string address, bool ignoreDomains)
         {
-            return mContactFactoryCSV.MatchContacts(addy, ignoreDomains);
+            return mContactFactoryCSV.MatchContacts(address, ignoreDomains);
         }
 
         #endregion
@@ -1429,9 +1429,9 @@ namespace Kudu {
             mContactFactoryVCard.Init();
         }
 
-        private Collection<DbContact> MatchContactsVCard(string addy, bool ignoreDomains)
+        private Collection<DbContact> MatchContactsVCard(string address, bool ignoreDomains)
         {
-            return mContactFactoryVCard.MatchContacts(addy, ignoreDomains);
+            return mContactFactoryVCard.MatchContacts(address, ignoreDomains);
         }
 
         #endregion

@@ -156,7 +156,7 @@ namespace Kudu {
                     // The failure text is converted for every account, including ones that are not
                     // shown.
                     AccountFailureCauseToStringConverter conv = new AccountFailureCauseToStringConverter();
-                    string tmpFailuse = conv.Convert(a.Failure, null, null, null) as String;
+                    string failureText = conv.Convert(a.Failure, null, null, null) as String;
 
                     if(a.Status.Equals(Account.StatusEnum.Disabled)) {
                         if(failedCount == 0) {
@@ -167,7 +167,7 @@ namespace Kudu {
                             AccountLink_1.Tag = a;
                             AccountLinkText_1 = AccountLinkPrefix + a.AccountName;
                             AccountPromptText_1 = Strings.Strings.phonestatus_accountFailedToEnable;
-                            AccountErrorText_1 = tmpFailuse;
+                            AccountErrorText_1 = failureText;
                         } else if(failedCount == 1) {
                             AccountLink_2.Visibility = Visibility.Visible;
                             AccountPrompt_2.Visibility = Visibility.Visible;
@@ -175,7 +175,7 @@ namespace Kudu {
                             AccountLink_2.Tag = a;
                             AccountLinkText_2 = AccountLinkPrefix + a.AccountName;
                             AccountPromptText_2 = Strings.Strings.phonestatus_accountFailedToEnable;
-                            AccountErrorText_2 = tmpFailuse;
+                            AccountErrorText_2 = failureText;
                             break;
                         }
                     }

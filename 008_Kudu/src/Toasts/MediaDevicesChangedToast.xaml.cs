@@ -85,14 +85,14 @@ namespace Kudu.Toasts
             // The service toast becomes the DataContext; ToastManager matches and auto-removes
             // toasts through it.
             DataContext = iToast;
-            kudu.MediaDevicesChangedToast me = iToast as kudu.MediaDevicesChangedToast;
+            kudu.MediaDevicesChangedToast devicesToast = iToast as kudu.MediaDevicesChangedToast;
 
-            HeadsetString = me.HeadsetIn;
+            HeadsetString = devicesToast.HeadsetIn;
             // When input and output differ both are shown, for example "A/B". When they are the
             // same, the name appears once.
-            if (!me.HeadsetIn.Equals(me.HeadsetOut))
+            if (!devicesToast.HeadsetIn.Equals(devicesToast.HeadsetOut))
             {
-                HeadsetString = HeadsetString + "/" + me.HeadsetOut;
+                HeadsetString = HeadsetString + "/" + devicesToast.HeadsetOut;
             }
             // Both empty gives "None".
             if (HeadsetString.Equals(""))
@@ -100,23 +100,23 @@ namespace Kudu.Toasts
                 HeadsetString = "None";
             }
 
-            SpeakerPhoneString = me.SpeakerPhoneIn;
-            if (!me.SpeakerPhoneIn.Equals(me.SpeakerPhoneOut))
+            SpeakerPhoneString = devicesToast.SpeakerPhoneIn;
+            if (!devicesToast.SpeakerPhoneIn.Equals(devicesToast.SpeakerPhoneOut))
             {
-                SpeakerPhoneString = SpeakerPhoneString + "/" + me.SpeakerPhoneOut;
+                SpeakerPhoneString = SpeakerPhoneString + "/" + devicesToast.SpeakerPhoneOut;
             }
             if (SpeakerPhoneString.Equals(""))
             {
                 SpeakerPhoneString = "None";
             }
 
-            RingerString = me.Ringer;
+            RingerString = devicesToast.Ringer;
             if (RingerString.Equals(""))
             {
                 RingerString = "None";
             }
 
-            CameraString = me.Camera;
+            CameraString = devicesToast.Camera;
             // Only the camera value is checked for null as well as empty.
             if (string.IsNullOrEmpty(CameraString))
             {

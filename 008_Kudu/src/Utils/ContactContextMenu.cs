@@ -768,13 +768,13 @@ namespace Kudu.Utils
             }
             else if (con.Count == 1)
             {
-                bool isXmppViaSkype = false;
+                bool viaXmpp = false;
                 // The flag is true exactly when the address is Xmpp.
                 if (con[0].AddressType.Equals(AddressTypeEnum.JidAddress))
                 {
-                    isXmppViaSkype = true;
+                    viaXmpp = true;
                 }
-                im.CommandParameter = new IMParam(con[0].Address, isXmppViaSkype);
+                im.CommandParameter = new IMParam(con[0].Address, viaXmpp);
                 im.Click += delegate(object sender, RoutedEventArgs e)
                 {
                     MenuItem sender2 = sender as MenuItem;
@@ -791,12 +791,12 @@ namespace Kudu.Utils
                     AddressTypeToStringConverter converter = new AddressTypeToStringConverter();
                     string type = converter.Convert(ca.AddressType, null, null, null) as string;
                     item2.Header = type + ": " + ca.AddressToDisplay;
-                    bool isXmppViaSkype = false;
+                    bool viaXmpp = false;
                     if (ca.AddressType.Equals(AddressTypeEnum.JidAddress))
                     {
-                        isXmppViaSkype = true;
+                        viaXmpp = true;
                     }
-                    item2.CommandParameter = new IMParam(ca.Address, isXmppViaSkype);
+                    item2.CommandParameter = new IMParam(ca.Address, viaXmpp);
                     item2.Click += delegate(object sender, RoutedEventArgs e)
                     {
                         MenuItem sender2 = sender as MenuItem;
