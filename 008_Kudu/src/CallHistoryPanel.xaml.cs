@@ -305,14 +305,14 @@ namespace Kudu  {
             }
         }
 
-        private void toggleFlyout(bool explcitFromMouse)
+        private void toggleFlyout(bool explicitFromMouse)
         {
             System.Collections.IList selected = HistoryDataGrid.SelectedItems;
             // A flyout is only shown for exactly one selected item.
             if (selected.Count != 1) return;
             // A mouse-up that lands on a different row than the selection, such as a header or
             // empty space, is ignored.
-            if (explcitFromMouse && HistoryDataGrid.FindIndexUnderCursor() != HistoryDataGrid.SelectedIndex) return;
+            if (explicitFromMouse && HistoryDataGrid.FindIndexUnderCursor() != HistoryDataGrid.SelectedIndex) return;
 
             if (mFlyout != null) {
                 // Clicking the same item while its flyout is open closes it; any other item

@@ -62,7 +62,7 @@ namespace Kudu
         /// <summary>
         /// Fills the dial box with the last number called, without calling it.
         /// </summary>
-        public void PopulateDailNumber()
+        public void PopulateDialNumber()
         {
             ReadOnlyObservableCollection<CallHistoryItem> redialList = StartupService.Instance.MyPhoneService.MyCallHistoryService.RedialList;
             if (redialList.Count > 0)

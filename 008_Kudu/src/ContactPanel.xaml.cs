@@ -30,7 +30,7 @@ namespace Kudu
         /// </summary>
         public static string UngroupedGroupName = Strings.Strings.contact_noGroupNone;
         public static ListCollectionView ContactTreeListView;
-        public static ListCollectionView FlatContacsListView;
+        public static ListCollectionView FlatContactsListView;
         public static bool SortByPresenceStatus = Properties.Settings.Default.ContactPanelSortByPresence;
         public static bool HideOffline = Properties.Settings.Default.ContactPanelHideOfflineContacts;
         public static string SearchText = "";
@@ -823,7 +823,7 @@ namespace Kudu
                         }
                         else
                         {
-                            RefreshContactByAddress(address, protocol, FlatContacsListView,
+                            RefreshContactByAddress(address, protocol, FlatContactsListView,
                                 GetFlatContacts());
                         }
                     }
@@ -979,7 +979,7 @@ namespace Kudu
                 entry.Key.IsEmptyGroup = entry.Value.IsEmpty;
             }
             if (ContactTreeListView != null) ContactTreeListView.Refresh();
-            if (FlatContacsListView != null) FlatContacsListView.Refresh();
+            if (FlatContactsListView != null) FlatContactsListView.Refresh();
 
             ClearSelectedItems();
 

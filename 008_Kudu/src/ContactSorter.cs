@@ -42,15 +42,15 @@ namespace Kudu
             {
                 // Lower status values sort first; equal statuses fall back to a case-insensitive
                 // name order.
-                int comparePresenseStatusResult = ((PresenceInfo.StatusEnum)contactA.Presence.Status).CompareTo(contactB.Presence.Status);
+                int comparePresenceStatusResult = ((PresenceInfo.StatusEnum)contactA.Presence.Status).CompareTo(contactB.Presence.Status);
 
-                if (comparePresenseStatusResult.Equals(0))
+                if (comparePresenceStatusResult.Equals(0))
                 {
                     return string.Compare(contactA.NameToDisplay, contactB.NameToDisplay, true);
                 }
                 else
                 {
-                    return comparePresenseStatusResult;
+                    return comparePresenceStatusResult;
                 }
             }
 

@@ -320,7 +320,7 @@ namespace Kudu
         /// All durations are in whole seconds and are passed to the TimeSpan(hours, minutes,
         /// seconds) constructor.
         /// </summary>
-        private const int mFailedToConnenctTimerDuration = 3;
+        private const int mFailedToConnectTimerDuration = 3;
         private int mConferenceStatusUpdateTimerDuration = 2;
         private int mDelayUpdateStatusForTransferTimerDuration = 3;
         private int mRelatedConvEndFailedCallTimerDuration = 3;
@@ -884,7 +884,7 @@ namespace Kudu
                 // A new timer is created for each failure. Tick is subscribed after Start, but
                 // this happens on the dispatcher thread, so it is in place before the first tick.
                 mEndFailedToConnectCallTimer = new DispatcherTimer();
-                mEndFailedToConnectCallTimer.Interval = new TimeSpan(0, 0, mFailedToConnenctTimerDuration);
+                mEndFailedToConnectCallTimer.Interval = new TimeSpan(0, 0, mFailedToConnectTimerDuration);
                 mEndFailedToConnectCallTimer.Start();
                 mEndFailedToConnectCallTimer.Tick += EndFailedToConnectCallTimerTick;
             }

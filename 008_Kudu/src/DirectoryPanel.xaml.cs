@@ -337,14 +337,14 @@ namespace Kudu
             }
         }
 
-        private void toggleFlyout( bool explcitFromMouse )
+        private void toggleFlyout( bool explicitFromMouse )
         {
             IList selectedItems = this.DirectoryDataGrid.SelectedItems;
             if( selectedItems.Count != 1 ) return;
 
             // A mouse release over a different row than the selected one, such as on a header or
             // empty space, does not open a flyout.
-            if( explcitFromMouse && DirectoryDataGrid.FindIndexUnderCursor() != DirectoryDataGrid.SelectedIndex ) return;
+            if( explicitFromMouse && DirectoryDataGrid.FindIndexUnderCursor() != DirectoryDataGrid.SelectedIndex ) return;
 
             if( this.mFlyout != null )
             {

@@ -35,7 +35,7 @@ namespace Kudu
             // Place a call when handset comes off hook (and phone number is dialed)
             if (MainWindow.Self.CallPanel.IsDialNumberEmpty())
             {
-                MainWindow.Self.CallPanel.PopulateDailNumber();
+                MainWindow.Self.CallPanel.PopulateDialNumber();
             }
             else
             {

@@ -40,7 +40,7 @@ namespace Kudu {
                 ContactPanel.ContactTreeListView = SortedList;
 
             } else if (value is FlatContacts) {
-                ContactPanel.FlatContacsListView = SortedList;
+                ContactPanel.FlatContactsListView = SortedList;
 
             } else if (value is ContactGroup) {
                 ContactPanel.AddContactGroupListView(value as ContactGroup, SortedList);

@@ -94,7 +94,7 @@ namespace Kudu.Controls
         private Point mDragStartMouseDownPoint;
         private Dictionary<MultiSelectTreeViewItem, DragAdorner> mDragAdornerMap = new Dictionary<MultiSelectTreeViewItem, DragAdorner>();
         private MultiSelectTreeViewItem mCurrentItemUnderDragCursor = null;
-        private MultiSelectTreeViewItem mDeferedItemToSelect = null;
+        private MultiSelectTreeViewItem mDeferredItemToSelect = null;
         private MultiSelectTreeViewItem mFocusedItem;
         #endregion fields
 
@@ -216,11 +216,11 @@ namespace Kudu.Controls
             handleSelectItemChanged();
         }
 
-        internal void HandleDeferedSelect()
+        internal void HandleDeferredSelect()
         {
             if (DeferItemSelect)
             {
-                handleNormalClick(mDeferedItemToSelect, false);
+                handleNormalClick(mDeferredItemToSelect, false);
                 DeferItemSelect = false;
             }
         }
@@ -470,8 +470,8 @@ namespace Kudu.Controls
             MultiSelectTreeViewItem currentNode = mSelectedTreeViewItems[0];
             // With a multi-selection, the item actually clicked is held in the deferred item, so
             // it is used as the drag anchor in place of the first selected item.
-            if (mSelectedTreeViewItems.Count > 1 && mDeferedItemToSelect != null && mDeferedItemToSelect.IsSelected)
-                currentNode = mDeferedItemToSelect;
+            if (mSelectedTreeViewItems.Count > 1 && mDeferredItemToSelect != null && mDeferredItemToSelect.IsSelected)
+                currentNode = mDeferredItemToSelect;
 
             // The drag only starts if the original mouse-down point lies inside the anchor item.
             // This prevents a drag from starting on empty space or on another row.
@@ -542,7 +542,7 @@ namespace Kudu.Controls
             // A completed drag cancels the pending single-item select, so the multi-selection
             // survives the drag.
             DeferItemSelect = false;
-            mDeferedItemToSelect = null;
+            mDeferredItemToSelect = null;
 
             #endregion finish drag & drop procedure
         }
@@ -1044,7 +1044,7 @@ namespace Kudu.Controls
             MultiSelectTreeViewItem item = items[0];
 
             // Uses the same anchor choice as the mouse-move handler.
-            if (items.Count > 1 && mDeferedItemToSelect != null) item = mDeferedItemToSelect;
+            if (items.Count > 1 && mDeferredItemToSelect != null) item = mDeferredItemToSelect;
 
             return Kudu.Utils.Mouse.HasMouseLeftDragThreshold(this, mDragStartMouseDownPoint, item);
         }
@@ -1088,12 +1088,12 @@ namespace Kudu.Controls
 
             // Clicking an item that is already part of a multi-selection, with no modifier, must
             // not collapse the selection yet, because the click may be the start of a drag. The
-            // single-item select is deferred and replayed by HandleDeferedSelect, or dropped when
+            // single-item select is deferred and replayed by HandleDeferredSelect, or dropped when
             // a drag completes.
             if (mSelectedTreeViewItems.Count > 1 && mSelectedTreeViewItems.Contains(newItem) && !controlPressed && !shiftPressed)
             {
                 DeferItemSelect = true;
-                mDeferedItemToSelect = newItem;
+                mDeferredItemToSelect = newItem;
 
                 // The base TreeView has just deselected the previously selected container, so it
                 // is selected again to keep the whole multi-selection visible.

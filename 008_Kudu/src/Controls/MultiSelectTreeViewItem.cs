@@ -98,7 +98,7 @@ namespace Kudu.Controls
         protected override void OnMouseLeftButtonUp(MouseButtonEventArgs e)
         {
             base.OnMouseLeftButtonUp(e);
-            mParentTreeView.HandleDeferedSelect();
+            mParentTreeView.HandleDeferredSelect();
         }
     }
 }

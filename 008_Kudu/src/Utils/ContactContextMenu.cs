@@ -21,9 +21,9 @@ namespace Kudu.Utils
         /// Creates the context menu items for a source object.
         /// </summary>
         /// <param name="item">The source object to create the context menu for.</param>
-        /// <param name="framworkElement">The element the menu items are styled for.</param>
+        /// <param name="frameworkElement">The element the menu items are styled for.</param>
         /// <returns>The context menu items.</returns>
-        public static List<Control> GetItems(object item, FrameworkElement framworkElement)
+        public static List<Control> GetItems(object item, FrameworkElement frameworkElement)
         {
             // identify what the source object is
             Contact contact = null;
@@ -62,7 +62,7 @@ namespace Kudu.Utils
                 Conversation conversation = StartupService.Instance.MyPhoneService.MyConversationService.LiveConversation;
                 if(conversation != null)
                 {
-                    MenuItem menuItemConference = Controls.CreateStylizedMenuItem(framworkElement);
+                    MenuItem menuItemConference = Controls.CreateStylizedMenuItem(frameworkElement);
                     if (conversation.IsConference)
                     {
                         menuItemConference.Header = Kudu.Strings.Strings.menucontext_confcall_addtoconference;
@@ -71,30 +71,30 @@ namespace Kudu.Utils
                     {
                         menuItemConference.Header = Kudu.Strings.Strings.menucontext_confcall_addtocall;
                     }
-                    if (FormatCallMenuItem(item, menuItemConference, conversation.CallAndAddParticipantCommand, framworkElement))
+                    if (FormatCallMenuItem(item, menuItemConference, conversation.CallAndAddParticipantCommand, frameworkElement))
                     {
                         items.Add(menuItemConference);
                     }
                 }
             }
             // Calls
-            MenuItem menuItemCall = Controls.CreateStylizedMenuItem(framworkElement);
+            MenuItem menuItemCall = Controls.CreateStylizedMenuItem(frameworkElement);
             menuItemCall.Header = Kudu.Strings.Strings.menucontext_call_call;
             // Only one of contact, callHistoryItem and directoryItem is non-null, and && binds
             // tighter than ||, so FormatCallMenuItem runs only for the matching type. If it
             // returns false, for example because the command cannot execute or there is no
             // callable address, no call item is added. The text branch below is then skipped,
             // because text is null for these types.
-            if (contact != null && FormatCallMenuItem(contact, menuItemCall, contact.AudioCallCommand, framworkElement)
-             || callHistoryItem != null && FormatCallMenuItem(callHistoryItem, menuItemCall, callHistoryItem.AudioCallCommand, framworkElement)
-             || directoryItem != null && FormatCallMenuItem(directoryItem, menuItemCall, directoryItem.CallCommand, framworkElement))
+            if (contact != null && FormatCallMenuItem(contact, menuItemCall, contact.AudioCallCommand, frameworkElement)
+             || callHistoryItem != null && FormatCallMenuItem(callHistoryItem, menuItemCall, callHistoryItem.AudioCallCommand, frameworkElement)
+             || directoryItem != null && FormatCallMenuItem(directoryItem, menuItemCall, directoryItem.CallCommand, frameworkElement))
             {
                 items.Add(menuItemCall);
             }
             else if (text != null)
             {
                 Command<string> audioConversationCommand = StartupService.Instance.MyPhoneService.MyConversationService.AudioConversationCommand;
-                if (FormatCallMenuItem(text, menuItemCall, audioConversationCommand, framworkElement))
+                if (FormatCallMenuItem(text, menuItemCall, audioConversationCommand, frameworkElement))
                 {
                     items.Add(menuItemCall);
                 }
@@ -102,18 +102,18 @@ namespace Kudu.Utils
 
             if (FeaturesLock.features.videoEnabled)
             {
-                MenuItem menuItemVideoCall = Controls.CreateStylizedMenuItem(framworkElement);
+                MenuItem menuItemVideoCall = Controls.CreateStylizedMenuItem(frameworkElement);
                 menuItemVideoCall.Header = Kudu.Strings.Strings.btn_videocall;
-                if (contact != null && FormatCallMenuItem(contact, menuItemVideoCall, contact.VideoCallCommand, framworkElement)
-                 || callHistoryItem != null && FormatCallMenuItem(callHistoryItem, menuItemVideoCall, callHistoryItem.VideoCallCommand, framworkElement)
-                 || directoryItem != null && FormatCallMenuItem(directoryItem, menuItemVideoCall, directoryItem.VideoCallCommand, framworkElement))
+                if (contact != null && FormatCallMenuItem(contact, menuItemVideoCall, contact.VideoCallCommand, frameworkElement)
+                 || callHistoryItem != null && FormatCallMenuItem(callHistoryItem, menuItemVideoCall, callHistoryItem.VideoCallCommand, frameworkElement)
+                 || directoryItem != null && FormatCallMenuItem(directoryItem, menuItemVideoCall, directoryItem.VideoCallCommand, frameworkElement))
                 {
                     items.Add(menuItemVideoCall);
                 }
                 else if (text != null)
                 {
                     Command<string> videoConversationCommand = StartupService.Instance.MyPhoneService.MyConversationService.VideoConversationCommand;
-                    if (FormatCallMenuItem(text, menuItemVideoCall, videoConversationCommand, framworkElement))
+                    if (FormatCallMenuItem(text, menuItemVideoCall, videoConversationCommand, frameworkElement))
                     {
                         items.Add(menuItemVideoCall);
                     }
@@ -123,16 +123,16 @@ namespace Kudu.Utils
             // IM
             if (contact != null)
             {
-                MenuItem menuItemIM = Controls.CreateStylizedMenuItem(framworkElement);
+                MenuItem menuItemIM = Controls.CreateStylizedMenuItem(frameworkElement);
                 menuItemIM.Header = Kudu.Strings.Strings.menucontext_IM_sendIM;
-                if (FormatIMMenuItem(contact, menuItemIM, framworkElement))
+                if (FormatIMMenuItem(contact, menuItemIM, frameworkElement))
                 {
                     items.Add(menuItemIM);
                 }
 
-                MenuItem menuItemSendFiles = Controls.CreateStylizedMenuItem(framworkElement);
+                MenuItem menuItemSendFiles = Controls.CreateStylizedMenuItem(frameworkElement);
                 menuItemSendFiles.Header = Kudu.Strings.Strings.menucontext_contact_sendFiles;
-                if (FormatSendFilesMenuItem(contact, menuItemSendFiles, framworkElement))
+                if (FormatSendFilesMenuItem(contact, menuItemSendFiles, frameworkElement))
                 {
                     items.Add(menuItemSendFiles);
                 }
@@ -142,15 +142,15 @@ namespace Kudu.Utils
             // above it, so the menu never opens with a separator.
             if(items.Count > 0)
             {
-                items.Add(Controls.CreateStylizedSeparator(framworkElement));
+                items.Add(Controls.CreateStylizedSeparator(frameworkElement));
             }
 
             // Edit
-            MenuItem menuItemEdit = Controls.CreateStylizedMenuItem(framworkElement);
+            MenuItem menuItemEdit = Controls.CreateStylizedMenuItem(frameworkElement);
             if (contact != null)
             {
                 menuItemEdit.Header = Kudu.Strings.Strings.menucontext_contact_editprofile;
-                menuItemEdit.Click += delegate { EditProfileClick(contact, framworkElement); };
+                menuItemEdit.Click += delegate { EditProfileClick(contact, frameworkElement); };
             }
             else if (callHistoryItem != null && callHistoryItem.Info.IsContact)
             {
@@ -159,19 +159,19 @@ namespace Kudu.Utils
                 // doing anything.
                 Contact contactToEdit = StartupService.Instance.MyPhoneService.MyContactService.lookup(callHistoryItem.Info.Address, false);
                 menuItemEdit.Header = Kudu.Strings.Strings.menucontext_contact_editprofile;
-                menuItemEdit.Click += delegate { EditProfileClick(contactToEdit, framworkElement); };
+                menuItemEdit.Click += delegate { EditProfileClick(contactToEdit, frameworkElement); };
             }
             else if (directoryItem != null && IsUpdatableContact(directoryItem) != null)
             {
                 menuItemEdit.Header = Kudu.Strings.Strings.menucontext_corporatedirectory_updateContact;
-                menuItemEdit.Click += delegate { UpdateContactClick(directoryItem, framworkElement); };
+                menuItemEdit.Click += delegate { UpdateContactClick(directoryItem, frameworkElement); };
             }
             else
             {
                 // Add Contact covers history items that are not contacts, directory entries with
                 // no matching contact, and typed text.
                 menuItemEdit.Header = Kudu.Strings.Strings.menucontext_contact_add;
-                menuItemEdit.Click += delegate { AddAsContactClick(item, framworkElement); };
+                menuItemEdit.Click += delegate { AddAsContactClick(item, frameworkElement); };
             }
             items.Add(menuItemEdit);
 
@@ -186,17 +186,17 @@ namespace Kudu.Utils
                 {
                     // View Call History is offered only when the contact has at least one callable
                     // address.
-                    MenuItem menuItemCallHistory = Controls.CreateStylizedMenuItem(framworkElement);
+                    MenuItem menuItemCallHistory = Controls.CreateStylizedMenuItem(frameworkElement);
                     menuItemCallHistory.Header = Kudu.Strings.Strings.menucontext_history_viewcallhistory;
                     menuItemCallHistory.Click += delegate { ViewCallHistoryClick(contact); };
                     items.Add(menuItemCallHistory);
                 }
-                Separator localPresenceAbove = Controls.CreateStylizedSeparator(framworkElement);
+                Separator localPresenceAbove = Controls.CreateStylizedSeparator(frameworkElement);
                 items.Add(localPresenceAbove);
                 // The count before the two builders tells whether either of them added anything.
                 int size = items.Count;
-                CreateOutlookPresenceOptions(con, items, framworkElement);
-                CreateAlertListOptions(con, items, framworkElement);
+                CreateOutlookPresenceOptions(con, items, frameworkElement);
+                CreateAlertListOptions(con, items, frameworkElement);
                 // If neither builder added an entry, the separator is taken out again so it does
                 // not trail at the end of the menu.
                 if (items.Count == size)
@@ -212,7 +212,7 @@ namespace Kudu.Utils
         /// Handles the user clicking on Edit Profile to edit an existing contact.
         /// </summary>
         /// <param name="contact">The contact to edit.</param>
-        private static void EditProfileClick(Contact contact, FrameworkElement framworkElement)
+        private static void EditProfileClick(Contact contact, FrameworkElement frameworkElement)
         {
             // The history edit path can pass null when no phonebook contact matches. In that case
             // nothing opens.
@@ -237,7 +237,7 @@ namespace Kudu.Utils
         /// Handles the user clicking on Update Contact to update an existing contact with a corporate directory entry.
         /// </summary>
         /// <param name="directoryItem">The corporate directory entry.</param>
-        private static void UpdateContactClick(DirectoryItem directoryItem, FrameworkElement framworkElement)
+        private static void UpdateContactClick(DirectoryItem directoryItem, FrameworkElement frameworkElement)
         {
             if (directoryItem == null) {
                 return; 
@@ -277,7 +277,7 @@ namespace Kudu.Utils
         ///  Handles the user clicking on Add Contact on a CallHistoryItem, DirectoryItem, or a String. It invokes the ContactEditor on that item.
         /// </summary>
         /// <param name="item">The source object.</param>
-        private static void AddAsContactClick(object item, System.Windows.FrameworkElement framworkElement)
+        private static void AddAsContactClick(object item, System.Windows.FrameworkElement frameworkElement)
         {
             CallHistoryItem callHistoryItem = null;
             DirectoryItem directoryItem = null;
@@ -369,8 +369,8 @@ namespace Kudu.Utils
         /// </summary>
         /// <param name="objs">The selected Contacts and ContactGroups</param>
         /// <param name="items">The context menu items.</param>
-        /// <param name="framworkElement">The element the menu items are styled for.</param>
-        public static void CreateOutlookPresenceOptions(Collection<Object> objs, List<Control> items, FrameworkElement framworkElement)
+        /// <param name="frameworkElement">The element the menu items are styled for.</param>
+        public static void CreateOutlookPresenceOptions(Collection<Object> objs, List<Control> items, FrameworkElement frameworkElement)
         {
             // Presence subscription entries exist only with Outlook contacts and at least one of
             // SIP or Xmpp presence enabled.
@@ -433,7 +433,7 @@ namespace Kudu.Utils
             }
             if (subscribe)
             {
-                MenuItem menuItemSubscribe = Controls.CreateStylizedMenuItem(framworkElement);
+                MenuItem menuItemSubscribe = Controls.CreateStylizedMenuItem(frameworkElement);
                 menuItemSubscribe.Header = Kudu.Strings.Strings.contact_subscribeToPresence;
                 menuItemSubscribe.Click += delegate
                 {
@@ -441,7 +441,7 @@ namespace Kudu.Utils
                     // a true Result, so cancelling changes nothing.
                     string introMessage = String.Empty;
                     TextInputDialogWindow introDialog = new TextInputDialogWindow(Kudu.Strings.Strings.contact_profile_introMessage, Kudu.Strings.Strings.presence_subscribe_sendIntro, introMessage, true);
-                    introDialog.Owner = Windows.GetParentWindow(framworkElement);
+                    introDialog.Owner = Windows.GetParentWindow(frameworkElement);
                     Windows.ShowDialog(introDialog);
                     if (introDialog.Result)
                     {
@@ -455,7 +455,7 @@ namespace Kudu.Utils
             }
             if (unsubscribe)
             {
-                MenuItem menuItemUnsubscribe = Controls.CreateStylizedMenuItem(framworkElement);
+                MenuItem menuItemUnsubscribe = Controls.CreateStylizedMenuItem(frameworkElement);
                 menuItemUnsubscribe.Header = Kudu.Strings.Strings.contact_unsubscribeToPresence;
                 menuItemUnsubscribe.Click += delegate { SubscribeToPresence(contacts, false, String.Empty); };
                 items.Add(menuItemUnsubscribe);
@@ -491,8 +491,8 @@ namespace Kudu.Utils
         /// </summary>
         /// <param name="objs">The selected Contacts and ContactGroups</param>
         /// <param name="items">The context menu items.</param>
-        /// <param name="framworkElement">The element the menu items are styled for.</param>
-        public static void CreateAlertListOptions(Collection<Object> objs, List<Control> items, FrameworkElement framworkElement)
+        /// <param name="frameworkElement">The element the menu items are styled for.</param>
+        public static void CreateAlertListOptions(Collection<Object> objs, List<Control> items, FrameworkElement frameworkElement)
         {
             // Alert list entries are controlled only by the feature flag, independent of the
             // Outlook setting.
@@ -518,7 +518,7 @@ namespace Kudu.Utils
             }
             if (addAlert)
             {
-                MenuItem menuItemAddAlert = Controls.CreateStylizedMenuItem(framworkElement);
+                MenuItem menuItemAddAlert = Controls.CreateStylizedMenuItem(frameworkElement);
                 // The group wording is used only when the selection holds groups and no individual
                 // contacts.
                 if (checkedGroup && !checkedContact)
@@ -534,7 +534,7 @@ namespace Kudu.Utils
             }
             if (removeAlert)
             {
-                MenuItem menuItemRemoveAlert = Controls.CreateStylizedMenuItem(framworkElement);
+                MenuItem menuItemRemoveAlert = Controls.CreateStylizedMenuItem(frameworkElement);
                 if (checkedGroup && !checkedContact)
                 {
                     menuItemRemoveAlert.Header = Kudu.Strings.Strings.menucontext_group_removeAlertList;
@@ -601,7 +601,7 @@ namespace Kudu.Utils
         /// <param name="call">The call menu item.</param>
         /// <param name="command">The relative audio or video call command.</param>
         /// <returns>Whether or not the menu item is valid.</returns>
-        private static bool FormatCallMenuItem(object item, MenuItem call, ICommand command, FrameworkElement framworkElement)
+        private static bool FormatCallMenuItem(object item, MenuItem call, ICommand command, FrameworkElement frameworkElement)
         {
             // CanExecute is checked with a null parameter before the item type is examined. If it
             // returns false, the entry is rejected for every type.
@@ -652,7 +652,7 @@ namespace Kudu.Utils
                 {
                     foreach (ContactAddress address in callableAddresses)
                     {
-                        MenuItem item2 = Controls.CreateStylizedMenuItem(framworkElement);
+                        MenuItem item2 = Controls.CreateStylizedMenuItem(frameworkElement);
                         AddressTypeToStringConverter converter = new AddressTypeToStringConverter();
                         string type = converter.Convert(address.AddressType, null, null, null) as string;
                         item2.Header = type + ": " + address.AddressToDisplay;
@@ -682,7 +682,7 @@ namespace Kudu.Utils
                 {
                     foreach (var pair in keyValues)
                     {
-                        MenuItem item2 = Controls.CreateStylizedMenuItem(framworkElement);
+                        MenuItem item2 = Controls.CreateStylizedMenuItem(frameworkElement);
                         item2.Header = pair.Value;
                         item2.Command = command;
                         item2.CommandParameter = pair.Key;
@@ -737,7 +737,7 @@ namespace Kudu.Utils
         /// <param name="contact">The source contact.</param>
         /// <param name="im">The IM menu item.</param>
         /// <returns>Whether or not the menu item is valid.</returns>
-        private static bool FormatIMMenuItem(Contact contact, MenuItem im, FrameworkElement framworkElement)
+        private static bool FormatIMMenuItem(Contact contact, MenuItem im, FrameworkElement frameworkElement)
         {
             ReadOnlyObservableCollection<ContactAddress> IMAddresses = contact.IMAddresses;
             if (IMAddresses.Count == 0)
@@ -787,7 +787,7 @@ namespace Kudu.Utils
             {
                 foreach (ContactAddress ca in con)
                 {
-                    MenuItem item2 = Controls.CreateStylizedMenuItem(framworkElement);
+                    MenuItem item2 = Controls.CreateStylizedMenuItem(frameworkElement);
                     AddressTypeToStringConverter converter = new AddressTypeToStringConverter();
                     string type = converter.Convert(ca.AddressType, null, null, null) as string;
                     item2.Header = type + ": " + ca.AddressToDisplay;
@@ -813,7 +813,7 @@ namespace Kudu.Utils
         /// <param name="contact">The source contact.</param>
         /// <param name="sendFiles">The send files menu item.</param>
         /// <returns>Whether or not the menu item is valid.</returns>
-        private static bool FormatSendFilesMenuItem(Contact contact, MenuItem sendFiles, FrameworkElement framworkElement)                               
+        private static bool FormatSendFilesMenuItem(Contact contact, MenuItem sendFiles, FrameworkElement frameworkElement)                               
         {
             if (!FeaturesLock.features.xmppFileTransferEnabled)
             {
