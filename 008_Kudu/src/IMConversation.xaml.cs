@@ -599,7 +599,7 @@ namespace Kudu
             if (e.LeftButton == System.Windows.Input.MouseButtonState.Pressed)
             {
                 WindowInteropHelper wih = new WindowInteropHelper(this);
-                User32.SendMessage(wih.Handle, User32.WindowMessage.WM_SYSCOMMAND, (IntPtr)61448, IntPtr.Zero);
+                User32.SendMessage(wih.Handle, User32.WindowMessage.WM_SYSCOMMAND, (IntPtr)User32.WindowMessageParameters.SC_SIZE_BOTTOMRIGHT, IntPtr.Zero);
             }
         }
 
@@ -608,7 +608,7 @@ namespace Kudu
             if (e.LeftButton == System.Windows.Input.MouseButtonState.Pressed)
             {
                 WindowInteropHelper wih = new WindowInteropHelper(this);
-                User32.SendMessage(wih.Handle, User32.WindowMessage.WM_SYSCOMMAND, (IntPtr)61448, IntPtr.Zero);
+                User32.SendMessage(wih.Handle, User32.WindowMessage.WM_SYSCOMMAND, (IntPtr)User32.WindowMessageParameters.SC_SIZE_BOTTOMRIGHT, IntPtr.Zero);
             }
         }
 

@@ -432,15 +432,15 @@ namespace Kudu
                 if (App.commandline != null)
                 {
                     PassArgumentsToFirstInstance(App.commandline);
-                    // 0xFFFF as the target window handle broadcasts to all top-level windows, so
+                    // HWND_BROADCAST as the target window handle broadcasts to all top-level windows, so
                     // the running copy receives the custom message without its handle being known.
-                    NativeWindow.PostMessage((IntPtr)0xFFFF, NativeWindow.WM_APP_TO_FRONT,
+                    NativeWindow.PostMessage((IntPtr)NativeWindow.HWND_BROADCAST, NativeWindow.WM_APP_TO_FRONT,
                         IntPtr.Zero, IntPtr.Zero);
                     return true;
                 }
                 else
                 {
-                    NativeWindow.PostMessage((IntPtr)0xFFFF, NativeWindow.WM_APP_TO_FRONT,
+                    NativeWindow.PostMessage((IntPtr)NativeWindow.HWND_BROADCAST, NativeWindow.WM_APP_TO_FRONT,
                         IntPtr.Zero, IntPtr.Zero);
                     return true;
                 }
@@ -471,7 +471,7 @@ namespace Kudu
 
                 try
                 {
-                    using (NamedPipeClientStream pipeStream = new NamedPipeClientStream("{C9DA5F85-5950-4c09-8A02-E29A0CD242DE}"))
+                    using (NamedPipeClientStream pipeStream = new NamedPipeClientStream(CmdLine.CmdLine.GUID))
                     using (StreamWriter sw = new StreamWriter(pipeStream))
                     {
                         // The connect waits at most 500 ms and throws TimeoutException if no

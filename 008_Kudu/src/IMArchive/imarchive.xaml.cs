@@ -54,7 +54,7 @@ namespace Kudu.IMArchive
             {
                 WindowInteropHelper wndHelper = new WindowInteropHelper(this);
                 Win32Interop.User32.SendMessage(wndHelper.Handle,
-                    Win32Interop.User32.WindowMessage.WM_SYSCOMMAND, (IntPtr)61448, IntPtr.Zero);
+                    Win32Interop.User32.WindowMessage.WM_SYSCOMMAND, (IntPtr)Win32Interop.User32.WindowMessageParameters.SC_SIZE_BOTTOMRIGHT, IntPtr.Zero);
             }
         }
 
