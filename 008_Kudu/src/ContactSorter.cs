@@ -42,7 +42,7 @@ namespace Kudu
             {
                 // Lower status values sort first; equal statuses fall back to a case-insensitive
                 // name order.
-                int comparePresenceStatusResult = ((PresenceInfo.StatusEnum)contactA.Presence.Status).CompareTo(contactB.Presence.Status);
+                int comparePresenceStatusResult = contactA.Presence.Status.CompareTo(contactB.Presence.Status);
 
                 if (comparePresenceStatusResult.Equals(0))
                 {

@@ -1364,8 +1364,7 @@ namespace Kudu {
 
             // Set the outlook contact service profile and password
             SettingBlock settings = StartupService.Instance.MyPhoneService.MyPreferences.Settings;
-            // The profile is stored as a long setting and narrowed to uint for Init.
-            uint profile = (uint)settings["preferences"]["outlook"]["profile"].LongSetting;
+            uint profile = settings["preferences"]["outlook"]["profile"].LongSetting;
             string password = settings["preferences"]["outlook"]["password"].StringSetting;
 
             bool success = mContactFactoryOutlook.Init(profile, password);

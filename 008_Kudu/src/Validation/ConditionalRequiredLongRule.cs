@@ -66,7 +66,7 @@ namespace Kudu.Validation
             set
             {
                 mConditionalBoolSetting = value;
-                ((PropertyImplementation)ConditionalBoolSetting).PropertyChanged += new PropertyChangedEventHandler(ConditionalBoolSetting_PropertyChanged);
+                ConditionalBoolSetting.PropertyChanged += new PropertyChangedEventHandler(ConditionalBoolSetting_PropertyChanged);
             }
         }
 
@@ -78,7 +78,7 @@ namespace Kudu.Validation
             set
             {
                 mConditionalBoolSetting2 = value;
-                ((PropertyImplementation)ConditionalBoolSetting2).PropertyChanged += new PropertyChangedEventHandler(ConditionalBoolSetting2_PropertyChanged);
+                ConditionalBoolSetting2.PropertyChanged += new PropertyChangedEventHandler(ConditionalBoolSetting2_PropertyChanged);
             }
         }
 
@@ -91,7 +91,7 @@ namespace Kudu.Validation
             set
             {
                 mConditionalLongSetting = value;
-                ((PropertyImplementation)ConditionalLongSetting).PropertyChanged += new PropertyChangedEventHandler(ConditionalLongSetting_PropertyChanged);
+                ConditionalLongSetting.PropertyChanged += new PropertyChangedEventHandler(ConditionalLongSetting_PropertyChanged);
             }
         }
 
@@ -104,7 +104,7 @@ namespace Kudu.Validation
             set
             {
                 mConditionalLongSetting2 = value;
-                ((PropertyImplementation)ConditionalLongSetting2).PropertyChanged += new PropertyChangedEventHandler(ConditionalLongSetting2_PropertyChanged);
+                ConditionalLongSetting2.PropertyChanged += new PropertyChangedEventHandler(ConditionalLongSetting2_PropertyChanged);
             }
         }
 

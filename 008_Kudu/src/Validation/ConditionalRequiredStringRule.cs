@@ -29,11 +29,11 @@ namespace Kudu.Validation
         {
             get { return mConditionalBoolSetting; }
             // Each assignment adds another PropertyChanged handler, and the handler is never
-            // removed. The value must be a PropertyImplementation, or the cast throws.
+            // removed.
             set
             {
                 mConditionalBoolSetting = value;
-                ((PropertyImplementation)ConditionalBoolSetting).PropertyChanged += new PropertyChangedEventHandler(ConditionalBoolSetting_PropertyChanged);
+                ConditionalBoolSetting.PropertyChanged += new PropertyChangedEventHandler(ConditionalBoolSetting_PropertyChanged);
             }
         }
         private string mErrorMessage = "Field required";
@@ -46,7 +46,7 @@ namespace Kudu.Validation
             set
             {
                 mConditionalBoolSetting2 = value;
-                ((PropertyImplementation)ConditionalBoolSetting2).PropertyChanged += new PropertyChangedEventHandler(ConditionalBoolSetting2_PropertyChanged);
+                ConditionalBoolSetting2.PropertyChanged += new PropertyChangedEventHandler(ConditionalBoolSetting2_PropertyChanged);
             }
         }
 
