@@ -218,8 +218,7 @@ namespace Kudu
 
         private MenuItem FindActionsMenu()
         {
-            MenuItem actionMenu = this.FindName("ActionsMenu") as MenuItem;
-            return actionMenu;
+            return this.FindName("ActionsMenu") as MenuItem;
         }
         /// <summary>
         /// The sender is ignored; the menu is emptied and disabled.

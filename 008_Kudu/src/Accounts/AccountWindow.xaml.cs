@@ -111,8 +111,7 @@ namespace Kudu.Accounts
             // Assumes every tab's content implements IAccountWindowTab; otherwise this throws a
             // null reference.
             IAccountWindowTab tabPage = tabItem.Content as IAccountWindowTab;
-            bool isValid = tabPage.ValidationOk();
-            return isValid;
+            return tabPage.ValidationOk();
         }
 
         bool ValidationOk()

@@ -162,8 +162,7 @@ namespace Kudu.ImportContacts
                 // raises SelectionChanged, which sets the description and key.
                 if (mImportFormat.Equals(kudu.ImportContactsCommandArg.FormatEnum.OUTLOOK))
                 {
-                    string tmp = SelectedFiles;
-                    OutlookImportLocations.Add(tmp);
+                    OutlookImportLocations.Add(SelectedFiles);
                     ImportLocationComboBox.SelectedIndex = OutlookImportLocations.Count - 1;
                 }
                 else

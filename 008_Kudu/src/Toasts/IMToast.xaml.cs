@@ -36,8 +36,7 @@ namespace Kudu.Toasts
 			{
 				if (File.Exists(contact.Avatar))
 				{
-					BitmapImage temp = new BitmapImage(new Uri(contact.Avatar));
-					this.Avatar.Source = temp;
+					this.Avatar.Source = new BitmapImage(new Uri(contact.Avatar));
 				}
 			}
 			
