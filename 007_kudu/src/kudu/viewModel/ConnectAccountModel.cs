@@ -3,7 +3,7 @@ using System;
 namespace kudu.viewModel
 {
     /// <remarks />
-    public class ConnectAccountModel : AbstractModel, i
+    public class ConnectAccountModel : AbstractModel, IConnectAccountModel
     {
         /// <remarks />
         private readonly aaa native;

@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 namespace kudu.viewModel
 {
     /// <remarks />
-    public class ConnectFindFriendsModel : AbstractModel, buv
+    public class ConnectFindFriendsModel : AbstractModel, IConnectFindFriendsModel
     {
         /// <remarks />
         public enum StatusMessageEnum

@@ -3,7 +3,7 @@ using System;
 namespace kudu.viewModel
 {
     /// <remarks />
-    public class ConnectFriendModel : AbstractModel, d7b
+    public class ConnectFriendModel : AbstractModel, IConnectFriendModel
     {
         /// <remarks />
         private readonly d6f native;

@@ -3,7 +3,7 @@ using System;
 namespace kudu.viewModel
 {
     /// <remarks />
-    public class ConnectPasswordRecoveryModel : AbstractModel, vg
+    public class ConnectPasswordRecoveryModel : AbstractModel, IConnectPasswordRecoveryModel
     {
         /// <remarks />
         public enum StatusMessageEnum

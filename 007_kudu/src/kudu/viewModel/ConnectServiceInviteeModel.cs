@@ -3,7 +3,7 @@ using System;
 namespace kudu.viewModel
 {
     /// <remarks />
-    public class ConnectServiceInviteeModel : AbstractModel, dki
+    public class ConnectServiceInviteeModel : AbstractModel, IConnectServiceInviteeModel
     {
         /// <remarks />
         private readonly em3 native;

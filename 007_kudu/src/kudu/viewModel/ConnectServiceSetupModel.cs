@@ -3,7 +3,7 @@ using System;
 namespace kudu.viewModel
 {
     /// <remarks />
-    public class ConnectServiceSetupModel : AbstractModel, e2v
+    public class ConnectServiceSetupModel : AbstractModel, IConnectServiceSetupModel
     {
         /// <remarks />
         private readonly aw8 native;

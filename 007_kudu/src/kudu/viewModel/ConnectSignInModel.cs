@@ -3,7 +3,7 @@ using System;
 namespace kudu.viewModel
 {
     /// <remarks />
-    public class ConnectSignInModel : AbstractModel, doj
+    public class ConnectSignInModel : AbstractModel, IConnectSignInModel
     {
         /// <remarks />
         public enum StatusMessageEnum

@@ -3,7 +3,7 @@ using System;
 namespace kudu.viewModel
 {
     /// <remarks />
-    public class ConnectSignUpModel : AbstractModel, div
+    public class ConnectSignUpModel : AbstractModel, IConnectSignUpModel
     {
         /// <remarks />
         public enum StatusMessageEnum

@@ -7,59 +7,59 @@ namespace kudu.viewModel
     // each names one model class of the same screen.
 
     /// <summary>Contract of ConnectAccountModel.</summary>
-    public interface i
+    public interface IConnectAccountModel
     {
     }
 
     /// <summary>Contract of ConnectPasswordRecoveryModel.</summary>
-    public interface vg
+    public interface IConnectPasswordRecoveryModel
     {
     }
 
     /// <summary>Contract of ConnectServiceSetupModel.</summary>
-    public interface e2v
+    public interface IConnectServiceSetupModel
     {
     }
 
     /// <summary>Contract of ConnectSignInModel.</summary>
-    public interface doj
+    public interface IConnectSignInModel
     {
     }
 
     /// <summary>Contract of ConnectServiceInviteeModel.</summary>
-    public interface dki
+    public interface IConnectServiceInviteeModel
     {
     }
 
     /// <summary>Contract of ConnectSignUpModel.</summary>
-    public interface div
+    public interface IConnectSignUpModel
     {
     }
 
     /// <summary>Contract of ConnectFriendModel.</summary>
-    public interface d7b
+    public interface IConnectFriendModel
     {
     }
 
     /// <summary>Contract of ConnectFindFriendsModel.</summary>
-    public interface buv
+    public interface IConnectFindFriendsModel
     {
     }
 
     /// <summary>Contract of NotificationMessageModel.</summary>
-    public interface b2c
+    public interface INotificationMessageModel
     {
     }
 
     /// <summary>Contract of NotificationModel.</summary>
-    public interface fat
+    public interface INotificationModel
     {
     }
 
     /// <summary>
     /// Base of WindowServiceConnect, the service that asks the UI for the Connect screens.
     /// </summary>
-    public abstract class ifw : IDisposable
+    public abstract class WindowServiceConnectBase : IDisposable
     {
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

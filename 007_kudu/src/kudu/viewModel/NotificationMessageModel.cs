@@ -3,7 +3,7 @@ using System;
 namespace kudu.viewModel
 {
     /// <remarks />
-    public class NotificationMessageModel : AbstractModel, b2c
+    public class NotificationMessageModel : AbstractModel, INotificationMessageModel
     {
         /// <remarks />
         private readonly aps native;

@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 namespace kudu.viewModel
 {
     /// <remarks />
-    public class NotificationModel : AbstractModel, fat
+    public class NotificationModel : AbstractModel, INotificationModel
     {
         /// <remarks />
         private ObservableCollection<kudu.viewModel.NotificationMessageModel> messages;

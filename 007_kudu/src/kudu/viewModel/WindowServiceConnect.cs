@@ -1,7 +1,7 @@
 namespace kudu.viewModel
 {
     /// <remarks />
-    public class WindowServiceConnect : ifw
+    public class WindowServiceConnect : WindowServiceConnectBase
     {
         /// <remarks />
         public WindowServiceConnect()
