@@ -9,7 +9,7 @@ namespace kudu.viewModel
     /// Window-service model for the RDP viewer; it declares no members of its own beyond a
     /// parameterless constructor.
     /// </summary>
-    public class WindowServiceScreenShareRDPViewerModel : WindowServiceModel
+    public class WindowServiceScreenShareRDPViewerModel : WindowServiceScreenShareRDPViewerBase
     {
         public WindowServiceScreenShareRDPViewerModel()
         {

@@ -152,23 +152,23 @@ namespace kudu.viewModel
         }
     }
 
-    public abstract class WindowServiceModel : AbstractWindowService<ScreenShareRDPViewerModel>
+    public abstract class WindowServiceScreenShareRDPViewerBase : AbstractWindowService<ScreenShareRDPViewerModel>
     {
     }
 
-    public abstract class WindowServiceWindowModel : AbstractWindowService<CynorenXImportWindowModel>
+    public abstract class WindowServiceCynorenXImportBase : AbstractWindowService<CynorenXImportWindowModel>
     {
     }
 
-    public abstract class WindowServiceInviteModelBase : AbstractWindowService<ScreenShareInviteModel>
+    public abstract class WindowServiceScreenShareInviteBase : AbstractWindowService<ScreenShareInviteModel>
     {
     }
 
-    public abstract class ServiceAdvancedLogControlWindowModel : AbstractWindowService<AdvancedLogControlWindowModel>
+    public abstract class WindowServiceAdvancedLogControlBase : AbstractWindowService<AdvancedLogControlWindowModel>
     {
     }
 
-    public abstract class WindowServiceCallRecordingStoppedWindowModelNative : AbstractWindowService<CallRecordingStoppedWindowModel>
+    public abstract class WindowServiceCallRecordingStoppedBase : AbstractWindowService<CallRecordingStoppedWindowModel>
     {
     }
 }

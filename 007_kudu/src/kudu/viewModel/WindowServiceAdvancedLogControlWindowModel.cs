@@ -3,8 +3,8 @@ using System.Windows.Interop;
 using System.Windows.Controls;
 namespace kudu.viewModel {
   /// <summary>
-  /// Adds no members; all behaviour comes from ServiceAdvancedLogControlWindowModel.
+  /// Adds no members; all behaviour comes from WindowServiceAdvancedLogControlBase.
   /// </summary>
-  public class WindowServiceAdvancedLogControlWindowModel : ServiceAdvancedLogControlWindowModel {
+  public class WindowServiceAdvancedLogControlWindowModel : WindowServiceAdvancedLogControlBase {
   };
 }

@@ -4,7 +4,7 @@ namespace kudu.viewModel {
     /// <summary>
     /// Adds no members of its own; all behaviour comes from the native base type.
     /// </summary>
-    public class WindowServiceCallRecordingStoppedWindowModel : WindowServiceCallRecordingStoppedWindowModelNative {
+    public class WindowServiceCallRecordingStoppedWindowModel : WindowServiceCallRecordingStoppedBase {
         public WindowServiceCallRecordingStoppedWindowModel () {
         }
     }

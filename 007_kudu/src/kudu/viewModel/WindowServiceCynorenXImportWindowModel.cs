@@ -3,9 +3,9 @@ using System.Windows.Forms;
 namespace kudu.viewModel
 {
     /// <summary>
-    /// Adds nothing to WindowServiceWindowModel; the constructor only forwards to the base.
+    /// Adds nothing to WindowServiceCynorenXImportBase; the constructor only forwards to the base.
     /// </summary>
-    public class WindowServiceCynorenXImportWindowModel : WindowServiceWindowModel
+    public class WindowServiceCynorenXImportWindowModel : WindowServiceCynorenXImportBase
     {
         public WindowServiceCynorenXImportWindowModel()
             : base()

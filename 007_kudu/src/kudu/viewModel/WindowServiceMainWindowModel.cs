@@ -7,9 +7,9 @@ namespace kudu.viewModel
 	
 	
 	/// <summary>
-	/// Has no state of its own. All behaviour comes from WindowServiceBase.
+	/// Has no state of its own. All behaviour comes from WindowServiceMainWindowBase.
 	/// </summary>
-	public class WindowServiceMainWindowModel : WindowServiceBase
+	public class WindowServiceMainWindowModel : WindowServiceMainWindowBase
 	{
 		
 		public WindowServiceMainWindowModel()
@@ -20,7 +20,7 @@ namespace kudu.viewModel
 	/// <summary>
 	/// Raises show, hide and flash requests for a MainWindowModel.
 	/// </summary>
-	public abstract class WindowServiceBase : IDisposable
+	public abstract class WindowServiceMainWindowBase : IDisposable
 	{
 		
 		public delegate void ShowWindowDelegate(MainWindowModel A_0);
@@ -32,7 +32,7 @@ namespace kudu.viewModel
 		/// <summary>
 		/// Static, so one value is shared by every subclass instance.
 		/// </summary>
-		protected static WindowServiceBase mInstance;
+		protected static WindowServiceMainWindowBase mInstance;
 		
 		protected readonly FinalizeHelper mFinalizeHelper;
 		
@@ -54,11 +54,11 @@ namespace kudu.viewModel
 		{
 			add
 			{
-				this.mShowRequested = ((WindowServiceBase.ShowWindowDelegate)(global::System.Delegate.Combine(this.mShowRequested, value)));
+				this.mShowRequested = ((WindowServiceMainWindowBase.ShowWindowDelegate)(global::System.Delegate.Combine(this.mShowRequested, value)));
 			}
 			remove
 			{
-				this.mShowRequested = ((WindowServiceBase.ShowWindowDelegate)(global::System.Delegate.Remove(this.mShowRequested, value)));
+				this.mShowRequested = ((WindowServiceMainWindowBase.ShowWindowDelegate)(global::System.Delegate.Remove(this.mShowRequested, value)));
 			}
 		}
 		
@@ -66,11 +66,11 @@ namespace kudu.viewModel
 		{
 			add
 			{
-				this.mHideRequested = ((WindowServiceBase.HideWindowDelegate)(global::System.Delegate.Combine(this.mHideRequested, value)));
+				this.mHideRequested = ((WindowServiceMainWindowBase.HideWindowDelegate)(global::System.Delegate.Combine(this.mHideRequested, value)));
 			}
 			remove
 			{
-				this.mHideRequested = ((WindowServiceBase.HideWindowDelegate)(global::System.Delegate.Remove(this.mHideRequested, value)));
+				this.mHideRequested = ((WindowServiceMainWindowBase.HideWindowDelegate)(global::System.Delegate.Remove(this.mHideRequested, value)));
 			}
 		}
 		
@@ -78,11 +78,11 @@ namespace kudu.viewModel
 		{
 			add
 			{
-				this.mFlashRequested = ((WindowServiceBase.FlashWindowDelegate)(global::System.Delegate.Combine(this.mFlashRequested, value)));
+				this.mFlashRequested = ((WindowServiceMainWindowBase.FlashWindowDelegate)(global::System.Delegate.Combine(this.mFlashRequested, value)));
 			}
 			remove
 			{
-				this.mFlashRequested = ((WindowServiceBase.FlashWindowDelegate)(global::System.Delegate.Remove(this.mFlashRequested, value)));
+				this.mFlashRequested = ((WindowServiceMainWindowBase.FlashWindowDelegate)(global::System.Delegate.Remove(this.mFlashRequested, value)));
 			}
 		}
 		
@@ -95,10 +95,10 @@ namespace kudu.viewModel
 		{
 			// The handler pointer is static and shared by all instances, so it is posted only once,
 			// and only by the singleton instance when one is set.
-			if (WindowServiceBase.mNativeWindowServiceEventHandler == null || (WindowServiceBase.mInstance != null && WindowServiceBase.mInstance != this))
+			if (WindowServiceMainWindowBase.mNativeWindowServiceEventHandler == null || (WindowServiceMainWindowBase.mInstance != null && WindowServiceMainWindowBase.mInstance != this))
 				return;
-			this.mFinalizeHelper.PostFinalize188(WindowServiceBase.mNativeWindowServiceEventHandler);
-			WindowServiceBase.mNativeWindowServiceEventHandler = null;
+			this.mFinalizeHelper.PostFinalize188(WindowServiceMainWindowBase.mNativeWindowServiceEventHandler);
+			WindowServiceMainWindowBase.mNativeWindowServiceEventHandler = null;
 		}
 		
 		/// <summary>
@@ -136,7 +136,7 @@ namespace kudu.viewModel
 		}
 		
 		[CompilerGenerated()]
-		static WindowServiceBase()
+		static WindowServiceMainWindowBase()
 		{
 		}
 	}

@@ -4,7 +4,7 @@ using Client.contacts;
 
 namespace kudu.viewModel
 {
-    public class WindowServiceScreenShareInviteModel : WindowServiceInviteModelBase
+    public class WindowServiceScreenShareInviteModel : WindowServiceScreenShareInviteBase
     {
         public WindowServiceScreenShareInviteModel() : base()
         {

@@ -6,7 +6,7 @@ namespace kudu.viewModel
     /// Base for services that ask the UI to show, hide or flash a screen-share window. The instance
     /// and the native event handler pointer are static, so all instances share them.
     /// </summary>
-    public abstract class WindowServiceBase2 : IDisposable
+    public abstract class WindowServiceScreenShareDisplayBase : IDisposable
     {
         public delegate void FlashWindowDelegate(ScreenShareDisplayModel model);
 
@@ -14,7 +14,7 @@ namespace kudu.viewModel
 
         public delegate void ShowWindowDelegate(ScreenShareDisplayModel model);
 
-        protected static WindowServiceBase2 mInstance;
+        protected static WindowServiceScreenShareDisplayBase mInstance;
 
         protected static unsafe std.oae* mNativeWindowServiceEventHandler;
 
@@ -108,12 +108,12 @@ namespace kudu.viewModel
             System.GC.SuppressFinalize(this);
         }
 
-        static WindowServiceBase2()
+        static WindowServiceScreenShareDisplayBase()
         {
         }
     }
 
-    public class WindowServiceScreenShareDisplayModel : WindowServiceBase2
+    public class WindowServiceScreenShareDisplayModel : WindowServiceScreenShareDisplayBase
     {
     }
 }
