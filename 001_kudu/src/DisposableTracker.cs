@@ -44,7 +44,7 @@ partial class DisposableTracker : System.IDisposable
     public unsafe sbyte* CreateNativeString(string* text)
     {
         // The returned pointer lives only until this tracker is disposed.
-        sbyte* nativeText = NativeStringAllocator.a(text, trackedObjects);
+        sbyte* nativeText = NativeStringAllocator.CopyToNative(text, trackedObjects);
         return nativeText;
     }
 

@@ -93,9 +93,9 @@ namespace kudu
 		// Groups
 		public ReadOnlyObservableCollection<string> Groups
 		{
-			// Each read builds a new wrapper over the result of c(), so references taken from
+			// Each read builds a new wrapper over the result of GroupNames(), so references taken from
 			// separate reads are different objects.
-			get { return new ReadOnlyObservableCollection<string>(c()); }
+			get { return new ReadOnlyObservableCollection<string>(GroupNames()); }
 		}
 		#region Private methods
 

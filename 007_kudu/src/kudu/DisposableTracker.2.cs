@@ -15,7 +15,7 @@ partial class DisposableTracker
         /// Copies text into native memory, in the system code page, and hands the copy's owner to
         /// tracked, so the copy lives until the tracker is disposed.
         /// </summary>
-        internal static unsafe sbyte* a(string* text, LinkedList<object> tracked)
+        internal static unsafe sbyte* CopyToNative(string* text, LinkedList<object> tracked)
         {
             NativeStringAllocator allocator = new NativeStringAllocator();
             allocator.mNative = Marshal.StringToHGlobalAnsi(*text);

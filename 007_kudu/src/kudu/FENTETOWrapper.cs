@@ -133,12 +133,12 @@ namespace kudu
             }
         }
         /// <summary>
-        /// d() runs before the notification, so whatever it updates is already in place when
+        /// UpdateAccountsWithNewVoiceMails() runs before the notification, so whatever it updates is already in place when
         /// listeners read NewVoiceMailCount again.
         /// </summary>
         private void BeNewVoiceMailCountChanged()
         {
-            d();
+            UpdateAccountsWithNewVoiceMails();
             NotifyPropertyChanged("NewVoiceMailCount");
         }
         private void BeDNDActiveChanged()

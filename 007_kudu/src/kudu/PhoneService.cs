@@ -630,7 +630,7 @@ namespace kudu
         /// </summary>
         private void OnStarted()
         {
-            this.f();
+            this.HookEntityViewState();
             this.MyAccountService.Init();
         }
         /// <summary>

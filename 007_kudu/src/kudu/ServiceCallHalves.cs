@@ -21,7 +21,7 @@ namespace kudu
         /// Brings AccountsWithNewVoiceMails in step with the engine: the accounts, in account order,
         /// that have new voice mail.
         /// </summary>
-        private unsafe void d()
+        private unsafe void UpdateAccountsWithNewVoiceMails()
         {
             this.accountsWithNewVoiceMails.Clear();
             foreach (Account account in this.accounts)
@@ -61,7 +61,7 @@ namespace kudu
         /// <summary>
         /// Reads the endpoint's subscription state from the engine.
         /// </summary>
-        private unsafe void d()
+        private unsafe void ReadSubscriptionStatus()
         {
             this.subscriptionStatus = (SubscriptionStatusEnum)Module1.GetSubscriptionStatus(this.nativeEndpoint.Native);
         }
@@ -72,7 +72,7 @@ namespace kudu
         /// <summary>
         /// Hooks the contact entities' view state up to this service; Cleanup unhooks it.
         /// </summary>
-        private void f()
+        private void HookEntityViewState()
         {
             Client.contacts.Entity.SetViewState(new SetViewStateDelegate(this.GetViewState));
         }
@@ -83,7 +83,7 @@ namespace kudu
         /// <summary>
         /// The names of the contact groups, in tree order, each once.
         /// </summary>
-        private ObservableCollection<string> c()
+        private ObservableCollection<string> GroupNames()
         {
             ObservableCollection<string> names = new ObservableCollection<string>();
             foreach (ContactGroup group in this.MyContactTree.Groups)

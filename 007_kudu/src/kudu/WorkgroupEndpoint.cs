@@ -32,7 +32,7 @@ namespace kudu
             System.Collections.Generic.List<int> callIds;
             Module1.GetWorkgroupMember(native, out address, out name, out callIds);
             this.address = new CallableAddress(Module1.CreateCallableAddress(name, address, (int)AddressTypeEnum.UriAddress, false, 0));
-            this.d();
+            this.ReadSubscriptionStatus();
         }
         /// <summary>
         /// Reads the subscription state and the calls again, as the engine now reports them.
@@ -126,7 +126,7 @@ namespace kudu
         /// </summary>
         internal void RaiseSubscriptionChanged()
         {
-            this.d();
+            this.ReadSubscriptionStatus();
             NotifyPropertyChanged("SubscriptionStatus");
         }
     }
