@@ -276,7 +276,7 @@ internal partial class Module1
         }
         if (hidConfiguring)
         {
-            RaiseService<kudu.HidService.EventHandler_t6>(null, callback => callback(id, usage));
+            RaiseService<kudu.HidService.HidControlSelectedCallback>(null, callback => callback(id, usage));
             return;
         }
         foreach (Tuple<uint, string, int> mapping in LoadHidMappings(device.Item1))
@@ -377,35 +377,35 @@ internal partial class Module1
         if (action >= kudu.HidControl.Action.EnterKey0 && action <= kudu.HidControl.Action.EnterKey9)
         {
             char key = (char)('0' + (action - kudu.HidControl.Action.EnterKey0));
-            RaiseService<kudu.HidService.EventHandler_t5>(null, callback => callback(key));
+            RaiseService<kudu.HidService.HidKeyEnteredCallback>(null, callback => callback(key));
             return;
         }
         switch (action)
         {
             case kudu.HidControl.Action.EnterKeyStar:
-                RaiseService<kudu.HidService.EventHandler_t5>(null, callback => callback('*'));
+                RaiseService<kudu.HidService.HidKeyEnteredCallback>(null, callback => callback('*'));
                 break;
             case kudu.HidControl.Action.EnterKeyPound:
-                RaiseService<kudu.HidService.EventHandler_t5>(null, callback => callback('#'));
+                RaiseService<kudu.HidService.HidKeyEnteredCallback>(null, callback => callback('#'));
                 break;
             case kudu.HidControl.Action.Answer:
-                RaiseService<kudu.HidService.EventHandler_t2>(null, callback => callback());
+                RaiseService<kudu.HidService.HidOffHookCallback>(null, callback => callback());
                 break;
             case kudu.HidControl.Action.Hangup:
-                RaiseService<kudu.HidService.EventHandler_t1>(null, callback => callback());
+                RaiseService<kudu.HidService.HidOnHookCallback>(null, callback => callback());
                 break;
             case kudu.HidControl.Action.Reject:
             case kudu.HidControl.Action.RejectHangup:
-                RaiseService<kudu.HidService.EventHandler_t3>(null, callback => callback());
+                RaiseService<kudu.HidService.HidDisconnectCallCallback>(null, callback => callback());
                 break;
             case kudu.HidControl.Action.Dial:
-                RaiseService<kudu.HidService.EventHandler_t4>(null, callback => callback());
+                RaiseService<kudu.HidService.HidDialCallback>(null, callback => callback());
                 break;
             case kudu.HidControl.Action.Redial:
-                RaiseService<kudu.HidService.EventHandler_t7>(null, callback => callback());
+                RaiseService<kudu.HidService.HidRedialCallback>(null, callback => callback());
                 break;
             case kudu.HidControl.Action.Backspace:
-                RaiseService<kudu.HidService.EventHandler_t8>(null, callback => callback());
+                RaiseService<kudu.HidService.HidBackspaceCallback>(null, callback => callback());
                 break;
             case kudu.HidControl.Action.Resume:
                 RaiseService<kudu.HidService.HidResumeCallback>(null, callback => callback());

@@ -211,7 +211,7 @@ internal partial class Module1
     {
         foreach (IntPtr session in InstantMessageSessionsWith(address))
         {
-            RaiseService<kudu.IMChatState.EventHandler_t2>((void*)session, callback => callback(state));
+            RaiseService<kudu.IMChatState.RemoteChatStateUpdateCallback>((void*)session, callback => callback(state));
         }
     }
 }
@@ -604,10 +604,10 @@ internal partial class Module1
         {
             if (moved.Contains(watcher))
             {
-                RaiseService<kudu.FileTransferRequest.EventHandler_t5>((void*)watcher, callback => callback((SurFileTransferRequest.State)3));
+                RaiseService<kudu.FileTransferRequest.StateChangedCallback>((void*)watcher, callback => callback((SurFileTransferRequest.State)3));
             }
-            RaiseService<kudu.FileTransferRequest.EventHandler_t4>((void*)watcher, callback => callback(bytes));
-            RaiseService<kudu.FileTransferItem.EventHandler_t4>((void*)watcher, callback => callback(bytes));
+            RaiseService<kudu.FileTransferRequest.TotalProgressUpdatedCallback>((void*)watcher, callback => callback(bytes));
+            RaiseService<kudu.FileTransferItem.ProgressUpdatedCallback>((void*)watcher, callback => callback(bytes));
         }
     }
 
@@ -646,16 +646,16 @@ internal partial class Module1
         {
             if (failed)
             {
-                RaiseService<kudu.FileTransferItem.EventHandler_t2>((void*)watcher, callback => callback());
+                RaiseService<kudu.FileTransferItem.FailedCallback>((void*)watcher, callback => callback());
             }
             else
             {
-                RaiseService<kudu.FileTransferItem.EventHandler_t3>((void*)watcher, callback => callback());
+                RaiseService<kudu.FileTransferItem.FinishedCallback>((void*)watcher, callback => callback());
             }
         }
         foreach (IntPtr watcher in watchers)
         {
-            RaiseService<kudu.FileTransferRequest.EventHandler_t5>((void*)watcher, callback => callback((SurFileTransferRequest.State)state));
+            RaiseService<kudu.FileTransferRequest.StateChangedCallback>((void*)watcher, callback => callback((SurFileTransferRequest.State)state));
         }
     }
 
@@ -666,7 +666,7 @@ internal partial class Module1
     {
         foreach (IntPtr watcher in TransferWatchersOf(new List<int> { transfer }))
         {
-            RaiseService<kudu.FileTransferItem.EventHandler_t1>((void*)watcher, callback => callback());
+            RaiseService<kudu.FileTransferItem.CanceledCallback>((void*)watcher, callback => callback());
         }
     }
 

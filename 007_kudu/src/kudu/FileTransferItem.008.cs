@@ -17,14 +17,14 @@ namespace kudu
             mNative = NativeObjectHolder.Hold<NativeFileTransferItem>(Module1.CreateService());
             mFilePath = filePath;
             mTransfer = transfer;
-            eventHandler_t4 = new EventHandler_t4(OnProgressUpdated);
-            unmanagedPointer = Module1.ListenService<SurFileTransferItem>(mNative.Native, eventHandler_t4);
-            eventHandler_t3 = new EventHandler_t3(OnFinished);
-            unmanagedDLUPointer0 = Module1.ListenService<SurUIFileTransferItem>(mNative.Native, eventHandler_t3);
-            eventHandler_t2 = new EventHandler_t2(OnFailed);
-            unmanagedDLUPointer1 = Module1.ListenService<SurUIFileTransferItemDL>(mNative.Native, eventHandler_t2);
-            eventHandler_t1 = new EventHandler_t1(OnCanceled);
-            unmanagedULUPointer = Module1.ListenService<SurUIFileTransferItemUL>(mNative.Native, eventHandler_t1);
+            progressUpdatedCallback = new ProgressUpdatedCallback(OnProgressUpdated);
+            unmanagedPointer = Module1.ListenService<SurFileTransferItem>(mNative.Native, progressUpdatedCallback);
+            finishedCallback = new FinishedCallback(OnFinished);
+            unmanagedDLUPointer0 = Module1.ListenService<SurUIFileTransferItem>(mNative.Native, finishedCallback);
+            failedCallback = new FailedCallback(OnFailed);
+            unmanagedDLUPointer1 = Module1.ListenService<SurUIFileTransferItemDL>(mNative.Native, failedCallback);
+            canceledCallback = new CanceledCallback(OnCanceled);
+            unmanagedULUPointer = Module1.ListenService<SurUIFileTransferItemUL>(mNative.Native, canceledCallback);
             Module1.WatchFileTransfer(mNative.Native, transfer);
         }
 

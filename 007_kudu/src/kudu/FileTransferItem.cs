@@ -15,13 +15,13 @@ namespace kudu
 
         public delegate void UpdateDelegate();
 
-        internal delegate void EventHandler_t4(uint value);
+        internal delegate void ProgressUpdatedCallback(uint value);
 
-        internal delegate void EventHandler_t1();
+        internal delegate void CanceledCallback();
 
-        internal delegate void EventHandler_t3();
+        internal delegate void FinishedCallback();
 
-        internal delegate void EventHandler_t2();
+        internal delegate void FailedCallback();
 
         private FileTransferItem.ProgressUpdatedDelegate mProgressUpdated;
         private FileTransferItem.UpdateDelegate mFinished;
@@ -31,15 +31,15 @@ namespace kudu
         /// Callback delegates are kept in fields so the garbage collector cannot collect them while
         /// native code still holds pointers to them.
         /// </summary>
-        private FileTransferItem.EventHandler_t4 eventHandler_t4;
+        private FileTransferItem.ProgressUpdatedCallback progressUpdatedCallback;
         
         private unsafe SurFileTransferItem* unmanagedPointer;
-        private FileTransferItem.EventHandler_t3 eventHandler_t3;
+        private FileTransferItem.FinishedCallback finishedCallback;
         private unsafe SurUIFileTransferItem* unmanagedDLUPointer0;
-        private FileTransferItem.EventHandler_t2 eventHandler_t2;
+        private FileTransferItem.FailedCallback failedCallback;
         private unsafe SurUIFileTransferItemDL* unmanagedDLUPointer1;
         
-        private FileTransferItem.EventHandler_t1 eventHandler_t1;
+        private FileTransferItem.CanceledCallback canceledCallback;
         private unsafe SurUIFileTransferItemUL* unmanagedULUPointer;
         private readonly FinalizeHelper selfHelper;
         private readonly NativeFileTransferItem mNative;

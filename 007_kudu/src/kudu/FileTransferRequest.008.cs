@@ -31,10 +31,10 @@ namespace kudu
             {
                 _files.Add(new FileTransferItem(file, transfer));
             }
-            eventHandler_t4 = new EventHandler_t4(OnTotalProgressUpdated);
-            unmanagedPointer = Module1.ListenService<SurUIFileTransferRequest>(mNative.Native, eventHandler_t4);
-            eventHandler_t5 = new EventHandler_t5(OnStateChanged);
-            unmanagedStateChangedPointer = Module1.ListenService<SurUIFileTransferRequestState>(mNative.Native, eventHandler_t5);
+            totalProgressUpdatedCallback = new TotalProgressUpdatedCallback(OnTotalProgressUpdated);
+            unmanagedPointer = Module1.ListenService<SurUIFileTransferRequest>(mNative.Native, totalProgressUpdatedCallback);
+            stateChangedCallback = new StateChangedCallback(OnStateChanged);
+            unmanagedStateChangedPointer = Module1.ListenService<SurUIFileTransferRequestState>(mNative.Native, stateChangedCallback);
             Module1.WatchFileTransfer(mNative.Native, transfer);
         }
 

@@ -30,18 +30,18 @@ namespace kudu
 
         public delegate void StateChangedDelegate(FileTransferRequest.StateEnum value);
 
-        internal delegate void EventHandler_t5(SurFileTransferRequest.State value);
+        internal delegate void StateChangedCallback(SurFileTransferRequest.State value);
 
-        internal delegate void EventHandler_t4(uint value);
+        internal delegate void TotalProgressUpdatedCallback(uint value);
 
         private TotalProgressUpdatedDelegate mTotalProgressUpdated;
         private StateChangedDelegate mStateChanged;
-        private FileTransferRequest.EventHandler_t4 eventHandler_t4;
+        private FileTransferRequest.TotalProgressUpdatedCallback totalProgressUpdatedCallback;
         private unsafe SurUIFileTransferRequest* unmanagedPointer;
         /// <summary>
         /// Kept in a field so the delegate stays alive for as long as native code may call it.
         /// </summary>
-        private FileTransferRequest.EventHandler_t5 eventHandler_t5;
+        private FileTransferRequest.StateChangedCallback stateChangedCallback;
         private unsafe SurUIFileTransferRequestState* unmanagedStateChangedPointer;
         private readonly FinalizeHelper mFinalizeHelper;
         private readonly NativeFileTransferRequest mNative;

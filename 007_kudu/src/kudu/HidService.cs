@@ -15,25 +15,25 @@ namespace kudu
         /// <summary>
         /// Carries two values that are passed unchanged to HidControlSelectedEvent.
         /// </summary>
-        internal delegate void EventHandler_t6(uint value0, uint value1);
+        internal delegate void HidControlSelectedCallback(uint value0, uint value1);
 
-        internal delegate void EventHandler_t2();
+        internal delegate void HidOffHookCallback();
 
-        internal delegate void EventHandler_t3();
+        internal delegate void HidDisconnectCallCallback();
 
-        internal delegate void EventHandler_t7();
+        internal delegate void HidRedialCallback();
 
         /// <summary>
         /// The key arrives as a 16-bit value, marshalled as U2 so the native and managed character
         /// sizes match.
         /// </summary>
-        internal delegate void EventHandler_t5([MarshalAs(UnmanagedType.U2)] char value0);
+        internal delegate void HidKeyEnteredCallback([MarshalAs(UnmanagedType.U2)] char value0);
 
-        internal delegate void EventHandler_t8();
+        internal delegate void HidBackspaceCallback();
 
-        internal delegate void EventHandler_t4();
+        internal delegate void HidDialCallback();
 
-        internal delegate void EventHandler_t1();
+        internal delegate void HidOnHookCallback();
 
         /// <summary>
         /// Subscriber lists for the public events, kept apart from the callback delegates held for
@@ -52,21 +52,21 @@ namespace kudu
         /// Each callback delegate sits next to its native registration pointer. Both must live
         /// until Cleanup deregisters the pointer, or native code would call a collected delegate.
         /// </summary>
-        private HidService.EventHandler_t1 eventHandler_t1;
+        private HidService.HidOnHookCallback hidOnHookCallback;
         private unsafe SurUIHidServiceOnHook* unmanagedPointerHidOnHookEvent;
-        private HidService.EventHandler_t2 eventHandler_t2;
+        private HidService.HidOffHookCallback hidOffHookCallback;
         private unsafe SurUIHidServiceOffHook* unmanagedPointerHidOffHookEvent;
-        private HidService.EventHandler_t3 eventHandler_t3;
+        private HidService.HidDisconnectCallCallback hidDisconnectCallCallback;
         private unsafe SurUIHidServiceDisconnectCall* unmanagedPointerHidDisconnectCallEvent;
-        private HidService.EventHandler_t4 eventHandler_t4;
+        private HidService.HidDialCallback hidDialCallback;
         private unsafe SurUIHidServiceDial* unmanagedPointerHidDialEvent;
-        private HidService.EventHandler_t5 eventHandler_t5;
+        private HidService.HidKeyEnteredCallback hidKeyEnteredCallback;
         private unsafe SurUIHidServiceKeyPress* unmanagedPointerHidKeyPressEvent;
-        private HidService.EventHandler_t6 eventHandler_t6;
+        private HidService.HidControlSelectedCallback hidControlSelectedCallback;
         private unsafe SurUIHidServiceControlSelected* unmanagedPointerHidControlSelectedEvent;
-        private HidService.EventHandler_t7 eventHandler_t7;
+        private HidService.HidRedialCallback hidRedialCallback;
         private unsafe SurUIHidServiceRedial* unmanagedPointerHidRedialEvent;
-        private HidService.EventHandler_t8 eventHandler_t8;
+        private HidService.HidBackspaceCallback hidBackspaceCallback;
         private unsafe SurUIHidServiceBackspace* unmanagedPointerHidBackspaceEvent;
 
         private readonly FinalizeHelper mFinalizeHelper;
@@ -79,22 +79,22 @@ namespace kudu
         {
             mFinalizeHelper = new FinalizeHelper();
             mNative = NativeObjectHolder.Hold<NativeHidService>(Module1.CreateService());
-            eventHandler_t1 = new EventHandler_t1(OnHidOnHookEvent);
-            unmanagedPointerHidOnHookEvent = Module1.ListenService<SurUIHidServiceOnHook>(mNative.Native, eventHandler_t1);
-            eventHandler_t2 = new EventHandler_t2(OnHidOffHookEvent);
-            unmanagedPointerHidOffHookEvent = Module1.ListenService<SurUIHidServiceOffHook>(mNative.Native, eventHandler_t2);
-            eventHandler_t3 = new EventHandler_t3(OnHidDisconnectCallEvent);
-            unmanagedPointerHidDisconnectCallEvent = Module1.ListenService<SurUIHidServiceDisconnectCall>(mNative.Native, eventHandler_t3);
-            eventHandler_t4 = new EventHandler_t4(OnHidDialEvent);
-            unmanagedPointerHidDialEvent = Module1.ListenService<SurUIHidServiceDial>(mNative.Native, eventHandler_t4);
-            eventHandler_t5 = new EventHandler_t5(OnHidKeyEnteredEvent);
-            unmanagedPointerHidKeyPressEvent = Module1.ListenService<SurUIHidServiceKeyPress>(mNative.Native, eventHandler_t5);
-            eventHandler_t6 = new EventHandler_t6(OnHidControlSelectedEvent);
-            unmanagedPointerHidControlSelectedEvent = Module1.ListenService<SurUIHidServiceControlSelected>(mNative.Native, eventHandler_t6);
-            eventHandler_t7 = new EventHandler_t7(OnHidRedialEvent);
-            unmanagedPointerHidRedialEvent = Module1.ListenService<SurUIHidServiceRedial>(mNative.Native, eventHandler_t7);
-            eventHandler_t8 = new EventHandler_t8(OnHidBackspaceEvent);
-            unmanagedPointerHidBackspaceEvent = Module1.ListenService<SurUIHidServiceBackspace>(mNative.Native, eventHandler_t8);
+            hidOnHookCallback = new HidOnHookCallback(OnHidOnHookEvent);
+            unmanagedPointerHidOnHookEvent = Module1.ListenService<SurUIHidServiceOnHook>(mNative.Native, hidOnHookCallback);
+            hidOffHookCallback = new HidOffHookCallback(OnHidOffHookEvent);
+            unmanagedPointerHidOffHookEvent = Module1.ListenService<SurUIHidServiceOffHook>(mNative.Native, hidOffHookCallback);
+            hidDisconnectCallCallback = new HidDisconnectCallCallback(OnHidDisconnectCallEvent);
+            unmanagedPointerHidDisconnectCallEvent = Module1.ListenService<SurUIHidServiceDisconnectCall>(mNative.Native, hidDisconnectCallCallback);
+            hidDialCallback = new HidDialCallback(OnHidDialEvent);
+            unmanagedPointerHidDialEvent = Module1.ListenService<SurUIHidServiceDial>(mNative.Native, hidDialCallback);
+            hidKeyEnteredCallback = new HidKeyEnteredCallback(OnHidKeyEnteredEvent);
+            unmanagedPointerHidKeyPressEvent = Module1.ListenService<SurUIHidServiceKeyPress>(mNative.Native, hidKeyEnteredCallback);
+            hidControlSelectedCallback = new HidControlSelectedCallback(OnHidControlSelectedEvent);
+            unmanagedPointerHidControlSelectedEvent = Module1.ListenService<SurUIHidServiceControlSelected>(mNative.Native, hidControlSelectedCallback);
+            hidRedialCallback = new HidRedialCallback(OnHidRedialEvent);
+            unmanagedPointerHidRedialEvent = Module1.ListenService<SurUIHidServiceRedial>(mNative.Native, hidRedialCallback);
+            hidBackspaceCallback = new HidBackspaceCallback(OnHidBackspaceEvent);
+            unmanagedPointerHidBackspaceEvent = Module1.ListenService<SurUIHidServiceBackspace>(mNative.Native, hidBackspaceCallback);
             hidResumeCallback = new HidResumeCallback(OnHidResumeEvent);
             unmanagedPointerHidResumeEvent = Module1.ListenService<byte>(mNative.Native, hidResumeCallback);
         }

@@ -19,8 +19,8 @@ namespace kudu
             mRemoteAddress = remoteAddress;
             mNative = NativeObjectHolder.Hold<NativeIMChatState>(Module1.CreateService());
             eventCallerFinalizeHelper = new FinalizeHelper();
-            eventHandler_t2 = new EventHandler_t2(OnRemoteChatStateUpdate);
-            unmanagedPointer = Module1.ListenService<SurUIIMChatState>(session, eventHandler_t2);
+            remoteChatStateUpdateCallback = new RemoteChatStateUpdateCallback(OnRemoteChatStateUpdate);
+            unmanagedPointer = Module1.ListenService<SurUIIMChatState>(session, remoteChatStateUpdateCallback);
         }
 
         /// <summary>

@@ -22,11 +22,11 @@ namespace kudu
 
         public delegate void RemoteChatStateUpdateDelegate(ChatStateEnum value);
 
-        internal delegate void EventHandler_t2(SurIMChatState.ChatState p0);
+        internal delegate void RemoteChatStateUpdateCallback(SurIMChatState.ChatState p0);
         
         private IMChatState.RemoteChatStateUpdateDelegate eventHandler_RemoteChatStateUpdate;
         private readonly NativeIMChatState mNative;
-        private EventHandler_t2 eventHandler_t2;
+        private RemoteChatStateUpdateCallback remoteChatStateUpdateCallback;
         private unsafe SurUIIMChatState* unmanagedPointer;
         private readonly FinalizeHelper eventCallerFinalizeHelper;
         

@@ -16,7 +16,7 @@ namespace kudu
         /// Receives a raw native notification pointer; the wrapper passed to subscribers is built
         /// elsewhere.
         /// </summary>
-        internal unsafe delegate void EventHandler_t2(SurNotification* p0);
+        internal unsafe delegate void NewNotificationCallback(SurNotification* p0);
 
         
 
@@ -26,7 +26,7 @@ namespace kudu
         /// Kept in a field so the callback delegate is not collected while native code can still
         /// call it.
         /// </summary>
-        private NotificationService.EventHandler_t2 eventHandler_t2;
+        private NotificationService.NewNotificationCallback newNotificationCallback;
         private unsafe SurUINotificationService* unmanagedPointer;
 
         private readonly FinalizeHelper finalizeHelper;
