@@ -423,11 +423,11 @@ internal partial class Module1
         {
             if (mandatory)
             {
-                RaiseService<kudu.AutoUpdateService.UpdateCallbackB>(null, callback => callback((cza*)version, null));
+                RaiseService<kudu.AutoUpdateService.MandatoryUpdatesAvailableToDownloadCallback>(null, callback => callback((cza*)version, null));
             }
             else
             {
-                RaiseService<kudu.AutoUpdateService.UpdateCallbackA>(null, callback => callback((cza*)version, null));
+                RaiseService<kudu.AutoUpdateService.UpdatesAvailableToDownloadCallback>(null, callback => callback((cza*)version, null));
             }
         }
         finally
@@ -442,7 +442,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DeliverUpdates(string displayVersion, string installer, bool mandatory)
     {
-        RaiseService<kudu.AutoUpdateService.NotifyCallbackA>(null, callback => callback());
+        RaiseService<kudu.AutoUpdateService.DownloadingUpdatesCallback>(null, callback => callback());
         lock (downloadedUpdates)
         {
             downloadedUpdates.Add(installer);
@@ -452,11 +452,11 @@ internal partial class Module1
         {
             if (mandatory)
             {
-                RaiseService<kudu.AutoUpdateService.UpdateCallbackC>(null, callback => callback((cza*)version, null));
+                RaiseService<kudu.AutoUpdateService.MandatoryUpdatesDownloadedCallback>(null, callback => callback((cza*)version, null));
             }
             else
             {
-                RaiseService<kudu.AutoUpdateService.UpdateCallbackD>(null, callback => callback((cza*)version, null));
+                RaiseService<kudu.AutoUpdateService.UpdatesDownloadedCallback>(null, callback => callback((cza*)version, null));
             }
         }
         finally

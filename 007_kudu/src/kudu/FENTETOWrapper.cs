@@ -242,27 +242,27 @@ namespace kudu
         public delegate void NoUpdatesDelegate();
         private NoUpdatesDelegate _NoUpdates;
         private readonly ae6 nativeService;
-        internal unsafe delegate void UpdateCallbackB(cza* p0, btz.a* p1);
-        private AutoUpdateService.UpdateCallbackA updateCallbackA;
-        private unsafe u8* updateAdapterA;
-        internal delegate void NotifyCallbackB();
-        private AutoUpdateService.UpdateCallbackB updateCallbackB;
-        private unsafe bg8* updateAdapterB;
-        internal delegate void NotifyCallbackA();
-        private AutoUpdateService.NotifyCallbackA notifyCallbackA;
-        private unsafe dps* notifyAdapterA;
-        internal unsafe delegate void UpdateCallbackA(cza* p0, btz.a* p1);
-        private AutoUpdateService.NotifyCallbackB notifyCallbackB;
-        private unsafe aq3* notifyAdapterB;
-        internal delegate void NotifyCallbackC();
-        private AutoUpdateService.NotifyCallbackC notifyCallbackC;
-        private unsafe a4p* notifyAdapterC;
-        internal unsafe delegate void UpdateCallbackC(cza* p0, btz.a* p1);
-        private AutoUpdateService.UpdateCallbackC updateCallbackC;
-        private unsafe bje* updateAdapterC;
-        internal unsafe delegate void UpdateCallbackD(cza* p0, btz.a* p1);
-        private AutoUpdateService.UpdateCallbackD updateCallbackD;
-        private unsafe dfn* updateAdapterD;
+        internal unsafe delegate void MandatoryUpdatesAvailableToDownloadCallback(cza* p0, btz.a* p1);
+        private AutoUpdateService.UpdatesAvailableToDownloadCallback updatesAvailableToDownloadCallback;
+        private unsafe u8* updatesAvailableToDownloadAdapter;
+        internal delegate void UpdatesDownloadFailedCallback();
+        private AutoUpdateService.MandatoryUpdatesAvailableToDownloadCallback mandatoryUpdatesAvailableToDownloadCallback;
+        private unsafe bg8* mandatoryUpdatesAvailableToDownloadAdapter;
+        internal delegate void DownloadingUpdatesCallback();
+        private AutoUpdateService.DownloadingUpdatesCallback downloadingUpdatesCallback;
+        private unsafe dps* downloadingUpdatesAdapter;
+        internal unsafe delegate void UpdatesAvailableToDownloadCallback(cza* p0, btz.a* p1);
+        private AutoUpdateService.UpdatesDownloadFailedCallback updatesDownloadFailedCallback;
+        private unsafe aq3* updatesDownloadFailedAdapter;
+        internal delegate void NoUpdatesCallback();
+        private AutoUpdateService.NoUpdatesCallback noUpdatesCallback;
+        private unsafe a4p* noUpdatesAdapter;
+        internal unsafe delegate void MandatoryUpdatesDownloadedCallback(cza* p0, btz.a* p1);
+        private AutoUpdateService.MandatoryUpdatesDownloadedCallback mandatoryUpdatesDownloadedCallback;
+        private unsafe bje* mandatoryUpdatesDownloadedAdapter;
+        internal unsafe delegate void UpdatesDownloadedCallback(cza* p0, btz.a* p1);
+        private AutoUpdateService.UpdatesDownloadedCallback updatesDownloadedCallback;
+        private unsafe dfn* updatesDownloadedAdapter;
         private readonly FinalizeHelper finalizeHelper;
 
         /// <summary>
@@ -274,20 +274,20 @@ namespace kudu
         {
             finalizeHelper = new FinalizeHelper();
             nativeService = NativeObjectHolder.Hold<ae6>(Module1.CreateService());
-            updateCallbackA = new UpdateCallbackA(BeUpdatesAvailableToDownload);
-            updateAdapterA = Module1.ListenService<u8>(nativeService.Native, updateCallbackA);
-            updateCallbackB = new UpdateCallbackB(BeMandatoryUpdatesAvailableToDownload);
-            updateAdapterB = Module1.ListenService<bg8>(nativeService.Native, updateCallbackB);
-            notifyCallbackA = new NotifyCallbackA(BeDownloadingUpdates);
-            notifyAdapterA = Module1.ListenService<dps>(nativeService.Native, notifyCallbackA);
-            notifyCallbackB = new NotifyCallbackB(BeUpdatesDownloadFailed);
-            notifyAdapterB = Module1.ListenService<aq3>(nativeService.Native, notifyCallbackB);
-            notifyCallbackC = new NotifyCallbackC(BeNoUpdates);
-            notifyAdapterC = Module1.ListenService<a4p>(nativeService.Native, notifyCallbackC);
-            updateCallbackC = new UpdateCallbackC(BeMandatoryUpdatesDownloaded);
-            updateAdapterC = Module1.ListenService<bje>(nativeService.Native, updateCallbackC);
-            updateCallbackD = new UpdateCallbackD(BeUpdatesDownloaded);
-            updateAdapterD = Module1.ListenService<dfn>(nativeService.Native, updateCallbackD);
+            updatesAvailableToDownloadCallback = new UpdatesAvailableToDownloadCallback(OnUpdatesAvailableToDownload);
+            updatesAvailableToDownloadAdapter = Module1.ListenService<u8>(nativeService.Native, updatesAvailableToDownloadCallback);
+            mandatoryUpdatesAvailableToDownloadCallback = new MandatoryUpdatesAvailableToDownloadCallback(OnMandatoryUpdatesAvailableToDownload);
+            mandatoryUpdatesAvailableToDownloadAdapter = Module1.ListenService<bg8>(nativeService.Native, mandatoryUpdatesAvailableToDownloadCallback);
+            downloadingUpdatesCallback = new DownloadingUpdatesCallback(OnDownloadingUpdates);
+            downloadingUpdatesAdapter = Module1.ListenService<dps>(nativeService.Native, downloadingUpdatesCallback);
+            updatesDownloadFailedCallback = new UpdatesDownloadFailedCallback(OnUpdatesDownloadFailed);
+            updatesDownloadFailedAdapter = Module1.ListenService<aq3>(nativeService.Native, updatesDownloadFailedCallback);
+            noUpdatesCallback = new NoUpdatesCallback(OnNoUpdates);
+            noUpdatesAdapter = Module1.ListenService<a4p>(nativeService.Native, noUpdatesCallback);
+            mandatoryUpdatesDownloadedCallback = new MandatoryUpdatesDownloadedCallback(OnMandatoryUpdatesDownloaded);
+            mandatoryUpdatesDownloadedAdapter = Module1.ListenService<bje>(nativeService.Native, mandatoryUpdatesDownloadedCallback);
+            updatesDownloadedCallback = new UpdatesDownloadedCallback(OnUpdatesDownloaded);
+            updatesDownloadedAdapter = Module1.ListenService<dfn>(nativeService.Native, updatesDownloadedCallback);
         }
 
         private void SecondPhaseDestruct()
@@ -296,20 +296,20 @@ namespace kudu
         }
         private unsafe void FirstPhaseDestruct()
         {
-            finalizeHelper.PostFinalize341(updateAdapterA);
-            updateAdapterA = null;
-            finalizeHelper.PostFinalize342(updateAdapterB);
-            updateAdapterB = null;
-            finalizeHelper.PostFinalize343(notifyAdapterA);
-            notifyAdapterA = null;
-            finalizeHelper.PostFinalize344(notifyAdapterB);
-            notifyAdapterB = null;
-            finalizeHelper.PostFinalize345(notifyAdapterC);
-            notifyAdapterC = null;
-            finalizeHelper.PostFinalize346(updateAdapterC);
-            updateAdapterC = null;
-            finalizeHelper.PostFinalize347(updateAdapterD);
-            updateAdapterD = null;
+            finalizeHelper.PostFinalize341(updatesAvailableToDownloadAdapter);
+            updatesAvailableToDownloadAdapter = null;
+            finalizeHelper.PostFinalize342(mandatoryUpdatesAvailableToDownloadAdapter);
+            mandatoryUpdatesAvailableToDownloadAdapter = null;
+            finalizeHelper.PostFinalize343(downloadingUpdatesAdapter);
+            downloadingUpdatesAdapter = null;
+            finalizeHelper.PostFinalize344(updatesDownloadFailedAdapter);
+            updatesDownloadFailedAdapter = null;
+            finalizeHelper.PostFinalize345(noUpdatesAdapter);
+            noUpdatesAdapter = null;
+            finalizeHelper.PostFinalize346(mandatoryUpdatesDownloadedAdapter);
+            mandatoryUpdatesDownloadedAdapter = null;
+            finalizeHelper.PostFinalize347(updatesDownloadedAdapter);
+            updatesDownloadedAdapter = null;
         }
 
         public event UpdatesAvailableToDownloadDelegate UpdatesAvailableToDownload
@@ -432,37 +432,37 @@ namespace kudu
         /// The engine names the version offered or downloaded; the list of updates it passes with
         /// it is not read.
         /// </summary>
-        private unsafe void BeUpdatesAvailableToDownload(cza* displayVersion, btz.a* updates)
+        private unsafe void OnUpdatesAvailableToDownload(cza* displayVersion, btz.a* updates)
         {
             raise_UpdatesAvailableToDownload(Module1.ReadNativeString((NativeString*)displayVersion));
         }
 
-        private unsafe void BeMandatoryUpdatesAvailableToDownload(cza* displayVersion, btz.a* updates)
+        private unsafe void OnMandatoryUpdatesAvailableToDownload(cza* displayVersion, btz.a* updates)
         {
             raise_MandatoryUpdatesAvailableToDownload(Module1.ReadNativeString((NativeString*)displayVersion));
         }
 
-        private unsafe void BeMandatoryUpdatesDownloaded(cza* displayVersion, btz.a* updates)
+        private unsafe void OnMandatoryUpdatesDownloaded(cza* displayVersion, btz.a* updates)
         {
             raise_MandatoryUpdatesDownloaded(Module1.ReadNativeString((NativeString*)displayVersion));
         }
 
-        private unsafe void BeUpdatesDownloaded(cza* displayVersion, btz.a* updates)
+        private unsafe void OnUpdatesDownloaded(cza* displayVersion, btz.a* updates)
         {
             raise_UpdatesDownloaded(Module1.ReadNativeString((NativeString*)displayVersion));
         }
 
-        private void BeDownloadingUpdates()
+        private void OnDownloadingUpdates()
         {
             raise_DownloadingUpdates();
         }
 
-        private void BeUpdatesDownloadFailed()
+        private void OnUpdatesDownloadFailed()
         {
             raise_UpdatesDownloadFailed();
         }
 
-        private void BeNoUpdates()
+        private void OnNoUpdates()
         {
             raise_NoUpdates();
         }
