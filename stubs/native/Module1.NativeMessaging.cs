@@ -539,7 +539,7 @@ internal partial class Module1
             fileTransfers[transfer].Paths = new List<string>(files);
         }
         e52* native = NewTransferObject(transfer);
-        RaiseService<kudu.FileTransferService.TransferCallbackB>(service, callback => callback(native));
+        RaiseService<kudu.FileTransferService.OutgoingTransferCallback>(service, callback => callback(native));
         delete(native, 0u);
     }
 
@@ -589,7 +589,7 @@ internal partial class Module1
             fileTransfers[number] = transfer;
         }
         e52* native = NewTransferObject(number);
-        RaiseService<kudu.FileTransferService.TransferCallbackA>(null, callback => callback(native));
+        RaiseService<kudu.FileTransferService.IncomingTransferCallback>(null, callback => callback(native));
         delete(native, 0u);
     }
 

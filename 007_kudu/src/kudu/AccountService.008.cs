@@ -40,7 +40,7 @@ namespace kudu
         {
             blq* nativeAccount = Module1.CreateAccount(protocol);
             this.accounts.Add(new Account(nativeAccount, (Account.AccountProtocolEnum)protocol));
-            this.BeAccountsCollectionChanged();
+            this.OnAccountsCollectionChanged();
         }
 
         private unsafe void RemoveAccount(Account account)
@@ -48,7 +48,7 @@ namespace kudu
             Module1.RemoveAccount(account.NativeAccount);
             this.accounts.Remove(account);
             this.accountsWithNewVoiceMails.Remove(account);
-            this.BeAccountsCollectionChanged();
+            this.OnAccountsCollectionChanged();
         }
     }
 }

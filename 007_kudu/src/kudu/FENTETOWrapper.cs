@@ -12,7 +12,7 @@ namespace kudu
 {
     public partial class AccountService : PropertyImplementation
     {
-        internal delegate void NotifyCallbackA();
+        internal delegate void NewVoiceMailCountChangedCallback();
         public AccountStatusChangedDelegate _AccountStatusChanged;
         public AccountChangedDelegate _AccountChanged;
         /// <summary>
@@ -20,23 +20,23 @@ namespace kudu
         /// delegate stays reachable as long as this object does while native code can still call
         /// through the adapter.
         /// </summary>
-        private AccountService.NotifyCallbackA notifyCallbackA;
+        private AccountService.NewVoiceMailCountChangedCallback newVoiceMailCountChangedCallback;
         internal unsafe delegate void AccountStatusCallback(blq* p0, byw.d p1);
-        private unsafe cn7* notifyAdapterA;
-        private AccountService.NotifyCallbackB notifyCallbackB;
+        private unsafe cn7* newVoiceMailCountChangedAdapter;
+        private AccountService.DNDActiveChangedCallback dNDActiveChangedCallback;
         internal unsafe delegate void AccountCallback(blq* p0);
-        private unsafe e1p* notifyAdapterB;
+        private unsafe e1p* dNDActiveChangedAdapter;
         private AccountService.AccountCallback accountCallbackA;
         private AccountService.AccountCallback accountCallbackB;
         private unsafe asm* accountAdapterA;
         private unsafe asm* accountAdapterB;
         private AccountService.AccountStatusCallback accountStatusCallback;
         private unsafe eyo* accountStatusAdapter;
-        internal delegate void NotifyCallbackC();
-        private AccountService.NotifyCallbackC notifyCallbackC;
-        private unsafe bk8* notifyAdapterC;
+        internal delegate void AccountsCollectionChangedCallback();
+        private AccountService.AccountsCollectionChangedCallback accountsCollectionChangedCallback;
+        private unsafe bk8* accountsCollectionChangedAdapter;
         private readonly FinalizeHelper finalizeHelper;
-        internal delegate void NotifyCallbackB();
+        internal delegate void DNDActiveChangedCallback();
         private readonly elz nativeAccounts;
         private ObservableCollection<Account> accounts;
         private ObservableCollection<Account> accountsWithNewVoiceMails;
@@ -48,27 +48,27 @@ namespace kudu
         {
             finalizeHelper = new FinalizeHelper();
             nativeAccounts = NativeObjectHolder.Hold<elz>(Module1.CreateService());
-            notifyCallbackA = new NotifyCallbackA(BeNewVoiceMailCountChanged);
-            notifyAdapterA = Module1.ListenService<cn7>(nativeAccounts.Native, notifyCallbackA);
-            notifyCallbackB = new NotifyCallbackB(BeDNDActiveChanged);
-            notifyAdapterB = Module1.ListenService<e1p>(nativeAccounts.Native, notifyCallbackB);
-            accountCallbackA = new AccountCallback(BeAccountReported);
+            newVoiceMailCountChangedCallback = new NewVoiceMailCountChangedCallback(OnNewVoiceMailCountChanged);
+            newVoiceMailCountChangedAdapter = Module1.ListenService<cn7>(nativeAccounts.Native, newVoiceMailCountChangedCallback);
+            dNDActiveChangedCallback = new DNDActiveChangedCallback(OnDNDActiveChanged);
+            dNDActiveChangedAdapter = Module1.ListenService<e1p>(nativeAccounts.Native, dNDActiveChangedCallback);
+            accountCallbackA = new AccountCallback(OnAccountReported);
             accountAdapterA = Module1.ListenService<asm>(nativeAccounts.Native, accountCallbackA);
-            accountCallbackB = new AccountCallback(BeAccountReported);
+            accountCallbackB = new AccountCallback(OnAccountReported);
             accountAdapterB = Module1.ListenService<asm>(nativeAccounts.Native, accountCallbackB);
-            accountStatusCallback = new AccountStatusCallback(BeAccountStatusChanged);
+            accountStatusCallback = new AccountStatusCallback(OnAccountStatusChanged);
             accountStatusAdapter = Module1.ListenService<eyo>(nativeAccounts.Native, accountStatusCallback);
-            notifyCallbackC = new NotifyCallbackC(BeAccountsCollectionChanged);
-            notifyAdapterC = Module1.ListenService<bk8>(nativeAccounts.Native, notifyCallbackC);
+            accountsCollectionChangedCallback = new AccountsCollectionChangedCallback(OnAccountsCollectionChanged);
+            accountsCollectionChangedAdapter = Module1.ListenService<bk8>(nativeAccounts.Native, accountsCollectionChangedCallback);
         }
 
         /// <summary>
         /// The engine added or dropped an account: the lists built from the account set are
         /// announced again.
         /// </summary>
-        private unsafe void BeAccountReported(blq* account)
+        private unsafe void OnAccountReported(blq* account)
         {
-            BeAccountsCollectionChanged();
+            OnAccountsCollectionChanged();
         }
 
         /// <summary>
@@ -84,18 +84,18 @@ namespace kudu
         {
             // Each adapter is released through its own helper method because the adapter pointers
             // have different native types. Release them here before finalizeHelper is disposed.
-            finalizeHelper.PostFinalize336(notifyAdapterA);
-            notifyAdapterA = null;
-            finalizeHelper.PostFinalize337(notifyAdapterB);
-            notifyAdapterB = null;
+            finalizeHelper.PostFinalize336(newVoiceMailCountChangedAdapter);
+            newVoiceMailCountChangedAdapter = null;
+            finalizeHelper.PostFinalize337(dNDActiveChangedAdapter);
+            dNDActiveChangedAdapter = null;
             finalizeHelper.PostFinalize338(accountAdapterA);
             accountAdapterA = null;
             finalizeHelper.PostFinalize338(accountAdapterB);
             accountAdapterB = null;
             finalizeHelper.PostFinalize339(accountStatusAdapter);
             accountStatusAdapter = null;
-            finalizeHelper.PostFinalize340(notifyAdapterC);
-            notifyAdapterC = null;
+            finalizeHelper.PostFinalize340(accountsCollectionChangedAdapter);
+            accountsCollectionChangedAdapter = null;
         }
 
         public event AccountStatusChangedDelegate AccountStatusChanged
@@ -136,19 +136,19 @@ namespace kudu
         /// UpdateAccountsWithNewVoiceMails() runs before the notification, so whatever it updates is already in place when
         /// listeners read NewVoiceMailCount again.
         /// </summary>
-        private void BeNewVoiceMailCountChanged()
+        private void OnNewVoiceMailCountChanged()
         {
             UpdateAccountsWithNewVoiceMails();
             NotifyPropertyChanged("NewVoiceMailCount");
         }
-        private void BeDNDActiveChanged()
+        private void OnDNDActiveChanged()
         {
             NotifyPropertyChanged("DNDActive");
         }
         /// <summary>
         /// The status argument is not passed on. Only the account pointer goes to Module1.b.
         /// </summary>
-        private unsafe void BeAccountStatusChanged(blq* account, byw.d status)
+        private unsafe void OnAccountStatusChanged(blq* account, byw.d status)
         {
             Module1.b(account);
         }
@@ -156,7 +156,7 @@ namespace kudu
         /// One change to the account set affects every derived account list and default, so all of
         /// them are announced, and only then is AccountChanged raised.
         /// </summary>
-        private void BeAccountsCollectionChanged()
+        private void OnAccountsCollectionChanged()
         {
             NotifyPropertyChanged("AccountsForCall");
             NotifyPropertyChanged("AccountsForIM");
@@ -930,12 +930,12 @@ namespace kudu
     {
         private FileTransferDelegate _IncomingFileTransfer;
         private FileTransferDelegate _OutgoingFileTransfer;
-        internal unsafe delegate void TransferCallbackA(e52* p0);
-        private FileTransferService.TransferCallbackA transferCallbackA;
-        private unsafe ap4* transferAdapterA;
-        internal unsafe delegate void TransferCallbackB(e52* p0);
-        private FileTransferService.TransferCallbackB transferCallbackB;
-        private unsafe axo* transferAdapterB;
+        internal unsafe delegate void IncomingTransferCallback(e52* p0);
+        private FileTransferService.IncomingTransferCallback incomingTransferCallback;
+        private unsafe ap4* incomingTransferAdapter;
+        internal unsafe delegate void OutgoingTransferCallback(e52* p0);
+        private FileTransferService.OutgoingTransferCallback outgoingTransferCallback;
+        private unsafe axo* outgoingTransferAdapter;
         private readonly FinalizeHelper finalizeHelper;
         private readonly c0s nativeService;
 
@@ -947,10 +947,10 @@ namespace kudu
         {
             finalizeHelper = new FinalizeHelper();
             nativeService = NativeObjectHolder.Hold<c0s>(Module1.CreateService());
-            transferCallbackA = new TransferCallbackA(transfer => OnTransfer(transfer, true));
-            transferAdapterA = Module1.ListenService<ap4>(nativeService.Native, transferCallbackA);
-            transferCallbackB = new TransferCallbackB(transfer => OnTransfer(transfer, false));
-            transferAdapterB = Module1.ListenService<axo>(nativeService.Native, transferCallbackB);
+            incomingTransferCallback = new IncomingTransferCallback(transfer => OnTransfer(transfer, true));
+            incomingTransferAdapter = Module1.ListenService<ap4>(nativeService.Native, incomingTransferCallback);
+            outgoingTransferCallback = new OutgoingTransferCallback(transfer => OnTransfer(transfer, false));
+            outgoingTransferAdapter = Module1.ListenService<axo>(nativeService.Native, outgoingTransferCallback);
         }
 
         private unsafe void OnTransfer(e52* native, [MarshalAs(UnmanagedType.U1)] bool incoming)
@@ -1014,10 +1014,10 @@ namespace kudu
         private unsafe void FirstPhaseDestruct()
         {
             // Both transfer adapters must be released before finalizeHelper itself is disposed.
-            finalizeHelper.PostFinalize348(transferAdapterA);
-            transferAdapterA = null;
-            finalizeHelper.PostFinalize349(transferAdapterB);
-            transferAdapterB = null;
+            finalizeHelper.PostFinalize348(incomingTransferAdapter);
+            incomingTransferAdapter = null;
+            finalizeHelper.PostFinalize349(outgoingTransferAdapter);
+            outgoingTransferAdapter = null;
         }
 
         /// <summary>
