@@ -24,7 +24,7 @@ namespace kudu
         };
 
         /// <remarks />
-        public delegate void ItemsREturnedDelegate(System.Collections.Generic.List<kudu.MUCItem> items);
+        public delegate void ItemsReturnedDelegate(System.Collections.Generic.List<kudu.MUCItem> items);
 
         /// <remarks />
         public delegate void QueryCancelledDelegate();
@@ -46,7 +46,7 @@ namespace kudu
         /// <remarks />
         private MUCListService.QueryCompleteDelegate queryComplete;
         /// <remarks />
-        private MUCListService.ItemsREturnedDelegate itemsReturned;
+        private MUCListService.ItemsReturnedDelegate itemsReturned;
         /// <remarks />
         private MUCListService.NativeItemsReturnedHandler itemsReturnedHandler;
         /// <remarks />
@@ -156,19 +156,19 @@ namespace kudu
         }
 
         /// <remarks />
-        public event MUCListService.ItemsREturnedDelegate ItemsReturned
+        public event MUCListService.ItemsReturnedDelegate ItemsReturned
         {
             /// <remarks />
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                itemsReturned = (MUCListService.ItemsREturnedDelegate)System.Delegate.Combine(itemsReturned, value);
+                itemsReturned = (MUCListService.ItemsReturnedDelegate)System.Delegate.Combine(itemsReturned, value);
             }
             /// <remarks />
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                itemsReturned = (MUCListService.ItemsREturnedDelegate)System.Delegate.Remove(itemsReturned, value);
+                itemsReturned = (MUCListService.ItemsReturnedDelegate)System.Delegate.Remove(itemsReturned, value);
             }
         }
 
@@ -178,7 +178,7 @@ namespace kudu
         {
             // The list goes to subscribers as the same reference, so handlers share one list
             // instance.
-            MUCListService.ItemsREturnedDelegate handler = null;
+            MUCListService.ItemsReturnedDelegate handler = null;
             handler = this.itemsReturned;
             if (handler != null)
             {

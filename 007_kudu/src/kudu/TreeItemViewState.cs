@@ -208,7 +208,7 @@ namespace kudu
         /// Waits for a BlockState field to appear, then unsubscribes itself and notifies once.
         /// While the field is absent, or the entity is collected, the handler stays attached.
         /// </summary>
-        private void FldsColChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+        private void FieldsCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
             Entity entity = (Entity)mEntityWeakRef.Target;
             if (entity != null)
@@ -217,7 +217,7 @@ namespace kudu
                 if (fields.Count > 0)
                 {
                     System.Collections.ObjectModel.ObservableCollection<Client.contacts.Field> allFields = entity.Fields;
-                    allFields.CollectionChanged -= new System.Collections.Specialized.NotifyCollectionChangedEventHandler(FldsColChanged);
+                    allFields.CollectionChanged -= new System.Collections.Specialized.NotifyCollectionChangedEventHandler(FieldsCollectionChanged);
                     NotifyPropertyChanged("BlockState");
                 }
             }
