@@ -56,12 +56,12 @@ namespace kudu
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // True means an explicit Dispose call, where managed members such as the helper may
             // still be touched; false means the finalizer, where only the native release is
             // posted.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

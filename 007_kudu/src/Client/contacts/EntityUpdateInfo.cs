@@ -57,10 +57,10 @@ namespace Client.contacts
             }
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // No resources are held, so both paths do nothing.
-            if (A_0)
+            if (disposing)
             {
                 OnDispose();
             }

@@ -61,9 +61,9 @@ namespace Client.contacts
 		/// The finally block disposes mFinalizeHelper even when OnFinalize throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions()]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if ((A_0 == true))
+			if ((disposing == true))
 			{
 				try
 				{

@@ -51,10 +51,10 @@ namespace Client.contacts
             }
         }
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // There is no native resource, so both paths do nothing.
-            if (A_0)
+            if (disposing)
             {
                 OnDispose();
             }

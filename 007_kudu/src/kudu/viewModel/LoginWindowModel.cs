@@ -111,9 +111,9 @@ namespace kudu.viewModel
 		/// last. A throw in an earlier step still releases the native handle.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if ((A_0 == true))
+			if ((disposing == true))
 			{
 				try
 				{

@@ -227,9 +227,9 @@ namespace kudu.viewModel
 		/// OnDispose or the base class throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if ((A_0 == true))
+			if ((disposing == true))
 			{
 				try
 				{

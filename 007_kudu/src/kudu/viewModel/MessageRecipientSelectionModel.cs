@@ -41,9 +41,9 @@ namespace kudu.viewModel
 		/// OnDispose or the base class throws. The finalizer path does not touch it.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if ((A_0 == true))
+			if ((disposing == true))
 			{
 				try
 				{

@@ -53,9 +53,9 @@ namespace kudu.viewModel
 		/// may already be finalized.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if ((A_0 == true))
+			if ((disposing == true))
 			{
 				try
 				{
@@ -176,9 +176,9 @@ namespace kudu.viewModel
 		/// OnFinalize throws. The finalizer path only runs OnFinalize.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions()]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if ((A_0 == true))
+			if ((disposing == true))
 			{
 				try
 				{

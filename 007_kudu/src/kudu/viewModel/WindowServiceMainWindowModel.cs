@@ -106,9 +106,9 @@ namespace kudu.viewModel
 		/// OnFinalize throws. The finalizer path only runs OnFinalize.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions()]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if ((A_0 == true))
+			if ((disposing == true))
 			{
 				try
 				{
