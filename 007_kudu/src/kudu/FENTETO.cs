@@ -11,25 +11,25 @@ namespace kudu
         /// null check and the call cannot cause a NullReferenceException. Every raise_ method in
         /// this file follows the same pattern.
         /// </summary>
-        protected void raise_NewConversation(Conversation A_0, [MarshalAs(UnmanagedType.U1)] bool A_1, [MarshalAs(UnmanagedType.U1)] bool A_2, [MarshalAs(UnmanagedType.U1)] bool A_3)
+        protected void raise_NewConversation(Conversation conversation, [MarshalAs(UnmanagedType.U1)] bool incoming, [MarshalAs(UnmanagedType.U1)] bool sendMessageFirst, [MarshalAs(UnmanagedType.U1)] bool isShown)
         {
             var handler = NewConversation;
             if (handler != null)
-                handler(A_0, A_1);
+                handler(conversation, incoming);
         }
         public event NewConferenceFocusConversationDelegate NewConferenceFocusConversation;
-        protected void raise_NewConferenceFocusConversation(Conversation A_0, [MarshalAs(UnmanagedType.U1)] bool A_1)
+        protected void raise_NewConferenceFocusConversation(Conversation newConversationModel, [MarshalAs(UnmanagedType.U1)] bool isUserConversationRequest)
         {
             var handler = NewConferenceFocusConversation;
             if (handler != null)
-                handler(A_0, A_1);
+                handler(newConversationModel, isUserConversationRequest);
         }
         public event RemovedConversationDelegate RemovedConversation;
-        protected void raise_RemovedConversation(Conversation A_0)
+        protected void raise_RemovedConversation(Conversation conversation)
         {
             var handler = RemovedConversation;
             if (handler != null)
-                handler(A_0);
+                handler(conversation);
         }
         public event AllIncomingConversationsStatusChangedDelegate AllIncomingConversationsStatusChanged;
         protected void raise_AllIncomingConversationsStatusChanged()
@@ -39,18 +39,18 @@ namespace kudu
                 handler();
         }
         public event kudu.NewConversationAllowedDelegate NewConversationAllowedUpdate;
-        protected void raise_NewConversationAllowedUpdate([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected void raise_NewConversationAllowedUpdate([MarshalAs(UnmanagedType.U1)] bool newConversationAllowed)
         {
             var handler = NewConversationAllowedUpdate;
             if (handler != null)
-                handler(A_0);
+                handler(newConversationAllowed);
         }
         public event kudu.IncomingReferDelegate IncomingRefer;
-        protected void raise_IncomingRefer(string A_0)
+        protected void raise_IncomingRefer(string alertURI)
         {
             var handler = IncomingRefer;
             if (handler != null)
-                handler(A_0);
+                handler(alertURI);
         }
         internal delegate void PropertyChangeDelegate();
         private PropertyChangeDelegate mLinesInUseChangeDelegate;
@@ -393,18 +393,18 @@ namespace kudu
     public class ToastService : IDisposable
     {
         public event ToastAddedDelegate ToastAdded;
-        protected void raise_ToastAdded(IToast A_0)
+        protected void raise_ToastAdded(IToast toast)
         {
             var handler = ToastAdded;
             if (handler != null)
-                handler(A_0);
+                handler(toast);
         }
         public event ToastRemovedDelegate ToastRemoved;
-        protected void raise_ToastRemoved(IToast A_0)
+        protected void raise_ToastRemoved(IToast toast)
         {
             var handler = ToastRemoved;
             if (handler != null)
-                handler(A_0);
+                handler(toast);
         }
         internal unsafe delegate void OnToastAddedDelegate(std.NativeToast* A_0);
         private OnToastAddedDelegate mOnToastAddedDelegate;
