@@ -74,7 +74,7 @@ class NativeContextWrapper : System.IDisposable
         return session;
     }
 
-    protected virtual void Dispose31([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]  bool disposing)
+    protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]  bool disposing)
     {
         if (disposing)
         {
@@ -88,7 +88,7 @@ class NativeContextWrapper : System.IDisposable
 
     public void Dispose()
     {
-        Dispose31(true);
+        Dispose(true);
         GC.SuppressFinalize(((object)this));
     }
 }

@@ -29,7 +29,7 @@ internal class NativeBufferHolder3 : IDisposable {
     /// <summary>
     /// Both branches end up in ReleaseNative.
     /// </summary>
-    protected virtual void Dispose40([MarshalAs(UnmanagedType.U1)] bool disposing) {
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
         if (disposing) {
             DisposeManaged();
         } else {
@@ -38,7 +38,7 @@ internal class NativeBufferHolder3 : IDisposable {
     }
 
     public void Dispose() {
-        Dispose40(true);
+        Dispose(true);
         GC.SuppressFinalize(this);
     }
 }
