@@ -33,7 +33,7 @@ namespace MeltaFen.Search.Outlook {
         /// </summary>
         const int Globbing = 128;
         
-        const int PR_IPM_FAVORITES_EMTRYID = 0x66300102;
+        const int PR_IPM_FAVORITES_ENTRYID = 0x66300102;
         const int PR_IPM_PUBLIC_FOLDERS_ENTRYID = 0x66310102;
         const string UnClassified = "Ungrouped Contacts";
 
@@ -197,23 +197,23 @@ namespace MeltaFen.Search.Outlook {
                 // Yield to other threads
                 Yield();
                 byte[] id = (byte[])props[0].Value;
-                byte[] storeId = (byte[])props[1].Value;
-                byte[] folderId = (byte[])props[2].Value;
+                byte[] storeKey = (byte[])props[1].Value;
+                byte[] recordKey = (byte[])props[2].Value;
                 DateTime? lastModified = (DateTime?)props[3].Value;
-                byte[] keywords = (byte[])(props[4].Value);
+                byte[] changeKey = (byte[])(props[4].Value);
 
                 // Rows lacking an entry ID or either key are skipped and never indexed.
-                if (id != null && storeId != null && folderId != null) {
+                if (id != null && storeKey != null && recordKey != null) {
                     ContactDocument cdoc = new ContactDocument();
                     // The document ID has the form "storeKey:recordKey", the same form
                     // GetContactKeyForIndex builds, so the two can be matched.
-                    cdoc.ID = Interop.MAPITools.BytesToString(storeId) +
+                    cdoc.ID = Interop.MAPITools.BytesToString(storeKey) +
                                         ":" +
-                                        Interop.MAPITools.BytesToString(folderId);
+                                        Interop.MAPITools.BytesToString(recordKey);
                     cdoc.Handle = Interop.MAPITools.BytesToString(id);
                     // The signature is built from the modification time and the change key, so a
                     // contact whose values are unchanged can be recognized as such.
-                    cdoc.Signature = Interop.MAPITools.MakeSignature(lastModified, keywords);
+                    cdoc.Signature = Interop.MAPITools.MakeSignature(lastModified, changeKey);
                     cdoc.Folder = folder;
                     PopulateContact(cdoc);
 
@@ -288,7 +288,7 @@ namespace MeltaFen.Search.Outlook {
 
         private void ProcessStore(Interop.IMAPIItem store) {
             int[] tags = new int[] { /* PR_IPM_SUBTREE_ENTRYID */ 0x35E00102,
-                                     PR_IPM_FAVORITES_EMTRYID,
+                                     PR_IPM_FAVORITES_ENTRYID,
                                      PR_IPM_PUBLIC_FOLDERS_ENTRYID };
 
             Interop.IMAPIPropertySet pset = store.GetProps(tags, 0);
@@ -578,14 +578,14 @@ namespace MeltaFen.Search.Outlook {
                         int[] tags = new int[] { /* PR_STORE_RECORD_KEY */ 0x0FFA0102,
                                                  /* PR_RECORD_KEY */ 0x0FF90102 };
 
-                        Interop.IMAPIPropertySet ids = item.GetProps(tags, 0);
+                        Interop.IMAPIPropertySet keys = item.GetProps(tags, 0);
 
-                        byte[] storeId = (byte[])ids[0].Value;
-                        byte[] folderId = (byte[])ids[1].Value;
-                        if (storeId != null && folderId != null) {
-                            contactKey = Interop.MAPITools.BytesToString(storeId) +
+                        byte[] storeKey = (byte[])keys[0].Value;
+                        byte[] recordKey = (byte[])keys[1].Value;
+                        if (storeKey != null && recordKey != null) {
+                            contactKey = Interop.MAPITools.BytesToString(storeKey) +
                                         ":" +
-                                        Interop.MAPITools.BytesToString(folderId);
+                                        Interop.MAPITools.BytesToString(recordKey);
                         }
                     }
                 }
