@@ -38,7 +38,7 @@ namespace MeltaFen.InteropServices.MAPI
 		internal struct _Kind
 		{
 			[FieldOffset(0)]
-			public int IID;
+			public int ID;
 			[FieldOffset(0)]
 			public IntPtr NamePtr;
 		}

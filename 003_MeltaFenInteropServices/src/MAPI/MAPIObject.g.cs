@@ -224,7 +224,7 @@ namespace MeltaFen.InteropServices.MAPI
 					else
 					{
 						nid.Type = NameIDType.NUMBER;
-						nid.Kind.IID = mn.IID;
+						nid.Kind.ID = mn.Id;
 					}
 					pg[i] = mn.Guid;
 					pn[i] = nid;
@@ -246,7 +246,7 @@ namespace MeltaFen.InteropServices.MAPI
 						for (int i = 0; i < propTags.Length; i++)
 						{
 							propTags[i] = (propTags[i] == Tools.PT_ERROR) ?
-								Tools.PT_UNSPECIFIED : Tools.ChangeType(propTags[i], names[i].Tag);
+								Tools.PT_UNSPECIFIED : Tools.ChangeType(propTags[i], names[i].PropertyType);
 						}
 						return propTags;
 					}

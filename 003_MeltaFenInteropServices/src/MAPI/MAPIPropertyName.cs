@@ -8,33 +8,33 @@ namespace MeltaFen.InteropServices.MAPI
 	/// </summary>
 	public struct MAPIPropertyName
 	{
-		private readonly int tag;
+		private readonly int propertyType;
 		private readonly Guid guid;
-		private readonly int iid;
+		private readonly int id;
 		private readonly string name;
 
-		public MAPIPropertyName(int type, Guid guid, int iid)
+		public MAPIPropertyName(int type, Guid guid, int id)
 		{
-			this.tag = type;
+			this.propertyType = type;
 			this.guid = guid;
-			this.iid = iid;
+			this.id = id;
 			this.name = null;
 		}
 
 		/// <summary>
-		/// This form leaves iid at zero; the numeric form leaves name null.
+		/// This form leaves id at zero; the numeric form leaves name null.
 		/// </summary>
 		public MAPIPropertyName(int type, Guid guid, string name)
 		{
-			this.tag = type;
+			this.propertyType = type;
 			this.guid = guid;
-			this.iid = 0;
+			this.id = 0;
 			this.name = name;
 		}
 
-		public int Tag
+		public int PropertyType
 		{
-			get { return this.tag; }
+			get { return this.propertyType; }
 		}
 
 		public Guid Guid
@@ -42,9 +42,9 @@ namespace MeltaFen.InteropServices.MAPI
 			get { return this.guid; }
 		}
 
-		public int IID
+		public int Id
 		{
-			get { return this.iid; }
+			get { return this.id; }
 		}
 
 		public string Name
