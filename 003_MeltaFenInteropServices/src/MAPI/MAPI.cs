@@ -68,7 +68,7 @@ namespace MeltaFen.InteropServices.MAPI
 			[FieldOffset(0)]
 			public Int32 Error;
 			[FieldOffset(0)]
-			public IntPtr X;
+			public IntPtr GuidPtr;
 			[FieldOffset(0)]
 			public IntPtr StringPtrA;
 			[FieldOffset(0)]

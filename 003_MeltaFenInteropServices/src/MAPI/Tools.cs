@@ -123,7 +123,7 @@ namespace MeltaFen.InteropServices.MAPI
 				case PT_SYSTIME:
 					return DateTime.FromFileTimeUtc(((long)prop->Value.FT.dwHighDateTime << 32) | (uint)prop->Value.FT.dwLowDateTime);
 				case PT_CLSID:
-					return (prop->Value.X == IntPtr.Zero) ? (object)null : *(Guid*)prop->Value.X;
+					return (prop->Value.GuidPtr == IntPtr.Zero) ? (object)null : *(Guid*)prop->Value.GuidPtr;
 				case PT_BINARY:
 					return ToBytes(prop->Value.Binary);
 				case PT_MV_STRING8:
