@@ -9,9 +9,9 @@ namespace MeltaFen.InteropServices.MAPI
 		/// <summary>
 		/// Input is Base64 text; output is upper-case hex with two digits per byte.
 		/// </summary>
-		public static string StringToHexString(string str)
+		public static string Base64ToHex(string str)
 		{
-			byte[] bytes = StringToBytes(str);
+			byte[] bytes = Base64ToBytes(str);
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
 			foreach (byte b in bytes)
@@ -22,7 +22,7 @@ namespace MeltaFen.InteropServices.MAPI
 			return sb.ToString();
 		}
 
-		public static string HexStringToString(string str)
+		public static string HexToBase64(string str)
 		{
 			// An odd-length string makes Substring throw on its last pair.
 			byte[] bytes = new byte[str.Length / 2];
@@ -32,15 +32,15 @@ namespace MeltaFen.InteropServices.MAPI
 				bytes[i / 2] = byte.Parse(str.Substring(i, 2), NumberStyles.HexNumber);
 			}
 
-			return BytesToString(bytes);
+			return BytesToBase64(bytes);
 		}
 
-		public static byte[] StringToBytes(string str)
+		public static byte[] Base64ToBytes(string str)
 		{
 			return Convert.FromBase64String(str);
 		}
 
-		public static string BytesToString(byte[] bytes)
+		public static string BytesToBase64(byte[] bytes)
 		{
 			return Convert.ToBase64String(bytes);
 		}
@@ -77,7 +77,7 @@ namespace MeltaFen.InteropServices.MAPI
 				if (change_key != null)
 				{
 					// For example 10 ticks and key bytes 01 02 give "10:AQI=".
-					return mod_dt.Value.Ticks + ":" + BytesToString(change_key);
+					return mod_dt.Value.Ticks + ":" + BytesToBase64(change_key);
 				}
 				else
 				{
@@ -86,7 +86,7 @@ namespace MeltaFen.InteropServices.MAPI
 			}
 			else if (change_key != null)
 			{
-				return ":" + BytesToString(change_key);
+				return ":" + BytesToBase64(change_key);
 			}
 			else
 			{

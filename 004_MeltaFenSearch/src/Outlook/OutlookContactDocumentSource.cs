@@ -207,10 +207,10 @@ namespace MeltaFen.Search.Outlook {
                     ContactDocument cdoc = new ContactDocument();
                     // The document ID has the form "storeKey:recordKey", the same form
                     // GetContactKeyForIndex builds, so the two can be matched.
-                    cdoc.ID = Interop.MAPITools.BytesToString(storeKey) +
+                    cdoc.ID = Interop.MAPITools.BytesToBase64(storeKey) +
                                         ":" +
-                                        Interop.MAPITools.BytesToString(recordKey);
-                    cdoc.Handle = Interop.MAPITools.BytesToString(id);
+                                        Interop.MAPITools.BytesToBase64(recordKey);
+                    cdoc.Handle = Interop.MAPITools.BytesToBase64(id);
                     // The signature is built from the modification time and the change key, so a
                     // contact whose values are unchanged can be recognized as such.
                     cdoc.Signature = Interop.MAPITools.MakeSignature(lastModified, changeKey);
@@ -418,7 +418,7 @@ namespace MeltaFen.Search.Outlook {
             Yield();
 
             try {
-                byte[] id = Interop.MAPITools.StringToBytes(cdoc.Handle);
+                byte[] id = Interop.MAPITools.Base64ToBytes(cdoc.Handle);
 
                 using (Interop.IMAPIObject obj = session.OpenEntry(id, 0)) {
                     Interop.IMAPIItem item = obj as Interop.IMAPIItem;
@@ -481,7 +481,7 @@ namespace MeltaFen.Search.Outlook {
         private static void GetId(Document<ContactDocument> cdoc,
                                   Interop.IMAPIPropertySet pset) {
             byte[] id = (byte[])pset[0].Value;
-            cdoc.Handle = Interop.MAPITools.BytesToString(id);
+            cdoc.Handle = Interop.MAPITools.BytesToBase64(id);
         }        
 
         private static readonly Interop.MAPIPropertyName[] contactPropertyNames = GetContactPropertyNames();
@@ -570,7 +570,7 @@ namespace MeltaFen.Search.Outlook {
             Yield();
 
             try {
-                byte[] id = Interop.MAPITools.StringToBytes(contactId);
+                byte[] id = Interop.MAPITools.Base64ToBytes(contactId);
 
                 using (Interop.IMAPIObject obj = session.OpenEntry(id, 0)) {
                     Interop.IMAPIItem item = obj as Interop.IMAPIItem;
@@ -583,9 +583,9 @@ namespace MeltaFen.Search.Outlook {
                         byte[] storeKey = (byte[])keys[0].Value;
                         byte[] recordKey = (byte[])keys[1].Value;
                         if (storeKey != null && recordKey != null) {
-                            contactKey = Interop.MAPITools.BytesToString(storeKey) +
+                            contactKey = Interop.MAPITools.BytesToBase64(storeKey) +
                                         ":" +
-                                        Interop.MAPITools.BytesToString(recordKey);
+                                        Interop.MAPITools.BytesToBase64(recordKey);
                         }
                     }
                 }
