@@ -46,13 +46,13 @@ namespace MeltaFen.InteropServices.MAPI
 		}
 
 		/// <summary>
-		/// Pulls batches of up to globbing rows until the table returns an empty batch.
+		/// Pulls batches of up to batchSize rows until the table returns an empty batch.
 		/// </summary>
-		public static IEnumerable<IMAPIPropertySet> QueryRows(IMAPITable table, int globbing)
+		public static IEnumerable<IMAPIPropertySet> QueryRows(IMAPITable table, int batchSize)
 		{
 			while (true)
 			{
-				MAPIPropertyTable pt = table.QueryRows(globbing, 0);
+				MAPIPropertyTable pt = table.QueryRows(batchSize, 0);
 
 				if (pt.Rows.Count <= 0)
 				{

@@ -31,7 +31,7 @@ namespace MeltaFen.Search.Outlook {
         /// <summary>
         /// Batch size used for every QueryRows call in this class.
         /// </summary>
-        const int Globbing = 128;
+        const int QueryRowsBatchSize = 128;
         
         const int PR_IPM_FAVORITES_ENTRYID = 0x66300102;
         const int PR_IPM_PUBLIC_FOLDERS_ENTRYID = 0x66310102;
@@ -193,7 +193,7 @@ namespace MeltaFen.Search.Outlook {
             // read.
             table.SetColumns(tags, Interop.MAPIConstants.SetColumnsOptions.None);
 
-            foreach (Interop.IMAPIPropertySet props in Interop.MAPITools.QueryRows(table, Globbing)) {
+            foreach (Interop.IMAPIPropertySet props in Interop.MAPITools.QueryRows(table, QueryRowsBatchSize)) {
                 // Yield to other threads
                 Yield();
                 byte[] id = (byte[])props[0].Value;
@@ -229,7 +229,7 @@ namespace MeltaFen.Search.Outlook {
             int[] tags = new int[] { Interop.TAGS.PR_ENTRYID };
             table.SetColumns(tags, Interop.MAPIConstants.SetColumnsOptions.None);
 
-            foreach (Interop.IMAPIPropertySet props in Interop.MAPITools.QueryRows(table, Globbing)) {
+            foreach (Interop.IMAPIPropertySet props in Interop.MAPITools.QueryRows(table, QueryRowsBatchSize)) {
                 byte[] id = (byte[])props[0].Value;
                 ProcessFolder(id);
             }
@@ -333,7 +333,7 @@ namespace MeltaFen.Search.Outlook {
 
                 stores = new List<Interop.IMAPIStore>();
 
-                foreach (Interop.IMAPIPropertySet props in Interop.MAPITools.QueryRows(table, Globbing)) {
+                foreach (Interop.IMAPIPropertySet props in Interop.MAPITools.QueryRows(table, QueryRowsBatchSize)) {
                     byte[] entry_id = (byte[])props[0].Value;
                     // The cast to bool throws if the default-store column is missing from a row.
                     bool isDefaultStore = (bool)props[1].Value;
@@ -523,7 +523,7 @@ namespace MeltaFen.Search.Outlook {
                     attachTable.SetColumns(tags, 0);
 
                     if (attachTable.GetRowCount(0) > 0) {
-                        foreach (Interop.IMAPIPropertySet props in Interop.MAPITools.QueryRows(attachTable, Globbing)) {
+                        foreach (Interop.IMAPIPropertySet props in Interop.MAPITools.QueryRows(attachTable, QueryRowsBatchSize)) {
                             bool isContactPhoto = (bool)(props[0].Value);
                             if (isContactPhoto) {
                                 // Save image data and set path dir
