@@ -70,23 +70,23 @@ namespace MeltaFen.InteropServices.MAPI
 		/// Ticks alone, ":"-prefixed key alone, or "ticks:key", so the forms cannot be confused;
 		/// both null gives "".
 		/// </summary>
-		public static string MakeSignature(DateTime? mod_dt, byte[] change_key)
+		public static string MakeSignature(DateTime? lastModified, byte[] changeKey)
 		{
-			if (mod_dt != null)
+			if (lastModified != null)
 			{
-				if (change_key != null)
+				if (changeKey != null)
 				{
 					// For example 10 ticks and key bytes 01 02 give "10:AQI=".
-					return mod_dt.Value.Ticks + ":" + BytesToBase64(change_key);
+					return lastModified.Value.Ticks + ":" + BytesToBase64(changeKey);
 				}
 				else
 				{
-					return mod_dt.Value.Ticks.ToString();
+					return lastModified.Value.Ticks.ToString();
 				}
 			}
-			else if (change_key != null)
+			else if (changeKey != null)
 			{
-				return ":" + BytesToBase64(change_key);
+				return ":" + BytesToBase64(changeKey);
 			}
 			else
 			{
