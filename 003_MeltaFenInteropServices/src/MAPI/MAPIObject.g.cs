@@ -337,8 +337,8 @@ namespace MeltaFen.InteropServices.MAPI
 			if (this.pQueryPosition == null)
 				throw new NotSupportedException();
 
-			Int32 position, total, bookMark;
-			Int32 hresult = this.pQueryPosition(this.ObjectPtr, &position, &total, &bookMark);
+			Int32 position, numerator, denominator;
+			Int32 hresult = this.pQueryPosition(this.ObjectPtr, &position, &numerator, &denominator);
 			if (hresult < 0)
 				throw this.GetException(hresult);
 
