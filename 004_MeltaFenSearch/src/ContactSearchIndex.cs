@@ -152,17 +152,17 @@ namespace MeltaFen.Search
 		public ContactDocumentMatchList SearchByAddressOrNumber(string text)
 		{
 			ContactDocumentIndexQuery addrQuery = new ContactDocumentIndexAddressQuery();
-			ContactDocumentIndexQuery phoQuery = new ContactDocumentIndexNumberQuery();
+			ContactDocumentIndexQuery numberQuery = new ContactDocumentIndexNumberQuery();
 			// A text made only of digits and phone punctuation becomes a number field; anything
 			// else becomes an address field.
 			ContactDocumentField query = ContactTools.MakeAddressOrNumberField(string.Empty, ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Unknown, text);
 			var alternateQuery = new ContactDocumentIndexQuery();
 			addrQuery.Index = this.addresses;
 			addrQuery.Field = query;
-			phoQuery.Index = this.numbers;
-			phoQuery.Field = query;
+			numberQuery.Index = this.numbers;
+			numberQuery.Field = query;
 			alternateQuery.MatchFamily.Add(addrQuery);
-			alternateQuery.MatchFamily.Add(phoQuery);
+			alternateQuery.MatchFamily.Add(numberQuery);
 			alternateQuery.Execute();
 			return alternateQuery.Matches;
 		}
@@ -194,16 +194,16 @@ namespace MeltaFen.Search
 		/// </summary>
 		public ContactDocumentMatchList SearchByNumberPrefixOrNamePrefix(string text)
 		{
-			var phoQuery = new ContactDocumentIndexNumberQuery();
+			var numberQuery = new ContactDocumentIndexNumberQuery();
 			var nameQuery = new ContactDocumentIndexNameQuery();
 			var alternateQuery = new ContactDocumentIndexQuery();
-			phoQuery.ByPrefix = true;
-			phoQuery.Index = this.numbers;
-			phoQuery.Field = ContactTools.MakeNumberField(string.Empty, ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Unknown, text);
+			numberQuery.ByPrefix = true;
+			numberQuery.Index = this.numbers;
+			numberQuery.Field = ContactTools.MakeNumberField(string.Empty, ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Unknown, text);
 			nameQuery.ByPrefix = true;
 			nameQuery.Index = this.names;
 			nameQuery.Field = ContactTools.MakeNameField(string.Empty, ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Unknown, text, true);
-			alternateQuery.MatchFamily.Add(phoQuery);
+			alternateQuery.MatchFamily.Add(numberQuery);
 			alternateQuery.MatchFamily.Add(nameQuery);
 			alternateQuery.Execute();
 			return alternateQuery.Matches;
@@ -217,18 +217,18 @@ namespace MeltaFen.Search
 		{
 			ContactDocumentIndexQuery nameQuery = new ContactDocumentIndexNameQuery();
 			ContactDocumentIndexQuery addrQuery = new ContactDocumentIndexAddressQuery();
-			ContactDocumentIndexQuery phoQuery = new ContactDocumentIndexNumberQuery();
+			ContactDocumentIndexQuery numberQuery = new ContactDocumentIndexNumberQuery();
 			var query = new ContactDocumentIndexQuery();
 			nameQuery.Index = this.names;
 			nameQuery.Field = ContactTools.MakeNameField(string.Empty, ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Unknown, name, true);
 			addrQuery.Index = this.addresses;
 			addrQuery.Field = ContactTools.MakeAddressOrNumberField(string.Empty, ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Unknown, addr);
-			phoQuery.Index = this.numbers;
+			numberQuery.Index = this.numbers;
 			// Shares the field object rather than parsing the address text a second time.
-			phoQuery.Field = addrQuery.Field;
+			numberQuery.Field = addrQuery.Field;
 			query.MatchFamily.Add(nameQuery);
 			query.MatchFamily.Add(addrQuery);
-			query.MatchFamily.Add(phoQuery);
+			query.MatchFamily.Add(numberQuery);
 			query.Execute();
 			return query.Matches;
 		}
@@ -242,7 +242,7 @@ namespace MeltaFen.Search
 		{
 			var nameQuery = new ContactDocumentIndexNameQuery();
 			ContactDocumentIndexQuery addrQuery = new ContactDocumentIndexAddressQuery();
-			ContactDocumentIndexQuery phoQuery = new ContactDocumentIndexNumberQuery();
+			ContactDocumentIndexQuery numberQuery = new ContactDocumentIndexNumberQuery();
 			nameQuery.MatchAll = false;
 			nameQuery.ByPrefix = true;
 			nameQuery.Index = this.names;
@@ -252,19 +252,19 @@ namespace MeltaFen.Search
 			nameQuery.TakeAverage ();
 			addrQuery.Index = this.addresses;
 			addrQuery.Field = ContactTools.MakeAddressOrNumberField(string.Empty, ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Unknown, addr);
-			phoQuery.Index = this.numbers;
-			phoQuery.Field = addrQuery.Field;
-			var resultQuery = new ContactDocumentIndexQuery();
+			numberQuery.Index = this.numbers;
+			numberQuery.Field = addrQuery.Field;
+			var addressOrNumberQuery = new ContactDocumentIndexQuery();
 			// The outer query holds two members, the name query and the address-or-number group,
 			// so averaging weighs them evenly rather than across three queries.
-			var x = new ContactDocumentIndexQuery();
-			resultQuery.MatchFamily.Add(addrQuery);
-			resultQuery.MatchFamily.Add(phoQuery);
-			x.MatchFamily.Add(nameQuery);
-			x.MatchFamily.Add(resultQuery);
-			x.TakeAverage();
-			x.Execute();
-			return x.Matches;
+			var outerQuery = new ContactDocumentIndexQuery();
+			addressOrNumberQuery.MatchFamily.Add(addrQuery);
+			addressOrNumberQuery.MatchFamily.Add(numberQuery);
+			outerQuery.MatchFamily.Add(nameQuery);
+			outerQuery.MatchFamily.Add(addressOrNumberQuery);
+			outerQuery.TakeAverage();
+			outerQuery.Execute();
+			return outerQuery.Matches;
 		}
 
 		/// <summary>
