@@ -72,23 +72,23 @@ namespace IMClient
             string s = "CynorenOfficeAutomation::StartConversation(" + _conversationModes.ToString() + ", [";
             {
                 bool first = true;
-                foreach ( var puri in _participantUris )
+                foreach ( var participantUri in _participantUris )
                 {
                     if ( !first )
                         s += ", ";
                     first = false;
-                    s += puri;
+                    s += participantUri;
                 }
             }
             s += "], [";
             {
                 bool first = true;
-                foreach ( var mod in  _contextTypes )
+                foreach ( var contextType in  _contextTypes )
                 {
                     if ( !first )
                         s += ", ";
                     first = false;
-                    s += mod.ToString();
+                    s += contextType.ToString();
                 }
             }
             s += "], [";
@@ -143,10 +143,10 @@ namespace IMClient
                 // order and length.
                 int i = 0;
                 {
-                    foreach ( var mod in _contextTypes )
+                    foreach ( var contextType in _contextTypes )
                     { 
                         if (protocolTarget == null
-                            && mod == AutomationModalitySettings.uiaConversationContextRemoteEndpointUri)
+                            && contextType == AutomationModalitySettings.uiaConversationContextRemoteEndpointUri)
                         {
                             // A non-string value throws InvalidCastException. A null value leaves
                             // protocolTarget null and sets showMessageOrHist, so a later endpoint
@@ -216,55 +216,55 @@ namespace IMClient
                 {
                     // Set up IM session.
                     Log.WriteLog( "Looking up " + contactQuery );
-                    // A null result leaves cont2 and displayName null, so call mode dials
+                    // A null result leaves contact and displayName null, so call mode dials
                     // protocolTarget unchanged.
-                    Entity cont = StartupService.Instance.MyPhoneService.MySpaceContactManager.lookupBestMatch( contactQuery );
-                    Entity cont2 = null;
+                    Entity bestMatch = StartupService.Instance.MyPhoneService.MySpaceContactManager.lookupBestMatch( contactQuery );
+                    Entity contact = null;
 
-                    if ( cont != null && cont.Type == Entity.TypeEnum.Type_PhysicalContact )
+                    if ( bestMatch != null && bestMatch.Type == Entity.TypeEnum.Type_PhysicalContact )
                     {
                         Log.WriteLog("Getting physical contact");
-                        // A physical contact with no sub-entities yields no cont2.
-                        if ( cont.Entities.Count > 0 )
+                        // A physical contact with no sub-entities yields no contact.
+                        if ( bestMatch.Entities.Count > 0 )
                         {
-                            if ( cont.Entities.Count == 1 )
+                            if ( bestMatch.Entities.Count == 1 )
                             {
-                                cont2 = cont.Entities[0];
+                                contact = bestMatch.Entities[0];
                             }
                             else
                             {
-                                Entity rhMatch = null;
-                                int fci = 0;
+                                Entity candidate = null;
+                                int entityIndex = 0;
                                 do
                                 {
-                                    rhMatch = cont.Entities[fci];
-                                    for ( int fii = 0; cont2 == null && fii < rhMatch.Fields.Count; fii++ )
+                                    candidate = bestMatch.Entities[entityIndex];
+                                    for ( int fieldIndex = 0; contact == null && fieldIndex < candidate.Fields.Count; fieldIndex++ )
                                     {
-                                        string str = rhMatch.Fields[fii].value;
-                                        int cc = str.IndexOf(":");
-                                        if (cc >= 0)
-                                            str = str.Substring(cc + 1);
+                                        string str = candidate.Fields[fieldIndex].value;
+                                        int colon = str.IndexOf(":");
+                                        if (colon >= 0)
+                                            str = str.Substring(colon + 1);
                                         if ( str.ToLower() == contactQuery.ToLower() )
                                         {
-                                            cont2 = rhMatch;
+                                            contact = candidate;
                                         }
                                     }
-                                    fci++;
-                                    if ( cont2 != null ) break;
-                                } while ( fci < cont.Entities.Count );
+                                    entityIndex++;
+                                    if ( contact != null ) break;
+                                } while ( entityIndex < bestMatch.Entities.Count );
 
                             }
                         }
                     }
-                    else if ( cont != null && cont.Type == Entity.TypeEnum.Type_LogicalContact )
+                    else if ( bestMatch != null && bestMatch.Type == Entity.TypeEnum.Type_LogicalContact )
                     {
-                        cont2 = cont;
+                        contact = bestMatch;
                     }
 
-                    if ( cont2 != null )
+                    if ( contact != null )
                     {
                         // Grab name to show in outgoing call screen
-                        displayName = cont2.DisplayName;
+                        displayName = contact.DisplayName;
 
                         // Check to see if the found contact is our XMPP contact.
                         // If so and contactQuery is not blank, we want to lookup
@@ -272,21 +272,21 @@ namespace IMClient
                         if ( protocolTarget != "" )
                         {
                             string target = protocolTarget;
-                            int tc = target.IndexOf(":");
-                            if (tc >= 0)
-                                target = target.Substring(tc + 1);
+                            int targetColon = target.IndexOf(":");
+                            if (targetColon >= 0)
+                                target = target.Substring(targetColon + 1);
                             // Each matching field overwrites lookupContact, so the last match
                             // decides. A Softphone field gives false and any other field gives
                             // true. No match leaves it unchanged.
-                            foreach ( Field fcField in cont2.Fields )
+                            foreach ( Field field in contact.Fields )
                             {
-                                string str = fcField.value;
-                                int cc = str.IndexOf(":");
-                                if (cc >= 0)
-                                    str = str.Substring(cc + 1);
+                                string str = field.value;
+                                int colon = str.IndexOf(":");
+                                if (colon >= 0)
+                                    str = str.Substring(colon + 1);
                                 if ( str.ToLower() == target.ToLower() )
                                 {
-                                    lookupContact = (fcField.name != ContactFieldNames.Softphone);
+                                    lookupContact = (field.name != ContactFieldNames.Softphone);
                                 }
                             }
                         }
@@ -295,20 +295,20 @@ namespace IMClient
 
                     if ( isCallMode )
                     {
-                        if ( lookupContact && cont2 != null )
+                        if ( lookupContact && contact != null )
                         {
                             // We're using an outdated XMPP endpoint for this call, so we need to find a Tel and/or SIP endpoint.
                             Log.WriteLog("Address is XMPP, looking for a phone instead");
                             protocolTarget = null;
                             string fallback = null;
-                            foreach (Field fcField in cont2.Fields)
+                            foreach (Field field in contact.Fields)
                             {
                                 // The last field with flag 256 wins. The first field with flag 1
                                 // is used only if no flag-256 field exists.
-                                if (fcField.type[256])
-                                    protocolTarget = fcField.value;
-                                else if (fallback == null && fcField.type[1])
-                                    fallback = fcField.value;
+                                if (field.type[256])
+                                    protocolTarget = field.value;
+                                else if (fallback == null && field.type[1])
+                                    fallback = field.value;
                             }
                             if (protocolTarget == null && fallback != null)
                             {
