@@ -17,11 +17,11 @@ namespace IMClient
     [ComVisible(true)]
     public class CynorenOfficeAutomationClient : IAutomation, Automation
     {
-        ApiIntegration mAi;
+        ApiIntegration mApiIntegration;
 
         public CynorenOfficeAutomationClient( ApiIntegration ai )
         {
-            mAi = ai;
+            mApiIntegration = ai;
         }
 
         public ConversationWindow GetConversationWindow(Microsoft.Office.Uc.Conversation _conversation)
@@ -168,7 +168,7 @@ namespace IMClient
                 {
                     // callid is blank - this is a request to show the recent call history
                     Log.WriteLog("Showing Cynoren");
-                    mAi.ShowCynoren();
+                    mApiIntegration.ShowCynoren();
                     return;
                 }
 
@@ -176,7 +176,7 @@ namespace IMClient
                 {
                     // callid is not blank, make the call
                     Log.WriteLog("Making call to " + protocolTarget);
-                    mAi.MakeCall(protocolTarget, 
+                    mApiIntegration.MakeCall(protocolTarget, 
                         displayName, 
                         _conversationModes != AutomationModalities.uiaConversationModeAudio
                     );
@@ -188,7 +188,7 @@ namespace IMClient
                 if ( !uriIsEmail && _conversationModes == AutomationModalities.uiaConversationModeAudio )
                 {
                     Log.WriteLog( "Making call to " + _participantUris[0] );
-                    mAi.MakeCall( _participantUris[0], displayName, _conversationModes != AutomationModalities.uiaConversationModeAudio );
+                    mApiIntegration.MakeCall( _participantUris[0], displayName, _conversationModes != AutomationModalities.uiaConversationModeAudio );
                     return;
                 }
 
@@ -322,7 +322,7 @@ namespace IMClient
                         if ( protocolTarget != null )
                         {
                             Log.WriteLog( "Making call to " + displayName + " using " + protocolTarget );
-                            mAi.MakeCall( protocolTarget, displayName, _conversationModes != AutomationModalities.uiaConversationModeAudio );
+                            mApiIntegration.MakeCall( protocolTarget, displayName, _conversationModes != AutomationModalities.uiaConversationModeAudio );
                         }
                         else
                             Log.WriteLog("No phone found in contact");
@@ -334,7 +334,7 @@ namespace IMClient
                             Log.WriteLog( "Starting " + ( lookupContact ? "XMPP" : "SIP" ) + " IM to " + protocolTarget );
                             // lookupContact doubles as the XMPP flag. An empty target is sent as
                             // "" with the flag set to true.
-                            mAi.StartIM( protocolTarget, lookupContact );
+                            mApiIntegration.StartIM( protocolTarget, lookupContact );
                         }
                         else
                         {

@@ -53,7 +53,7 @@ namespace IMClient
             }
         }
 
-        kudu.ApiIntegration mAi;
+        kudu.ApiIntegration mApiIntegration;
 
         /// <summary>
         /// Must stay equal to the Guid attribute on this class; the factory compares requested IIDs
@@ -104,9 +104,9 @@ namespace IMClient
         {
             Log.WriteLog("IMClient::GetInterface(" + version + ")");
 
-            // mAi becomes null after the application's pre-exit event, so interface requests after
+            // mApiIntegration becomes null after the application's pre-exit event, so interface requests after
             // shutdown begins fail here.
-            if (mAi == null)
+            if (mApiIntegration == null)
             {
                 Log.WriteLog("No API interface!");
                 throw new NotImplementedException();
@@ -153,7 +153,7 @@ namespace IMClient
                         // is cached.
                         return new CynorenOfficeImClient();
                     case OIInterface.oiInterfaceIAutomation:
-                        return new CynorenOfficeAutomationClient(mAi);
+                        return new CynorenOfficeAutomationClient(mApiIntegration);
                     default:
                         throw new NotImplementedException();
                 }
@@ -192,7 +192,7 @@ namespace IMClient
             UiDispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
             // Integration starts as soon as COM creates the object, and is stopped by the pre-exit
             // handler.
-            mAi = StartupService.Instance.MyPhoneService.MyApiService.StartIntegration("IMClient");
+            mApiIntegration = StartupService.Instance.MyPhoneService.MyApiService.StartIntegration("IMClient");
             Loader.Instance.MyApplicationModel.PreExitEvent += MyApplicationModel_PreExitEvent;
         }
         ~IMClient()
@@ -204,7 +204,7 @@ namespace IMClient
         {
             Log.WriteLog("IMClient::MyApplicationModel_PreExitEvent()");
             // Cleared first so GetInterface rejects requests while integration is being torn down.
-            mAi = null;
+            mApiIntegration = null;
             StartupService.Instance.MyPhoneService.MyApiService.StopIntegration("IMClient");
             // Unsubscribing keeps the handler from running twice and lets this object be released.
             Loader.Instance.MyApplicationModel.PreExitEvent -= MyApplicationModel_PreExitEvent;
