@@ -140,7 +140,7 @@ namespace IMClient
     {
       mEntity = entity;
 
-      bool wasInit = mContactInformation != null;
+      bool hadInformation = mContactInformation != null;
       if (mContactInformation == null)
       {
         mContactInformation = new CynorenOfficeContactInformationDictionary(mUri);
@@ -150,21 +150,21 @@ namespace IMClient
 
       // Prefers the first endpoint of the Lync type and otherwise falls back to the first endpoint
       // of any type. It stays null when the contact has no endpoints.
-      CynorenOfficeContactEndpoint dPBX = null;
+      CynorenOfficeContactEndpoint defaultEndpoint = null;
       foreach (CynorenOfficeContactEndpoint endpoint in mContactInformation[ContactInformationType.ucPresenceContactEndpoints])
       {
         if (endpoint.Type == ContactEndpointType.ucContactEndpointTypeLync)
         {
-          dPBX = endpoint;
+          defaultEndpoint = endpoint;
           break;
         }
       }
 
-      if (dPBX == null)
+      if (defaultEndpoint == null)
       {
         if (mContactInformation[ContactInformationType.ucPresenceContactEndpoints].Length > 0)
         {
-          dPBX = mContactInformation[ContactInformationType.ucPresenceContactEndpoints][0];
+          defaultEndpoint = mContactInformation[ContactInformationType.ucPresenceContactEndpoints][0];
         }
       }
 
@@ -182,14 +182,14 @@ namespace IMClient
         mUri = "sip:" + mUri;
       }
 
-      mSettings = new CynorenOfficeIntegrationContactSettings(mUri, dPBX);
+      mSettings = new CynorenOfficeIntegrationContactSettings(mUri, defaultEndpoint);
 
       mEntity.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Entity_PropertyChanged);
 
       // The change event is raised only when the information dictionary already existed before
       // this call, as with the uri constructor or a later entity swap. The entity constructor
       // reaches this point with a null dictionary, so it raises nothing.
-      if (wasInit)
+      if (hadInformation)
       {
         ContactInformationType[] updatedFields = mContactInformation.Keys;
         this.RaiseOnContactInformationChanged(new CynorenOfficeContactInfoChangedEventData(updatedFields));
