@@ -28,7 +28,7 @@ namespace MeltaFen.ExternalContactFactories
         private readonly string mAppDataFolder;
         private readonly string mPictureStorageDir;
         private Dictionary<string, string> mCurrentGroupsMap = new Dictionary<string, string>();
-        private List<string> mCurrentgroupKeys = new List<string>();
+        private List<string> mCurrentGroupKeys = new List<string>();
 
         /// <summary>
         /// Gets the Outlook profiles.
@@ -106,13 +106,13 @@ namespace MeltaFen.ExternalContactFactories
 
                 mBuilder.Updated += OnIndexUpdated;
 
-                string OPName;
+                string profileName;
                 if (OutlookProfiles.Count > 0)
                 {
                     // profile is a position in the profile list and must be less than its count.
-                    OPName = OutlookProfiles[(int)profile];
+                    profileName = OutlookProfiles[(int)profile];
                     //we've got the parameters, so begin the requests
-                    mBuilder.Start(OPName, password, mPictureStorageDir);
+                    mBuilder.Start(profileName, password, mPictureStorageDir);
                     mBuilder.TriggerUpdate();
 
                     ContactSource.DoSync += ContactSource_DoSync;
@@ -503,8 +503,8 @@ namespace MeltaFen.ExternalContactFactories
             {
                 // Categories are split on a comma only. Export joins them with a comma and a
                 // space, so a re-imported name can keep a leading space.
-                string[] cats = contactItem.Categories.Split(',');
-                contact.Groups = new ReadOnlyCollection<string>(cats);
+                string[] categories = contactItem.Categories.Split(',');
+                contact.Groups = new ReadOnlyCollection<string>(categories);
             }
 
             Attachments attachments = contactItem.Attachments;
@@ -598,99 +598,99 @@ namespace MeltaFen.ExternalContactFactories
             // written.
             foreach (DbContactAddress dbAddress in dbContact.Addresses)
             {
-                string addy = dbAddress.Address;
+                string address = dbAddress.Address;
                 switch (dbAddress.AddressType)
                 {
                     case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_SIP: 
                      {
-                      Utilities.PopulateSoftphoneField(addy, contact, softphoneField);
+                      Utilities.PopulateSoftphoneField(address, contact, softphoneField);
                     }
                     break;
                     case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_XMPP:
                         {
-                            contact.IMAddress = addy;
+                            contact.IMAddress = address;
                         } break;
                     case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_WORK:
                         {
                             if (contact.BusinessTelephoneNumber == null)
-                                contact.BusinessTelephoneNumber = addy;
+                                contact.BusinessTelephoneNumber = address;
                             else if (contact.Business2TelephoneNumber == null)
-                                contact.Business2TelephoneNumber = addy;
+                                contact.Business2TelephoneNumber = address;
                             else if (contact.CompanyMainTelephoneNumber == null)
-                                contact.CompanyMainTelephoneNumber = addy;
+                                contact.CompanyMainTelephoneNumber = address;
                             else if (contact.AssistantTelephoneNumber == null)
-                                contact.AssistantTelephoneNumber = addy;
+                                contact.AssistantTelephoneNumber = address;
                         } break;
                     case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_EMAIL:
                         {
                             if (contact.Email1Address == null)
-                                contact.Email1Address = addy;
+                                contact.Email1Address = address;
                             else if (contact.Email2Address == null)
-                                contact.Email2Address = addy;
+                                contact.Email2Address = address;
                             else if (contact.Email3Address == null)
-                                contact.Email3Address = addy;
+                                contact.Email3Address = address;
                         } break;
                     case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_FAX:
                         {
                             if (contact.HomeFaxNumber == null)
-                                contact.HomeFaxNumber = addy;
+                                contact.HomeFaxNumber = address;
                             else if (contact.BusinessFaxNumber == null)
-                                contact.BusinessFaxNumber = addy;
+                                contact.BusinessFaxNumber = address;
                             else if (contact.OtherFaxNumber == null)
-                                contact.OtherFaxNumber = addy;
+                                contact.OtherFaxNumber = address;
                         } break;
                     case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_HOME:
                         {
                             if (contact.HomeTelephoneNumber == null)
-                                contact.HomeTelephoneNumber = addy;
+                                contact.HomeTelephoneNumber = address;
                             else if (contact.Home2TelephoneNumber == null)
-                                contact.Home2TelephoneNumber = addy;
+                                contact.Home2TelephoneNumber = address;
                         } break;
                     case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_MOBILE:
                         {
                             if (contact.MobileTelephoneNumber == null)
-                                contact.MobileTelephoneNumber = addy;
+                                contact.MobileTelephoneNumber = address;
                             else if (contact.PagerNumber == null)
-                                contact.PagerNumber = addy;
+                                contact.PagerNumber = address;
                             else if (contact.CarTelephoneNumber == null)
-                                contact.CarTelephoneNumber = addy;
+                                contact.CarTelephoneNumber = address;
                             else if (contact.RadioTelephoneNumber == null)
-                                contact.RadioTelephoneNumber = addy;
+                                contact.RadioTelephoneNumber = address;
                         } break;
                     case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER:
                         {
                             if (contact.OtherTelephoneNumber == null)
-                                contact.OtherTelephoneNumber = addy;
+                                contact.OtherTelephoneNumber = address;
                             else if (contact.PrimaryTelephoneNumber == null)
-                                contact.PrimaryTelephoneNumber = addy;
+                                contact.PrimaryTelephoneNumber = address;
                             else if (contact.CallbackTelephoneNumber == null)
-                                contact.CallbackTelephoneNumber = addy;
+                                contact.CallbackTelephoneNumber = address;
                             else if (contact.ISDNNumber == null)
-                                contact.ISDNNumber = addy;
+                                contact.ISDNNumber = address;
                             else if (contact.TelexNumber == null)
-                                contact.TelexNumber = addy;
+                                contact.TelexNumber = address;
                             else if (contact.TTYTDDTelephoneNumber == null)
-                                contact.TTYTDDTelephoneNumber = addy;
+                                contact.TTYTDDTelephoneNumber = address;
                         } break;
                     case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_URL:
                         {
                             if (contact.WebPage == null)
-                                contact.WebPage = addy;
+                                contact.WebPage = address;
                         } break;
                 }
             }
 
             // Groups are joined as "a, b", with a comma and a space.
-            string cats = "";
+            string categories = "";
             foreach (string group in dbContact.Groups)
             {
-                if (cats != "")
+                if (categories != "")
                 {
-                    cats += ", ";
+                    categories += ", ";
                 }
-                cats += group;
+                categories += group;
             }
-            contact.Categories = cats;
+            contact.Categories = categories;
             contact.Save();
         }
 
@@ -775,7 +775,7 @@ namespace MeltaFen.ExternalContactFactories
             }
 
             string[] added = (from entry in groupsMap
-                              where !mCurrentgroupKeys.Contains(entry.Key)
+                              where !mCurrentGroupKeys.Contains(entry.Key)
                               select entry.Value).ToArray();
             string[] removed = (from entry in mCurrentGroupsMap
                                 where !groupKeys.Contains(entry.Key)
@@ -800,7 +800,7 @@ namespace MeltaFen.ExternalContactFactories
                     }
                 }
             }
-            mCurrentgroupKeys = groupKeys;
+            mCurrentGroupKeys = groupKeys;
             mCurrentGroupsMap = groupsMap;
         }
 
@@ -911,15 +911,15 @@ namespace MeltaFen.ExternalContactFactories
             // softphoneFieldIdx must be a valid index into AddressableOutlookFields, or this
             // indexer throws. The preference value and the string overload both end up here.
             object softphoneFieldVal = Utilities.AddressableOutlookFields[softphoneFieldIdx];  // Field object from Metadata
-            ContactDocumentFieldMeta[] addressableOutlookFields2 = new ContactDocumentFieldMeta[ContactDocumentField.OriginToPropertyTable.Values.Count];
-            ContactDocumentField.OriginToPropertyTable.Values.CopyTo(addressableOutlookFields2, 0);  // Convert to array
-            int softphoneFieldIdxBaseZero = Array.IndexOf(addressableOutlookFields2, softphoneFieldVal);
+            ContactDocumentFieldMeta[] allFields = new ContactDocumentFieldMeta[ContactDocumentField.OriginToPropertyTable.Values.Count];
+            ContactDocumentField.OriginToPropertyTable.Values.CopyTo(allFields, 0);  // Convert to array
+            int softphoneFieldIdxBaseZero = Array.IndexOf(allFields, softphoneFieldVal);
             // Maps a position in OriginToPropertyTable onto the field-origin enum, whose first
             // value lies at 65536, less one. Example: a field found at index 3 gives 3 + 65536 - 1
             // = 65538. If the field is not in the table, IndexOf returns -1 and the cast gives
             // 65534.
-            int softphoneFieldIdxBaseOne = softphoneFieldIdxBaseZero + 65536 - 1;
-            ContactDocumentFieldMeta.ContactDocumentFieldOrigin field = (ContactDocumentFieldMeta.ContactDocumentFieldOrigin)softphoneFieldIdxBaseOne;
+            int originValue = softphoneFieldIdxBaseZero + 65536 - 1;
+            ContactDocumentFieldMeta.ContactDocumentFieldOrigin field = (ContactDocumentFieldMeta.ContactDocumentFieldOrigin)originValue;
             return field;
         }
 
