@@ -191,7 +191,7 @@ namespace MeltaFen.ExternalContactFactories
             mContacts.Add(contact);
             contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_SORT_KEY, GetMapValue(csvMap, KEYS_DISPLAY_NAME));
             contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_FIRST_NAME, GetMapValue(csvMap, KEYS_GIVEN_NAME));
-            contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_LAST_NAME, GetMapValue(csvMap, KEYS_GIVEN_SURNAME));
+            contact.setStringProperty(DbContact.StringPropertyEnum.CONTACT_LAST_NAME, GetMapValue(csvMap, KEYS_SURNAME));
 
             // Groups may be separated by the delimiter constant (commas inside a quoted value) or
             // by semicolons. Empty entries are dropped, so an empty column gives no groups.
@@ -318,14 +318,14 @@ namespace MeltaFen.ExternalContactFactories
         /// For each slot, the first non-empty value among that slot's alias columns becomes one
         /// address of the given kinds. Empty slots add nothing.
         /// </summary>
-        private void CreateDbContactAddress(Dictionary<string, string> csvMap, List<DbContactAddress> addresses, string[][] emailKeyArr, DbContactAddress.CommunicationTypeEnum commType, DbContactAddress.AddressTypeEnum addyType)
+        private void CreateDbContactAddress(Dictionary<string, string> csvMap, List<DbContactAddress> addresses, string[][] slotKeys, DbContactAddress.CommunicationTypeEnum commType, DbContactAddress.AddressTypeEnum addressType)
         {
-            foreach (string[] keys in emailKeyArr)
+            foreach (string[] keys in slotKeys)
             {
                 string value = GetMapValue(csvMap, keys);
                 if (value != "")
                 {
-                    addresses.Add(new DbContactAddress(value, commType, addyType));
+                    addresses.Add(new DbContactAddress(value, commType, addressType));
                 }
             }
         }
@@ -461,10 +461,10 @@ namespace MeltaFen.ExternalContactFactories
         /// The inverse of the type switch in ConvertAddressAndCommType. Any unlisted enum value is
         /// written as "other".
         /// </summary>
-        private string ConvertAddressType(DbContactAddress.AddressTypeEnum addyType)
+        private string ConvertAddressType(DbContactAddress.AddressTypeEnum addressType)
         {
             string result = "other";
-            switch (addyType)
+            switch (addressType)
             {
                 case DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_SIP:
                     result = "sip";
@@ -717,7 +717,7 @@ namespace MeltaFen.ExternalContactFactories
         /// </summary>
         private static readonly string[] KEYS_DISPLAY_NAME      = new string [] {HEADER_EYEBEAM_1_5_DISPLAY_NAME};
         private static readonly string[] KEYS_GIVEN_NAME        = new string [] {HEADER_EYEBEAM_1_5_GIVEN_NAME, HEADER_EYEBEAM_1_1_NAME, HEADER_OUTLOOK_GIVEN_NAME, HEADER_YAHOO_USA_GIVEN_NAME,HEADER_SUGARCRM_GIVEN_NAME};
-        private static readonly string[] KEYS_GIVEN_SURNAME     = new string [] {HEADER_EYEBEAM_1_5_SURNAME, HEADER_OUTLOOK_SURNAME, HEADER_YAHOO_USA_SURNAME,HEADER_SUGARCRM_SURNAME};
+        private static readonly string[] KEYS_SURNAME           = new string [] {HEADER_EYEBEAM_1_5_SURNAME, HEADER_OUTLOOK_SURNAME, HEADER_YAHOO_USA_SURNAME,HEADER_SUGARCRM_SURNAME};
         private static readonly string[] KEYS_EMAIL_ADDRESS     = new string [] {HEADER_EYEBEAM_1_5_EMAIL_ADDRESS, HEADER_OUTLOOK_EMAIL_ADDRESS, HEADER_YAHOO_USA_EMAIL_ADDRESS,HEADER_SUGARCRM_EMAIL_ADDRESS};
         private static readonly string[] KEYS_EMAIL_ADDRESS2    = new string [] {HEADER_EYEBEAM_1_5_EMAIL_ADDRESS2,HEADER_OUTLOOK_EMAIL_ADDRESS2, HEADER_YAHOO_USA_EMAIL_ADDRESS2,HEADER_SUGARCRM_EMAIL_ADDRESS2};
         private static readonly string[] KEYS_EMAIL_ADDRESS3    = new string [] {HEADER_EYEBEAM_1_5_EMAIL_ADDRESS3,HEADER_OUTLOOK_EMAIL_ADDRESS3,HEADER_YAHOO_USA_EMAIL_ADDRESS3};
