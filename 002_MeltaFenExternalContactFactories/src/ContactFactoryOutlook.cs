@@ -918,7 +918,7 @@ namespace MeltaFen.ExternalContactFactories
             // value lies at 65536, less one. Example: a field found at index 3 gives 3 + 65536 - 1
             // = 65538. If the field is not in the table, IndexOf returns -1 and the cast gives
             // 65534.
-            int originValue = softphoneFieldIdxBaseZero + 65536 - 1;
+            int originValue = softphoneFieldIdxBaseZero + (int)ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Outlook - 1;
             ContactDocumentFieldMeta.ContactDocumentFieldOrigin field = (ContactDocumentFieldMeta.ContactDocumentFieldOrigin)originValue;
             return field;
         }

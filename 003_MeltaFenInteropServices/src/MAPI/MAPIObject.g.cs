@@ -38,10 +38,10 @@ namespace MeltaFen.InteropServices.MAPI
 			if (this.pGetLastError != null)
 			{
 				MAPIERROR* error;
-				int result = this.pGetLastError(this.ObjectPtr, hresult, Int32.MinValue, &error);
+				int result = this.pGetLastError(this.ObjectPtr, hresult, Tools.MAPI_UNICODE, &error);
 				if (result == Tools.NOERROR && error != null)
 				{
-					String message = Tools.PtrToString(error->Error, Int32.MinValue);
+					String message = Tools.PtrToString(error->Error, Tools.MAPI_UNICODE);
 					this.module.FreeBuffer(error);
 					if (message != null)
 						return new MAPIException(message, hresult);

@@ -307,7 +307,7 @@ namespace IMClient
                                 // is used only if no flag-256 field exists.
                                 if (field.type[256])
                                     protocolTarget = field.value;
-                                else if (fallback == null && field.type[1])
+                                else if (fallback == null && field.type[(int)Client.contacts.EntityTypes.PHONE])
                                     fallback = field.value;
                             }
                             if (protocolTarget == null && fallback != null)

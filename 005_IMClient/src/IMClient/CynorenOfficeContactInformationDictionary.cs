@@ -44,9 +44,9 @@ namespace IMClient
         /// </summary>
         private CynorenOfficePresenceCapability[] mPresenceCapabilityDetails = new CynorenOfficePresenceCapability[3]
         {
-                    new CynorenOfficePresenceCapability(3500, true, true,PresenceCapabilityType.ucPresenceCapabilityInstantMessaging),
-                    new CynorenOfficePresenceCapability(3500, true, true,PresenceCapabilityType.ucPresenceCapabilityAudio),
-                    new CynorenOfficePresenceCapability(3500, true, true,PresenceCapabilityType.ucPresenceCapabilityVideo)
+                    new CynorenOfficePresenceCapability((int)ContactAvailability.ucAvailabilityFree, true, true,PresenceCapabilityType.ucPresenceCapabilityInstantMessaging),
+                    new CynorenOfficePresenceCapability((int)ContactAvailability.ucAvailabilityFree, true, true,PresenceCapabilityType.ucPresenceCapabilityAudio),
+                    new CynorenOfficePresenceCapability((int)ContactAvailability.ucAvailabilityFree, true, true,PresenceCapabilityType.ucPresenceCapabilityVideo)
         };
 
         /// <summary>
