@@ -34,7 +34,7 @@ namespace IMClient
         {
             // Each Read continues from the current position, which Seek sets. The byte count
             // written to pcbRead, when it is given, is never more than cb.
-            Int32 bytesRead = (Int32)stream.Read(pv, 0, cb);
+            Int32 bytesRead = stream.Read(pv, 0, cb);
             if (pcbRead != IntPtr.Zero)
                 System.Runtime.InteropServices.Marshal.WriteInt32(pcbRead, bytesRead);
         }
