@@ -584,8 +584,7 @@ namespace MeltaFen.ExternalContactFactories
         /// </summary>
         private Dictionary<string, string> GetCSVMap()
         {
-            Dictionary<string, string> map = new Dictionary<string, string>();
-            return map;
+            return new Dictionary<string, string>();
         }
 
         #region constants

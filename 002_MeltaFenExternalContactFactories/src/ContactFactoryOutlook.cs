@@ -902,8 +902,7 @@ namespace MeltaFen.ExternalContactFactories
 
         private static string RemoveSpaces(string str)
         {
-            string strNoSpaces = str.Replace(" ", "");
-            return strNoSpaces;
+            return str.Replace(" ", "");
         }
 
         private static ContactDocumentFieldMeta.ContactDocumentFieldOrigin GetSoftphoneField(int softphoneFieldIdx)

@@ -121,9 +121,7 @@ namespace MeltaFen.InteropServices.MAPI
 						handler = () => sink.ProcessEvent(e);
 					}
 
-					InvokeHandler h = handler;
-
-					invokers.Enqueue(h);
+					invokers.Enqueue(handler);
 
 					// The worker is started here while the lock is held, so it blocks on sync
 					// until Add returns.

@@ -132,8 +132,7 @@ namespace CSExeCOMServer
 
         public int Lock()
         {
-            int nRet = Interlocked.Increment(ref _nLockCnt);
-            return nRet;
+            return Interlocked.Increment(ref _nLockCnt);
         }
 
         public int Unlock()

@@ -52,7 +52,7 @@ namespace IMClient
         {
             try
             {
-                var m = new MailAddress( emailaddress );
+                new MailAddress( emailaddress );
                 return true;
             } catch ( FormatException )
             {

@@ -591,7 +591,7 @@ namespace IMClient
                 if (values != null)
                     return values;
                 // generate our own like this:
-                object[] temp = new object[]
+                return new object[]
                 {
                     mAvailability,
                     "", // mSipId,
@@ -614,7 +614,6 @@ namespace IMClient
                     mPresenceCapabilities, // mCapabilities
                     mPresenceCapabilityDetails, // mCapabilityDetails
                 };
-                return temp;
             }
         }
 

@@ -138,8 +138,6 @@ namespace IMClient
                 // Posts a usage event recording which Outlook version connected.
                 StartupService.Instance.MyPhoneService.MyBIEventsService.postEvent("OIOLV", lParams, "", "");
 
-                BIValue p2p = new BIValue("");   //Value not used
-                Tuple<String, BIValue> p2pParams = Tuple.Create("", p2p);
                 List<Tuple<String, BIValue>> lParams2 = new List<Tuple<string, BIValue>>();
                 lParams.Add(type);
                 // The OICON event is posted with lParams2, which stays empty; the version tuple is
