@@ -433,13 +433,13 @@ namespace IMClient
             mPresenceCapabilities = (canCall ? (ContactCapabilities)120 : 0);
             mPresenceCapabilities = mPresenceCapabilities | (canIM ? ContactCapabilities.ucContactCanRenderInstantMessage : 0);
             mPresenceCapabilities = mPresenceCapabilities | (canPresence ? ContactCapabilities.ucContactCanShowPresence : 0);
-            mPresenceCapabilityDetails[0] = new CynorenOfficePresenceCapability(canIM ? (int)((ContactAvailability)mAvailability) : 18500, canIM, canIM, 
+            mPresenceCapabilityDetails[0] = new CynorenOfficePresenceCapability(canIM ? (int)mAvailability : 18500, canIM, canIM, 
                 PresenceCapabilityType.ucPresenceCapabilityInstantMessaging);
 
-            mPresenceCapabilityDetails[1] = new CynorenOfficePresenceCapability(canCall ? (int)((ContactAvailability)mAvailability) : 18500, canCall, canCall,
+            mPresenceCapabilityDetails[1] = new CynorenOfficePresenceCapability(canCall ? (int)mAvailability : 18500, canCall, canCall,
                 PresenceCapabilityType.ucPresenceCapabilityAppShare);
 
-            mPresenceCapabilityDetails[2] = new CynorenOfficePresenceCapability(canPresence ? (int)((ContactAvailability)mAvailability) : 18500, canPresence, canPresence,
+            mPresenceCapabilityDetails[2] = new CynorenOfficePresenceCapability(canPresence ? (int)mAvailability : 18500, canPresence, canPresence,
                 PresenceCapabilityType.ucPresenceCapabilityAppShare);
         }
 
