@@ -1,4 +1,4 @@
-#if false // JoinConversation of 001_kudu (GeneratedMessagingServiceConversation.2.cs) is built
+#if false // JoinConversation of 001_kudu (JoinConversation.cs) is built
 namespace kudu {
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
