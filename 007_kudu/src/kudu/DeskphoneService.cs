@@ -116,12 +116,12 @@ namespace kudu
         }
 
         private readonly FinalizeHelper __lifetimeScope;
-        private readonly dv3 __typeInitScope;
+        private readonly DeskphoneServiceNativeHolder __typeInitScope;
 
         internal unsafe DeskphoneService()
         {
             this.__lifetimeScope = new FinalizeHelper();
-            this.__typeInitScope = NativeObjectHolder.Hold<dv3>(Module1.CreateService());
+            this.__typeInitScope = NativeObjectHolder.Hold<DeskphoneServiceNativeHolder>(Module1.CreateService());
             this.statusChangedCallback = new StatusChangedCallback(this.OnStatusChanged);
             this.statusManagerInstance = Module1.ListenService<c9s>(this.__typeInitScope.Native, this.statusChangedCallback);
         }

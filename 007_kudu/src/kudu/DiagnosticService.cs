@@ -373,7 +373,7 @@ namespace kudu
         private unsafe @is* accountServiceInstance;
 
         private readonly FinalizeHelper __lifetimeScope;
-        private readonly e5k __typeInitScope;
+        private readonly DiagnosticServiceNativeHolder __typeInitScope;
 
         /// <summary>
         /// Makes the native service and hands it the eight callbacks, each held beside its
@@ -382,7 +382,7 @@ namespace kudu
         internal unsafe DiagnosticService()
         {
             this.__lifetimeScope = new FinalizeHelper();
-            this.__typeInitScope = NativeObjectHolder.Hold<e5k>(Module1.CreateService());
+            this.__typeInitScope = NativeObjectHolder.Hold<DiagnosticServiceNativeHolder>(Module1.CreateService());
             void* service = this.__typeInitScope.Native;
             this.connectionChangedCallback = new ConnectionChangedCallback(this.OnConnectionToNetworkChanged);
             this.logUploadingServiceInstance = Module1.ListenService<cg3>(service, this.connectionChangedCallback);

@@ -62,12 +62,12 @@ namespace kudu
         private unsafe b3s* telephonyServiceInstance;
 
         private readonly FinalizeHelper __lifetimeScope;
-        private readonly dag __typeInitScope;
+        private readonly DialPlanServiceNativeHolder __typeInitScope;
 
         internal unsafe DialPlanService()
         {
             this.__lifetimeScope = new FinalizeHelper();
-            this.__typeInitScope = NativeObjectHolder.Hold<dag>(Module1.CreateService());
+            this.__typeInitScope = NativeObjectHolder.Hold<DialPlanServiceNativeHolder>(Module1.CreateService());
             this.readyToDialCallback = new ReadyToDialCallback(this.OnReadyToDial);
             this.telephonyServiceInstance = Module1.ListenService<b3s>(this.__typeInitScope.Native, this.readyToDialCallback);
         }

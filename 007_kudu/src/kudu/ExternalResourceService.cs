@@ -40,7 +40,7 @@ namespace kudu
 			return;
 		}
 		
-		private readonly av resource;
+		private readonly ExternalResourceServiceNativeHolder resource;
 		
 		private NativeCallback nativeCallback;
 		

@@ -37,7 +37,7 @@ namespace kudu
         private unsafe bk8* accountsCollectionChangedAdapter;
         private readonly FinalizeHelper finalizeHelper;
         internal delegate void DNDActiveChangedCallback();
-        private readonly elz nativeAccounts;
+        private readonly AccountServiceNativeHolder nativeAccounts;
         private ObservableCollection<Account> accounts;
         private ObservableCollection<Account> accountsWithNewVoiceMails;
 
@@ -47,7 +47,7 @@ namespace kudu
         internal unsafe AccountService()
         {
             finalizeHelper = new FinalizeHelper();
-            nativeAccounts = NativeObjectHolder.Hold<elz>(Module1.CreateService());
+            nativeAccounts = NativeObjectHolder.Hold<AccountServiceNativeHolder>(Module1.CreateService());
             newVoiceMailCountChangedCallback = new NewVoiceMailCountChangedCallback(OnNewVoiceMailCountChanged);
             newVoiceMailCountChangedAdapter = Module1.ListenService<cn7>(nativeAccounts.Native, newVoiceMailCountChangedCallback);
             dNDActiveChangedCallback = new DNDActiveChangedCallback(OnDNDActiveChanged);
@@ -241,7 +241,7 @@ namespace kudu
         private UpdatesDownloadFailedDelegate _UpdatesDownloadFailed;
         public delegate void NoUpdatesDelegate();
         private NoUpdatesDelegate _NoUpdates;
-        private readonly ae6 nativeService;
+        private readonly AutoUpdateServiceNativeHolder nativeService;
         internal unsafe delegate void MandatoryUpdatesAvailableToDownloadCallback(cza* p0, btz.a* p1);
         private AutoUpdateService.UpdatesAvailableToDownloadCallback updatesAvailableToDownloadCallback;
         private unsafe u8* updatesAvailableToDownloadAdapter;
@@ -273,7 +273,7 @@ namespace kudu
         internal unsafe AutoUpdateService()
         {
             finalizeHelper = new FinalizeHelper();
-            nativeService = NativeObjectHolder.Hold<ae6>(Module1.CreateService());
+            nativeService = NativeObjectHolder.Hold<AutoUpdateServiceNativeHolder>(Module1.CreateService());
             updatesAvailableToDownloadCallback = new UpdatesAvailableToDownloadCallback(OnUpdatesAvailableToDownload);
             updatesAvailableToDownloadAdapter = Module1.ListenService<u8>(nativeService.Native, updatesAvailableToDownloadCallback);
             mandatoryUpdatesAvailableToDownloadCallback = new MandatoryUpdatesAvailableToDownloadCallback(OnMandatoryUpdatesAvailableToDownload);
@@ -813,7 +813,7 @@ namespace kudu
         private ServiceAvailability.AvailabilityCallback availabilityCallback;
         private unsafe hj* availabilityAdapter;
         private readonly FinalizeHelper finalizeHelper;
-        private readonly cf2 nativeAvailability;
+        private readonly ServiceAvailabilityNativeHolder nativeAvailability;
 
         private void SecondPhaseDestruct()
         {
@@ -937,7 +937,7 @@ namespace kudu
         private FileTransferService.OutgoingTransferCallback outgoingTransferCallback;
         private unsafe axo* outgoingTransferAdapter;
         private readonly FinalizeHelper finalizeHelper;
-        private readonly c0s nativeService;
+        private readonly FileTransferServiceNativeHolder nativeService;
 
         /// <summary>
         /// Makes the native file transfer service and hands it the service's callbacks: offered
@@ -946,7 +946,7 @@ namespace kudu
         internal unsafe FileTransferService()
         {
             finalizeHelper = new FinalizeHelper();
-            nativeService = NativeObjectHolder.Hold<c0s>(Module1.CreateService());
+            nativeService = NativeObjectHolder.Hold<FileTransferServiceNativeHolder>(Module1.CreateService());
             incomingTransferCallback = new IncomingTransferCallback(transfer => OnTransfer(transfer, true));
             incomingTransferAdapter = Module1.ListenService<ap4>(nativeService.Native, incomingTransferCallback);
             outgoingTransferCallback = new OutgoingTransferCallback(transfer => OnTransfer(transfer, false));

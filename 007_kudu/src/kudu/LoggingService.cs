@@ -6,11 +6,11 @@ namespace kudu
     public class LoggingService : IDisposable
     {
         /// <remarks />
-        private readonly b6q native;
+        private readonly LoggingServiceNativeHolder native;
 
         internal unsafe LoggingService()
         {
-            this.native = NativeObjectHolder.Hold<b6q>(Module1.CreateService());
+            this.native = NativeObjectHolder.Hold<LoggingServiceNativeHolder>(Module1.CreateService());
         }
 
         /// <remarks />

@@ -62,12 +62,12 @@ namespace kudu
         /// <remarks />
         private readonly FinalizeHelper finalizeHelper;
         /// <remarks />
-        private readonly d8u native;
+        private readonly MUCListServiceNativeHolder native;
 
         internal unsafe MUCListService()
         {
             this.finalizeHelper = new FinalizeHelper();
-            this.native = NativeObjectHolder.Hold<d8u>(Module1.CreateService());
+            this.native = NativeObjectHolder.Hold<MUCListServiceNativeHolder>(Module1.CreateService());
             this.queryCompleteHandler = new NativeQueryCompleteHandler(this.OnQueryComplete);
             this.queryCompleteThunk = Module1.ListenService<vy>(this.native.Native, this.queryCompleteHandler);
             this.queryCancelledHandler = new NativeQueryCancelledHandler(this.OnQueryCancelled);

@@ -85,7 +85,7 @@ namespace kudu
     {
     }
 
-    internal sealed class a7o : NativeObjectHolder
+    internal sealed class TonePlayerNativeHolder : NativeObjectHolder
     {
     }
 
@@ -93,7 +93,7 @@ namespace kudu
     {
     }
 
-    internal sealed class ae6 : NativeObjectHolder
+    internal sealed class AutoUpdateServiceNativeHolder : NativeObjectHolder
     {
     }
 
@@ -101,7 +101,7 @@ namespace kudu
     {
     }
 
-    internal sealed class aho : NativeObjectHolder
+    internal sealed class SpeedDialBLFServiceNativeHolder : NativeObjectHolder
     {
     }
 
@@ -117,7 +117,7 @@ namespace kudu
     {
     }
 
-    internal sealed class av : NativeObjectHolder
+    internal sealed class ExternalResourceServiceNativeHolder : NativeObjectHolder
     {
     }
 
@@ -125,7 +125,7 @@ namespace kudu
     {
     }
 
-    internal sealed class b6q : NativeObjectHolder
+    internal sealed class LoggingServiceNativeHolder : NativeObjectHolder
     {
     }
 
@@ -133,11 +133,11 @@ namespace kudu
     {
     }
 
-    internal sealed class bk0 : NativeObjectHolder
+    internal sealed class PBXFeaturesServiceNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class bkt : NativeObjectHolder
+    internal sealed class DTMFServiceNativeHolder : NativeObjectHolder
     {
     }
 
@@ -153,7 +153,7 @@ namespace kudu
     {
     }
 
-    internal sealed class c0s : NativeObjectHolder
+    internal sealed class FileTransferServiceNativeHolder : NativeObjectHolder
     {
     }
 
@@ -161,7 +161,7 @@ namespace kudu
     {
     }
 
-    internal sealed class cf2 : NativeObjectHolder
+    internal sealed class ServiceAvailabilityNativeHolder : NativeObjectHolder
     {
     }
 
@@ -213,11 +213,11 @@ namespace kudu
     {
     }
 
-    internal sealed class d8u : NativeObjectHolder
+    internal sealed class MUCListServiceNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class dag : NativeObjectHolder
+    internal sealed class DialPlanServiceNativeHolder : NativeObjectHolder
     {
     }
 
@@ -241,11 +241,11 @@ namespace kudu
     {
     }
 
-    internal sealed class dv3 : NativeObjectHolder
+    internal sealed class DeskphoneServiceNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class e5k : NativeObjectHolder
+    internal sealed class DiagnosticServiceNativeHolder : NativeObjectHolder
     {
     }
 
@@ -265,7 +265,7 @@ namespace kudu
     {
     }
 
-    internal sealed class elz : NativeObjectHolder
+    internal sealed class AccountServiceNativeHolder : NativeObjectHolder
     {
     }
 
@@ -273,7 +273,7 @@ namespace kudu
     {
     }
 
-    internal sealed class eor : NativeObjectHolder
+    internal sealed class PhoneStatusServiceNativeHolder : NativeObjectHolder
     {
     }
 
@@ -297,7 +297,7 @@ namespace kudu
     {
     }
 
-    internal sealed class fe6 : NativeObjectHolder
+    internal sealed class PreferencesNativeHolder : NativeObjectHolder
     {
     }
 

@@ -14,14 +14,14 @@ namespace kudu
         private NativeCallback nativeCallback;
         private unsafe e6j* nativeHandler;
         private readonly FinalizeHelper finalizeHelper;
-        private readonly bk0 nativeService;
+        private readonly PBXFeaturesServiceNativeHolder nativeService;
         private ObservableCollection<PBXFeatureItem> featureItems;
         private ObservableCollection<PBXFeatureItem> availableFeatureItems;
         private ReadOnlyObservableCollection<PBXFeatureItem> availableFeatures;
         internal unsafe PBXFeaturesService()
         {
             this.finalizeHelper = new FinalizeHelper();
-            this.nativeService = NativeObjectHolder.Hold<bk0>(Module1.CreateService());
+            this.nativeService = NativeObjectHolder.Hold<PBXFeaturesServiceNativeHolder>(Module1.CreateService());
             this.featureItems = new ObservableCollection<PBXFeatureItem>();
             this.availableFeatureItems = new ObservableCollection<PBXFeatureItem>();
             this.availableFeatures = new ReadOnlyObservableCollection<PBXFeatureItem>(this.availableFeatureItems);

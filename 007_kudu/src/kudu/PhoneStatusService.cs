@@ -40,11 +40,11 @@ namespace kudu
         private StatusCallback statusCallback;
         private unsafe ewy* nativeStatusHandler;
         private readonly FinalizeHelper finalizeHelper;
-        private readonly eor nativeService;
+        private readonly PhoneStatusServiceNativeHolder nativeService;
         internal unsafe PhoneStatusService()
         {
             this.finalizeHelper = new FinalizeHelper();
-            this.nativeService = NativeObjectHolder.Hold<eor>(Module1.CreateService());
+            this.nativeService = NativeObjectHolder.Hold<PhoneStatusServiceNativeHolder>(Module1.CreateService());
             this.statusCallback = new StatusCallback(this.OnStatusChanged);
             this.nativeStatusHandler = Module1.ListenService<ewy>(this.nativeService.Native, this.statusCallback);
         }

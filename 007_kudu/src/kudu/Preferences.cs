@@ -8,11 +8,11 @@ namespace kudu
     /// </summary>
     public partial class Preferences : IDisposable
     {
-        private readonly fe6 nativePreferences;
+        private readonly PreferencesNativeHolder nativePreferences;
         private SettingBlock settings;
         internal unsafe Preferences()
         {
-            this.nativePreferences = NativeObjectHolder.Hold<fe6>(Module1.CreateService());
+            this.nativePreferences = NativeObjectHolder.Hold<PreferencesNativeHolder>(Module1.CreateService());
             this.settings = new SettingBlock();
             Module1.OpenDeviceSettings(this.settings);
         }

@@ -7,7 +7,7 @@ namespace kudu
     public class SpeedDialBLFService : IDisposable
     {
         /// <remarks />
-        private readonly aho native;
+        private readonly SpeedDialBLFServiceNativeHolder native;
         /// <remarks />
         private ObservableCollection<kudu.SpeedDialBLFItem> speedDialItems;
         /// <remarks />
@@ -22,7 +22,7 @@ namespace kudu
         internal unsafe SpeedDialBLFService()
         {
             this.finalizeHelper = new FinalizeHelper();
-            this.native = NativeObjectHolder.Hold<aho>(Module1.CreateService());
+            this.native = NativeObjectHolder.Hold<SpeedDialBLFServiceNativeHolder>(Module1.CreateService());
             this.speedDialItems = new ObservableCollection<kudu.SpeedDialBLFItem>();
             this.readOnlySpeedDialItems = new ReadOnlyObservableCollection<kudu.SpeedDialBLFItem>(this.speedDialItems);
         }

@@ -400,10 +400,10 @@ namespace kudu {
         /// This helper is disposed only on the explicit path, after DisposeManagedResources, even
         /// if that method throws.
         /// </summary>
-        private readonly bkt disposeHelper;
+        private readonly DTMFServiceNativeHolder disposeHelper;
 
         internal unsafe DTMFService() {
-            disposeHelper = NativeObjectHolder.Hold<bkt>(Module1.CreateService());
+            disposeHelper = NativeObjectHolder.Hold<DTMFServiceNativeHolder>(Module1.CreateService());
         }
 
         private void DisposeManagedResources() {

@@ -44,11 +44,11 @@ namespace kudu
         private AlertToneCompletedCallback alertToneCompletedCallback;
         private unsafe nm* nativeToneHandler;
         private readonly FinalizeHelper finalizeHelper;
-        private readonly a7o nativePlayer;
+        private readonly TonePlayerNativeHolder nativePlayer;
         internal unsafe TonePlayer()
         {
             this.finalizeHelper = new FinalizeHelper();
-            this.nativePlayer = NativeObjectHolder.Hold<a7o>(Module1.CreateService());
+            this.nativePlayer = NativeObjectHolder.Hold<TonePlayerNativeHolder>(Module1.CreateService());
             this.alertToneCompletedCallback = new AlertToneCompletedCallback(this.raise_OnAlertToneCompleted);
             this.nativeToneHandler = Module1.ListenService<nm>(this.nativePlayer.Native, this.alertToneCompletedCallback);
         }
