@@ -19,7 +19,7 @@ namespace kudu
         internal unsafe Account(blq* nativeAccount, AccountProtocolEnum protocol)
         {
             this.finalizeHelper = new FinalizeHelper();
-            this.accountImpl = new drq(nativeAccount);
+            this.accountImpl = new AccountNativeHolder(nativeAccount);
             this.mAccountProtocol = protocol;
             this.mSettings = new SettingBlock();
             this.mEnableCommand = new kudu.viewModel.ActionCommand(new System.Action(this.Enable));
@@ -179,9 +179,9 @@ namespace kudu
         }
     }
 
-    internal sealed partial class drq
+    internal sealed partial class AccountNativeHolder
     {
-        internal unsafe drq(blq* nativeAccount)
+        internal unsafe AccountNativeHolder(blq* nativeAccount)
             : base(nativeAccount)
         {
         }

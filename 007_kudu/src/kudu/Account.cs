@@ -9,7 +9,7 @@ namespace kudu
     #region Methods
 
     // Fields
-    private readonly drq accountImpl;
+    private readonly AccountNativeHolder accountImpl;
     /// <summary>
     /// Each native callback delegate is kept in a field beside its thunk so the GC cannot collect
     /// it while native code holds the thunk.

@@ -9,7 +9,7 @@ namespace kudu
     #region Methods
 
     // Fields
-    private readonly bet toastImpl;
+    private readonly AccountEnabledToastNativeHolder toastImpl;
 
     // Methods
     #region Instance Methods

@@ -9,7 +9,7 @@ namespace kudu
     #region Methods
 
     // Fields
-    private readonly ejb toastImpl;
+    private readonly AccountFailedToastNativeHolder toastImpl;
 
     // Methods
     #region Instance Methods

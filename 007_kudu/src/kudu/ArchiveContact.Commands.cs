@@ -24,7 +24,7 @@ namespace kudu
             this.address = address;
             this.name = name;
             this.finalizeHelper = new FinalizeHelper();
-            this.nativeContact = NativeObjectHolder.Hold<et>(Module1.CreateService());
+            this.nativeContact = NativeObjectHolder.Hold<ArchiveContactNativeHolder>(Module1.CreateService());
             this.archiveItems = new ObservableCollection<ArchiveItem>();
         }
 
@@ -168,7 +168,7 @@ namespace kudu
             this.owner = owner;
             this.number = number;
             this.content = content;
-            this.itemImpl = NativeObjectHolder.Hold<eke>(Module1.CreateService());
+            this.itemImpl = NativeObjectHolder.Hold<ArchiveItemNativeHolder>(Module1.CreateService());
         }
 
         internal int Number

@@ -9,7 +9,7 @@ namespace kudu
     #region Methods
 
     // Fields
-    private readonly eke itemImpl;
+    private readonly ArchiveItemNativeHolder itemImpl;
 
     // Methods
     #region Instance Methods

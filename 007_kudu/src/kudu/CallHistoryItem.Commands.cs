@@ -16,7 +16,7 @@ namespace kudu
         /// </summary>
         internal unsafe CallHistoryItem(CallInfo info)
         {
-            mNativePtr = NativeObjectHolder.Hold<cjo>(Module1.CreateService());
+            mNativePtr = NativeObjectHolder.Hold<CallHistoryItemNativeHolder>(Module1.CreateService());
             mCallInfo = info;
         }
 

@@ -6,7 +6,7 @@ namespace kudu
 {
     public partial class CallHistoryItem : IEquatable<CallHistoryItem>, IDisposable
     {
-		private readonly cjo mNativePtr;
+		private readonly CallHistoryItemNativeHolder mNativePtr;
 
 		private CallInfo mCallInfo;
 

@@ -7,7 +7,7 @@ namespace kudu
         /// </summary>
         internal CallStatistics()
         {
-            nativeStatistics = new d88();
+            nativeStatistics = new CallStatisticsNativeHolder();
         }
 
         public string LocalAudioCodec

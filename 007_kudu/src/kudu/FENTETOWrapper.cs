@@ -524,7 +524,7 @@ namespace kudu
 
     public class BroadcastMessenger : IDisposable
     {
-        private readonly cos nativeMessenger;
+        private readonly BroadcastMessengerNativeHolder nativeMessenger;
 
         private void SecondPhaseDestruct()
         {
@@ -641,7 +641,7 @@ namespace kudu
 
     public partial class CallStatistics : PropertyImplementation
     {
-        private readonly d88 nativeStatistics;
+        private readonly CallStatisticsNativeHolder nativeStatistics;
 
         private void SecondPhaseDestruct()
         {
@@ -693,11 +693,11 @@ namespace kudu
 
     public class ChatInvitation : IDisposable
     {
-        private readonly dhl nativeInvitation;
+        private readonly ChatInvitationNativeHolder nativeInvitation;
 
         internal ChatInvitation()
         {
-            nativeInvitation = new dhl();
+            nativeInvitation = new ChatInvitationNativeHolder();
         }
 
         private void SecondPhaseDestruct()
@@ -742,7 +742,7 @@ namespace kudu
 
     public partial class ChatParticipant : IEquatable<ChatParticipant>, IDisposable
     {
-        private readonly c6m nativeParticipant;
+        private readonly ChatParticipantNativeHolder nativeParticipant;
 
         /// <summary>
         /// A participant of a group chat, as the engine tells of one; each stands for an object
@@ -750,7 +750,7 @@ namespace kudu
         /// </summary>
         internal unsafe ChatParticipant()
         {
-            nativeParticipant = NativeObjectHolder.Hold<c6m>(Module1.CreateService());
+            nativeParticipant = NativeObjectHolder.Hold<ChatParticipantNativeHolder>(Module1.CreateService());
         }
 
         private void SecondPhaseDestruct()
@@ -1135,7 +1135,7 @@ namespace kudu
         private unsafe doe* itemAdapterA;
         private unsafe doe* itemAdapterB;
         private readonly FinalizeHelper finalizeHelper;
-        private readonly et nativeContact;
+        private readonly ArchiveContactNativeHolder nativeContact;
         private ObservableCollection<ArchiveItem> archiveItems;
 
         public event ArchiveItemAddedDelegate ArchiveItemAdded

@@ -7,7 +7,7 @@ namespace kudu
     public class Feedback : IDisposable
     {
         /// <remarks />
-        private readonly e9o native;
+        private readonly FeedbackNativeHolder native;
         /// <remarks />
         private ReadOnlyCollection<FeedbackItem> items;
 

@@ -6,7 +6,7 @@ namespace kudu
     public class FriendData : IDisposable
     {
         /// <remarks />
-        private readonly f9 native;
+        private readonly FriendDataNativeHolder native;
 
         /// <remarks />
         private void OnDispose()

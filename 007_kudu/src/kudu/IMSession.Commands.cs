@@ -27,8 +27,8 @@ namespace kudu
       this.initiatedByRemote = initiatedByRemote;
       this.viaXmpp = viaXmpp;
       this.finalizeHelper = new FinalizeHelper();
-      this.sessionImpl = NativeObjectHolder.Hold<dia>(Module1.OpenInstantMessage(remoteAddress, this.remoteDisplayName, viaXmpp));
-      this.archiveImpl = new dd2();
+      this.sessionImpl = NativeObjectHolder.Hold<IMSessionNativeHolder>(Module1.OpenInstantMessage(remoteAddress, this.remoteDisplayName, viaXmpp));
+      this.archiveImpl = new IMSessionArchiveNativeHolder();
       this.chatState = new IMChatState(remoteAddress, this.sessionImpl.Native);
       this.chatParticipants = new ObservableCollection<ChatParticipant>();
       this.archiveItems = new ObservableCollection<ArchiveItem>();

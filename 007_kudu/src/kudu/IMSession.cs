@@ -432,10 +432,10 @@ namespace kudu
     /// is still alive.
     /// </summary>
     private readonly FinalizeHelper finalizeHelper;
-    private readonly dia sessionImpl;
+    private readonly IMSessionNativeHolder sessionImpl;
     private IMChatState chatState;
     private ObservableCollection<ChatParticipant> chatParticipants;
-    private readonly dd2 archiveImpl;
+    private readonly IMSessionArchiveNativeHolder archiveImpl;
     private ObservableCollection<ArchiveItem> archiveItems;
   }
 }

@@ -33,7 +33,7 @@ namespace kudu
             NoLogin = 0
         }
 
-        private readonly brw __typeInitScope;
+        private readonly LoginProfileItemNativeHolder __typeInitScope;
 
         private void DisposeManaged()
         {

@@ -6,7 +6,7 @@ namespace kudu
     public class MUCItem : IDisposable
     {
         /// <remarks />
-        private readonly aga native;
+        private readonly MUCItemNativeHolder native;
 
         /// <remarks />
         private void OnDispose()

@@ -77,7 +77,7 @@ namespace kudu
     }
 
     // The holders the bridge's classes keep their native object in, one per native type.
-    internal sealed class a0s : NativeObjectHolder
+    internal sealed class WorkgroupCallNativeHolder : NativeObjectHolder
     {
     }
 
@@ -97,7 +97,7 @@ namespace kudu
     {
     }
 
-    internal sealed class aga : NativeObjectHolder
+    internal sealed class MUCItemNativeHolder : NativeObjectHolder
     {
     }
 
@@ -105,7 +105,7 @@ namespace kudu
     {
     }
 
-    internal sealed class ak7 : NativeObjectHolder
+    internal sealed class PresenceInfoModifierNativeHolder : NativeObjectHolder
     {
     }
 
@@ -129,7 +129,7 @@ namespace kudu
     {
     }
 
-    internal sealed class bet : NativeObjectHolder
+    internal sealed class AccountEnabledToastNativeHolder : NativeObjectHolder
     {
     }
 
@@ -145,11 +145,11 @@ namespace kudu
     {
     }
 
-    internal sealed class brk : NativeObjectHolder
+    internal sealed class WorkgroupEndpointNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class brw : NativeObjectHolder
+    internal sealed class LoginProfileItemNativeHolder : NativeObjectHolder
     {
     }
 
@@ -157,7 +157,7 @@ namespace kudu
     {
     }
 
-    internal sealed class c6m : NativeObjectHolder
+    internal sealed class ChatParticipantNativeHolder : NativeObjectHolder
     {
     }
 
@@ -169,7 +169,7 @@ namespace kudu
     {
     }
 
-    internal sealed class cjo : NativeObjectHolder
+    internal sealed class CallHistoryItemNativeHolder : NativeObjectHolder
     {
     }
 
@@ -181,11 +181,11 @@ namespace kudu
     {
     }
 
-    internal sealed class cos : NativeObjectHolder
+    internal sealed class BroadcastMessengerNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class cqu : NativeObjectHolder
+    internal sealed class SettingBlockNativeHolder : NativeObjectHolder
     {
     }
 
@@ -209,7 +209,7 @@ namespace kudu
     {
     }
 
-    internal sealed class d88 : NativeObjectHolder
+    internal sealed class CallStatisticsNativeHolder : NativeObjectHolder
     {
     }
 
@@ -221,15 +221,15 @@ namespace kudu
     {
     }
 
-    internal sealed class dd2 : NativeObjectHolder
+    internal sealed class IMSessionArchiveNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class dhl : NativeObjectHolder
+    internal sealed class ChatInvitationNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class dia : NativeObjectHolder
+    internal sealed class IMSessionNativeHolder : NativeObjectHolder
     {
     }
 
@@ -237,7 +237,7 @@ namespace kudu
     {
     }
 
-    internal sealed partial class drq : NativeObjectHolder
+    internal sealed partial class AccountNativeHolder : NativeObjectHolder
     {
     }
 
@@ -253,15 +253,15 @@ namespace kudu
     {
     }
 
-    internal sealed class e9o : NativeObjectHolder
+    internal sealed class FeedbackNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class ejb : NativeObjectHolder
+    internal sealed class AccountFailedToastNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class eke : NativeObjectHolder
+    internal sealed class ArchiveItemNativeHolder : NativeObjectHolder
     {
     }
 
@@ -277,7 +277,7 @@ namespace kudu
     {
     }
 
-    internal sealed class et : NativeObjectHolder
+    internal sealed class ArchiveContactNativeHolder : NativeObjectHolder
     {
     }
 
@@ -289,7 +289,7 @@ namespace kudu
     {
     }
 
-    internal sealed class f9 : NativeObjectHolder
+    internal sealed class FriendDataNativeHolder : NativeObjectHolder
     {
     }
 
@@ -389,7 +389,7 @@ namespace kudu
     {
     }
 
-    internal sealed class zt : NativeObjectHolder
+    internal sealed class SpeedDialBLFItemNativeHolder : NativeObjectHolder
     {
     }
 }

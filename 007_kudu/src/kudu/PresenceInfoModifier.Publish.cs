@@ -7,7 +7,7 @@ namespace kudu
         /// </summary>
         internal unsafe PresenceInfoModifier(void* presenceService)
         {
-            this.nativeModifier = NativeObjectHolder.Hold<ak7>(Module1.CreatePresenceModifier(presenceService));
+            this.nativeModifier = NativeObjectHolder.Hold<PresenceInfoModifierNativeHolder>(Module1.CreatePresenceModifier(presenceService));
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace kudu
 {
     public partial class PresenceInfoModifier : PropertyImplementation
     {
-        private readonly ak7 nativeModifier;
+        private readonly PresenceInfoModifierNativeHolder nativeModifier;
 
         #region PropertyImplementation
         [HandleProcessCorruptedStateExceptions]

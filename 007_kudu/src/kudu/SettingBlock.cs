@@ -21,7 +21,7 @@ namespace kudu
     /// </summary>
     private unsafe cbj* changedCallbackThunk;
     private readonly FinalizeHelper finalizeHelper;
-    private readonly cqu settingBlockImpl;
+    private readonly SettingBlockNativeHolder settingBlockImpl;
     private ObservableCollection<string> stringListSetting;
     private ObservableCollection<bool> boolListSetting;
     private ObservableCollection<float> floatListSetting;

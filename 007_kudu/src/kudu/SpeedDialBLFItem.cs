@@ -33,7 +33,7 @@ namespace kudu
         /// <remarks />
         private readonly FinalizeHelper finalizeHelper;
         /// <remarks />
-        private readonly zt native;
+        private readonly SpeedDialBLFItemNativeHolder native;
 
         /// <remarks />
         private void OnDispose()

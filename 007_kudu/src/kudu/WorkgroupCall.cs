@@ -25,14 +25,14 @@ namespace kudu
             Outgoing = 2,
             Incoming = 1
         }
-        private readonly a0s nativeCall;
+        private readonly WorkgroupCallNativeHolder nativeCall;
         /// <summary>
         /// The call the native call stands for, on the member with the address given; the call
         /// owns the native call from now on.
         /// </summary>
         internal unsafe WorkgroupCall(void* native, CallableAddress endpointAddress)
         {
-            this.nativeCall = NativeObjectHolder.Hold<a0s>(native);
+            this.nativeCall = NativeObjectHolder.Hold<WorkgroupCallNativeHolder>(native);
             this.endpointAddress = endpointAddress;
         }
         public unsafe CallStatusEnum CallStatus

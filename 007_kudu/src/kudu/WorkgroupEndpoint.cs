@@ -17,14 +17,14 @@ namespace kudu
         /// <summary>
         /// The endpoint owns its native object and disposes it only on the explicit path.
         /// </summary>
-        private readonly brk nativeEndpoint;
+        private readonly WorkgroupEndpointNativeHolder nativeEndpoint;
         /// <summary>
         /// The member the native endpoint stands for, which the endpoint owns from now on: its
         /// address, its subscription state and its calls.
         /// </summary>
         internal unsafe WorkgroupEndpoint(void* native)
         {
-            this.nativeEndpoint = NativeObjectHolder.Hold<brk>(native);
+            this.nativeEndpoint = NativeObjectHolder.Hold<WorkgroupEndpointNativeHolder>(native);
             this.calls = new ObservableCollection<WorkgroupCall>();
             this.readOnlyCalls = new ReadOnlyObservableCollection<WorkgroupCall>(this.calls);
             string address;
