@@ -59,7 +59,7 @@ namespace kudu.viewModel {
          */
         private ObservableCollection<ParticipantModel> mParticipants;
 
-        private readonly cxa mNativePtr;
+        private readonly JoinConversationModelNativeHolder mNativePtr;
 
         private kudu.JoinConversation mSpaceJoinConversation;
 

@@ -81,7 +81,7 @@ namespace kudu
     {
     }
 
-    internal sealed class a7h : NativeObjectHolder
+    internal sealed class FriendsAddedNotificationMessageNativeHolder : NativeObjectHolder
     {
     }
 
@@ -89,7 +89,7 @@ namespace kudu
     {
     }
 
-    internal sealed class aaa : NativeObjectHolder
+    internal sealed class ConnectAccountNativeHolder : NativeObjectHolder
     {
     }
 
@@ -109,11 +109,11 @@ namespace kudu
     {
     }
 
-    internal sealed class an8 : NativeObjectHolder
+    internal sealed class ConnectFindFriendsNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class aps : NativeObjectHolder
+    internal sealed class NotificationMessageNativeHolder : NativeObjectHolder
     {
     }
 
@@ -121,7 +121,7 @@ namespace kudu
     {
     }
 
-    internal sealed class aw8 : NativeObjectHolder
+    internal sealed class ConnectServiceSetupNativeHolder : NativeObjectHolder
     {
     }
 
@@ -173,7 +173,7 @@ namespace kudu
     {
     }
 
-    internal sealed class cn5 : NativeObjectHolder
+    internal sealed class ConnectSignInNativeHolder : NativeObjectHolder
     {
     }
 
@@ -189,23 +189,23 @@ namespace kudu
     {
     }
 
-    internal sealed class cs7 : NativeObjectHolder
+    internal sealed class NotificationModelNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class csq : NativeObjectHolder
+    internal sealed class ConnectInviteServiceNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class cxa : NativeObjectHolder
+    internal sealed class JoinConversationModelNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class d09 : NativeObjectHolder
+    internal sealed class CheckForFriendsNotificationMessageNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class d6f : NativeObjectHolder
+    internal sealed class ConnectFriendNativeHolder : NativeObjectHolder
     {
     }
 
@@ -233,7 +233,7 @@ namespace kudu
     {
     }
 
-    internal sealed class dok : NativeObjectHolder
+    internal sealed class ConnectPasswordRecoveryNativeHolder : NativeObjectHolder
     {
     }
 
@@ -269,7 +269,7 @@ namespace kudu
     {
     }
 
-    internal sealed class em3 : NativeObjectHolder
+    internal sealed class ConnectServiceInviteeNativeHolder : NativeObjectHolder
     {
     }
 
@@ -281,11 +281,11 @@ namespace kudu
     {
     }
 
-    internal sealed class exm : NativeObjectHolder
+    internal sealed class VccsSchedulingParticipantNativeHolder : NativeObjectHolder
     {
     }
 
-    internal sealed class exp : NativeObjectHolder
+    internal sealed class VccsSchedulingParticipantSelectionNativeHolder : NativeObjectHolder
     {
     }
 
@@ -293,7 +293,7 @@ namespace kudu
     {
     }
 
-    internal sealed class faj : NativeObjectHolder
+    internal sealed class VccsSchedulingNativeHolder : NativeObjectHolder
     {
     }
 
@@ -301,7 +301,7 @@ namespace kudu
     {
     }
 
-    internal sealed class mj : NativeObjectHolder
+    internal sealed class ConnectSignUpNativeHolder : NativeObjectHolder
     {
     }
 

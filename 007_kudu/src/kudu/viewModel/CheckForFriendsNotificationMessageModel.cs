@@ -6,7 +6,7 @@ namespace kudu.viewModel
     public class CheckForFriendsNotificationMessageModel : NotificationMessageModel
     {
         /// <remarks />
-        private readonly d09 native;
+        private readonly CheckForFriendsNotificationMessageNativeHolder native;
 
         /// <remarks />
         public void ReleaseCheckForFriendsMessage()

@@ -6,7 +6,7 @@ namespace kudu.viewModel
     public class ConnectAccountModel : AbstractModel, IConnectAccountModel
     {
         /// <remarks />
-        private readonly aaa native;
+        private readonly ConnectAccountNativeHolder native;
 
         /// <remarks />
         private void OnDispose()

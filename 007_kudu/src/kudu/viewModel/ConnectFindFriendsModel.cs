@@ -28,7 +28,7 @@ namespace kudu.viewModel
         /// <remarks />
         private ObservableCollection<kudu.viewModel.ConnectFriendModel> invitableFriends;
         /// <remarks />
-        private readonly an8 native;
+        private readonly ConnectFindFriendsNativeHolder native;
 
         /// <remarks />
         private void OnDispose()

@@ -6,7 +6,7 @@ namespace kudu.viewModel
     public class ConnectFriendModel : AbstractModel, IConnectFriendModel
     {
         /// <remarks />
-        private readonly d6f native;
+        private readonly ConnectFriendNativeHolder native;
 
         /// <remarks />
         private void OnDispose()

@@ -22,7 +22,7 @@ namespace kudu.viewModel
         /// <remarks />
         private ObservableCollection<kudu.viewModel.ConnectServiceInviteeModel> invitees;
         /// <remarks />
-        private readonly csq native;
+        private readonly ConnectInviteServiceNativeHolder native;
 
         /// <remarks />
         private void OnDispose()

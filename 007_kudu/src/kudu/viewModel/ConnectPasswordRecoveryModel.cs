@@ -41,7 +41,7 @@ namespace kudu.viewModel
         };
 
         /// <remarks />
-        private readonly dok native;
+        private readonly ConnectPasswordRecoveryNativeHolder native;
 
         /// <remarks />
         private void OnDispose()

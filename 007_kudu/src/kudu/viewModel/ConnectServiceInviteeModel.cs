@@ -6,7 +6,7 @@ namespace kudu.viewModel
     public class ConnectServiceInviteeModel : AbstractModel, IConnectServiceInviteeModel
     {
         /// <remarks />
-        private readonly em3 native;
+        private readonly ConnectServiceInviteeNativeHolder native;
 
         /// <remarks />
         private void OnDispose()

@@ -6,7 +6,7 @@ namespace kudu.viewModel
     public class ConnectServiceSetupModel : AbstractModel, IConnectServiceSetupModel
     {
         /// <remarks />
-        private readonly aw8 native;
+        private readonly ConnectServiceSetupNativeHolder native;
 
         /// <remarks />
         private void OnDispose()

@@ -27,7 +27,7 @@ namespace kudu.viewModel
         };
 
         /// <remarks />
-        private readonly cn5 native;
+        private readonly ConnectSignInNativeHolder native;
 
         /// <remarks />
         private void OnDispose()

@@ -55,7 +55,7 @@ namespace kudu.viewModel
         };
 
         /// <remarks />
-        private readonly mj native;
+        private readonly ConnectSignUpNativeHolder native;
 
         /// <remarks />
         private void OnDispose()

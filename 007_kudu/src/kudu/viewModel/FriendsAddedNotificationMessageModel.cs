@@ -6,7 +6,7 @@ namespace kudu.viewModel
     public class FriendsAddedNotificationMessageModel : NotificationMessageModel
     {
         /// <remarks />
-        private readonly a7h native;
+        private readonly FriendsAddedNotificationMessageNativeHolder native;
 
         /// <remarks />
         public void ReleaseFriendsAddedMessage()

@@ -6,7 +6,7 @@ namespace kudu.viewModel
     public class NotificationMessageModel : AbstractModel, INotificationMessageModel
     {
         /// <remarks />
-        private readonly aps native;
+        private readonly NotificationMessageNativeHolder native;
 
         /// <remarks />
         public void ReleaseMessage()

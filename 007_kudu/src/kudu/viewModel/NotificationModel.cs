@@ -19,7 +19,7 @@ namespace kudu.viewModel
         /// <remarks />
         private readonly FinalizeHelper finalizeHelper;
         /// <remarks />
-        private readonly cs7 native;
+        private readonly NotificationModelNativeHolder native;
 
         /// <remarks />
         unsafe private void ReleaseCallbacks()

@@ -7,7 +7,7 @@ namespace kudu.viewModel {
     using exo = Client.contacts.exo;
 
     public class VccsSchedulingParticipantModel : AbstractModel, exl {
-        private readonly exm mNativePtr;
+        private readonly VccsSchedulingParticipantNativeHolder mNativePtr;
 
         private void DisposeManaged() {
             DisposeUnmanaged();
@@ -51,7 +51,7 @@ namespace kudu.viewModel {
     /// dispose the models in mParticipants.
     /// </summary>
     public class VccsSchedulingParticipantSelectionModel : AbstractModel, exo {
-        private readonly exp mNativePtr;
+        private readonly VccsSchedulingParticipantSelectionNativeHolder mNativePtr;
 
         /**
          * 参会人列表

@@ -6,7 +6,7 @@ namespace kudu.viewModel {
     using fai = Client.contacts.fai;
 
     public class VccsSchedulingWindowModel : AbstractWindowModel, fai {
-        private readonly faj mNativePtr;
+        private readonly VccsSchedulingNativeHolder mNativePtr;
 
         /**
          * 参会者列表
