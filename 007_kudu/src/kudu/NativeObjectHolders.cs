@@ -165,7 +165,7 @@ namespace kudu
     {
     }
 
-    internal sealed class CfgNativePtr : NativeObjectHolder
+    internal sealed class CynorenXImportNativeHolder : NativeObjectHolder
     {
     }
 
@@ -357,7 +357,7 @@ namespace kudu
     {
     }
 
-    internal sealed class ProfileCntxPositionImpl : NativeObjectHolder
+    internal sealed class CallRecordingStoppedNativeHolder : NativeObjectHolder
     {
     }
 

@@ -5,7 +5,7 @@ namespace kudu.viewModel {
 #pragma warning disable SA1649
 
     public class CallRecordingStoppedWindowModel : AbstractWindowModel {
-        private readonly ProfileCntxPositionImpl mNativePtr;
+        private readonly CallRecordingStoppedNativeHolder mNativePtr;
 
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {

@@ -12,7 +12,7 @@ namespace kudu.viewModel
             Dispose(false);
         }
 
-        private readonly CfgNativePtr mNativePtr;
+        private readonly CynorenXImportNativeHolder mNativePtr;
 
         private void ReleaseManaged()
         {
