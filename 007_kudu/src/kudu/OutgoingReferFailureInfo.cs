@@ -6,12 +6,12 @@ namespace kudu
     public class OutgoingReferFailureInfo : IDisposable
     {
         /// <remarks />
-        private readonly co native;
+        private readonly ReferFailureNativeHolder native;
 
         /// <remarks />
         unsafe public int getResponseCode()
         {
-            int result = Module1.a(co.a(this.native));
+            int result = Module1.a(ReferFailureNativeHolder.NativeOf(this.native));
             return result;
         }
 

@@ -6,12 +6,12 @@ namespace kudu
     public class OutgoingReferSuccessInfo : IDisposable
     {
         /// <remarks />
-        private readonly l9 native;
+        private readonly ReferSuccessNativeHolder native;
 
         /// <remarks />
         unsafe public int getResponseCode()
         {
-            int result = Module1.a(l9.a(this.native));
+            int result = Module1.a(ReferSuccessNativeHolder.NativeOf(this.native));
             return result;
         }
 

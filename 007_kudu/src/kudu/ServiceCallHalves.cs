@@ -173,9 +173,9 @@ namespace kudu
     /// <summary>
     /// Holds the native result of a refer that succeeded.
     /// </summary>
-    internal sealed class l9 : NativeObjectHolder
+    internal sealed class ReferSuccessNativeHolder : NativeObjectHolder
     {
-        internal static unsafe e2y* a(l9 holder)
+        internal static unsafe e2y* NativeOf(ReferSuccessNativeHolder holder)
         {
             return (e2y*)holder.Native;
         }
@@ -184,9 +184,9 @@ namespace kudu
     /// <summary>
     /// Holds the native result of a refer that failed.
     /// </summary>
-    internal sealed class co : NativeObjectHolder
+    internal sealed class ReferFailureNativeHolder : NativeObjectHolder
     {
-        internal static unsafe beb* a(co holder)
+        internal static unsafe beb* NativeOf(ReferFailureNativeHolder holder)
         {
             return (beb*)holder.Native;
         }
