@@ -38,7 +38,7 @@ partial class DisposableTracker : System.IDisposable
         // Disposing runs the tracked objects' cleanup only on this path; the false path disposes
         // nothing.
         Dispose7(true);
-        System.GC.SuppressFinalize(((object)this));
+        System.GC.SuppressFinalize(this);
     }
 
     public unsafe sbyte* CreateNativeString(string* text)

@@ -42,7 +42,7 @@ class NativeBufferOwner : System.IDisposable
     public void Dispose()
     {
         Dispose43(true);
-        GC.SuppressFinalize(((object)this));
+        GC.SuppressFinalize(this);
     }
 }
 
@@ -89,6 +89,6 @@ class NativeContextWrapper : System.IDisposable
     public void Dispose()
     {
         Dispose(true);
-        GC.SuppressFinalize(((object)this));
+        GC.SuppressFinalize(this);
     }
 }

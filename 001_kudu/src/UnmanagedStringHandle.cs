@@ -46,6 +46,6 @@ unsafe public UnmanagedStringHandle (char** nativeText, string text) : base()
     public void Dispose()
     {
         Dispose57(true);
-        System.GC.SuppressFinalize(((object)this));
+        System.GC.SuppressFinalize(this);
     }
 }

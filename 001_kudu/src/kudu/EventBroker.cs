@@ -89,7 +89,7 @@ namespace kudu
         public void Dispose()
         {
             Dispose(true);
-            System.GC.SuppressFinalize(((object)this));
+            System.GC.SuppressFinalize(this);
         }
     }
 
@@ -153,7 +153,7 @@ namespace kudu
         public void Dispose()
         {
             Dispose(true);
-            System.GC.SuppressFinalize(((object)this));
+            System.GC.SuppressFinalize(this);
         }
     }
 

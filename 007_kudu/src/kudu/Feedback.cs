@@ -65,7 +65,7 @@ namespace kudu
             // The disposing path runs first, then finalization is suppressed, so the finalizer
             // does not repeat the cleanup.
             Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
 
         /// <remarks />

@@ -88,7 +88,7 @@ namespace kudu
             // After the managed release, SuppressFinalize stops the finalizer from running
             // Dispose(false) a second time.
             Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
 
         /// <remarks />

@@ -72,7 +72,7 @@ namespace kudu
             // Finalization is suppressed only after Dispose(true) returns, so if Dispose throws,
             // the finalizer still runs.
             Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
 
         /// <remarks />

@@ -48,7 +48,7 @@ namespace kudu
             // SuppressFinalize comes after Dispose(true) so a completed disposal is not repeated
             // by the finalizer.
             Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
 
         /// <remarks />

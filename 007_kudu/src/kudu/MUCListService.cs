@@ -243,7 +243,7 @@ namespace kudu
             // Once the explicit release has run, the finalizer is suppressed so the thunks are not
             // released twice.
             Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
 
         /// <remarks />

@@ -45,7 +45,7 @@ namespace kudu
             // SuppressFinalize has no finalizer of this class to cancel, but it still stops
             // finalizers of derived classes.
             Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
     }
 }

@@ -44,7 +44,7 @@ namespace kudu
         {
             // Dispose(true) releases the native wrapper, and SuppressFinalize follows.
             Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
     }
 }

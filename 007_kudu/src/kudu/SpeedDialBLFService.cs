@@ -96,7 +96,7 @@ namespace kudu
         public void Dispose()
         {
             Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
 
         /// <remarks />

@@ -98,7 +98,7 @@ namespace kudu.viewModel
         public void Dispose()
         {
             Dispose(true);
-            System.GC.SuppressFinalize((object)this);
+            System.GC.SuppressFinalize(this);
         }
 
         /// <remarks />
