@@ -33,8 +33,7 @@ namespace kudu
         {
             // Local copy guards against a concurrent unsubscribe between the null check and the
             // invocation.
-            IsConnectedEventDelegate handler = null;
-            handler = IsConnectedEvent;
+            IsConnectedEventDelegate handler = IsConnectedEvent;
             if (handler != null)
             {
                 handler(value0);
@@ -43,8 +42,7 @@ namespace kudu
 
         protected void raise_IsSignedUpEvent([MarshalAs(UnmanagedType.U1)] bool value0)
         {
-            IsSignedUpEventDelegate handler = null;
-            handler = IsSignedUpEvent;
+            IsSignedUpEventDelegate handler = IsSignedUpEvent;
             if (handler != null)
             {
                 handler(value0);
@@ -57,8 +55,7 @@ namespace kudu
         /// </summary>
         protected void raise_WebTokenChangedEvent(string value0)
         {
-            WebTokenChangedEventDelegate handler = null;
-            handler = WebTokenChangedEvent;
+            WebTokenChangedEventDelegate handler = WebTokenChangedEvent;
             if (handler != null)
             {
                 handler(value0);

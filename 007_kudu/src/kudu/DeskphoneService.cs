@@ -22,8 +22,7 @@ namespace kudu
         {
             // The handler is copied to a local before the null check so a concurrent unsubscribe
             // between the check and the call cannot leave a null delegate to invoke.
-            ReferSucceededDelegate handler = null;
-            handler = this.referSucceededHandler;
+            ReferSucceededDelegate handler = this.referSucceededHandler;
             if (handler != null)
             {
                 handler(account, info);
@@ -49,8 +48,7 @@ namespace kudu
         [SpecialName]
         protected void raise_ReferFailed(Account account, OutgoingReferFailureInfo info)
         {
-            ReferFailedDelegate handler = null;
-            handler = this.referFailedHandler;
+            ReferFailedDelegate handler = this.referFailedHandler;
             if (handler != null)
             {
                 handler(account, info);

@@ -85,8 +85,7 @@ namespace kudu
         {
             // The local copy guards against a subscriber removing itself between the null check
             // and the call.
-            UploadingStandardLogDelegate handler = null;
-            handler = this.uploadingStandardLogHandler;
+            UploadingStandardLogDelegate handler = this.uploadingStandardLogHandler;
             if (handler != null)
             {
                 handler();
@@ -113,8 +112,7 @@ namespace kudu
         {
             // Same copy-then-check pattern as the other raise methods; message is passed through
             // as received.
-            StandardLogUploadCompleteDelegate handler = null;
-            handler = this.standardLogUploadCompleteHandler;
+            StandardLogUploadCompleteDelegate handler = this.standardLogUploadCompleteHandler;
             if (handler != null)
             {
                 handler(success, message);
@@ -138,8 +136,7 @@ namespace kudu
         [SpecialName]
         protected void raise_UploadingLogFile()
         {
-            UploadingLogFileDelegate handler = null;
-            handler = this.uploadingLogFileHandler;
+            UploadingLogFileDelegate handler = this.uploadingLogFileHandler;
             if (handler != null)
             {
                 handler();
@@ -165,8 +162,7 @@ namespace kudu
         {
             // result is forwarded unchanged alongside success; this class gives it no meaning of
             // its own.
-            LogFileUploadCompleteDelegate handler = null;
-            handler = this.logFileUploadCompleteHandler;
+            LogFileUploadCompleteDelegate handler = this.logFileUploadCompleteHandler;
             if (handler != null)
             {
                 handler(success, result);
@@ -190,8 +186,7 @@ namespace kudu
         [SpecialName]
         protected void raise_LoggingStartedUpdate([MarshalAs(UnmanagedType.U1)] bool started)
         {
-            LoggingStartedUpdateDelegate handler = null;
-            handler = this.loggingStartedUpdateHandler;
+            LoggingStartedUpdateDelegate handler = this.loggingStartedUpdateHandler;
             if (handler != null)
             {
                 handler(started);
@@ -215,8 +210,7 @@ namespace kudu
         [SpecialName]
         protected void raise_ConnectionToNetworkChanged()
         {
-            ConnectionToNetworkChangedDelegate handler = null;
-            handler = this.connectionToNetworkChangedHandler;
+            ConnectionToNetworkChangedDelegate handler = this.connectionToNetworkChangedHandler;
             if (handler != null)
             {
                 handler();
@@ -240,8 +234,7 @@ namespace kudu
         [SpecialName]
         protected void raise_CanSendStandardLogUpdate([MarshalAs(UnmanagedType.U1)] bool canSend)
         {
-            CanSendStandardLogUpdateDelegate handler = null;
-            handler = this.canSendStandardLogUpdateHandler;
+            CanSendStandardLogUpdateDelegate handler = this.canSendStandardLogUpdateHandler;
             if (handler != null)
             {
                 handler(canSend);

@@ -23,8 +23,7 @@ namespace kudu
         {
             // The copy to a local keeps the invocation safe if the last handler unsubscribes
             // concurrently.
-            ReadyToDialDelegate handler = null;
-            handler = this.readyToDialHandler;
+            ReadyToDialDelegate handler = this.readyToDialHandler;
             if (handler != null)
             {
                 handler();

@@ -86,8 +86,7 @@ namespace kudu
         {
             // Snapshot of the event so a concurrent unsubscribe cannot leave a null delegate
             // between the check and the call.
-            QueryCompleteDelegate handler = null;
-            handler = QueryComplete;
+            QueryCompleteDelegate handler = QueryComplete;
             if (handler != null)
             {
                 handler(value0, value1);
@@ -96,8 +95,7 @@ namespace kudu
 
         protected void raise_SearchComplete(Client.contacts.Entity value0)
         {
-            SearchCompleteDelegate handler = null;
-            handler = SearchComplete;
+            SearchCompleteDelegate handler = SearchComplete;
             if (handler != null)
             {
                 handler(value0);
@@ -106,8 +104,7 @@ namespace kudu
 
         protected void raise_AddOrUpdateComplete(Client.contacts.Entity value0)
         {
-            AddOrUpdateCompleteDelegate handler = null;
-            handler = AddOrUpdateComplete;
+            AddOrUpdateCompleteDelegate handler = AddOrUpdateComplete;
             if (handler != null)
             {
                 handler(value0);

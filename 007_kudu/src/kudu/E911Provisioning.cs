@@ -44,8 +44,7 @@ namespace kudu
         {
             // Local copy of the event so an unsubscribe on another thread cannot cause a null
             // call.
-            ListReturnedDelegate handler = null;
-            handler = ListReturned;
+            ListReturnedDelegate handler = ListReturned;
             if (handler != null)
             {
                 handler(value0);
@@ -54,8 +53,7 @@ namespace kudu
 
         protected void raise_StatusReturned(StatusEnum value0)
         {
-            StatusReturnedDelegate handler = null;
-            handler = StatusReturned;
+            StatusReturnedDelegate handler = StatusReturned;
             if (handler != null)
             {
                 handler(value0);

@@ -327,8 +327,7 @@ namespace kudu
         {
             // The field is copied to a local first, so a handler removed on another thread between
             // the null check and the call cannot cause a null invocation.
-            UpdatesAvailableToDownloadDelegate handler = null;
-            handler = _UpdatesAvailableToDownload;
+            UpdatesAvailableToDownloadDelegate handler = _UpdatesAvailableToDownload;
             if (handler != null) { handler(value0); }
         }
 
@@ -343,8 +342,7 @@ namespace kudu
         [SpecialName]
         protected void raise_MandatoryUpdatesAvailableToDownload(string value0)
         {
-            MandatoryUpdatesAvailableToDownloadDelegate handler = null;
-            handler = _MandatoryUpdatesAvailableToDownload;
+            MandatoryUpdatesAvailableToDownloadDelegate handler = _MandatoryUpdatesAvailableToDownload;
             if (handler != null) { handler(value0); }
         }
 
@@ -359,8 +357,7 @@ namespace kudu
         [SpecialName]
         protected void raise_DownloadingUpdates()
         {
-            DownloadingUpdatesDelegate handler = null;
-            handler = _DownloadingUpdates;
+            DownloadingUpdatesDelegate handler = _DownloadingUpdates;
             if (handler != null) { handler(); }
         }
 
@@ -375,8 +372,7 @@ namespace kudu
         [SpecialName]
         protected void raise_MandatoryUpdatesDownloaded(string value0)
         {
-            MandatoryUpdatesDownloadedDelegate handler = null;
-            handler = _MandatoryUpdatesDownloaded;
+            MandatoryUpdatesDownloadedDelegate handler = _MandatoryUpdatesDownloaded;
             if (handler != null) { handler(value0); }
         }
 
@@ -391,8 +387,7 @@ namespace kudu
         [SpecialName]
         protected void raise_UpdatesDownloaded(string value0)
         {
-            UpdatesDownloadedDelegate handler = null;
-            handler = _UpdatesDownloaded;
+            UpdatesDownloadedDelegate handler = _UpdatesDownloaded;
             if (handler != null) { handler(value0); }
         }
 
@@ -407,8 +402,7 @@ namespace kudu
         [SpecialName]
         protected void raise_UpdatesDownloadFailed()
         {
-            UpdatesDownloadFailedDelegate handler = null;
-            handler = _UpdatesDownloadFailed;
+            UpdatesDownloadFailedDelegate handler = _UpdatesDownloadFailed;
             if (handler != null) { handler(); }
         }
 
@@ -423,8 +417,7 @@ namespace kudu
         [SpecialName]
         protected void raise_NoUpdates()
         {
-            NoUpdatesDelegate handler = null;
-            handler = _NoUpdates;
+            NoUpdatesDelegate handler = _NoUpdates;
             if (handler != null) { handler(); }
         }
 
@@ -837,8 +830,7 @@ namespace kudu
         [SpecialName]
         protected void raise_AvailabilityChanged()
         {
-            AvailabilityChangedDelegate handler = null;
-            handler = _AvailabilityChanged;
+            AvailabilityChangedDelegate handler = _AvailabilityChanged;
             if (handler != null) { handler(); }
         }
 
@@ -982,8 +974,7 @@ namespace kudu
         [SpecialName]
         protected void raise_IncomingFileTransfer(FileTransferRequest value0)
         {
-            FileTransferDelegate handler = null;
-            handler = _IncomingFileTransfer;
+            FileTransferDelegate handler = _IncomingFileTransfer;
             if (handler != null) { handler(value0); }
         }
 
@@ -998,8 +989,7 @@ namespace kudu
         [SpecialName]
         protected void raise_OutgoingFileTransfer(FileTransferRequest value0)
         {
-            FileTransferDelegate handler = null;
-            handler = _OutgoingFileTransfer;
+            FileTransferDelegate handler = _OutgoingFileTransfer;
             if (handler != null) { handler(value0); }
         }
 

@@ -82,8 +82,7 @@ namespace kudu
         {
             // Reads the field once into a local so a handler removed on another thread between the
             // null check and the call cannot cause a null dereference.
-            ProgressUpdatedDelegate progressUpdatedDelegate = null;
-            progressUpdatedDelegate = mProgressUpdated;
+            ProgressUpdatedDelegate progressUpdatedDelegate = mProgressUpdated;
             if (progressUpdatedDelegate != null)
             {
                 progressUpdatedDelegate.Invoke(value0);
@@ -107,8 +106,7 @@ namespace kudu
         [SpecialName]
         protected void raise_Finished()
         {
-            FileTransferItem.UpdateDelegate updateDelegate = null;
-            updateDelegate = mFinished;
+            FileTransferItem.UpdateDelegate updateDelegate = mFinished;
             if (updateDelegate != null)
             {
                 updateDelegate.Invoke();
@@ -132,8 +130,7 @@ namespace kudu
         [SpecialName]
         protected void raise_Failed()
         {
-            FileTransferItem.UpdateDelegate updateDelegate = null;
-            updateDelegate = mFailed;
+            FileTransferItem.UpdateDelegate updateDelegate = mFailed;
             if (updateDelegate != null)
             {
                 updateDelegate.Invoke();
@@ -157,8 +154,7 @@ namespace kudu
         [SpecialName]
         protected void raise_Canceled()
         {
-            FileTransferItem.UpdateDelegate updateDelegate = null;
-            updateDelegate = mCanceled;
+            FileTransferItem.UpdateDelegate updateDelegate = mCanceled;
             if (updateDelegate != null)
             {
                 updateDelegate.Invoke();

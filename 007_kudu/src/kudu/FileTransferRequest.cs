@@ -76,8 +76,7 @@ namespace kudu
         [SpecialName]
         protected void raise_TotalProgressUpdated(uint value0)
         {
-            FileTransferRequest.TotalProgressUpdatedDelegate totalProgressUpdatedDelegate = null;
-            totalProgressUpdatedDelegate = mTotalProgressUpdated;
+            FileTransferRequest.TotalProgressUpdatedDelegate totalProgressUpdatedDelegate = mTotalProgressUpdated;
             if (totalProgressUpdatedDelegate != null)
             {
                 totalProgressUpdatedDelegate.Invoke(value0);
@@ -101,8 +100,7 @@ namespace kudu
         [SpecialName]
         protected void raise_StateChanged(StateEnum value0)
         {
-            FileTransferRequest.StateChangedDelegate stateChangedDelegate = null;
-            stateChangedDelegate = mStateChanged;
+            FileTransferRequest.StateChangedDelegate stateChangedDelegate = mStateChanged;
             if (stateChangedDelegate != null)
             {
                 stateChangedDelegate.Invoke(value0);

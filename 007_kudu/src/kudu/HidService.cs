@@ -154,8 +154,7 @@ namespace kudu
         {
             // Reads the field once into a local, so a handler removed on another thread between
             // the check and the call cannot cause a null dereference.
-            HidOnHookEventDelegate hidOnHookEventDelegate = null;
-            hidOnHookEventDelegate = eventHandler_HidOnHookEvent;
+            HidOnHookEventDelegate hidOnHookEventDelegate = eventHandler_HidOnHookEvent;
             if (hidOnHookEventDelegate != null)
             {
                 hidOnHookEventDelegate.Invoke();
@@ -179,8 +178,7 @@ namespace kudu
         [SpecialName]
         protected void raise_HidOffHookEvent()
         {
-            HidOffHookEventDelegate hidOffHookEventDelegate = null;
-            hidOffHookEventDelegate = eventHandler_HidOffHookEvent;
+            HidOffHookEventDelegate hidOffHookEventDelegate = eventHandler_HidOffHookEvent;
             if (hidOffHookEventDelegate != null)
             {
                 hidOffHookEventDelegate.Invoke();
@@ -204,8 +202,7 @@ namespace kudu
         [SpecialName]
         protected void raise_HidDisconnectCallEvent()
         {
-            HidDisconnectCallEventDelegate hidDisconnectCallEventDelegate = null;
-            hidDisconnectCallEventDelegate = eventHandler_HidDisconnectCallEvent;
+            HidDisconnectCallEventDelegate hidDisconnectCallEventDelegate = eventHandler_HidDisconnectCallEvent;
             if (hidDisconnectCallEventDelegate != null)
             {
                 hidDisconnectCallEventDelegate.Invoke();
@@ -229,8 +226,7 @@ namespace kudu
         [SpecialName]
         protected void raise_HidDialEvent()
         {
-            HidDialEventDelegate hidDialEventDelegate = null;
-            hidDialEventDelegate = eventHandler_HidDialEvent;
+            HidDialEventDelegate hidDialEventDelegate = eventHandler_HidDialEvent;
             if (hidDialEventDelegate != null)
             {
                 hidDialEventDelegate.Invoke();
@@ -254,8 +250,7 @@ namespace kudu
         [SpecialName]
         protected void raise_HidKeyEnteredEvent([MarshalAs(UnmanagedType.U2)] char value0)
         {
-            HidKeyEnteredEventDelegate hidKeyEnteredEventDelegate = null;
-            hidKeyEnteredEventDelegate = eventHandler_HidKeyEnteredEvent;
+            HidKeyEnteredEventDelegate hidKeyEnteredEventDelegate = eventHandler_HidKeyEnteredEvent;
             if (hidKeyEnteredEventDelegate != null)
             {
                 hidKeyEnteredEventDelegate.Invoke(value0);
@@ -279,8 +274,7 @@ namespace kudu
         [SpecialName]
         protected void raise_HidControlSelectedEvent(uint value0, uint value1)
         {
-            HidControlSelectedDelegate hidControlSelectedDelegate = null;
-            hidControlSelectedDelegate = eventHandler_HidControlSelectedEvent;
+            HidControlSelectedDelegate hidControlSelectedDelegate = eventHandler_HidControlSelectedEvent;
             if (hidControlSelectedDelegate != null)
             {
                 hidControlSelectedDelegate.Invoke(value0, value1);
@@ -304,8 +298,7 @@ namespace kudu
         [SpecialName]
         protected void raise_HidRedialEvent()
         {
-            HidRedialDelegate hidRedialEventDelegate = null;
-            hidRedialEventDelegate = eventHandler_HidRedialEvent;
+            HidRedialDelegate hidRedialEventDelegate = eventHandler_HidRedialEvent;
             if (hidRedialEventDelegate != null)
             {
                 hidRedialEventDelegate.Invoke();
@@ -329,8 +322,7 @@ namespace kudu
         [SpecialName]
         protected void raise_HidBackspaceEvent()
         {
-            HidBackspaceDelegate hidBackspaceEventDelegate = null;
-            hidBackspaceEventDelegate = eventHandler_HidBackspaceEvent;
+            HidBackspaceDelegate hidBackspaceEventDelegate = eventHandler_HidBackspaceEvent;
             if (hidBackspaceEventDelegate != null)
             {
                 hidBackspaceEventDelegate.Invoke();

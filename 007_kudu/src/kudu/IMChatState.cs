@@ -54,8 +54,7 @@ namespace kudu
         [SpecialName]
         protected void raise_RemoteChatStateUpdate(ChatStateEnum value0)
         {
-            RemoteChatStateUpdateDelegate remoteChatStateUpdateDelegate = null;
-            remoteChatStateUpdateDelegate = eventHandler_RemoteChatStateUpdate;
+            RemoteChatStateUpdateDelegate remoteChatStateUpdateDelegate = eventHandler_RemoteChatStateUpdate;
             if (remoteChatStateUpdateDelegate != null)
             {
                 remoteChatStateUpdateDelegate.Invoke(value0);

@@ -44,8 +44,7 @@ namespace kudu
         {
             // Copying the event to a local first means a handler removed on another thread between
             // the null check and the call cannot cause a null invocation.
-            IMAddedDelegate handler = null;
-            handler = IMAdded;
+            IMAddedDelegate handler = IMAdded;
             if (handler != null)
             {
                 handler(value0);
@@ -54,8 +53,7 @@ namespace kudu
 
         protected void raise_IMRemoved(IMSession value0)
         {
-            IMRemovedDelegate handler = null;
-            handler = IMRemoved;
+            IMRemovedDelegate handler = IMRemoved;
             if (handler != null)
             {
                 handler(value0);
@@ -64,8 +62,7 @@ namespace kudu
 
         protected void raise_ExistingIM(IMSession value0)
         {
-            ExistingIMDelegate handler = null;
-            handler = ExistingIM;
+            ExistingIMDelegate handler = ExistingIM;
             if (handler != null)
             {
                 handler(value0);
@@ -74,8 +71,7 @@ namespace kudu
 
         protected void raise_NewChatInvitation(ChatInvitation value0)
         {
-            NewChatInvitationDelegate handler = null;
-            handler = NewChatInvitation;
+            NewChatInvitationDelegate handler = NewChatInvitation;
             if (handler != null)
             {
                 handler(value0);

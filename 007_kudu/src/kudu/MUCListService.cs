@@ -116,8 +116,7 @@ namespace kudu
         {
             // The delegate is copied to a local first, so a handler removed on another thread
             // between the check and the call cannot cause a null invocation.
-            MUCListService.QueryCancelledDelegate handler = null;
-            handler = this.queryCancelled;
+            MUCListService.QueryCancelledDelegate handler = this.queryCancelled;
             if (handler != null)
             {
                 handler.Invoke();
@@ -147,8 +146,7 @@ namespace kudu
         {
             // The local copy guards against the last subscriber leaving between the null check and
             // the invocation.
-            MUCListService.QueryCompleteDelegate handler = null;
-            handler = this.queryComplete;
+            MUCListService.QueryCompleteDelegate handler = this.queryComplete;
             if (handler != null)
             {
                 handler.Invoke(value0);
@@ -178,8 +176,7 @@ namespace kudu
         {
             // The list goes to subscribers as the same reference, so handlers share one list
             // instance.
-            MUCListService.ItemsReturnedDelegate handler = null;
-            handler = this.itemsReturned;
+            MUCListService.ItemsReturnedDelegate handler = this.itemsReturned;
             if (handler != null)
             {
                 handler.Invoke(value0);

@@ -62,8 +62,7 @@ namespace kudu
         {
             // Reads the field once into a local, so unsubscribing on another thread cannot null it
             // between the check and the call.
-            NewNotificationDelegate newNotificationDelegate = null;
-            newNotificationDelegate = eventHandler_NewNotification;
+            NewNotificationDelegate newNotificationDelegate = eventHandler_NewNotification;
             if (newNotificationDelegate != null)
             {
                 newNotificationDelegate.Invoke(value0);

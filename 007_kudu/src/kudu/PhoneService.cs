@@ -34,8 +34,7 @@ namespace kudu
         /// </summary>
         protected void raise_MediaDevicesChanged()
         {
-            MediaDevicesChangedDelegate handler = null;
-            handler = this.MediaDevicesChanged;
+            MediaDevicesChangedDelegate handler = this.MediaDevicesChanged;
             if (handler != null)
             {
                 handler();
@@ -44,8 +43,7 @@ namespace kudu
         public event ContactMigrationCompleteDelegate ContactMigrationComplete;
         protected void raise_ContactMigrationComplete()
         {
-            ContactMigrationCompleteDelegate handler = null;
-            handler = this.ContactMigrationComplete;
+            ContactMigrationCompleteDelegate handler = this.ContactMigrationComplete;
             if (handler != null)
             {
                 handler();

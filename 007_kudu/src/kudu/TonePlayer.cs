@@ -34,8 +34,7 @@ namespace kudu
         public event AlertToneCompletedDelegate OnAlertToneCompleted;
         protected void raise_OnAlertToneCompleted(int value0)
         {
-            AlertToneCompletedDelegate handler = null;
-            handler = OnAlertToneCompleted;
+            AlertToneCompletedDelegate handler = OnAlertToneCompleted;
             if (handler != null)
             {
                 handler(value0);

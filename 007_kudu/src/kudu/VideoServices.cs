@@ -166,8 +166,7 @@ namespace kudu {
 		protected void raise_WaitingForRemoteVideoEvent() {
 			// Copying the field into a local before the null test means a concurrent remove
 			// between the test and the call cannot leave a null handler to invoke.
-			WaitingForRemoteVideoEventDelegate handler = null;
-			handler = mWaitingForRemoteVideoEvent;
+			WaitingForRemoteVideoEventDelegate handler = mWaitingForRemoteVideoEvent;
 		
 			// With no subscribers the field is null, and raising the event is then a no-op.
 			if(handler!= null){
@@ -187,8 +186,7 @@ namespace kudu {
 
 		[SpecialName]
 		protected void raise_RemoteVideoStoppedEvent() {
-			RemoteVideoStoppedEventDelegate handler = null;
-			handler = mRemoteVideoStoppedEvent;
+			RemoteVideoStoppedEventDelegate handler = mRemoteVideoStoppedEvent;
 		
 			if(handler!= null){
 				handler();
@@ -207,8 +205,7 @@ namespace kudu {
 
 		[SpecialName]
 		protected void raise_RemoteVideoReceivedEvent() {
-			RemoteVideoReceivedEventDelegate handler = null;
-			handler = mRemoteVideoReceivedEvent;
+			RemoteVideoReceivedEventDelegate handler = mRemoteVideoReceivedEvent;
 		
 			if(handler!= null){
 				handler();
@@ -227,8 +224,7 @@ namespace kudu {
 
 		[SpecialName]
 		protected void raise_WaitingForInitialVideoNegociationResultEvent() {
-			WaitingForInitialVideoNegociationResultEventDelegate handler = null;
-			handler = mWaitingForInitialVideoNegociationResultEvent;
+			WaitingForInitialVideoNegociationResultEventDelegate handler = mWaitingForInitialVideoNegociationResultEvent;
 		
 			if(handler!= null){
 				handler();
@@ -247,8 +243,7 @@ namespace kudu {
 
 		[SpecialName]
 		protected void raise_InitialVideoNegociationSucceededEvent() {
-			InitialVideoNegociationSucceededEventDelegate handler = null;
-			handler = mInitialVideoNegociationSucceededEvent;
+			InitialVideoNegociationSucceededEventDelegate handler = mInitialVideoNegociationSucceededEvent;
 		
 			if(handler!= null){
 				handler();
@@ -267,8 +262,7 @@ namespace kudu {
 
 		[SpecialName]
 		protected void raise_VideoRequestAcceptedByRemoteEvent() {
-			VideoRequestAcceptedByRemoteEventDelegate handler = null;
-			handler = mVideoRequestAcceptedByRemoteEvent;
+			VideoRequestAcceptedByRemoteEventDelegate handler = mVideoRequestAcceptedByRemoteEvent;
 		
 			if(handler!= null){
 				handler();
@@ -287,8 +281,7 @@ namespace kudu {
 
 		[SpecialName]
 		protected void raise_VideoRequestFailedEvent() {
-			VideoRequestFailedDelegate handler = null;
-			handler = mVideoRequestFailedEvent;
+			VideoRequestFailedDelegate handler = mVideoRequestFailedEvent;
 		
 			if(handler!= null){
 				handler();
@@ -307,8 +300,7 @@ namespace kudu {
 
 		[SpecialName]
 		protected void raise_VideoDroppedByRemoteEvent() {
-			kudu.VideoDroppedByRemoteDelegate handler = null;
-			handler = mVideoDroppedByRemoteEvent;
+			kudu.VideoDroppedByRemoteDelegate handler = mVideoDroppedByRemoteEvent;
 		
 			if(handler!= null){
 				handler();
@@ -327,8 +319,7 @@ namespace kudu {
 
 		[SpecialName]
 		protected void raise_VideoRequestedByRemoteEvent() {
-			VideoRequestedByRemoteEventDelegate handler = null;
-			handler = mVideoRequestedByRemoteEvent;
+			VideoRequestedByRemoteEventDelegate handler = mVideoRequestedByRemoteEvent;
 		
 			if(handler!= null){
 				handler();
@@ -347,8 +338,7 @@ namespace kudu {
 
 		[SpecialName]
 		protected void raise_IncomingVideoCallAcceptedEvent() {
-			IncomingVideoCallAcceptedEventDelegate handler = null;
-			handler = mIncomingVideoCallAcceptedEvent;
+			IncomingVideoCallAcceptedEventDelegate handler = mIncomingVideoCallAcceptedEvent;
 		
 			if(handler!= null){
 				handler();
@@ -367,8 +357,7 @@ namespace kudu {
 
 		[SpecialName]
 		protected void raise_RemoteDisplayNameUpdateEvent() {
-			kudu.RemoteDisplayNameUpdateDelegate handler = null;
-			handler = mRemoteDisplayNameUpdateEvent;
+			kudu.RemoteDisplayNameUpdateDelegate handler = mRemoteDisplayNameUpdateEvent;
 		
 			if(handler!= null){
 				handler();
@@ -387,8 +376,7 @@ namespace kudu {
 
 		[SpecialName]
 		protected void raise_CurrentVideoUpdatedEvent() {
-			CurrentVideoUpdatedEventDelegate handler = null;
-			handler = mCurrentVideoUpdatedEvent;
+			CurrentVideoUpdatedEventDelegate handler = mCurrentVideoUpdatedEvent;
 		
 			if(handler!= null){
 				handler();
@@ -561,8 +549,7 @@ internal delegate void CurrentVideoUpdatedDelegate();
 
 		[SpecialName]
 		protected void raise_SendingMyVideoEvent() {
-			SendingMyVideoEventDelegate handler = null;
-			handler = mSendingMyVideoEvent;
+			SendingMyVideoEventDelegate handler = mSendingMyVideoEvent;
 		
 			if(handler!= null){
 				handler();
@@ -581,8 +568,7 @@ internal delegate void CurrentVideoUpdatedDelegate();
 
 		[SpecialName]
 		protected void raise_StateChangedEvent() {
-			StateChangedEventDelegate handler = null;
-			handler = mStateChangedEvent;
+			StateChangedEventDelegate handler = mStateChangedEvent;
 		
 			if(handler!= null){
 				handler();

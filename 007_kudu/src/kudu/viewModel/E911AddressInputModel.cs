@@ -37,8 +37,7 @@ namespace kudu.viewModel
         protected void raise_DisplayChildWindow(E911ChildWindowTypesEnum value0, List<E911AddressItem> value1)
         {
             // Snapshot of the event for a race-free null check.
-            DisplayChildWindowDelegate handler = null;
-            handler = DisplayChildWindow;
+            DisplayChildWindowDelegate handler = DisplayChildWindow;
             if (handler != null)
             {
                 handler(value0, value1);

@@ -40,8 +40,7 @@ namespace kudu.viewModel
 
         protected void raise_DisplayChildWindow(E911ChildWindowTypesEnum value0)
         {
-            DisplayChildWindowDelegate handler = null;
-            handler = DisplayChildWindow;
+            DisplayChildWindowDelegate handler = DisplayChildWindow;
             if (handler != null)
             {
                 handler(value0);

@@ -96,8 +96,7 @@ namespace kudu.viewModel
 		[SpecialName()]
 		protected void raise_MainWindowModelShowCallHistory(string value0, [MarshalAs(UnmanagedType.U1)] bool value1)
 		{
-			MainWindowModelShowCallHistoryDelegate temp0 = null;
-			temp0 = this.mShowCallHistoryHandlers;
+			MainWindowModelShowCallHistoryDelegate temp0 = this.mShowCallHistoryHandlers;
 			if ((temp0 != null))
 			{
 				temp0(value0, value1);
@@ -123,8 +122,7 @@ namespace kudu.viewModel
 		[SpecialName()]
 		protected void raise_MainWindowModelForceLogoutRequested()
 		{
-			MainWindowModelForceLogoutRequestedDelegate temp0 = null;
-			temp0 = this.mForceLogoutRequestedHandlers;
+			MainWindowModelForceLogoutRequestedDelegate temp0 = this.mForceLogoutRequestedHandlers;
 			if ((temp0 != null))
 			{
 				temp0();
@@ -150,8 +148,7 @@ namespace kudu.viewModel
 		[SpecialName()]
 		protected void raise_MainWindowModelSignOut()
 		{
-			MainWindowModelSignOutDelegate temp0 = null;
-			temp0 = this.mSignOutHandlers;
+			MainWindowModelSignOutDelegate temp0 = this.mSignOutHandlers;
 			if ((temp0 != null))
 			{
 				temp0();
@@ -177,8 +174,7 @@ namespace kudu.viewModel
 		[SpecialName()]
 		protected void raise_MainWindowModelExit()
 		{
-			MainWindowModelExitDelegate temp0 = null;
-			temp0 = this.mExitHandlers;
+			MainWindowModelExitDelegate temp0 = this.mExitHandlers;
 			if ((temp0 != null))
 			{
 				temp0();
