@@ -29,10 +29,9 @@ namespace kudu
 		[System.Runtime.CompilerServices.SpecialName]
 		protected void raise_AuthServURIReady(string value0)
 		{
-			AuthServURIReadyDelegate ___temp = null;
 			// The local copy means an unsubscribe on another thread after the null check cannot
 			// cause a null call.
-			___temp = authServURIReady;
+			AuthServURIReadyDelegate ___temp = authServURIReady;
 			if (___temp != null)
 			{
 				___temp.Invoke(value0);

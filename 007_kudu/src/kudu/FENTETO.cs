@@ -245,11 +245,10 @@ namespace kudu
         }
         private void onRemoveConversationTimerTick(object sender, EventArgs e)
         {
-            Conversation conversation = null;
             // The two queues are consumed in step: each tick takes one conversation and one timer,
             // so each conversation must be queued together with its timer, in the same order.
             // Dequeue on an empty queue throws InvalidOperationException.
-            conversation = (Conversation)mConversationToRemoveQueue.Dequeue();
+            Conversation conversation = (Conversation)mConversationToRemoveQueue.Dequeue();
             // Removal happens before the event is raised, so handlers of RemovedConversation
             // already see the collection without this conversation.
             mConversationCollection.Remove(conversation);
