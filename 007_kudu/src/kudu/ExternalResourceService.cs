@@ -31,10 +31,10 @@ namespace kudu
 		{
 			// The local copy means an unsubscribe on another thread after the null check cannot
 			// cause a null call.
-			AuthServURIReadyDelegate ___temp = authServURIReady;
-			if (___temp != null)
+			AuthServURIReadyDelegate handler = authServURIReady;
+			if (handler != null)
 			{
-				___temp.Invoke(value0);
+				handler.Invoke(value0);
 			}
 			return;
 		}

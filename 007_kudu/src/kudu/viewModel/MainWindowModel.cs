@@ -50,7 +50,7 @@ namespace kudu.viewModel
 		{
 			ShowCallHistoryConnection* tmp0 = this.mShowCallHistoryConn;
 			void* tmp1;
-			if ((tmp0 != null))
+			if (tmp0 != null)
 			{
 				tmp1 = Module1.cgko(tmp0, 1u);
 				this.mShowCallHistoryConn = null;
@@ -96,10 +96,10 @@ namespace kudu.viewModel
 		[SpecialName()]
 		protected void raise_MainWindowModelShowCallHistory(string value0, [MarshalAs(UnmanagedType.U1)] bool value1)
 		{
-			MainWindowModelShowCallHistoryDelegate temp0 = this.mShowCallHistoryHandlers;
-			if ((temp0 != null))
+			MainWindowModelShowCallHistoryDelegate handler = this.mShowCallHistoryHandlers;
+			if (handler != null)
 			{
-				temp0(value0, value1);
+				handler(value0, value1);
 			}
 		}
 		
@@ -122,10 +122,10 @@ namespace kudu.viewModel
 		[SpecialName()]
 		protected void raise_MainWindowModelForceLogoutRequested()
 		{
-			MainWindowModelForceLogoutRequestedDelegate temp0 = this.mForceLogoutRequestedHandlers;
-			if ((temp0 != null))
+			MainWindowModelForceLogoutRequestedDelegate handler = this.mForceLogoutRequestedHandlers;
+			if (handler != null)
 			{
-				temp0();
+				handler();
 			}
 		}
 		
@@ -148,10 +148,10 @@ namespace kudu.viewModel
 		[SpecialName()]
 		protected void raise_MainWindowModelSignOut()
 		{
-			MainWindowModelSignOutDelegate temp0 = this.mSignOutHandlers;
-			if ((temp0 != null))
+			MainWindowModelSignOutDelegate handler = this.mSignOutHandlers;
+			if (handler != null)
 			{
-				temp0();
+				handler();
 			}
 		}
 		
@@ -174,10 +174,10 @@ namespace kudu.viewModel
 		[SpecialName()]
 		protected void raise_MainWindowModelExit()
 		{
-			MainWindowModelExitDelegate temp0 = this.mExitHandlers;
-			if ((temp0 != null))
+			MainWindowModelExitDelegate handler = this.mExitHandlers;
+			if (handler != null)
 			{
-				temp0();
+				handler();
 			}
 		}
 		
