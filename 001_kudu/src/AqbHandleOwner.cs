@@ -35,8 +35,7 @@ internal class AqbHandleOwner : IDisposable
 	/// </summary>
 	public static unsafe NativeAs6* ToAs6Pointer(AqbHandleOwner owner)
 	{
-		NativeAs6* result = Module1.dds(owner.nativeFrame);
-		return result;
+		return Module1.dds(owner.nativeFrame);
 	}
 
 	protected virtual void Dispose44([MarshalAs(UnmanagedType.U1)] bool disposing)

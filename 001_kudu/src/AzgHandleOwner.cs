@@ -34,8 +34,7 @@ internal class AzgHandleOwner : IDisposable
 	/// </summary>
 	public static unsafe NativeAne* ToAneHandle(AzgHandleOwner owner)
 	{
-		NativeAne* result = Module1.b(owner.nativeSpan);
-		return result;
+		return Module1.b(owner.nativeSpan);
 	}
 
 	protected virtual void Dispose79([MarshalAs(UnmanagedType.U1)] bool disposing)

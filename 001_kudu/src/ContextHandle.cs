@@ -36,8 +36,7 @@ internal class ContextHandle : IDisposable
 	[SpecialName]
 	public unsafe static ContextNative* ToNativePointer(ContextHandle handle)
 	{
-		ContextNative* result = Module1.dcp(handle.nativePtr);
-		return result;
+		return Module1.dcp(handle.nativePtr);
 	}
 
 	/// <summary>

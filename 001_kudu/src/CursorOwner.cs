@@ -27,8 +27,7 @@ internal class CursorOwner : IDisposable
     /// </summary>
     public static unsafe NativeCursor* GetAi0Handle(CursorOwner owner)
     {
-        NativeCursor* cursor = Module1.b(owner.cursorHandle);
-        return cursor;
+        return Module1.b(owner.cursorHandle);
     }
 
     /// <summary>

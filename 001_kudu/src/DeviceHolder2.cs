@@ -21,8 +21,7 @@ internal class DeviceHolder2 : IDisposable
     [SpecialName]
     public unsafe static alj* GetHandle(DeviceHolder2 _this)
     {
-        alj* result = Module1.dev(_this.native);
-        return result;
+        return Module1.dev(_this.native);
     }
 
     /// <summary>

@@ -44,8 +44,7 @@ partial class DisposableTracker : System.IDisposable
     public unsafe sbyte* CreateNativeString(string* text)
     {
         // The returned pointer lives only until this tracker is disposed.
-        sbyte* nativeText = NativeStringAllocator.CopyToNative(text, trackedObjects);
-        return nativeText;
+        return NativeStringAllocator.CopyToNative(text, trackedObjects);
     }
 
     public partial class NativeStringAllocator

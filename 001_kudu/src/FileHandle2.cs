@@ -36,8 +36,7 @@ internal class FileHandle2 : IDisposable
 	[SpecialName]
 	public unsafe static FileNative* ToNativePointer(FileHandle2 handle)
 	{
-		FileNative* result = Module1.dcq(handle.nativePtr);
-		return result;
+		return Module1.dcq(handle.nativePtr);
 	}
 
 	/// <summary>

@@ -21,8 +21,7 @@ internal class FileHolder : IDisposable
     [SpecialName]
     public unsafe static axz* GetHandle(FileHolder _this)
     {
-        axz* result = Module1.das(_this.native);
-        return result;
+        return Module1.das(_this.native);
     }
 
     /// <summary>

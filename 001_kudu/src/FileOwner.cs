@@ -27,8 +27,7 @@ internal class FileOwner : IDisposable
     /// </summary>
     public static unsafe NativeFile* GetA0vHandle(FileOwner owner)
     {
-        NativeFile* file = Module1.dcf(owner.fileHandle);
-        return file;
+        return Module1.dcf(owner.fileHandle);
     }
 
     /// <summary>

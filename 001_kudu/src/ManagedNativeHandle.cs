@@ -31,8 +31,7 @@ internal class ManagedNativeHandle : IDisposable
 	{
 		// Reads nativeRef without a null check, so after Dispose it passes null to the native
 		// call.
-		NativeContext3* result = Module1.ddw(handle.nativeRef);
-		return result;
+		return Module1.ddw(handle.nativeRef);
 	}
 
 	protected virtual void Dispose19([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -36,8 +36,7 @@ internal class ModelHandle : IDisposable
 	[SpecialName]
 	public unsafe static ModelNative* ToNativePointer(ModelHandle handle)
 	{
-		ModelNative* result = Module1.dck(handle.nativePtr);
-		return result;
+		return Module1.dck(handle.nativePtr);
 	}
 
 	/// <summary>

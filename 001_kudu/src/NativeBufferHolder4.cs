@@ -22,8 +22,7 @@ internal class NativeBufferHolder4 : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe NativeBufferPointerA* AsBufferPointer(NativeBufferHolder4 holder) {
-        NativeBufferPointerA* result = Module1.dbs(holder.native);
-        return result;
+        return Module1.dbs(holder.native);
     }
     /// <summary>
     /// The disposing and finalizing paths both end in ReleaseNative. Only the route there differs.

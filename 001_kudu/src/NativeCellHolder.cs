@@ -33,8 +33,7 @@ internal class NativeCellHolder : IDisposable {
 	/// </summary>
 	[SpecialName]
 	public unsafe static ux* ToNativePointer(NativeCellHolder holder) {
-		ux* result = Module1.ddv(holder.cell);
-		return result;
+		return Module1.ddv(holder.cell);
 	}
 
 	/// <summary>

@@ -26,8 +26,7 @@ internal class NativeCommandWrapper : IDisposable {
     /// Dispose the value passed to Module1.b is null.
     /// </summary>
     public static unsafe NativeCommandList* GetCommandList(NativeCommandWrapper wrapper) {
-        NativeCommandList* commandList = Module1.b(wrapper.nativeValue);
-        return commandList;
+        return Module1.b(wrapper.nativeValue);
     }
 
     /// <summary>

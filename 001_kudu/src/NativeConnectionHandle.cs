@@ -24,8 +24,7 @@ class NativeConnectionHandle: IDisposable
 
     public static unsafe NativeConnectionInfo* ToConnectionInfo(NativeConnectionHandle connection)
     {
-        NativeConnectionInfo* info = Module1.b(connection.handle);
-        return info;
+        return Module1.b(connection.handle);
     }
 
     /// <summary>
@@ -34,8 +33,7 @@ class NativeConnectionHandle: IDisposable
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool SameConnection(NativeConnectionHandle first, NativeConnectionHandle second)
     {
-        bool same = Module1.dcc(first.handle, second.handle);
-        return same;
+        return Module1.dcc(first.handle, second.handle);
     }
 
     protected virtual void Dispose27([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -22,8 +22,7 @@ internal class NativeContextHolder : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe NativeContextPointerA* AsContextPointer(NativeContextHolder holder) {
-        NativeContextPointerA* result = Module1.c(holder.native);
-        return result;
+        return Module1.c(holder.native);
     }
     /// <summary>
     /// Both branches reach ReleaseNative, so the release runs however Dispose is reached.

@@ -40,8 +40,7 @@ internal class NativeContextOwner : IDisposable
 	public unsafe static NativeContext* ToPointer(NativeContextOwner owner)
 	{
 		// The context pointer is derived from the owned buffer and is invalid once it is freed.
-		NativeContext* result = Module1.day(owner.nativeBuffer);
-		return result;
+		return Module1.day(owner.nativeBuffer);
 	}
 
 	public void Dispose()

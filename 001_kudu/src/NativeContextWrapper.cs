@@ -70,8 +70,7 @@ class NativeContextWrapper : System.IDisposable
     {
         // The session comes from the wrapped value and must not be used after the wrapper is
         // disposed.
-        NativeSession3* session = Module1.czy(wrapper.nativeValue);
-        return session;
+        return Module1.czy(wrapper.nativeValue);
     }
 
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]  bool disposing)

@@ -26,8 +26,7 @@ internal class NativeDeviceWrapper : IDisposable {
     /// Dispose the value passed to Module1.b is null.
     /// </summary>
     public static unsafe NativeDeviceContext* GetDeviceContext(NativeDeviceWrapper wrapper) {
-        NativeDeviceContext* context = Module1.b(wrapper.nativeValue);
-        return context;
+        return Module1.b(wrapper.nativeValue);
     }
 
     /// <summary>

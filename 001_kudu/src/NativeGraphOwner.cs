@@ -40,8 +40,7 @@ internal class NativeGraphOwner : IDisposable
 	public unsafe static NativeGraph* ToPointer(NativeGraphOwner owner)
 	{
 		// The pointer comes from the owned value and must not outlive the owner.
-		NativeGraph* result = Module1.daw(owner.nativeValue);
-		return result;
+		return Module1.daw(owner.nativeValue);
 	}
 
 	public void Dispose()

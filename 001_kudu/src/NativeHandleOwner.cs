@@ -41,8 +41,7 @@ internal class NativeHandleOwner : IDisposable
 	public unsafe static NativeTarget* ToPointer(NativeHandleOwner owner)
 	{
 		// Hands out a pointer derived from the owned object, so it must not be used after Dispose.
-		NativeTarget* result = Module1.b(owner.nativeObject);
-		return result;
+		return Module1.b(owner.nativeObject);
 	}
 
 	public void Dispose()

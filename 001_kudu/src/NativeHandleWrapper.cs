@@ -35,8 +35,7 @@ internal class NativeHandleWrapper : IDisposable {
 	/// </summary>
 	[SpecialName]
 	public unsafe static a0m* ToNativePointer(NativeHandleWrapper wrapper) {
-		a0m* result = Module1.b(wrapper.handle);
-		return result;
+		return Module1.b(wrapper.handle);
 	}
 
 	/// <summary>

@@ -21,8 +21,7 @@ internal class NativeNodeHolder : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe NativeNodePointerA* AsNodePointer(NativeNodeHolder holder) {
-        NativeNodePointerA* result = Module1.b(holder.native);
-        return result;
+        return Module1.b(holder.native);
     }
     /// <summary>
     /// Both paths release the same handle.

@@ -40,8 +40,7 @@ internal class NativeNodeOwner : IDisposable
 	public unsafe static NativeNode* ToPointer(NativeNodeOwner owner)
 	{
 		// The node pointer is derived from the owned point and must not be used after Dispose.
-		NativeNode* result = Module1.dbb(owner.nativePoint);
-		return result;
+		return Module1.dbb(owner.nativePoint);
 	}
 
 	public void Dispose()

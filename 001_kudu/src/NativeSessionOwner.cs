@@ -41,8 +41,7 @@ internal class NativeSessionOwner : IDisposable
 	{
 		// The result is derived from the owned token and becomes invalid once the owner is
 		// disposed.
-		NativeSession2* result = Module1.dax(owner.nativeToken);
-		return result;
+		return Module1.dax(owner.nativeToken);
 	}
 
 	public void Dispose()

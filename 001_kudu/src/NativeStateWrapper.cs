@@ -33,8 +33,7 @@ internal class NativeStateWrapper : IDisposable {
 	/// </summary>
 	[SpecialName]
 	public unsafe static av0* ToNativePointer(NativeStateWrapper wrapper) {
-		av0* result = Module1.b(wrapper.state);
-		return result;
+		return Module1.b(wrapper.state);
 	}
 
 	/// <summary>

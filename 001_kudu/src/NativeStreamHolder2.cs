@@ -22,8 +22,7 @@ internal class NativeStreamHolder2 : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe NativeStreamPointerA* AsStreamPointer(NativeStreamHolder2 holder) {
-        NativeStreamPointerA* result = Module1.dbv(holder.native);
-        return result;
+        return Module1.dbv(holder.native);
     }
     /// <summary>
     /// Both the disposing and non-disposing paths release the same pointer.

@@ -40,8 +40,7 @@ internal class NativeStreamOwner : IDisposable
 	public unsafe static NativeStream* ToPointer(NativeStreamOwner owner)
 	{
 		// The stream pointer depends on the owned reference and is invalid after Dispose.
-		NativeStream* result = Module1.b(owner.nativeRef);
-		return result;
+		return Module1.b(owner.nativeRef);
 	}
 
 	public void Dispose()

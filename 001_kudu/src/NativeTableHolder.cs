@@ -22,8 +22,7 @@ internal class NativeTableHolder : System.IDisposable {
     }
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe NativeTablePointerA* AsTablePointer(NativeTableHolder holder) {
-        NativeTablePointerA* result = Module1.b(holder.native);
-        return result;
+        return Module1.b(holder.native);
     }
     /// <summary>
     /// Both branches lead to the same release.

@@ -49,7 +49,6 @@ internal class NativeTokenWrapper : IDisposable {
 	/// </summary>
 	[SpecialName]
 	public unsafe static hn* ToNativePointer(NativeTokenWrapper wrapper) {
-		hn* result = Module1.ddq(wrapper.token);
-		return result;
+		return Module1.ddq(wrapper.token);
 	}
 }

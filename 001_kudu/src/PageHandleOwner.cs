@@ -29,8 +29,7 @@ internal class PageHandleOwner : IDisposable
     /// </summary>
     public static unsafe NativeIndex2* GetKiHandle(PageHandleOwner owner)
     {
-        NativeIndex2* index = Module1.b(owner.storeHandle);
-        return index;
+        return Module1.b(owner.storeHandle);
     }
 
     /// <summary>

@@ -35,8 +35,7 @@ internal class PjHandleOwner : IDisposable
 	/// </summary>
 	public static unsafe NativeXh* ToXhPointer(PjHandleOwner owner)
 	{
-		NativeXh* result = Module1.ddr(owner.nativePair);
-		return result;
+		return Module1.ddr(owner.nativePair);
 	}
 
 	protected virtual void Dispose70([MarshalAs(UnmanagedType.U1)] bool disposing)

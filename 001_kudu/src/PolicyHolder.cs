@@ -24,8 +24,7 @@ internal class PolicyHolder : IDisposable
     [SpecialName]
     public unsafe static h8* GetHandle(PolicyHolder _this)
     {
-        h8* result = Module1.dat(_this.native);
-        return result;
+        return Module1.dat(_this.native);
     }
 
     protected virtual void Dispose83([MarshalAs(UnmanagedType.U1)] bool ask)

@@ -53,7 +53,6 @@ internal class QrHandleOwner : IDisposable
 	/// </summary>
 	public static unsafe NativeM* ToMPointer(QrHandleOwner owner)
 	{
-		NativeM* result = Module1.ddi(owner.nativeToken);
-		return result;
+		return Module1.ddi(owner.nativeToken);
 	}
 }

@@ -36,8 +36,7 @@ internal class ReaderHandle : IDisposable
 	[SpecialName]
 	public unsafe static ReaderNative* ToNativePointer(ReaderHandle handle)
 	{
-		ReaderNative* result = Module1.dcn(handle.nativePtr);
-		return result;
+		return Module1.dcn(handle.nativePtr);
 	}
 
 	/// <summary>

@@ -21,8 +21,7 @@ internal class ResourceHolder : IDisposable
     [SpecialName]
     public unsafe static my* GetHandle(ResourceHolder _this)
     {
-        my* result = Module1.b(_this.native);
-        return result;
+        return Module1.b(_this.native);
     }
 
     /// <summary>

@@ -25,8 +25,7 @@ internal class ScanOwner : IDisposable
     /// </summary>
     public static unsafe NativeScan* GetPfHandle(ScanOwner owner)
     {
-        NativeScan* scan = Module1.dci(owner.handleRef);
-        return scan;
+        return Module1.dci(owner.handleRef);
     }
 
     /// <summary>

@@ -36,8 +36,7 @@ internal class ViewHandle : IDisposable
 	[SpecialName]
 	public unsafe static ViewNative* ToNativePointer(ViewHandle handle)
 	{
-		ViewNative* result = Module1.dcm(handle.nativePtr);
-		return result;
+		return Module1.dcm(handle.nativePtr);
 	}
 
 	/// <summary>

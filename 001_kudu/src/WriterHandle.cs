@@ -36,8 +36,7 @@ internal class WriterHandle : IDisposable
 	[SpecialName]
 	public unsafe static WriterNative* ToNativePointer(WriterHandle handle)
 	{
-		WriterNative* result = Module1.dco(handle.nativePtr);
-		return result;
+		return Module1.dco(handle.nativePtr);
 	}
 
 	/// <summary>
