@@ -31,22 +31,19 @@ namespace kudu
 
     public string DisplayName {
       get {
-        var result = this.displayName;
-        return result;
+        return this.displayName;
       }
     }
 
     public string InviteMessage {
       get {
-        var result = this.inviteMessage;
-        return result;
+        return this.inviteMessage;
       }
     }
 
     public string Target {
       get {
-        var result = this.target;
-        return result;
+        return this.target;
       }
     }
 

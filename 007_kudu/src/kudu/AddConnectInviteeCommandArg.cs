@@ -25,8 +25,7 @@ namespace kudu
             /// <remarks />
             get
             {
-                String result = this.name;
-                return result;
+                return this.name;
             }
         }
 
@@ -36,8 +35,7 @@ namespace kudu
             /// <remarks />
             get
             {
-                String result = this.email;
-                return result;
+                return this.email;
             }
         }
     }

@@ -14,8 +14,7 @@ namespace kudu
 		{
 			get
 			{
-				CallInfo info = mCallInfo;
-				return info;
+				return mCallInfo;
 			}
 		}
 

@@ -35,8 +35,7 @@ namespace kudu
         {
             get
             {
-                ContactService result = this.contactService;
-                return result;
+                return this.contactService;
             }
         }
     }

@@ -225,23 +225,20 @@ namespace kudu
         {
             get
             {
-                var conversations = mReadOnlyConversationCollection;
-                return conversations;
+                return mReadOnlyConversationCollection;
             }
         }
         public System.Collections.ObjectModel.ReadOnlyObservableCollection<Conversation> AllConferenceFocusConversations
         {
             get
             {
-                var conversations = mReadOnlyConfFocusConvCollection;
-                return conversations;
+                return mReadOnlyConfFocusConvCollection;
             }
         }
         public CallableAddress CreateCallableAddress(string displayName, string address, kudu.AddressTypeEnum addressType, int contactId)
         {
             // Convenience overload that passes false for the fourth argument of the full overload.
-            var callableAddress = CreateCallableAddress(displayName, address, addressType, false, contactId);
-            return callableAddress;
+            return CreateCallableAddress(displayName, address, addressType, false, contactId);
         }
         private void onRemoveConversationTimerTick(object sender, EventArgs e)
         {
@@ -583,8 +580,7 @@ namespace kudu
         /// </summary>
         public static unsafe OutlookProvider.OutlookProviderWrapper* op_MemberSelection(OutlookProviderHandle e)
         {
-            var provider = Module1.GetOutlookProviderWrapper((std.NativeOutlookProvider*)e.mSharedPtr);
-            return provider;
+            return Module1.GetOutlookProviderWrapper((std.NativeOutlookProvider*)e.mSharedPtr);
         }
         public void Dispose()
         {
@@ -916,8 +912,7 @@ namespace kudu
         /// </summary>
         public static unsafe NativeInterop.IVideoService* op_MemberSelection(VideoServiceHandle e)
         {
-            var videoService = Module1.GetVideoService((std.NativeVideoService*)e.mSharedPtr);
-            return videoService;
+            return Module1.GetVideoService((std.NativeVideoService*)e.mSharedPtr);
         }
         /// <summary>
         /// Explicit disposal also disposes the helper, after the release is posted. Finalization

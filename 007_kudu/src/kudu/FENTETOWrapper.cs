@@ -119,8 +119,7 @@ namespace kudu
                 // A new read-only wrapper is built on every call. It wraps the live collection
                 // rather than a copy, so callers see later changes and get its change
                 // notifications.
-                ReadOnlyObservableCollection<Account> accountsView = new ReadOnlyObservableCollection<Account>(accounts);
-                return accountsView;
+                return new ReadOnlyObservableCollection<Account>(accounts);
             }
         }
 
@@ -128,8 +127,7 @@ namespace kudu
         {
             get
             {
-                ReadOnlyObservableCollection<Account> accountsView = new ReadOnlyObservableCollection<Account>(accountsWithNewVoiceMails);
-                return accountsView;
+                return new ReadOnlyObservableCollection<Account>(accountsWithNewVoiceMails);
             }
         }
         /// <summary>

@@ -30,8 +30,7 @@ namespace kudu
             {
                 // This returns the stored collection as it is, and it may be null if it was never
                 // assigned.
-                ReadOnlyCollection<kudu.FeedbackItem> result = this.items;
-                return result;
+                return this.items;
             }
         }
 

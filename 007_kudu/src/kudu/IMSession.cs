@@ -220,8 +220,7 @@ namespace kudu
     /// Every native reason maps to CannotBeDelivered, the only member of FailureReasonEnum.
     /// </summary>
     private IMSession.FailureReasonEnum ToFailureReason(boq.a reason) {
-      var result = IMSession.FailureReasonEnum.CannotBeDelivered;
-      return result;
+      return IMSession.FailureReasonEnum.CannotBeDelivered;
     }
 
     [HandleProcessCorruptedStateExceptions]
@@ -315,8 +314,7 @@ namespace kudu
 
     public IMChatState ChatState {
       get {
-        var result = this.chatState;
-        return result;
+        return this.chatState;
       }
     }
 
@@ -326,8 +324,7 @@ namespace kudu
     /// </summary>
     public ReadOnlyObservableCollection<ChatParticipant> ChatParticipants {
       get {
-        var result = new System.Collections.ObjectModel.ReadOnlyObservableCollection<ChatParticipant>(this.chatParticipants);
-        return result;
+        return new System.Collections.ObjectModel.ReadOnlyObservableCollection<ChatParticipant>(this.chatParticipants);
       }
     }
 

@@ -35,22 +35,19 @@ namespace kudu
 
     public string Address {
       get {
-        var result = this.address;
-        return result;
+        return this.address;
       }
     }
 
     public string Display {
       get {
-        var result = this.display;
-        return result;
+        return this.display;
       }
     }
 
     public bool Xmpp {
       [return: MarshalAs(UnmanagedType.U1)] get {
-        var result = this.xmpp;
-        return result;
+        return this.xmpp;
       }
     }
 

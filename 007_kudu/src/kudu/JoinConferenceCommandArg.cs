@@ -30,15 +30,13 @@ namespace kudu
 
     public string Nickname {
       get {
-        var result = this.nickname;
-        return result;
+        return this.nickname;
       }
     }
 
     public string Password {
       get {
-        var result = this.password;
-        return result;
+        return this.password;
       }
     }
 

@@ -35,8 +35,7 @@ namespace kudu
 		[SpecialName()]
 		public static unsafe model.IMainWindowModel* op_MemberSelection(MainWindowModelHandle e)
 		{
-			model.IMainWindowModel* ret = Module1.dafe(((std.NativeMainWindowModel*)(e.mSharedPtr)));
-			return ret;
+			return Module1.dafe(((std.NativeMainWindowModel*)(e.mSharedPtr)));
 		}
 		
 		/// <summary>

@@ -35,8 +35,7 @@ namespace kudu
 		[SpecialName()]
 		public static unsafe model.IMessageConversationCreationModel* op_MemberSelection(MessageConversationCreationModelHandle e)
 		{
-			model.IMessageConversationCreationModel* ret = Module1.dagj(((std.NativeMessageConversationCreationModelType*)(e.mSharedPtr)));
-			return ret;
+			return Module1.dagj(((std.NativeMessageConversationCreationModelType*)(e.mSharedPtr)));
 		}
 		
 		/// <summary>

@@ -35,8 +35,7 @@ namespace kudu
 		[SpecialName()]
 		public static unsafe model.IMessageConversationModel* op_MemberSelection(MessageConversationModelHandle e)
 		{
-			model.IMessageConversationModel* ret = Module1.dagr(((std.NativeMessageConversationModel*)(e.mSharedPtr)));
-			return ret;
+			return Module1.dagr(((std.NativeMessageConversationModel*)(e.mSharedPtr)));
 		}
 		
 		/// <summary>

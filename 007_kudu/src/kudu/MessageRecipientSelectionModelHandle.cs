@@ -35,8 +35,7 @@ namespace kudu
 		[SpecialName()]
 		public static unsafe model.IMessageRecipientSelectionModel* op_MemberSelection(MessageRecipientSelectionModelHandle e)
 		{
-			model.IMessageRecipientSelectionModel* ret = Module1.dagx(((std.NativeMessageRecipientSelectionModel*)(e.mSharedPtr)));
-			return ret;
+			return Module1.dagx(((std.NativeMessageRecipientSelectionModel*)(e.mSharedPtr)));
 		}
 		
 		/// <summary>

@@ -35,8 +35,7 @@ namespace kudu
 		[SpecialName()]
 		public static unsafe model.IMessagesPersistentChatRoom* op_MemberSelection(MessagesPersistentChatRoomHandle e)
 		{
-			model.IMessagesPersistentChatRoom* ret = Module1.dagq(((std.NativeMessagesPersistentChatRoomModel*)(e.mSharedPtr)));
-			return ret;
+			return Module1.dagq(((std.NativeMessagesPersistentChatRoomModel*)(e.mSharedPtr)));
 		}
 		
 		/// <summary>

@@ -52,8 +52,7 @@ namespace kudu
         {
             // The storage pointer is cast to the model storage type that the native accessor
             // expects; both describe the same native object.
-            model.IFirstRunImportWindowModel* result = Module1.GetFirstRunImportModel((std.NativeFirstRunImportModelStorage*)e.mSharedPtr);
-            return result;
+            return Module1.GetFirstRunImportModel((std.NativeFirstRunImportModelStorage*)e.mSharedPtr);
         }
         #region Protected Methods
         /// <summary>

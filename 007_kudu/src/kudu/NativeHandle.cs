@@ -25,8 +25,7 @@ namespace kudu {
 		[SpecialName]
 		public static unsafe global::SFBProvider.SFBProviderWrapper* op_MemberSelection(NativeHandle e) {
 			// The returned pointer is valid only while mSharedPtr has not been released.
-			SFBProvider.SFBProviderWrapper* A_1 = Module1.dbqj((std.SharedObjectBase*)e.mSharedPtr);
-			return A_1;
+			return Module1.dbqj((std.SharedObjectBase*)e.mSharedPtr);
 		}
 
 		[HandleProcessCorruptedStateExceptions]

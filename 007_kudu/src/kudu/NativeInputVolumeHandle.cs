@@ -51,8 +51,7 @@ namespace kudu
         {
             // The cast reinterprets the same native pointer as the model storage type the accessor
             // expects.
-            model.IInputVolumeModel* result = Module1.GetInputVolumeModel((std.NativeInputVolumeModelStorage*)e.mSharedPtr);
-            return result;
+            return Module1.GetInputVolumeModel((std.NativeInputVolumeModelStorage*)e.mSharedPtr);
         }
         #region Protected Methods
         /// <summary>

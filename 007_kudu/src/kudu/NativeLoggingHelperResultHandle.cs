@@ -49,8 +49,7 @@ namespace kudu
         public static unsafe model.ILoggingHelperResultWindow* op_MemberSelection(NativeLoggingHelperResultHandle e)
         {
             // The same pointer is reinterpreted as the model storage the accessor expects.
-            model.ILoggingHelperResultWindow* result = Module1.GetLoggingHelperResultWindow((std.NativeLoggingHelperModelStorage*)e.mSharedPtr);
-            return result;
+            return Module1.GetLoggingHelperResultWindow((std.NativeLoggingHelperModelStorage*)e.mSharedPtr);
         }
         #region Protected Methods
         /// <summary>

@@ -50,8 +50,7 @@ namespace kudu
         {
             // The same pointer is reinterpreted as the login view-model storage the accessor
             // expects.
-            model.ILoginWindowModel* result = Module1.GetLoginWindowModel((std.NativeLoginViewModelStorage*)e.mSharedPtr);
-            return result;
+            return Module1.GetLoginWindowModel((std.NativeLoginViewModelStorage*)e.mSharedPtr);
         }
         #region Protected Methods
         /// <summary>

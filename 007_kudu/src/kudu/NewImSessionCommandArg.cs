@@ -161,78 +161,67 @@ namespace kudu
 
     public Collection<string> Targets {
       get {
-        var result = this.targets;
-        return result;
+        return this.targets;
       }
     }
 
     public string InviteMessage {
       get {
-        var result = this.inviteMessage;
-        return result;
+        return this.inviteMessage;
       }
     }
 
     public string Name {
       get {
-        var result = this.name;
-        return result;
+        return this.name;
       }
     }
 
     public bool IsSms {
       [return: MarshalAs(UnmanagedType.U1)] get {
-        var result = this.isSms;
-        return result;
+        return this.isSms;
       }
     }
 
     public bool ViaXmpp {
       [return: MarshalAs(UnmanagedType.U1)] get {
-        var result = this.viaXmpp;
-        return result;
+        return this.viaXmpp;
       }
     }
 
     public bool IsGroupChat {
       [return: MarshalAs(UnmanagedType.U1)] get {
-        var result = this.isGroupChat;
-        return result;
+        return this.isGroupChat;
       }
     }
 
     public bool IsConnectIm {
       [return: MarshalAs(UnmanagedType.U1)] get {
-        var result = this.connectIm;
-        return result;
+        return this.connectIm;
       }
     }
 
     public SendImMsgCommandArg SendImCommandArgs {
       get {
-        var result = this.sendImCommandArgs;
-        return result;
+        return this.sendImCommandArgs;
       }
     }
 
     public JoinData RoomJoinData {
       get {
-        var result = this.roomJoinData;
-        return result;
+        return this.roomJoinData;
       }
     }
 
     public Account ChatAccount {
       get {
-        var result = this.chatAccount;
-        return result;
+        return this.chatAccount;
       }
     }
 
     public Client.contacts.Entity MyEntity {
       get {
-        var result = this.myEntity;
-        return result;
+        return this.myEntity;
       }
     }
   }

@@ -11,8 +11,7 @@ namespace kudu
         /// <remarks />
         unsafe public int getResponseCode()
         {
-            int result = Module1.a(ReferFailureNativeHolder.NativeOf(this.native));
-            return result;
+            return Module1.a(ReferFailureNativeHolder.NativeOf(this.native));
         }
 
         /// <remarks />

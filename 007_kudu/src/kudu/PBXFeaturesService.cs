@@ -30,8 +30,7 @@ namespace kudu
         {
             get
             {
-                ReadOnlyObservableCollection<PBXFeatureItem> result = this.availableFeatures;
-                return result;
+                return this.availableFeatures;
             }
         }
         /// <summary>

@@ -13,8 +13,7 @@ namespace kudu
         {
             get
             {
-                BIEventsService result = this.biEventsService;
-                return result;
+                return this.biEventsService;
             }
         }
 
@@ -25,8 +24,7 @@ namespace kudu
         {
             get
             {
-                ApiService result = this.apiService;
-                return result;
+                return this.apiService;
             }
         }
 
@@ -37,8 +35,7 @@ namespace kudu
         {
             get
             {
-                AccountHelper result = this.accountHelper;
-                return result;
+                return this.accountHelper;
             }
         }
     }

@@ -265,232 +265,203 @@ namespace kudu
         {
             get
             {
-                ConversationService result = this.conversationService;
-                return result;
+                return this.conversationService;
             }
         }
         public CallHistoryService MyCallHistoryService
         {
             get
             {
-                CallHistoryService result = this.callHistoryService;
-                return result;
+                return this.callHistoryService;
             }
         }
         public DialPlanService MyDialPlanService
         {
             get
             {
-                DialPlanService result = this.dialPlanService;
-                return result;
+                return this.dialPlanService;
             }
         }
         public DTMFService MyDTMFService
         {
             get
             {
-                DTMFService result = this.dtmfService;
-                return result;
+                return this.dtmfService;
             }
         }
         public AccountService MyAccountService
         {
             get
             {
-                AccountService result = this.accountService;
-                return result;
+                return this.accountService;
             }
         }
         public Preferences MyPreferences
         {
             get
             {
-                Preferences result = this.preferences;
-                return result;
+                return this.preferences;
             }
         }
         public PresenceService MyPresenceService
         {
             get
             {
-                PresenceService result = this.presenceService;
-                return result;
+                return this.presenceService;
             }
         }
         public ToastService MyToastService
         {
             get
             {
-                ToastService result = this.toastService;
-                return result;
+                return this.toastService;
             }
         }
         public PhoneStatusService MyPhoneStatusService
         {
             get
             {
-                PhoneStatusService result = this.phoneStatusService;
-                return result;
+                return this.phoneStatusService;
             }
         }
         public IMService MyIMService
         {
             get
             {
-                IMService result = this.imService;
-                return result;
+                return this.imService;
             }
         }
         public AutoUpdateService MyAutoUpdateService
         {
             get
             {
-                AutoUpdateService result = this.autoUpdateService;
-                return result;
+                return this.autoUpdateService;
             }
         }
         public DiagnosticService MyDiagnosticService
         {
             get
             {
-                DiagnosticService result = this.diagnosticService;
-                return result;
+                return this.diagnosticService;
             }
         }
         public TonePlayer MyTonePlayer
         {
             get
             {
-                TonePlayer result = this.tonePlayer;
-                return result;
+                return this.tonePlayer;
             }
         }
         public HidService MyHidService
         {
             get
             {
-                HidService result = this.hidService;
-                return result;
+                return this.hidService;
             }
         }
         public WorkgroupService MyWorkgroupService
         {
             get
             {
-                WorkgroupService result = this.workgroupService;
-                return result;
+                return this.workgroupService;
             }
         }
         public DirectoryService MyDirectoryService
         {
             get
             {
-                DirectoryService result = this.directoryService;
-                return result;
+                return this.directoryService;
             }
         }
         public FileTransferService MyFileTransferService
         {
             get
             {
-                FileTransferService result = this.fileTransferService;
-                return result;
+                return this.fileTransferService;
             }
         }
         public LocalVideoService MyLocalVideoService
         {
             get
             {
-                LocalVideoService result = this.localVideoService;
-                return result;
+                return this.localVideoService;
             }
         }
         public RemoteVideoService MyRemoteVideoService
         {
             get
             {
-                RemoteVideoService result = this.remoteVideoService;
-                return result;
+                return this.remoteVideoService;
             }
         }
         public ApiMessageService MyApiMessageService
         {
             get
             {
-                ApiMessageService result = this.apiMessageService;
-                return result;
+                return this.apiMessageService;
             }
         }
         public IMArchiveService MyIMArchiveService
         {
             get
             {
-                IMArchiveService result = this.imArchiveService;
-                return result;
+                return this.imArchiveService;
             }
         }
         public PBXFeaturesService MyPBXFeaturesService
         {
             get
             {
-                PBXFeaturesService result = this.pbxFeaturesService;
-                return result;
+                return this.pbxFeaturesService;
             }
         }
         public DeskphoneService MyDeskphoneService
         {
             get
             {
-                DeskphoneService result = this.deskphoneService;
-                return result;
+                return this.deskphoneService;
             }
         }
         public PrivacyService MyPrivacyService
         {
             get
             {
-                PrivacyService result = this.privacyService;
-                return result;
+                return this.privacyService;
             }
         }
         public ConnectService MyConnectService
         {
             get
             {
-                ConnectService result = this.connectService;
-                return result;
+                return this.connectService;
             }
         }
         public NotificationService MyNotificationService
         {
             get
             {
-                NotificationService result = this.notificationService;
-                return result;
+                return this.notificationService;
             }
         }
         public SpeedDialBLFService MySpeedDialBLFService
         {
             get
             {
-                SpeedDialBLFService result = this.speedDialBLFService;
-                return result;
+                return this.speedDialBLFService;
             }
         }
         public SpaceContactManager MySpaceContactManager
         {
             get
             {
-                SpaceContactManager result = this.spaceContactManager;
-                return result;
+                return this.spaceContactManager;
             }
         }
         public MUCListService MyMUCListService
         {
             get
             {
-                MUCListService result = this.mucListService;
-                return result;
+                return this.mucListService;
             }
         }
         /// <summary>
@@ -502,8 +473,7 @@ namespace kudu
         {
             get
             {
-                int result = this.outputSpeakerLevel;
-                return result;
+                return this.outputSpeakerLevel;
             }
         }
         private int inputMicrophoneLevel;
@@ -511,8 +481,7 @@ namespace kudu
         {
             get
             {
-                int result = this.inputMicrophoneLevel;
-                return result;
+                return this.inputMicrophoneLevel;
             }
         }
         private void DisposeService(AutoUpdateService service)
@@ -569,8 +538,7 @@ namespace kudu
         /// </summary>
         private object GetViewState(Entity entity)
         {
-            object viewState = TreeItemViewState.Get(entity);
-            return viewState;
+            return TreeItemViewState.Get(entity);
         }
         private void OnSpeakerEnabledChanged([MarshalAs(UnmanagedType.U1)] bool enabled)
         {

@@ -35,8 +35,7 @@ namespace kudu
         [System.Runtime.CompilerServices.SpecialName]
         public static unsafe NativeInterop.PresenceToast* op_MemberSelection(PresenceNativeHandle handle)
         {
-            NativeInterop.PresenceToast* toast = Module1.dcju((std.npd*)handle.mSharedPtr);
-            return toast;
+            return Module1.dcju((std.npd*)handle.mSharedPtr);
         }
         
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]

@@ -29,8 +29,7 @@ namespace kudu
         [System.Runtime.CompilerServices.SpecialName]
         public static unsafe model.IScreenShareDisplayModel* op_MemberSelection(ScreenShareNativeHandle handle)
         {
-            model.IScreenShareDisplayModel* displayModel = Module1.dcnd((std.oal*)handle.mSharedPtr);
-            return displayModel;
+            return Module1.dcnd((std.oal*)handle.mSharedPtr);
         }
 
         /// <summary>

@@ -27,15 +27,13 @@ namespace kudu
 
     public string Plain {
       get {
-        var result = this.plain;
-        return result;
+        return this.plain;
       }
     }
 
     public string Html {
       get {
-        var result = this.html;
-        return result;
+        return this.html;
       }
     }
 

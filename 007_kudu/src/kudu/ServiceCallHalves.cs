@@ -53,8 +53,7 @@ namespace kudu
         {
             get
             {
-                SubscriptionStatusEnum result = this.subscriptionStatus;
-                return result;
+                return this.subscriptionStatus;
             }
         }
 
@@ -106,8 +105,7 @@ namespace kudu
         public unsafe CallableAddress CreateCallableAddress(string displayName, string address, kudu.AddressTypeEnum addressType, [MarshalAs(UnmanagedType.U1)] bool p3, int contactId)
         {
             std.NativeCallableBase* sharedPtr = Module1.CreateCallableAddress(displayName, address, (int)addressType, p3, contactId);
-            CallableAddress callableAddress = new CallableAddress(sharedPtr);
-            return callableAddress;
+            return new CallableAddress(sharedPtr);
         }
     }
 

@@ -46,8 +46,7 @@ namespace kudu
             /// <remarks />
             get
             {
-                ReadOnlyObservableCollection<kudu.SpeedDialBLFItem> result = this.readOnlySpeedDialItems;
-                return result;
+                return this.readOnlySpeedDialItems;
             }
         }
 

@@ -52,8 +52,7 @@ namespace kudu
         [System.Runtime.CompilerServices.SpecialName]
         public static unsafe draretix.StorageProvider* op_MemberSelection(StorageProviderHandle e)
         {
-            var _result = Module1.cxxe((std.StorageBase*)e.mSharedPtr);
-            return _result;
+            return Module1.cxxe((std.StorageBase*)e.mSharedPtr);
         }
     }
 }

@@ -24,8 +24,7 @@ namespace kudu
         [System.Runtime.CompilerServices.SpecialName]
         public static unsafe draretix.Tag* op_MemberSelection(TagHandle e)
         {
-            var _result = Module1.cxqa((std.TagBase*)e.mSharedPtr);
-            return _result;
+            return Module1.cxqa((std.TagBase*)e.mSharedPtr);
         }
 
         /// <summary>

@@ -57,8 +57,7 @@ namespace kudu
         [System.Runtime.CompilerServices.SpecialName]
         public static unsafe draretix.Transaction* op_MemberSelection(TransactionHandle e)
         {
-            var _result = Module1.cxxm((std.TransactionBase*)e.mSharedPtr);
-            return _result;
+            return Module1.cxxm((std.TransactionBase*)e.mSharedPtr);
         }
     }
 }

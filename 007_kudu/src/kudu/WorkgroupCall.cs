@@ -123,8 +123,7 @@ namespace kudu
         {
             get
             {
-                CallableAddress result = this.endpointAddress;
-                return result;
+                return this.endpointAddress;
             }
         }
         /// <summary>

@@ -107,8 +107,7 @@ namespace kudu
         {
             get
             {
-                ReadOnlyObservableCollection<WorkgroupCall> result = this.readOnlyCalls;
-                return result;
+                return this.readOnlyCalls;
             }
         }
         private CallableAddress address;
@@ -116,8 +115,7 @@ namespace kudu
         {
             get
             {
-                CallableAddress result = this.address;
-                return result;
+                return this.address;
             }
         }
         /// <summary>

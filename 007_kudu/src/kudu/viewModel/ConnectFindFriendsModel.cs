@@ -47,8 +47,7 @@ namespace kudu.viewModel
             /// <remarks />
             get
             {
-                ObservableCollection<kudu.viewModel.ConnectFriendModel> result = this.addedFriends;
-                return result;
+                return this.addedFriends;
             }
             /// <remarks />
             set
@@ -63,8 +62,7 @@ namespace kudu.viewModel
             /// <remarks />
             get
             {
-                ObservableCollection<kudu.viewModel.ConnectFriendModel> result = this.invitableFriends;
-                return result;
+                return this.invitableFriends;
             }
             /// <remarks />
             set

@@ -41,8 +41,7 @@ namespace kudu.viewModel
             /// <remarks />
             get
             {
-                ObservableCollection<kudu.viewModel.ConnectServiceInviteeModel> result = this.invitees;
-                return result;
+                return this.invitees;
             }
             /// <remarks />
             set

@@ -12,8 +12,7 @@ namespace kudu.viewModel
         {
             get
             {
-                kudu.viewModel.ApplicationModel result = applicationModel;
-                return result;
+                return applicationModel;
             }
         }
     }

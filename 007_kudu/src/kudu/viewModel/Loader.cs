@@ -33,8 +33,7 @@ namespace kudu.viewModel
                 {
                     instance = new kudu.viewModel.Loader();
                 }
-                kudu.viewModel.Loader result = instance;
-                return result;
+                return instance;
             }
         }
 
@@ -68,8 +67,7 @@ namespace kudu.viewModel
             get
             {
                 // This returns null before Load and after Unload.
-                kudu.viewModel.CallEntryModel result = callEntry;
-                return result;
+                return callEntry;
             }
         }
 

@@ -35,8 +35,7 @@ namespace kudu.viewModel
 		{
 			get
 			{
-				string ret = this.Password;
-				return ret;
+				return this.Password;
 			}
 			set
 			{
@@ -49,8 +48,7 @@ namespace kudu.viewModel
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool ret = this.mIsPassowrdInSecureMode;
-				return ret;
+				return this.mIsPassowrdInSecureMode;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set

@@ -33,8 +33,7 @@ namespace kudu.viewModel
 		{
 			get
 			{
-				string ret = this.mAddress;
-				return ret;
+				return this.mAddress;
 			}
 		}
 		
@@ -43,8 +42,7 @@ namespace kudu.viewModel
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool ret = this.mIsJid;
-				return ret;
+				return this.mIsJid;
 			}
 		}
 		
@@ -53,8 +51,7 @@ namespace kudu.viewModel
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool ret = this.mIsSfb;
-				return ret;
+				return this.mIsSfb;
 			}
 		}
 	}
@@ -139,22 +136,19 @@ namespace kudu.viewModel
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool IsImAvailable()
 		{
-			bool ret = Module1.damg();
-			return ret;
+			return Module1.damg();
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool IsSmsAvailable()
 		{
-			bool ret = Module1.damf();
-			return ret;
+			return Module1.damf();
 		}
 		
 		[return: MarshalAs(UnmanagedType.U1)]
 		public static bool IsGroupChatAvailable()
 		{
-			bool ret = Module1.dame();
-			return ret;
+			return Module1.dame();
 		}
 	}
 }

@@ -41,8 +41,7 @@ namespace kudu.viewModel
             /// <remarks />
             get
             {
-                ObservableCollection<kudu.viewModel.NotificationMessageModel> result = this.messages;
-                return result;
+                return this.messages;
             }
             /// <remarks />
             set
