@@ -16,17 +16,12 @@ internal class AqbHandleOwner : IDisposable
 	private unsafe void ReleaseNative()
 	{
 		CopyableFrameValue* ptr = this.nativeFrame;
-		void* ptr2;
 		// nativeFrame is nulled afterwards, so disposing twice does not pass the same pointer to
 		// Module1.a again.
 		if (ptr != null)
 		{
-			ptr2 = Module1.a((void*)ptr, 1U);
+			Module1.a((void*)ptr, 1U);
 			this.nativeFrame = null;
-		}
-		else
-		{
-			ptr2 = null;
 		}
 	}
 

@@ -19,14 +19,9 @@ internal class AwaHandleLease : IDisposable
 		{
 			Module1.det(this.nativeBuffer);
 			NativeBuffer3* ptr = this.nativeBuffer;
-			void* ptr2;
 			if (ptr != null)
 			{
-				ptr2 = Module1.a((void*)ptr, 1U);
-			}
-			else
-			{
-				ptr2 = null;
+				Module1.a((void*)ptr, 1U);
 			}
 			// Nulling the field keeps a repeated Dispose from calling det and a again.
 			this.nativeBuffer = null;

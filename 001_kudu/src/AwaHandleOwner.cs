@@ -19,14 +19,9 @@ internal class AwaHandleOwner : IDisposable
 		{
 			Module1.det(this.nativeBuffer);
 			NativeBuffer3* ptr = this.nativeBuffer;
-			void* ptr2;
 			if (ptr != null)
 			{
-				ptr2 = Module1.a((void*)ptr, 1U);
-			}
-			else
-			{
-				ptr2 = null;
+				Module1.a((void*)ptr, 1U);
 			}
 			// Clearing the field makes a second Dispose a no-op, so det and a never run twice.
 			this.nativeBuffer = null;

@@ -16,16 +16,11 @@ internal class AzgHandleOwner : IDisposable
 	private unsafe void ReleaseNative()
 	{
 		CopyableSpanValue* ptr = this.nativeSpan;
-		void* ptr2;
 		// nativeSpan is cleared once freed, so a further Dispose does not pass it to Module1.a again.
 		if (ptr != null)
 		{
 			this.nativeSpan = null;
-			ptr2 = Module1.a((void*)ptr, 1U);
-		}
-		else
-		{
-			ptr2 = null;
+			Module1.a((void*)ptr, 1U);
 		}
 	}
 

@@ -24,14 +24,9 @@ internal class ListenerGuard : IDisposable
 			// released memory.
 			Module1.det(this.nativePtr);
 			NativeBuffer3* ptr = this.nativePtr;
-			void* ptr2;
 			if (ptr != null)
 			{
-				ptr2 = Module1.a(ptr, 1u);
-			}
-			else
-			{
-				ptr2 = null;
+				Module1.a(ptr, 1u);
 			}
 			// Clearing the field makes a second Dispose skip the outer check and do nothing.
 			this.nativePtr = null;

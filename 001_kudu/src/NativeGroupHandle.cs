@@ -18,12 +18,11 @@ internal class NativeGroupHandle : IDisposable
     private unsafe void ReleaseNative()
     {
         NativeBuffer3* ptr1;
-        void* ptr2;
         ptr1 = this.m_nativePtr;
         if (ptr1 != null)
         {
             Module1.det(ptr1);
-            ptr2 = (ptr1 == null) ? null : ((void*)Module1.aq(ptr1, 1U));
+            Module1.aq(ptr1, 1U);
             this.m_nativePtr = null;
         }
         return;

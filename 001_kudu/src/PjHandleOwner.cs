@@ -16,17 +16,12 @@ internal class PjHandleOwner : IDisposable
 	private unsafe void ReleaseNative()
 	{
 		CopyablePairValue* ptr = this.nativePair;
-		void* ptr2;
 		// The field is cleared once freed, so repeated Dispose calls do not reach Module1.a with
 		// the same pointer.
 		if (ptr != null)
 		{
-			ptr2 = Module1.a((void*)ptr, 1U);
+			Module1.a((void*)ptr, 1U);
 			this.nativePair = null;
-		}
-		else
-		{
-			ptr2 = null;
 		}
 	}
 

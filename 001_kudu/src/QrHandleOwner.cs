@@ -16,17 +16,12 @@ internal class QrHandleOwner : IDisposable
 	private unsafe void ReleaseNative()
 	{
 		CopyableTokenValue* ptr = this.nativeToken;
-		void* ptr2;
 		// The field is cleared once freed, so a further Dispose does not pass the same pointer to
 		// Module1.a again.
 		if (ptr != null)
 		{
-			ptr2 = Module1.a((void*)ptr, 1U);
+			Module1.a((void*)ptr, 1U);
 			this.nativeToken = null;
-		}
-		else
-		{
-			ptr2 = null;
 		}
 	}
 

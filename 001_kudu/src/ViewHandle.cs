@@ -20,16 +20,11 @@ internal class ViewHandle : IDisposable
 	private unsafe void ReleaseNative()
 	{
 		StreamHandle* ptr = this.nativePtr;
-		void* ptr2;
 		// A null pointer skips the release call, so disposing an empty handle does nothing native.
 		if (ptr != null)
 		{
-			ptr2 = Module1.a(ptr, 1u);
+			Module1.a(ptr, 1u);
 			this.nativePtr = null;
-		}
-		else
-		{
-			ptr2 = null;
 		}
 	}
 
