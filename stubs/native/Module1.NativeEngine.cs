@@ -58,13 +58,13 @@ internal partial class Module1
             EngineAccount state;
             if (!engineAccounts.TryGetValue((IntPtr)account, out state))
             {
-                failureType = 1;
-                return 4;
+                failureType = (int)kudu.Account.FailureCause.Type.InvalidSettings;
+                return (int)kudu.Account.StatusEnum.Failed;
             }
             state.Enabled = enable;
         }
         ReportPhoneStatus();
-        return enable ? 1 : 3;
+        return enable ? (int)kudu.Account.StatusEnum.Enabled : (int)kudu.Account.StatusEnum.Disabled;
     }
 
     /// <summary>
@@ -75,22 +75,22 @@ internal partial class Module1
     /// </summary>
     private static unsafe void ReportPhoneStatus()
     {
-        int status = 6;
+        int status = (int)kudu.PhoneStatusService.StatusEnum.AllAccountsDisabled;
         lock (engineAccounts)
         {
             foreach (EngineAccount account in engineAccounts.Values)
             {
-                if (account.Enabled && status != 4)
+                if (account.Enabled && status != (int)kudu.PhoneStatusService.StatusEnum.AllEnabledAccountsReady)
                 {
-                    status = account.Protocol == (int)kudu.Account.AccountProtocolEnum.SIP ? 4 : 7;
+                    status = account.Protocol == (int)kudu.Account.AccountProtocolEnum.SIP ? (int)kudu.PhoneStatusService.StatusEnum.AllEnabledAccountsReady : (int)kudu.PhoneStatusService.StatusEnum.NoSipAccountEnabled;
                 }
             }
             if (engineAccounts.Count == 0)
             {
-                status = 7;
+                status = (int)kudu.PhoneStatusService.StatusEnum.NoSipAccountEnabled;
             }
         }
-        ReportPhoneStatus(phoneOnCall ? 14 : status);
+        ReportPhoneStatus(phoneOnCall ? (int)kudu.PhoneStatusService.StatusEnum.OnCall : status);
     }
 
     /// <summary>
@@ -115,7 +115,7 @@ internal partial class Module1
         if (live != phoneOnCall)
         {
             phoneOnCall = live;
-            ReportPhoneStatus(live ? 14 : 15);
+            ReportPhoneStatus(live ? (int)kudu.PhoneStatusService.StatusEnum.OnCall : (int)kudu.PhoneStatusService.StatusEnum.IdleAfterOnCall);
         }
     }
 
@@ -324,7 +324,7 @@ internal partial class Module1
         transfer.Address = address;
         transfer.Instance = instance;
         transfer.Files = files;
-        transfer.State = 1;
+        transfer.State = (int)kudu.FileTransferRequest.StateEnum.Negotiating;
         lock (fileTransfers)
         {
             lastFileTransfer++;
@@ -345,10 +345,10 @@ internal partial class Module1
             EngineFileTransfer found;
             if (!fileTransfers.TryGetValue(transfer, out found))
             {
-                return 6;
+                return (int)kudu.FileTransferRequest.StateEnum.Failed;
             }
             found.Folder = folder;
-            found.State = 3;
+            found.State = (int)kudu.FileTransferRequest.StateEnum.Streaming;
             foreach (string file in found.Paths)
             {
                 System.IO.File.Create(FileTransferItemPath(transfer, file)).Dispose();
@@ -384,7 +384,7 @@ internal partial class Module1
         {
             fileTransfers.Remove(transfer);
         }
-        return 5;
+        return (int)kudu.FileTransferRequest.StateEnum.Cancelled;
     }
 }
 
@@ -440,7 +440,7 @@ internal partial class Module1
     /// </summary>
     internal static int DetectFirewallType()
     {
-        return 4;
+        return (int)kudu.DiagnosticService.FirewallTypeEnum.Unknown;
     }
 
     internal static bool IsConnectedToNetwork()

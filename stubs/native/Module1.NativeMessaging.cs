@@ -580,7 +580,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void RaiseIncomingFileTransfer(string address, string name, params string[] files)
     {
-        EngineFileTransfer transfer = new EngineFileTransfer { Address = address, Files = files.Length, Name = name, Paths = new List<string>(files), State = 2 };
+        EngineFileTransfer transfer = new EngineFileTransfer { Address = address, Files = files.Length, Name = name, Paths = new List<string>(files), State = (int)kudu.FileTransferRequest.StateEnum.Accepting };
         int number;
         lock (fileTransfers)
         {
@@ -600,11 +600,11 @@ internal partial class Module1
     internal static unsafe void RaiseFileTransferProgress(string address, uint bytes)
     {
         List<IntPtr> moved;
-        foreach (IntPtr watcher in TransferWatchersWith(address, 3, out moved))
+        foreach (IntPtr watcher in TransferWatchersWith(address, (int)kudu.FileTransferRequest.StateEnum.Streaming, out moved))
         {
             if (moved.Contains(watcher))
             {
-                RaiseService<kudu.FileTransferRequest.StateChangedCallback>((void*)watcher, callback => callback((SurFileTransferRequest.State)3));
+                RaiseService<kudu.FileTransferRequest.StateChangedCallback>((void*)watcher, callback => callback((SurFileTransferRequest.State)kudu.FileTransferRequest.StateEnum.Streaming));
             }
             RaiseService<kudu.FileTransferRequest.TotalProgressUpdatedCallback>((void*)watcher, callback => callback(bytes));
             RaiseService<kudu.FileTransferItem.ProgressUpdatedCallback>((void*)watcher, callback => callback(bytes));
@@ -622,7 +622,7 @@ internal partial class Module1
             foreach (KeyValuePair<int, EngineFileTransfer> transfer in fileTransfers)
             {
                 if (string.Equals(transfer.Value.Address, address, StringComparison.OrdinalIgnoreCase) && transfer.Value.Folder != null
-                    && transfer.Value.State == 3 && transfer.Value.Paths.Contains(file))
+                    && transfer.Value.State == (int)kudu.FileTransferRequest.StateEnum.Streaming && transfer.Value.Paths.Contains(file))
                 {
                     using (System.IO.FileStream stream = new System.IO.FileStream(FileTransferItemPath(transfer.Key, file), System.IO.FileMode.Append))
                     {
@@ -639,7 +639,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void RaiseFileTransferEnded(string address, bool failed)
     {
-        int state = failed ? 6 : 4;
+        int state = failed ? (int)kudu.FileTransferRequest.StateEnum.Failed : (int)kudu.FileTransferRequest.StateEnum.Finished;
         List<IntPtr> moved;
         List<IntPtr> watchers = TransferWatchersWith(address, state, out moved);
         foreach (IntPtr watcher in watchers)
@@ -683,7 +683,7 @@ internal partial class Module1
         {
             foreach (KeyValuePair<int, EngineFileTransfer> transfer in fileTransfers)
             {
-                if (string.Equals(transfer.Value.Address, address, StringComparison.OrdinalIgnoreCase) && transfer.Value.State < 4)
+                if (string.Equals(transfer.Value.Address, address, StringComparison.OrdinalIgnoreCase) && transfer.Value.State < (int)kudu.FileTransferRequest.StateEnum.Finished)
                 {
                     if (transfer.Value.State != state)
                     {
