@@ -23,9 +23,9 @@ namespace kudu
         private AccountService.NewVoiceMailCountChangedCallback newVoiceMailCountChangedCallback;
         internal unsafe delegate void AccountStatusCallback(blq* p0, byw.d p1);
         private unsafe cn7* newVoiceMailCountChangedAdapter;
-        private AccountService.DNDActiveChangedCallback dNDActiveChangedCallback;
+        private AccountService.DNDActiveChangedCallback dndActiveChangedCallback;
         internal unsafe delegate void AccountCallback(blq* p0);
-        private unsafe e1p* dNDActiveChangedAdapter;
+        private unsafe e1p* dndActiveChangedAdapter;
         private AccountService.AccountCallback accountCallbackA;
         private AccountService.AccountCallback accountCallbackB;
         private unsafe asm* accountAdapterA;
@@ -50,8 +50,8 @@ namespace kudu
             nativeAccounts = NativeObjectHolder.Hold<AccountServiceNativeHolder>(Module1.CreateService());
             newVoiceMailCountChangedCallback = new NewVoiceMailCountChangedCallback(OnNewVoiceMailCountChanged);
             newVoiceMailCountChangedAdapter = Module1.ListenService<cn7>(nativeAccounts.Native, newVoiceMailCountChangedCallback);
-            dNDActiveChangedCallback = new DNDActiveChangedCallback(OnDNDActiveChanged);
-            dNDActiveChangedAdapter = Module1.ListenService<e1p>(nativeAccounts.Native, dNDActiveChangedCallback);
+            dndActiveChangedCallback = new DNDActiveChangedCallback(OnDNDActiveChanged);
+            dndActiveChangedAdapter = Module1.ListenService<e1p>(nativeAccounts.Native, dndActiveChangedCallback);
             accountCallbackA = new AccountCallback(OnAccountReported);
             accountAdapterA = Module1.ListenService<asm>(nativeAccounts.Native, accountCallbackA);
             accountCallbackB = new AccountCallback(OnAccountReported);
@@ -86,8 +86,8 @@ namespace kudu
             // have different native types. Release them here before finalizeHelper is disposed.
             finalizeHelper.PostFinalize336(newVoiceMailCountChangedAdapter);
             newVoiceMailCountChangedAdapter = null;
-            finalizeHelper.PostFinalize337(dNDActiveChangedAdapter);
-            dNDActiveChangedAdapter = null;
+            finalizeHelper.PostFinalize337(dndActiveChangedAdapter);
+            dndActiveChangedAdapter = null;
             finalizeHelper.PostFinalize338(accountAdapterA);
             accountAdapterA = null;
             finalizeHelper.PostFinalize338(accountAdapterB);
