@@ -38,7 +38,7 @@ namespace MeltaFen.InteropServices.MAPI
 		internal struct _Kind
 		{
 			[FieldOffset(0)]
-			public int ID;
+			public int Id;
 			[FieldOffset(0)]
 			public IntPtr NamePtr;
 		}

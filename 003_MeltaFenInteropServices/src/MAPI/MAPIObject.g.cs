@@ -224,7 +224,7 @@ namespace MeltaFen.InteropServices.MAPI
 					else
 					{
 						nid.Type = NameIDType.NUMBER;
-						nid.Kind.ID = mn.Id;
+						nid.Kind.Id = mn.Id;
 					}
 					pg[i] = mn.Guid;
 					pn[i] = nid;
