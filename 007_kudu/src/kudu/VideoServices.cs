@@ -101,50 +101,28 @@ namespace kudu {
         private void ReleaseNative() {
             // Only eleven connections are released here; mCurrentVideoUpdatedConn is never handed
             // to the helper in this method.
-            if (mRemoteVideoStoppedConn != null) {
-                mFinalizeHelper.PostFinalize375(mRemoteVideoStoppedConn);
-                mRemoteVideoStoppedConn = null;
-            }
-            if (mWaitingForRemoteVideoConn != null) {
-                mFinalizeHelper.PostFinalize376(mWaitingForRemoteVideoConn);
-                mWaitingForRemoteVideoConn = null;
-            }
-            if (mRemoteVideoReceivedConn != null) {
-                mFinalizeHelper.PostFinalize377(mRemoteVideoReceivedConn);
-                mRemoteVideoReceivedConn = null;
-            }
-            if (mRemoteDisplayNameUpdateConn != null) {
-                mFinalizeHelper.PostFinalize378(mRemoteDisplayNameUpdateConn);
-                mRemoteDisplayNameUpdateConn = null;
-            }
-            if (mWaitingForInitialVideoNegociationResultConn != null) {
-                mFinalizeHelper.PostFinalize379(mWaitingForInitialVideoNegociationResultConn);
-                mWaitingForInitialVideoNegociationResultConn = null;
-            }
-            if (mInitialVideoNegociationSucceededConn != null) {
-                mFinalizeHelper.PostFinalize380(mInitialVideoNegociationSucceededConn);
-                mInitialVideoNegociationSucceededConn = null;
-            }
-            if (mVideoRequestAcceptedByRemoteConn != null) {
-                mFinalizeHelper.PostFinalize381(mVideoRequestAcceptedByRemoteConn);
-                mVideoRequestAcceptedByRemoteConn = null;
-            }
-            if (mVideoRequestFailedConn != null) {
-                mFinalizeHelper.PostFinalize382(mVideoRequestFailedConn);
-                mVideoRequestFailedConn = null;
-            }
-            if (mVideoDroppedByRemoteConn != null) {
-                mFinalizeHelper.PostFinalize383(mVideoDroppedByRemoteConn);
-                mVideoDroppedByRemoteConn = null;
-            }
-            if (mVideoRequestedByRemoteConn != null) {
-                mFinalizeHelper.PostFinalize384(mVideoRequestedByRemoteConn);
-                mVideoRequestedByRemoteConn = null;
-            }
-            if (mIncomingVideoCallAcceptedConn != null) {
-                mFinalizeHelper.PostFinalize385(mIncomingVideoCallAcceptedConn);
-                mIncomingVideoCallAcceptedConn = null;
-            }
+            mFinalizeHelper.PostFinalize375(mRemoteVideoStoppedConn);
+            mRemoteVideoStoppedConn = null;
+            mFinalizeHelper.PostFinalize376(mWaitingForRemoteVideoConn);
+            mWaitingForRemoteVideoConn = null;
+            mFinalizeHelper.PostFinalize377(mRemoteVideoReceivedConn);
+            mRemoteVideoReceivedConn = null;
+            mFinalizeHelper.PostFinalize378(mRemoteDisplayNameUpdateConn);
+            mRemoteDisplayNameUpdateConn = null;
+            mFinalizeHelper.PostFinalize379(mWaitingForInitialVideoNegociationResultConn);
+            mWaitingForInitialVideoNegociationResultConn = null;
+            mFinalizeHelper.PostFinalize380(mInitialVideoNegociationSucceededConn);
+            mInitialVideoNegociationSucceededConn = null;
+            mFinalizeHelper.PostFinalize381(mVideoRequestAcceptedByRemoteConn);
+            mVideoRequestAcceptedByRemoteConn = null;
+            mFinalizeHelper.PostFinalize382(mVideoRequestFailedConn);
+            mVideoRequestFailedConn = null;
+            mFinalizeHelper.PostFinalize383(mVideoDroppedByRemoteConn);
+            mVideoDroppedByRemoteConn = null;
+            mFinalizeHelper.PostFinalize384(mVideoRequestedByRemoteConn);
+            mVideoRequestedByRemoteConn = null;
+            mFinalizeHelper.PostFinalize385(mIncomingVideoCallAcceptedConn);
+            mIncomingVideoCallAcceptedConn = null;
         }
 
 		/// <summary>
@@ -524,14 +502,10 @@ internal delegate void CurrentVideoUpdatedDelegate();
         /// other managed objects.
         /// </summary>
         private void ReleaseNative() {
-            if (mSendingMyVideoConn != null) {
-                mFinalizeHelper.PostFinalize386(mSendingMyVideoConn);
-                mSendingMyVideoConn = null;
-            }
-            if (mStateChangedConn != null) {
-                mFinalizeHelper.PostFinalize387(mStateChangedConn);
-                mStateChangedConn = null;
-            }
+            mFinalizeHelper.PostFinalize386(mSendingMyVideoConn);
+            mSendingMyVideoConn = null;
+            mFinalizeHelper.PostFinalize387(mStateChangedConn);
+            mStateChangedConn = null;
         }
 
 		internal delegate void ResolutionChangedDelegate(int width, int height);
