@@ -885,7 +885,7 @@ namespace MeltaFen.ExternalContactFactories
                         case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.Telex:
                         case ContactDocumentFieldMeta.ContactDocumentFieldOrigin.TTYTDD:
                         {
-                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_EMAIL, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER));
+                            addresses.Add(new DbContactAddress(RemoveSpaces(field.OriginalValue), DbContactAddress.CommunicationTypeEnum.TYPE_PHONE, DbContactAddress.AddressTypeEnum.ADDRESS_TYPE_OTHER));
                         } break;
                     }
                 }
