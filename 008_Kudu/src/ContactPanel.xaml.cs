@@ -524,10 +524,10 @@ namespace Kudu
             if ( ! c.Equals(' '))
             {
                 String s = FilterText.Text;
-                // Any selected text is replaced by the typed character. Inserting at CaretIndex in
-                // the reduced string assumes the caret sits at the start of the selection.
+                // Any selected text is replaced by the typed character, inserted where the
+                // selection started, wherever the caret sits in it.
                 String removed = s.Remove(FilterText.SelectionStart, FilterText.SelectionLength);
-                int index = FilterText.CaretIndex;
+                int index = FilterText.SelectionStart;
                 // The caret index is saved so that, after the text change moves focus to the
                 // filter box, the caret can be placed just after the inserted character, for
                 // example 4 after typing at index 3.
