@@ -11,7 +11,7 @@ using Kudu.Utils;
 namespace Kudu.Controls
 {
     /// <summary>
-    /// DataGrid that drags the selected row's item with a translucent adorner following the
+    /// DataGrid that drags the pressed row's item with a translucent adorner following the
     /// pointer, and selects the row under a right-click.
     /// </summary>
     public class DragDropDataGrid : DataGrid
@@ -139,7 +139,7 @@ namespace Kudu.Controls
    if (SelectedIndex == -1)
     return;
 
-   System.Windows.Controls.DataGridRow draggedRow = GetDataGridRow(SelectedIndex);
+   System.Windows.Controls.DataGridRow draggedRow = GetDataGridRow(mIndexToSelect);
 
    AdornerLayer adornerLayer = AdornerLayer.GetAdornerLayer(this);
    mDragAdorner = new DragAdorner(this, draggedRow.RenderSize, new VisualBrush(draggedRow), 0.8);
@@ -162,6 +162,7 @@ namespace Kudu.Controls
    DragDrop.DoDragDrop(this, data, allowedEffects);
 
    adornerLayer.Remove(mDragAdorner);
+   mDragAdorner = null;
 
    mDragInitialized = false;
   }
